@@ -3,15 +3,15 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using ELDETEC;
-using ELDETEC.Radar.Biz;
-using ELDETEC.Radar.Folha.Biz;
-using ELDETEC.Radar.Folha.Objetos;
-using ELDETEC.Radar.Folha.Windows;
-using ELDETEC.Radar.Objetos;
-using ELDETEC.Windows.Forms;
-using ELDETEC.Windows.Forms.Validators;
-using Recolhimento = ELDETEC.Radar.Folha.Objetos.MultiplosVinculos.Recolhimento;
+using WK;
+using WK.Radar.Biz;
+using WK.Radar.Folha.Biz;
+using WK.Radar.Folha.Objetos;
+using WK.Radar.Folha.Windows;
+using WK.Radar.Objetos;
+using WK.Windows.Forms;
+using WK.Windows.Forms.Validators;
+using Recolhimento = WK.Radar.Folha.Objetos.MultiplosVinculos.Recolhimento;
 
 namespace FPMultVinc
 {
@@ -30,7 +30,7 @@ namespace FPMultVinc
         {
             // Created on first use with the company open at that moment, and kept afterwards, so
             // it stays bound to that company.
-            get { return terceiroBiz ?? (terceiroBiz = new TerceiroBiz(ELDETEC.Radar.RadarInstance.EmpresaAtual)); }
+            get { return terceiroBiz ?? (terceiroBiz = new TerceiroBiz(WK.Radar.RadarInstance.EmpresaAtual)); }
         }
 
         MultiplosVinculos MultiplosVinculos
@@ -84,7 +84,7 @@ namespace FPMultVinc
         {
             // Does nothing without an open company. BeginUpdate and EndUpdate bracket the reset so
             // the grid repaints once.
-            if (ELDETEC.Radar.RadarInstance.TemEmpresaAberta)
+            if (WK.Radar.RadarInstance.TemEmpresaAberta)
             {
                 wkGridCompensacao.GridControl.BeginUpdate();
                 Recolhimentos.Clear();
@@ -650,7 +650,7 @@ namespace FPMultVinc
             // Only concluded calculations count; calculations in other states never block.
             calculoFiltro.TipoSituacaoCalculo = TipoSituacaoCalculo.e_concluido;
 
-            CalculoBiz calculoBiz = new CalculoBiz(ELDETEC.Radar.RadarInstance.EmpresaAtual);
+            CalculoBiz calculoBiz = new CalculoBiz(WK.Radar.RadarInstance.EmpresaAtual);
             Calculo[] calculos = calculoBiz.Busca(calculoFiltro);
 
             return calculos.Length != 0;
@@ -669,7 +669,7 @@ namespace FPMultVinc
                 return;
             }
 
-            INSSBiz inssBiz = new INSSBiz(ELDETEC.Radar.RadarInstance.EmpresaAtual);
+            INSSBiz inssBiz = new INSSBiz(WK.Radar.RadarInstance.EmpresaAtual);
             INSS tabelaVigente = inssBiz.BuscaTabelaVigente(compInicialTextBox.Competencia.ParaMesAno(), compInicialTextBox.Competencia.DataInicial);
 
             // Nothing is filled when no table is in force, the remuneration is zero or the initial
@@ -787,48 +787,48 @@ namespace FPMultVinc
         {
             components = new System.ComponentModel.Container();
             compensacaoBox = new System.Windows.Forms.GroupBox();
-            this.numeroReciboTextBox = new ELDETEC.Windows.Forms.WKTextBox();
+            this.numeroReciboTextBox = new WK.Windows.Forms.WKTextBox();
             this.label5 = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
-            this.aliquotaTextbox = new ELDETEC.Windows.Forms.WKValorTextBox();
+            this.aliquotaTextbox = new WK.Windows.Forms.WKValorTextBox();
             this.label2 = new System.Windows.Forms.Label();
             this.pagamentoCheckBox = new System.Windows.Forms.CheckBox();
-            this.descricaoTerceiroLabel = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
+            this.descricaoTerceiroLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
             this.label1 = new System.Windows.Forms.Label();
-            this.remuneracaoTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
+            this.remuneracaoTextBox = new WK.Windows.Forms.WKValorTextBox();
             this.alterarButton = new System.Windows.Forms.Button();
-            this.wkGridCompensacao = new ELDETEC.Windows.Forms.WKGrid();
-            this.competenciaColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.empresaColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.remuneracaoColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.aliquotaColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.valorColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.compFinalTextBox = new ELDETEC.Windows.Forms.CompetenciaTextBox();
-            this.compInicialTextBox = new ELDETEC.Windows.Forms.CompetenciaTextBox();
+            this.wkGridCompensacao = new WK.Windows.Forms.WKGrid();
+            this.competenciaColumn = new WK.Windows.Forms.WKGridColumn();
+            this.empresaColumn = new WK.Windows.Forms.WKGridColumn();
+            this.remuneracaoColumn = new WK.Windows.Forms.WKGridColumn();
+            this.aliquotaColumn = new WK.Windows.Forms.WKGridColumn();
+            this.valorColumn = new WK.Windows.Forms.WKGridColumn();
+            this.compFinalTextBox = new WK.Windows.Forms.CompetenciaTextBox();
+            this.compInicialTextBox = new WK.Windows.Forms.CompetenciaTextBox();
             this.label = new System.Windows.Forms.Label();
             this.labelCompetencia = new System.Windows.Forms.Label();
             this.labelValorRemuneracao = new System.Windows.Forms.Label();
             this.labelValor = new System.Windows.Forms.Label();
-            this.valorTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
+            this.valorTextBox = new WK.Windows.Forms.WKValorTextBox();
             this.removerButton = new System.Windows.Forms.Button();
             this.adicionarButton = new System.Windows.Forms.Button();
-            this.outraEmpresaTextBox = new ELDETEC.Radar.Folha.Windows.TerceiroTextBox();
-            this.formDataBinderRecolhimento = new ELDETEC.Windows.Forms.FormDataBinder();
-            this.requiredEmpresaValidator = new ELDETEC.Windows.Forms.Validators.RequiredFieldValidator();
-            this.numeroRPAValidator = new ELDETEC.Windows.Forms.Validators.NumericValidator();
-            this.requiredRemuneracaoValidator = new ELDETEC.Windows.Forms.Validators.NumericValidator();
-            this.requiredCompInicialValidator = new ELDETEC.Windows.Forms.Validators.RequiredFieldValidator();
-            this.valorRequiredValidator = new ELDETEC.Windows.Forms.Validators.NumericValidator();
-            this.formValidatorRecolhimento = new ELDETEC.Windows.Forms.Validators.FormValidator();
-            this.aliquotaRequiredValidator = new ELDETEC.Windows.Forms.Validators.NumericValidator();
+            this.outraEmpresaTextBox = new WK.Radar.Folha.Windows.TerceiroTextBox();
+            this.formDataBinderRecolhimento = new WK.Windows.Forms.FormDataBinder();
+            this.requiredEmpresaValidator = new WK.Windows.Forms.Validators.RequiredFieldValidator();
+            this.numeroRPAValidator = new WK.Windows.Forms.Validators.NumericValidator();
+            this.requiredRemuneracaoValidator = new WK.Windows.Forms.Validators.NumericValidator();
+            this.requiredCompInicialValidator = new WK.Windows.Forms.Validators.RequiredFieldValidator();
+            this.valorRequiredValidator = new WK.Windows.Forms.Validators.NumericValidator();
+            this.formValidatorRecolhimento = new WK.Windows.Forms.Validators.FormValidator();
+            this.aliquotaRequiredValidator = new WK.Windows.Forms.Validators.NumericValidator();
             this.compensacaoBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.wkGridCompensacao)).BeginInit();
             this.SuspendLayout();
             // 
             // compensacaoBox
             // 
-            this.formDataBinderRecolhimento.SetBindActions(this.compensacaoBox, ELDETEC.Windows.Forms.DataBindActions.All);
-            this.formDataBinderRecolhimento.SetBindFormat(this.compensacaoBox, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinderRecolhimento.SetBindActions(this.compensacaoBox, WK.Windows.Forms.DataBindActions.All);
+            this.formDataBinderRecolhimento.SetBindFormat(this.compensacaoBox, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinderRecolhimento.SetBindProperty(this.compensacaoBox, null);
             this.compensacaoBox.Controls.Add(this.numeroReciboTextBox);
             this.compensacaoBox.Controls.Add(this.label5);
@@ -862,8 +862,8 @@ namespace FPMultVinc
             // numeroReciboTextBox
             // 
             this.numeroReciboTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.formDataBinderRecolhimento.SetBindActions(this.numeroReciboTextBox, ELDETEC.Windows.Forms.DataBindActions.All);
-            this.formDataBinderRecolhimento.SetBindFormat(this.numeroReciboTextBox, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinderRecolhimento.SetBindActions(this.numeroReciboTextBox, WK.Windows.Forms.DataBindActions.All);
+            this.formDataBinderRecolhimento.SetBindFormat(this.numeroReciboTextBox, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinderRecolhimento.SetBindProperty(this.numeroReciboTextBox, "NumeroRPA");
             this.numeroReciboTextBox.Location = new System.Drawing.Point(384, 312);
             this.numeroReciboTextBox.MaxLength = 10;
@@ -876,8 +876,8 @@ namespace FPMultVinc
             // label5
             // 
             this.label5.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.formDataBinderRecolhimento.SetBindActions(this.label5, ELDETEC.Windows.Forms.DataBindActions.All);
-            this.formDataBinderRecolhimento.SetBindFormat(this.label5, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinderRecolhimento.SetBindActions(this.label5, WK.Windows.Forms.DataBindActions.All);
+            this.formDataBinderRecolhimento.SetBindFormat(this.label5, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinderRecolhimento.SetBindProperty(this.label5, null);
             this.label5.AutoSize = true;
             this.label5.Location = new System.Drawing.Point(317, 319);
@@ -889,8 +889,8 @@ namespace FPMultVinc
             // label3
             // 
             this.label3.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.formDataBinderRecolhimento.SetBindActions(this.label3, ELDETEC.Windows.Forms.DataBindActions.All);
-            this.formDataBinderRecolhimento.SetBindFormat(this.label3, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinderRecolhimento.SetBindActions(this.label3, WK.Windows.Forms.DataBindActions.All);
+            this.formDataBinderRecolhimento.SetBindFormat(this.label3, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinderRecolhimento.SetBindProperty(this.label3, null);
             this.label3.AutoSize = true;
             this.label3.Location = new System.Drawing.Point(398, 366);
@@ -902,8 +902,8 @@ namespace FPMultVinc
             // aliquotaTextbox
             // 
             this.aliquotaTextbox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.formDataBinderRecolhimento.SetBindActions(this.aliquotaTextbox, ELDETEC.Windows.Forms.DataBindActions.All);
-            this.formDataBinderRecolhimento.SetBindFormat(this.aliquotaTextbox, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinderRecolhimento.SetBindActions(this.aliquotaTextbox, WK.Windows.Forms.DataBindActions.All);
+            this.formDataBinderRecolhimento.SetBindFormat(this.aliquotaTextbox, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinderRecolhimento.SetBindProperty(this.aliquotaTextbox, "ValorAliquota");
             this.aliquotaTextbox.CasasDecimais = ((byte)(2));
             this.aliquotaTextbox.Location = new System.Drawing.Point(320, 363);
@@ -917,8 +917,8 @@ namespace FPMultVinc
             // label2
             // 
             this.label2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.formDataBinderRecolhimento.SetBindActions(this.label2, ELDETEC.Windows.Forms.DataBindActions.All);
-            this.formDataBinderRecolhimento.SetBindFormat(this.label2, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinderRecolhimento.SetBindActions(this.label2, WK.Windows.Forms.DataBindActions.All);
+            this.formDataBinderRecolhimento.SetBindFormat(this.label2, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinderRecolhimento.SetBindProperty(this.label2, null);
             this.label2.AutoSize = true;
             this.label2.Location = new System.Drawing.Point(266, 370);
@@ -930,8 +930,8 @@ namespace FPMultVinc
             // pagamentoCheckBox
             // 
             this.pagamentoCheckBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.formDataBinderRecolhimento.SetBindActions(this.pagamentoCheckBox, ELDETEC.Windows.Forms.DataBindActions.All);
-            this.formDataBinderRecolhimento.SetBindFormat(this.pagamentoCheckBox, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinderRecolhimento.SetBindActions(this.pagamentoCheckBox, WK.Windows.Forms.DataBindActions.All);
+            this.formDataBinderRecolhimento.SetBindFormat(this.pagamentoCheckBox, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinderRecolhimento.SetBindProperty(this.pagamentoCheckBox, "EhFontePagadoraPrincipal");
             this.pagamentoCheckBox.AutoSize = true;
             this.pagamentoCheckBox.Location = new System.Drawing.Point(13, 395);
@@ -946,8 +946,8 @@ namespace FPMultVinc
             // 
             this.descricaoTerceiroLabel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinderRecolhimento.SetBindActions(this.descricaoTerceiroLabel, ELDETEC.Windows.Forms.DataBindActions.All);
-            this.formDataBinderRecolhimento.SetBindFormat(this.descricaoTerceiroLabel, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinderRecolhimento.SetBindActions(this.descricaoTerceiroLabel, WK.Windows.Forms.DataBindActions.All);
+            this.formDataBinderRecolhimento.SetBindFormat(this.descricaoTerceiroLabel, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinderRecolhimento.SetBindProperty(this.descricaoTerceiroLabel, null);
             this.descricaoTerceiroLabel.ForeColor = System.Drawing.SystemColors.ControlText;
             this.descricaoTerceiroLabel.Location = new System.Drawing.Point(237, 344);
@@ -958,8 +958,8 @@ namespace FPMultVinc
             // label1
             // 
             this.label1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.formDataBinderRecolhimento.SetBindActions(this.label1, ELDETEC.Windows.Forms.DataBindActions.All);
-            this.formDataBinderRecolhimento.SetBindFormat(this.label1, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinderRecolhimento.SetBindActions(this.label1, WK.Windows.Forms.DataBindActions.All);
+            this.formDataBinderRecolhimento.SetBindFormat(this.label1, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinderRecolhimento.SetBindProperty(this.label1, null);
             this.label1.AutoSize = true;
             this.label1.Location = new System.Drawing.Point(10, 344);
@@ -971,8 +971,8 @@ namespace FPMultVinc
             // remuneracaoTextBox
             // 
             this.remuneracaoTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.formDataBinderRecolhimento.SetBindActions(this.remuneracaoTextBox, ELDETEC.Windows.Forms.DataBindActions.All);
-            this.formDataBinderRecolhimento.SetBindFormat(this.remuneracaoTextBox, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinderRecolhimento.SetBindActions(this.remuneracaoTextBox, WK.Windows.Forms.DataBindActions.All);
+            this.formDataBinderRecolhimento.SetBindFormat(this.remuneracaoTextBox, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinderRecolhimento.SetBindProperty(this.remuneracaoTextBox, "ValorRemuneracao");
             this.remuneracaoTextBox.CasasDecimais = ((byte)(2));
             this.remuneracaoTextBox.Location = new System.Drawing.Point(159, 363);
@@ -987,8 +987,8 @@ namespace FPMultVinc
             // alterarButton
             // 
             this.alterarButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinderRecolhimento.SetBindActions(this.alterarButton, ELDETEC.Windows.Forms.DataBindActions.All);
-            this.formDataBinderRecolhimento.SetBindFormat(this.alterarButton, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinderRecolhimento.SetBindActions(this.alterarButton, WK.Windows.Forms.DataBindActions.All);
+            this.formDataBinderRecolhimento.SetBindFormat(this.alterarButton, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinderRecolhimento.SetBindProperty(this.alterarButton, null);
             this.alterarButton.Location = new System.Drawing.Point(507, 390);
             this.alterarButton.Name = "alterarButton";
@@ -1001,10 +1001,10 @@ namespace FPMultVinc
             this.wkGridCompensacao.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinderRecolhimento.SetBindActions(this.wkGridCompensacao, ELDETEC.Windows.Forms.DataBindActions.All);
-            this.formDataBinderRecolhimento.SetBindFormat(this.wkGridCompensacao, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinderRecolhimento.SetBindActions(this.wkGridCompensacao, WK.Windows.Forms.DataBindActions.All);
+            this.formDataBinderRecolhimento.SetBindFormat(this.wkGridCompensacao, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinderRecolhimento.SetBindProperty(this.wkGridCompensacao, null);
-            this.wkGridCompensacao.Columns.AddRange(new ELDETEC.Windows.Forms.WKGridColumn[] {
+            this.wkGridCompensacao.Columns.AddRange(new WK.Windows.Forms.WKGridColumn[] {
             this.competenciaColumn,
             this.empresaColumn,
             this.remuneracaoColumn,
@@ -1015,7 +1015,7 @@ namespace FPMultVinc
             this.wkGridCompensacao.Size = new System.Drawing.Size(655, 283);
             this.wkGridCompensacao.TabIndex = 0;
             this.wkGridCompensacao.TabStop = false;
-            this.wkGridCompensacao.LoadCellStyle += new ELDETEC.Windows.Forms.LoadCellStyleEventHandler(this.wkGridCompensacao_LoadCellStyle);
+            this.wkGridCompensacao.LoadCellStyle += new WK.Windows.Forms.LoadCellStyleEventHandler(this.wkGridCompensacao_LoadCellStyle);
             // 
             // competenciaColumn
             // 
@@ -1054,8 +1054,8 @@ namespace FPMultVinc
             // compFinalTextBox
             // 
             this.compFinalTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.formDataBinderRecolhimento.SetBindActions(this.compFinalTextBox, ELDETEC.Windows.Forms.DataBindActions.All);
-            this.formDataBinderRecolhimento.SetBindFormat(this.compFinalTextBox, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinderRecolhimento.SetBindActions(this.compFinalTextBox, WK.Windows.Forms.DataBindActions.All);
+            this.formDataBinderRecolhimento.SetBindFormat(this.compFinalTextBox, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinderRecolhimento.SetBindProperty(this.compFinalTextBox, "CompetenciaFinal");
             this.compFinalTextBox.Location = new System.Drawing.Point(247, 311);
             this.compFinalTextBox.Name = "compFinalTextBox";
@@ -1066,8 +1066,8 @@ namespace FPMultVinc
             // compInicialTextBox
             // 
             this.compInicialTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.formDataBinderRecolhimento.SetBindActions(this.compInicialTextBox, ELDETEC.Windows.Forms.DataBindActions.All);
-            this.formDataBinderRecolhimento.SetBindFormat(this.compInicialTextBox, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinderRecolhimento.SetBindActions(this.compInicialTextBox, WK.Windows.Forms.DataBindActions.All);
+            this.formDataBinderRecolhimento.SetBindFormat(this.compInicialTextBox, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinderRecolhimento.SetBindProperty(this.compInicialTextBox, "CompetenciaInicial");
             this.compInicialTextBox.Location = new System.Drawing.Point(159, 311);
             this.compInicialTextBox.Name = "compInicialTextBox";
@@ -1078,8 +1078,8 @@ namespace FPMultVinc
             // label
             // 
             this.label.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.formDataBinderRecolhimento.SetBindActions(this.label, ELDETEC.Windows.Forms.DataBindActions.All);
-            this.formDataBinderRecolhimento.SetBindFormat(this.label, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinderRecolhimento.SetBindActions(this.label, WK.Windows.Forms.DataBindActions.All);
+            this.formDataBinderRecolhimento.SetBindFormat(this.label, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinderRecolhimento.SetBindProperty(this.label, null);
             this.label.AutoSize = true;
             this.label.Location = new System.Drawing.Point(219, 319);
@@ -1091,8 +1091,8 @@ namespace FPMultVinc
             // labelCompetencia
             // 
             this.labelCompetencia.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.formDataBinderRecolhimento.SetBindActions(this.labelCompetencia, ELDETEC.Windows.Forms.DataBindActions.All);
-            this.formDataBinderRecolhimento.SetBindFormat(this.labelCompetencia, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinderRecolhimento.SetBindActions(this.labelCompetencia, WK.Windows.Forms.DataBindActions.All);
+            this.formDataBinderRecolhimento.SetBindFormat(this.labelCompetencia, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinderRecolhimento.SetBindProperty(this.labelCompetencia, null);
             this.labelCompetencia.AutoSize = true;
             this.labelCompetencia.Location = new System.Drawing.Point(10, 319);
@@ -1104,8 +1104,8 @@ namespace FPMultVinc
             // labelValorRemuneracao
             // 
             this.labelValorRemuneracao.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.formDataBinderRecolhimento.SetBindActions(this.labelValorRemuneracao, ELDETEC.Windows.Forms.DataBindActions.All);
-            this.formDataBinderRecolhimento.SetBindFormat(this.labelValorRemuneracao, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinderRecolhimento.SetBindActions(this.labelValorRemuneracao, WK.Windows.Forms.DataBindActions.All);
+            this.formDataBinderRecolhimento.SetBindFormat(this.labelValorRemuneracao, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinderRecolhimento.SetBindProperty(this.labelValorRemuneracao, null);
             this.labelValorRemuneracao.AutoSize = true;
             this.labelValorRemuneracao.Location = new System.Drawing.Point(10, 370);
@@ -1117,8 +1117,8 @@ namespace FPMultVinc
             // labelValor
             // 
             this.labelValor.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.formDataBinderRecolhimento.SetBindActions(this.labelValor, ELDETEC.Windows.Forms.DataBindActions.All);
-            this.formDataBinderRecolhimento.SetBindFormat(this.labelValor, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinderRecolhimento.SetBindActions(this.labelValor, WK.Windows.Forms.DataBindActions.All);
+            this.formDataBinderRecolhimento.SetBindFormat(this.labelValor, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinderRecolhimento.SetBindProperty(this.labelValor, null);
             this.labelValor.AutoSize = true;
             this.labelValor.Location = new System.Drawing.Point(458, 370);
@@ -1130,8 +1130,8 @@ namespace FPMultVinc
             // valorTextBox
             // 
             this.valorTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.formDataBinderRecolhimento.SetBindActions(this.valorTextBox, ELDETEC.Windows.Forms.DataBindActions.All);
-            this.formDataBinderRecolhimento.SetBindFormat(this.valorTextBox, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinderRecolhimento.SetBindActions(this.valorTextBox, WK.Windows.Forms.DataBindActions.All);
+            this.formDataBinderRecolhimento.SetBindFormat(this.valorTextBox, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinderRecolhimento.SetBindProperty(this.valorTextBox, "Valor");
             this.valorTextBox.CasasDecimais = ((byte)(2));
             this.valorTextBox.Location = new System.Drawing.Point(505, 363);
@@ -1145,8 +1145,8 @@ namespace FPMultVinc
             // removerButton
             // 
             this.removerButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinderRecolhimento.SetBindActions(this.removerButton, ELDETEC.Windows.Forms.DataBindActions.All);
-            this.formDataBinderRecolhimento.SetBindFormat(this.removerButton, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinderRecolhimento.SetBindActions(this.removerButton, WK.Windows.Forms.DataBindActions.All);
+            this.formDataBinderRecolhimento.SetBindFormat(this.removerButton, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinderRecolhimento.SetBindProperty(this.removerButton, null);
             this.removerButton.Location = new System.Drawing.Point(587, 390);
             this.removerButton.Name = "removerButton";
@@ -1157,8 +1157,8 @@ namespace FPMultVinc
             // adicionarButton
             // 
             this.adicionarButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinderRecolhimento.SetBindActions(this.adicionarButton, ELDETEC.Windows.Forms.DataBindActions.All);
-            this.formDataBinderRecolhimento.SetBindFormat(this.adicionarButton, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinderRecolhimento.SetBindActions(this.adicionarButton, WK.Windows.Forms.DataBindActions.All);
+            this.formDataBinderRecolhimento.SetBindFormat(this.adicionarButton, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinderRecolhimento.SetBindProperty(this.adicionarButton, null);
             this.adicionarButton.Location = new System.Drawing.Point(427, 390);
             this.adicionarButton.Name = "adicionarButton";
@@ -1169,8 +1169,8 @@ namespace FPMultVinc
             // outraEmpresaTextBox
             // 
             this.outraEmpresaTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.formDataBinderRecolhimento.SetBindActions(this.outraEmpresaTextBox, ELDETEC.Windows.Forms.DataBindActions.All);
-            this.formDataBinderRecolhimento.SetBindFormat(this.outraEmpresaTextBox, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinderRecolhimento.SetBindActions(this.outraEmpresaTextBox, WK.Windows.Forms.DataBindActions.All);
+            this.formDataBinderRecolhimento.SetBindFormat(this.outraEmpresaTextBox, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinderRecolhimento.SetBindProperty(this.outraEmpresaTextBox, "IdOutraEmpresa");
             this.outraEmpresaTextBox.DescricaoLabel = this.descricaoTerceiroLabel;
             this.outraEmpresaTextBox.GeneroMasculino = true;
@@ -1195,7 +1195,7 @@ namespace FPMultVinc
             this.numeroRPAValidator.ErrorMessage = "E necessário informar o Número do Recibo.";
             this.numeroRPAValidator.MaxValue = null;
             this.numeroRPAValidator.MinValue = "1";
-            this.numeroRPAValidator.NumericDataType = ELDETEC.Windows.Forms.Validators.NumericDataType.Integer;
+            this.numeroRPAValidator.NumericDataType = WK.Windows.Forms.Validators.NumericDataType.Integer;
             // 
             // requiredRemuneracaoValidator
             // 
@@ -1205,7 +1205,7 @@ namespace FPMultVinc
             this.requiredRemuneracaoValidator.ErrorMessage = "É necessário informar a remuneração.";
             this.requiredRemuneracaoValidator.MaxValue = null;
             this.requiredRemuneracaoValidator.MinValue = "0,01";
-            this.requiredRemuneracaoValidator.NumericDataType = ELDETEC.Windows.Forms.Validators.NumericDataType.Decimal;
+            this.requiredRemuneracaoValidator.NumericDataType = WK.Windows.Forms.Validators.NumericDataType.Decimal;
             // 
             // requiredCompInicialValidator
             // 
@@ -1222,11 +1222,11 @@ namespace FPMultVinc
             this.valorRequiredValidator.ErrorMessage = "E necessário informar o valor.";
             this.valorRequiredValidator.MaxValue = null;
             this.valorRequiredValidator.MinValue = "0,01";
-            this.valorRequiredValidator.NumericDataType = ELDETEC.Windows.Forms.Validators.NumericDataType.Decimal;
+            this.valorRequiredValidator.NumericDataType = WK.Windows.Forms.Validators.NumericDataType.Decimal;
             // 
             // formValidatorRecolhimento
             // 
-            this.formValidatorRecolhimento.Validators.AddRange(new ELDETEC.Windows.Forms.Validators.BaseValidator[] {this.requiredCompInicialValidator,
+            this.formValidatorRecolhimento.Validators.AddRange(new WK.Windows.Forms.Validators.BaseValidator[] {this.requiredCompInicialValidator,
             this.numeroRPAValidator,
             this.requiredEmpresaValidator,
             this.requiredRemuneracaoValidator,
@@ -1241,12 +1241,12 @@ namespace FPMultVinc
             this.aliquotaRequiredValidator.ErrorMessage = "É necessário informar o Aliquota do INSS";
             this.aliquotaRequiredValidator.MaxValue = null;
             this.aliquotaRequiredValidator.MinValue = "0,01";
-            this.aliquotaRequiredValidator.NumericDataType = ELDETEC.Windows.Forms.Validators.NumericDataType.Decimal;
+            this.aliquotaRequiredValidator.NumericDataType = WK.Windows.Forms.Validators.NumericDataType.Decimal;
             // 
             // RecolhimentoUserControl
             // 
-            this.formDataBinderRecolhimento.SetBindActions(this, ELDETEC.Windows.Forms.DataBindActions.All);
-            this.formDataBinderRecolhimento.SetBindFormat(this, ELDETEC.Windows.Forms.DataBindFormat.Normal);
+            this.formDataBinderRecolhimento.SetBindActions(this, WK.Windows.Forms.DataBindActions.All);
+            this.formDataBinderRecolhimento.SetBindFormat(this, WK.Windows.Forms.DataBindFormat.Normal);
             this.formDataBinderRecolhimento.SetBindProperty(this, null);
             this.Controls.Add(this.compensacaoBox);
             this.Name = "RecolhimentoUserControl";

@@ -1,8 +1,8 @@
 using System;
 using System.Windows.Forms;
-using ELDETEC;
-using ELDETEC.Radar;
-using ELDETEC.Windows;
+using WK;
+using WK.Radar;
+using WK.Windows;
 using System.IO;
 using System.Text;
 

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.IO;
-using ELDETEC;
+using WK;
 
 namespace FPAutoImp
 {
@@ -29,7 +29,7 @@ namespace FPAutoImp
         /// <summary>
         /// Get File With only the empresaOrigem content
         /// </summary>
-        public string GeraArquivoEmpresaIndividual(string empresaOrigem, ELDETEC.Importacao.FormatoImportacao formatoImportacao)
+        public string GeraArquivoEmpresaIndividual(string empresaOrigem, WK.Importacao.FormatoImportacao formatoImportacao)
         {
             // Fixed-width layouts have no separator, so the company code cannot be located.
             if (formatoImportacao.CamposSeparadorPorTamanho) 
@@ -118,7 +118,7 @@ namespace FPAutoImp
             return empresa;
         }
 
-        private bool LinhaPertenceEmpresa(string line, ELDETEC.Importacao.FormatoImportacao formatoImportacao, string empresaOrigem) 
+        private bool LinhaPertenceEmpresa(string line, WK.Importacao.FormatoImportacao formatoImportacao, string empresaOrigem) 
         {
             string empresa = GetEmpresaLinha(line, formatoImportacao.CaractereAgrupador, formatoImportacao.CaractereSeparador);
             // A line with an empty company field counts as belonging to every company.

@@ -2,13 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using ELDETEC;
-using ELDETEC.Radar;
-using ELDETEC.Radar.Biz;
-using ELDETEC.Radar.Folha.Biz;
-using ELDETEC.Radar.Folha.Objetos;
-using ELDETEC.Radar.Objetos;
-using RescisaoBiz = ELDETEC.Radar.Folha.Biz.RescisaoBiz;
+using WK;
+using WK.Radar;
+using WK.Radar.Biz;
+using WK.Radar.Folha.Biz;
+using WK.Radar.Folha.Objetos;
+using WK.Radar.Objetos;
+using RescisaoBiz = WK.Radar.Folha.Biz.RescisaoBiz;
 
 namespace FPAutoImp
 {

@@ -1,9 +1,8 @@
 using System; 
 using System.Windows.Forms;
-using ELDETEC.Core;
-using ELDETEC.Radar.Windows;
-using ELDETEC.Radar;
-using ELDETEC.Windows;
+using WK.Radar.Windows;
+using WK.Radar;
+using WK.Windows;
 
 
 namespace FPCompVal

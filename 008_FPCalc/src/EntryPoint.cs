@@ -1,6 +1,6 @@
 using System;
-using ELDETEC.Radar.Windows;
-using ELDETEC.Radar;
+using WK.Radar.Windows;
+using WK.Radar;
 
 namespace FPCalc
 {
@@ -17,7 +17,7 @@ namespace FPCalc
             app.Titulo = "Efetuar Cálculos";
             app.Nome = "Efetuar Cálculos";
             // Set before Run so the module is in place when the main form starts.
-            RadarInstance.Modulo = ELDETEC.Radar.Modulo.FP;
+            RadarInstance.Modulo = WK.Radar.Modulo.FP;
             
             app.Run( typeof( MainForm ) );
 		}

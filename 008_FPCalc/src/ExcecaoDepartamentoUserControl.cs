@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using ELDETEC.Radar.Objetos;
-using ELDETEC.Windows.Forms;
-using ELDETEC.Radar.Windows;
+using WK.Radar.Objetos;
+using WK.Windows.Forms;
+using WK.Radar.Windows;
 
 namespace FPCalc
 {
@@ -15,7 +15,7 @@ namespace FPCalc
     /// </summary>
     public class ExcecaoDepartamentoUserControl : FPCalc.ExcecaoBaseUserControl
     {
-        private ELDETEC.Radar.Windows.DepartamentoTextBox departamentoTextBox;
+        private WK.Radar.Windows.DepartamentoTextBox departamentoTextBox;
         private System.Windows.Forms.Label departamentoLabel;
         private System.ComponentModel.IContainer components;
 
@@ -111,7 +111,7 @@ namespace FPCalc
         /// </summary>
         private void InitializeComponent()
         {
-            this.departamentoTextBox = new ELDETEC.Radar.Windows.DepartamentoTextBox();
+            this.departamentoTextBox = new WK.Radar.Windows.DepartamentoTextBox();
             this.departamentoLabel = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 

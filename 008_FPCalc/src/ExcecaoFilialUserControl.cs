@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using ELDETEC.Radar.Objetos;
-using ELDETEC.Windows.Forms;
-using ELDETEC.Radar.Windows;
+using WK.Radar.Objetos;
+using WK.Windows.Forms;
+using WK.Radar.Windows;
 
 namespace FPCalc
 {
@@ -15,7 +15,7 @@ namespace FPCalc
     /// </summary>
     public class ExcecaoFilialUserControl : FPCalc.ExcecaoBaseUserControl
     {
-        private ELDETEC.Radar.Windows.FilialTextBox filialTextBox;
+        private WK.Radar.Windows.FilialTextBox filialTextBox;
         private System.Windows.Forms.Label filialToolTipLabel;
         private System.Windows.Forms.Label filialLabel;
         private System.ComponentModel.IContainer components;
@@ -42,7 +42,7 @@ namespace FPCalc
         /// </summary>
         private void InitializeComponent()
         {
-            this.filialTextBox = new ELDETEC.Radar.Windows.FilialTextBox();
+            this.filialTextBox = new WK.Radar.Windows.FilialTextBox();
             this.filialToolTipLabel = new System.Windows.Forms.Label();
             this.filialLabel = new System.Windows.Forms.Label();
             this.SuspendLayout();

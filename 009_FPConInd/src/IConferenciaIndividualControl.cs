@@ -1,7 +1,7 @@
 #region
 
 using System.Windows.Forms;
-using ELDETEC.Windows.Forms;
+using WK.Windows.Forms;
 
 #endregion
 

@@ -8,19 +8,19 @@ namespace FPReaSal
     using System.Drawing;
     using System.Linq;
     using System.Windows.Forms;
-    using ELDETEC;
-    using ELDETEC.Radar;
-    using ELDETEC.Radar.Biz;
-    using ELDETEC.Radar.Folha;
-    using ELDETEC.Radar.Folha.Biz;
-    using ELDETEC.Radar.Folha.Configurations;
-    using ELDETEC.Radar.Folha.Objetos;
-    using ELDETEC.Radar.Objetos;
-    using ELDETEC.Radar.Windows;
-    using ELDETEC.Windows.Forms;
-    using ELDETEC.Windows.Forms.Validators;
-    using ELDETEC.Windows.Filtro;
-    using ELDETEC.Windows.Filtro.Objetos;
+    using WK;
+    using WK.Radar;
+    using WK.Radar.Biz;
+    using WK.Radar.Folha;
+    using WK.Radar.Folha.Biz;
+    using WK.Radar.Folha.Configurations;
+    using WK.Radar.Folha.Objetos;
+    using WK.Radar.Objetos;
+    using WK.Radar.Windows;
+    using WK.Windows.Forms;
+    using WK.Windows.Forms.Validators;
+    using WK.Windows.Filtro;
+    using WK.Windows.Filtro.Objetos;
     /// <summary>
     /// Classe representando o controle de usuário para reajustes salariais coletivos.
     /// </summary>
@@ -39,28 +39,28 @@ namespace FPReaSal
         private WKGridColumn historicoGridColumn;
         #endregion
         #region RadarDataTreeView dataTreeView
-        private ELDETEC.Radar.Windows.RadarDataTreeView dataTreeView;
+        private WK.Radar.Windows.RadarDataTreeView dataTreeView;
         #endregion
-        #region ELDETEC.Windows.Forms.FormDataBinder formDataBinderColetivo
-        private ELDETEC.Windows.Forms.FormDataBinder formDataBinderColetivo;
+        #region WK.Windows.Forms.FormDataBinder formDataBinderColetivo
+        private WK.Windows.Forms.FormDataBinder formDataBinderColetivo;
         #endregion
-        #region ELDETEC.Windows.Forms.Validators.FormValidator formValidatorColetivo
-        private ELDETEC.Windows.Forms.Validators.FormValidator formValidatorColetivo;
+        #region WK.Windows.Forms.Validators.FormValidator formValidatorColetivo
+        private WK.Windows.Forms.Validators.FormValidator formValidatorColetivo;
         #endregion
-        #region ELDETEC.Windows.Forms.Validators.RequiredFieldValidator requiredDataAlteracaoValidator
-        private ELDETEC.Windows.Forms.Validators.RequiredFieldValidator requiredDataAlteracaoValidator;
+        #region WK.Windows.Forms.Validators.RequiredFieldValidator requiredDataAlteracaoValidator
+        private WK.Windows.Forms.Validators.RequiredFieldValidator requiredDataAlteracaoValidator;
         #endregion
-        #region ELDETEC.Windows.Forms.Validators.RequiredFieldValidator requiredFuncionarioValidator
-        private ELDETEC.Windows.Forms.Validators.RequiredFieldValidator requiredFuncionarioValidator;
+        #region WK.Windows.Forms.Validators.RequiredFieldValidator requiredFuncionarioValidator
+        private WK.Windows.Forms.Validators.RequiredFieldValidator requiredFuncionarioValidator;
         #endregion
-        #region ELDETEC.Windows.Forms.Validators.CustomValidator customValorReajusteValidator
-        private ELDETEC.Windows.Forms.Validators.CustomValidator customValorReajusteValidator;
+        #region WK.Windows.Forms.Validators.CustomValidator customValorReajusteValidator
+        private WK.Windows.Forms.Validators.CustomValidator customValorReajusteValidator;
         #endregion
         #region WKSplitter splitterVert
         private WKSplitter splitterVert;
         #endregion
-        #region ELDETEC.Windows.Forms.WKGrid wkGridReajuste
-        private ELDETEC.Windows.Forms.WKGrid wkGridReajuste;
+        #region WK.Windows.Forms.WKGrid wkGridReajuste
+        private WK.Windows.Forms.WKGrid wkGridReajuste;
         #endregion
         #region WKSplitter splitterHorz
         private WKSplitter splitterHorz;
@@ -71,14 +71,14 @@ namespace FPReaSal
         #region Label acaoLabel
         private Label acaoLabel;
         #endregion
-        #region ELDETEC.Radar.Windows.HistoricoTextBox historicoTextBox
-        private ELDETEC.Radar.Windows.HistoricoTextBox historicoTextBox;
+        #region WK.Radar.Windows.HistoricoTextBox historicoTextBox
+        private WK.Radar.Windows.HistoricoTextBox historicoTextBox;
         #endregion
-        #region ELDETEC.Windows.Forms.WKValorTextBox valorTextBox
-        private ELDETEC.Windows.Forms.WKValorTextBox valorTextBox;
+        #region WK.Windows.Forms.WKValorTextBox valorTextBox
+        private WK.Windows.Forms.WKValorTextBox valorTextBox;
         #endregion
-        #region ELDETEC.Windows.Forms.DataTextBox dataAlteracaoTextBox
-        private ELDETEC.Windows.Forms.DataTextBox dataAlteracaoTextBox;
+        #region WK.Windows.Forms.DataTextBox dataAlteracaoTextBox
+        private WK.Windows.Forms.DataTextBox dataAlteracaoTextBox;
         #endregion
         #region Label labelHistorico
         private Label labelHistorico;
@@ -98,45 +98,45 @@ namespace FPReaSal
         #region GroupBox selecaoGroupBox
         private System.Windows.Forms.GroupBox selecaoGroupBox;
         #endregion
-        #region ELDETEC.Radar.Windows.SelecaoFuncionariosControl selecaoFuncionariosControl
-        private ELDETEC.Radar.Windows.SelecaoFuncionariosControl selecaoFuncionariosControl;
+        #region WK.Radar.Windows.SelecaoFuncionariosControl selecaoFuncionariosControl
+        private WK.Radar.Windows.SelecaoFuncionariosControl selecaoFuncionariosControl;
         #endregion
         #region Label labelCodigo
         private System.Windows.Forms.Label labelCodigo;
         #endregion
-        #region ELDETEC.Radar.Windows.MascaraTextBox codigoTextBox
-        private ELDETEC.Radar.Windows.MascaraTextBox codigoTextBox;
+        #region WK.Radar.Windows.MascaraTextBox codigoTextBox
+        private WK.Radar.Windows.MascaraTextBox codigoTextBox;
         #endregion
-        #region ELDETEC.Radar.Biz.ReajusteSalarialBiz reasalBiz
-        private ELDETEC.Radar.Folha.Biz.ReajusteSalarialBiz reasalBiz;
+        #region WK.Radar.Biz.ReajusteSalarialBiz reasalBiz
+        private WK.Radar.Folha.Biz.ReajusteSalarialBiz reasalBiz;
         #endregion
         #region ComplementoTextBox complementoHistoricoTextBox
-        private ELDETEC.Windows.Forms.ComplementoTextBox complementoHistoricoTextBox;
+        private WK.Windows.Forms.ComplementoTextBox complementoHistoricoTextBox;
         #endregion
-        #region ELDETEC.Windows.Forms.Validators.CustomValidator reajusteNaMesmaDataCustomValidator
-        private ELDETEC.Windows.Forms.Validators.CustomValidator reajusteNaMesmaDataCustomValidator;
+        #region WK.Windows.Forms.Validators.CustomValidator reajusteNaMesmaDataCustomValidator
+        private WK.Windows.Forms.Validators.CustomValidator reajusteNaMesmaDataCustomValidator;
         #endregion
-        #region ELDETEC.Radar.Biz.HistoricoBiz historicoBiz
-        private ELDETEC.Radar.Biz.HistoricoBiz historicoBiz;
+        #region WK.Radar.Biz.HistoricoBiz historicoBiz
+        private WK.Radar.Biz.HistoricoBiz historicoBiz;
         #endregion
-        #region ELDETEC.Radar.Windows.TipoSalarioComboBox tipoSalarioComboBox
-        private ELDETEC.Radar.Windows.TipoSalarioComboBox tipoSalarioComboBox;
+        #region WK.Radar.Windows.TipoSalarioComboBox tipoSalarioComboBox
+        private WK.Radar.Windows.TipoSalarioComboBox tipoSalarioComboBox;
         #endregion
         #region System.Windows.Forms.Label labelTipoSalario
         private System.Windows.Forms.Label labelTipoSalario;
         #endregion
-        #region ELDETEC.Windows.Forms.Validators.CustomValidator empregadoComissionadoCustomValidator
-        private ELDETEC.Windows.Forms.Validators.CustomValidator empregadoComissionadoCustomValidator;
+        #region WK.Windows.Forms.Validators.CustomValidator empregadoComissionadoCustomValidator
+        private WK.Windows.Forms.Validators.CustomValidator empregadoComissionadoCustomValidator;
         #endregion
-        #region ELDETEC.Radar.Biz.FuncionarioBiz funcionarioBiz
-        private ELDETEC.Radar.Biz.FuncionarioBiz funcionarioBiz;
+        #region WK.Radar.Biz.FuncionarioBiz funcionarioBiz
+        private WK.Radar.Biz.FuncionarioBiz funcionarioBiz;
         #endregion
         #region Dictionary<ushort, Historico> historicos
-        private Dictionary<ushort, ELDETEC.Radar.Objetos.Historico> historicos;
+        private Dictionary<ushort, WK.Radar.Objetos.Historico> historicos;
         #endregion
         private string historicoAtual = string.Empty;
-        #region ELDETEC.Windows.Forms.Validators.CustomValidator dataAlteracaoCustomValidator
-        private ELDETEC.Windows.Forms.Validators.CustomValidator dataAlteracaoCustomValidator;
+        #region WK.Windows.Forms.Validators.CustomValidator dataAlteracaoCustomValidator
+        private WK.Windows.Forms.Validators.CustomValidator dataAlteracaoCustomValidator;
         #endregion
         #region CheckBox aplicarArredondamentoCheckBox
         private System.Windows.Forms.CheckBox aplicarArredondamentoCheckBox;
@@ -161,46 +161,46 @@ namespace FPReaSal
         /// <summary>
         /// Atributo privado da propriedade getter FilialBiz da classe ColetivoUserControl
         /// </summary>
-        private ELDETEC.Radar.Biz.FilialBiz filialBiz;
+        private WK.Radar.Biz.FilialBiz filialBiz;
 
-        private ELDETEC.Windows.Forms.Validators.CustomValidator funcionariosSelecionadosFiliaisInativascustomValidator;
+        private WK.Windows.Forms.Validators.CustomValidator funcionariosSelecionadosFiliaisInativascustomValidator;
       
 
         /// <summary>
         /// Propriedade getter privada do BizReajuste da classe ColetivoUserControl
         /// </summary>
-        private ELDETEC.Radar.Folha.Biz.ReajusteSalarialBiz BizReajuste
+        private WK.Radar.Folha.Biz.ReajusteSalarialBiz BizReajuste
         {
-            get { return reasalBiz ?? (reasalBiz = new ELDETEC.Radar.Folha.Biz.ReajusteSalarialBiz()); }
+            get { return reasalBiz ?? (reasalBiz = new WK.Radar.Folha.Biz.ReajusteSalarialBiz()); }
         }
 
         /// <summary>
         /// Propriedade getter interna do FilialBiz da classe ColetivoUserControl
         /// </summary>
-        internal ELDETEC.Radar.Biz.FilialBiz FilialBiz
+        internal WK.Radar.Biz.FilialBiz FilialBiz
         {
-            get { return filialBiz ?? (filialBiz = new ELDETEC.Radar.Biz.FilialBiz(RadarInstance.EmpresaAtual)); }
+            get { return filialBiz ?? (filialBiz = new WK.Radar.Biz.FilialBiz(RadarInstance.EmpresaAtual)); }
         }
 
-        private ELDETEC.Windows.Filtro.FiltroHelper<ELDETEC.Radar.Objetos.ReajusteSalarial> FiltroHelper { get; set; }
+        private WK.Windows.Filtro.FiltroHelper<WK.Radar.Objetos.ReajusteSalarial> FiltroHelper { get; set; }
 
         #endregion
         #region BizHistorico
         /// <summary>
         /// Propriedade getter privada do BizHistorico da classe ColetivoUserControl
         /// </summary>
-        private ELDETEC.Radar.Biz.HistoricoBiz BizHistorico
+        private WK.Radar.Biz.HistoricoBiz BizHistorico
         {
-            get { return historicoBiz ?? (historicoBiz = new ELDETEC.Radar.Biz.HistoricoBiz()); }
+            get { return historicoBiz ?? (historicoBiz = new WK.Radar.Biz.HistoricoBiz()); }
         }
         #endregion
         #region BizFuncionario
         /// <summary>
         /// Propriedade getter privada do BizFuncionario da classe ColetivoUserControl
         /// </summary>
-        private ELDETEC.Radar.Biz.FuncionarioBiz BizFuncionario
+        private WK.Radar.Biz.FuncionarioBiz BizFuncionario
         {
-            get { return funcionarioBiz ?? (funcionarioBiz = new ELDETEC.Radar.Biz.FuncionarioBiz()); }
+            get { return funcionarioBiz ?? (funcionarioBiz = new WK.Radar.Biz.FuncionarioBiz()); }
         }
         #endregion
         #region Editor
@@ -258,7 +258,7 @@ namespace FPReaSal
             get { return this.editor; }
         }
 
-        public override ELDETEC.Windows.Forms.WKGrid Grid
+        public override WK.Windows.Forms.WKGrid Grid
         {
             get { return this.wkGridReajuste; }
         }
@@ -283,11 +283,11 @@ namespace FPReaSal
         /// Caches history entries by id so that grid repaints do not read each one again. The cache
         /// is set to null when another company is opened. A null returned by Le is cached as well.
         /// </summary>
-        private ELDETEC.Radar.Objetos.Historico GetHistorico(ushort id)
+        private WK.Radar.Objetos.Historico GetHistorico(ushort id)
         {
             if (this.historicos == null)
             {
-                this.historicos = new Dictionary<ushort, ELDETEC.Radar.Objetos.Historico>();
+                this.historicos = new Dictionary<ushort, WK.Radar.Objetos.Historico>();
             }
             if (!this.historicos.ContainsKey(id))
             {
@@ -296,22 +296,22 @@ namespace FPReaSal
             return this.historicos[id];
         }
 
-        private void OnRegistrosExcluidos(object sender, ELDETEC.Windows.Forms.RegistroEventArgs e)
+        private void OnRegistrosExcluidos(object sender, WK.Windows.Forms.RegistroEventArgs e)
         {
             if (e.Registros.Count > 0)
             {
-             ELDETEC.Radar.Objetos.ReajusteSalarial ra = e.Registros[0].Inicial as ELDETEC.Radar.Objetos.ReajusteSalarial;
+             WK.Radar.Objetos.ReajusteSalarial ra = e.Registros[0].Inicial as WK.Radar.Objetos.ReajusteSalarial;
              // Removes the deleted record from the filter's source, matched by Codigo, so that
              // re-filtering does not bring it back.
              FiltroHelper.ExcluiRegistro(x => x.Codigo, ra);
             }
         }
 
-        private void OnRegistrosGravados(object sender, ELDETEC.Windows.Forms.RegistroEventArgs e)
+        private void OnRegistrosGravados(object sender, WK.Windows.Forms.RegistroEventArgs e)
         {
             if (e.Registros.Count > 0)
             {
-             ELDETEC.Radar.Objetos.ReajusteSalarial ra = e.Registros[0].Editado as ELDETEC.Radar.Objetos.ReajusteSalarial;
+             WK.Radar.Objetos.ReajusteSalarial ra = e.Registros[0].Editado as WK.Radar.Objetos.ReajusteSalarial;
              // Replaces or adds the saved record in the filter's source, matched by Codigo.
              FiltroHelper.AtualizaRegistros(x => x.Codigo, ra);
             }
@@ -320,47 +320,47 @@ namespace FPReaSal
         #region InitializeComponent
         private void InitializeComponent()
         {
-            this.dataTreeView = new ELDETEC.Radar.Windows.RadarDataTreeView();
-            this.codigoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.dataAlteracaoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.valorGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.historicoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.formDataBinderColetivo = new ELDETEC.Windows.Forms.FormDataBinder();
-            this.splitterVert = new ELDETEC.Windows.Forms.WKSplitter();
-            this.wkGridReajuste = new ELDETEC.Windows.Forms.WKGrid();
-            this.tipoSalarioGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.tipoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.aplicarArredondamentoGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.pisoSalarialGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.DataBaseGridColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.splitterHorz = new ELDETEC.Windows.Forms.WKSplitter();
+            this.dataTreeView = new WK.Radar.Windows.RadarDataTreeView();
+            this.codigoGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.dataAlteracaoGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.valorGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.historicoGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.formDataBinderColetivo = new WK.Windows.Forms.FormDataBinder();
+            this.splitterVert = new WK.Windows.Forms.WKSplitter();
+            this.wkGridReajuste = new WK.Windows.Forms.WKGrid();
+            this.tipoSalarioGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.tipoGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.aplicarArredondamentoGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.pisoSalarialGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.DataBaseGridColumn = new WK.Windows.Forms.WKGridColumn();
+            this.splitterHorz = new WK.Windows.Forms.WKSplitter();
             this.acaoLabel = new System.Windows.Forms.Label();
-            this.historicoTextBox = new ELDETEC.Radar.Windows.HistoricoTextBox();
-            this.valorTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
-            this.dataAlteracaoTextBox = new ELDETEC.Windows.Forms.DataTextBox();
+            this.historicoTextBox = new WK.Radar.Windows.HistoricoTextBox();
+            this.valorTextBox = new WK.Windows.Forms.WKValorTextBox();
+            this.dataAlteracaoTextBox = new WK.Windows.Forms.DataTextBox();
             this.labelHistorico = new System.Windows.Forms.Label();
             this.labelValor = new System.Windows.Forms.Label();
             this.labelDataAlteracao = new System.Windows.Forms.Label();
             this.cancelarButton = new System.Windows.Forms.Button();
             this.okButton = new System.Windows.Forms.Button();
             this.selecaoGroupBox = new System.Windows.Forms.GroupBox();
-            this.selecaoFuncionariosControl = new ELDETEC.Radar.Windows.SelecaoFuncionariosControl();
+            this.selecaoFuncionariosControl = new WK.Radar.Windows.SelecaoFuncionariosControl();
             this.labelCodigo = new System.Windows.Forms.Label();
-            this.codigoTextBox = new ELDETEC.Radar.Windows.MascaraTextBox();
-            this.complementoHistoricoTextBox = new ELDETEC.Windows.Forms.ComplementoTextBox();
-            this.tipoSalarioComboBox = new ELDETEC.Radar.Windows.TipoSalarioComboBox();
+            this.codigoTextBox = new WK.Radar.Windows.MascaraTextBox();
+            this.complementoHistoricoTextBox = new WK.Windows.Forms.ComplementoTextBox();
+            this.tipoSalarioComboBox = new WK.Radar.Windows.TipoSalarioComboBox();
             this.labelTipoSalario = new System.Windows.Forms.Label();
             this.aplicarArredondamentoCheckBox = new System.Windows.Forms.CheckBox();
             this.manterPisoCheckBox = new System.Windows.Forms.CheckBox();
-            this.formValidatorColetivo = new ELDETEC.Windows.Forms.Validators.FormValidator();
-            this.requiredDataAlteracaoValidator = new ELDETEC.Windows.Forms.Validators.RequiredFieldValidator();
-            this.customValorReajusteValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.requiredFuncionarioValidator = new ELDETEC.Windows.Forms.Validators.RequiredFieldValidator();
-            this.reajusteNaMesmaDataCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.empregadoComissionadoCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.dataAlteracaoCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
+            this.formValidatorColetivo = new WK.Windows.Forms.Validators.FormValidator();
+            this.requiredDataAlteracaoValidator = new WK.Windows.Forms.Validators.RequiredFieldValidator();
+            this.customValorReajusteValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.requiredFuncionarioValidator = new WK.Windows.Forms.Validators.RequiredFieldValidator();
+            this.reajusteNaMesmaDataCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.empregadoComissionadoCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.dataAlteracaoCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
             this.panelColetivo = new System.Windows.Forms.Panel();
-            this.funcionariosSelecionadosFiliaisInativascustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
+            this.funcionariosSelecionadosFiliaisInativascustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
             ((System.ComponentModel.ISupportInitialize)(this.wkGridReajuste)).BeginInit();
             this.selecaoGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.selecaoFuncionariosControl)).BeginInit();
@@ -369,8 +369,8 @@ namespace FPReaSal
             // 
             // dataTreeView
             // 
-            this.formDataBinderColetivo.SetBindActions(this.dataTreeView, ELDETEC.Windows.Forms.DataBindActions.All);
-            this.formDataBinderColetivo.SetBindFormat(this.dataTreeView, ELDETEC.Windows.Forms.DataBindFormat.Text);
+            this.formDataBinderColetivo.SetBindActions(this.dataTreeView, WK.Windows.Forms.DataBindActions.All);
+            this.formDataBinderColetivo.SetBindFormat(this.dataTreeView, WK.Windows.Forms.DataBindFormat.Text);
             this.formDataBinderColetivo.SetBindProperty(this.dataTreeView, null);
             this.dataTreeView.CausesValidation = false;
             this.dataTreeView.Dock = System.Windows.Forms.DockStyle.Left;
@@ -381,8 +381,8 @@ namespace FPReaSal
             this.dataTreeView.RootName = "Competências";
             this.dataTreeView.Size = new System.Drawing.Size(160, 564);
             this.dataTreeView.TabIndex = 2;
-            this.dataTreeView.SelecionouMesAno += new ELDETEC.Windows.Forms.DataTreeViewMesAnoEventHandler(this.dataTreeView_SelecionouMesAno);
-            this.dataTreeView.SelecionouAno += new ELDETEC.Windows.Forms.DataTreeViewAnoEventHandler(this.dataTreeView_SelecionouAno);
+            this.dataTreeView.SelecionouMesAno += new WK.Windows.Forms.DataTreeViewMesAnoEventHandler(this.dataTreeView_SelecionouMesAno);
+            this.dataTreeView.SelecionouAno += new WK.Windows.Forms.DataTreeViewAnoEventHandler(this.dataTreeView_SelecionouAno);
             this.dataTreeView.SelecionouElementoRaiz += new TreeViewEventHandler(this.dataTreeView_SelecionouElementoRaiz);
             // 
             // codigoGridColumn
@@ -412,8 +412,8 @@ namespace FPReaSal
             // 
             // splitterVert
             // 
-            this.formDataBinderColetivo.SetBindActions(this.splitterVert, ELDETEC.Windows.Forms.DataBindActions.All);
-            this.formDataBinderColetivo.SetBindFormat(this.splitterVert, ELDETEC.Windows.Forms.DataBindFormat.Text);
+            this.formDataBinderColetivo.SetBindActions(this.splitterVert, WK.Windows.Forms.DataBindActions.All);
+            this.formDataBinderColetivo.SetBindFormat(this.splitterVert, WK.Windows.Forms.DataBindFormat.Text);
             this.formDataBinderColetivo.SetBindProperty(this.splitterVert, null);
             this.splitterVert.Location = new System.Drawing.Point(160, 0);
             this.splitterVert.Name = "splitterVert";
@@ -423,11 +423,11 @@ namespace FPReaSal
             // 
             // wkGridReajuste
             // 
-            this.formDataBinderColetivo.SetBindActions(this.wkGridReajuste, ELDETEC.Windows.Forms.DataBindActions.All);
-            this.formDataBinderColetivo.SetBindFormat(this.wkGridReajuste, ELDETEC.Windows.Forms.DataBindFormat.Text);
+            this.formDataBinderColetivo.SetBindActions(this.wkGridReajuste, WK.Windows.Forms.DataBindActions.All);
+            this.formDataBinderColetivo.SetBindFormat(this.wkGridReajuste, WK.Windows.Forms.DataBindFormat.Text);
             this.formDataBinderColetivo.SetBindProperty(this.wkGridReajuste, null);
             this.wkGridReajuste.CausesValidation = false;
-            this.wkGridReajuste.Columns.AddRange(new ELDETEC.Windows.Forms.WKGridColumn[] {
+            this.wkGridReajuste.Columns.AddRange(new WK.Windows.Forms.WKGridColumn[] {
             this.codigoGridColumn,
             this.tipoSalarioGridColumn,
             this.dataAlteracaoGridColumn,
@@ -443,7 +443,7 @@ namespace FPReaSal
             this.wkGridReajuste.Size = new System.Drawing.Size(832, 88);
             this.wkGridReajuste.TabIndex = 3;
             this.wkGridReajuste.TabStop = false;
-            this.wkGridReajuste.LoadCellStyle += new ELDETEC.Windows.Forms.LoadCellStyleEventHandler(this.wkGridReajuste_LoadCellStyle);
+            this.wkGridReajuste.LoadCellStyle += new WK.Windows.Forms.LoadCellStyleEventHandler(this.wkGridReajuste_LoadCellStyle);
             // 
             // tipoSalarioGridColumn
             // 
@@ -478,8 +478,8 @@ namespace FPReaSal
             // 
             // splitterHorz
             // 
-            this.formDataBinderColetivo.SetBindActions(this.splitterHorz, ELDETEC.Windows.Forms.DataBindActions.All);
-            this.formDataBinderColetivo.SetBindFormat(this.splitterHorz, ELDETEC.Windows.Forms.DataBindFormat.Text);
+            this.formDataBinderColetivo.SetBindActions(this.splitterHorz, WK.Windows.Forms.DataBindActions.All);
+            this.formDataBinderColetivo.SetBindFormat(this.splitterHorz, WK.Windows.Forms.DataBindFormat.Text);
             this.formDataBinderColetivo.SetBindProperty(this.splitterHorz, null);
             this.splitterHorz.Dock = System.Windows.Forms.DockStyle.Top;
             this.splitterHorz.Location = new System.Drawing.Point(163, 88);
@@ -491,8 +491,8 @@ namespace FPReaSal
             // acaoLabel
             // 
             this.acaoLabel.AutoSize = true;
-            this.formDataBinderColetivo.SetBindActions(this.acaoLabel, ELDETEC.Windows.Forms.DataBindActions.All);
-            this.formDataBinderColetivo.SetBindFormat(this.acaoLabel, ELDETEC.Windows.Forms.DataBindFormat.Text);
+            this.formDataBinderColetivo.SetBindActions(this.acaoLabel, WK.Windows.Forms.DataBindActions.All);
+            this.formDataBinderColetivo.SetBindFormat(this.acaoLabel, WK.Windows.Forms.DataBindFormat.Text);
             this.formDataBinderColetivo.SetBindProperty(this.acaoLabel, null);
             this.acaoLabel.Location = new System.Drawing.Point(9, 8);
             this.acaoLabel.Name = "acaoLabel";
@@ -504,8 +504,8 @@ namespace FPReaSal
             // 
             this.historicoTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinderColetivo.SetBindActions(this.historicoTextBox, ELDETEC.Windows.Forms.DataBindActions.All);
-            this.formDataBinderColetivo.SetBindFormat(this.historicoTextBox, ELDETEC.Windows.Forms.DataBindFormat.Text);
+            this.formDataBinderColetivo.SetBindActions(this.historicoTextBox, WK.Windows.Forms.DataBindActions.All);
+            this.formDataBinderColetivo.SetBindFormat(this.historicoTextBox, WK.Windows.Forms.DataBindFormat.Text);
             this.formDataBinderColetivo.SetBindProperty(this.historicoTextBox, "IdHistorico");
             this.historicoTextBox.GeneroMasculino = true;
             this.historicoTextBox.Location = new System.Drawing.Point(77, 369);
@@ -519,19 +519,19 @@ namespace FPReaSal
             // 
             this.valorTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinderColetivo.SetBindActions(this.valorTextBox, ELDETEC.Windows.Forms.DataBindActions.All);
-            this.formDataBinderColetivo.SetBindFormat(this.valorTextBox, ELDETEC.Windows.Forms.DataBindFormat.Text);
+            this.formDataBinderColetivo.SetBindActions(this.valorTextBox, WK.Windows.Forms.DataBindActions.All);
+            this.formDataBinderColetivo.SetBindFormat(this.valorTextBox, WK.Windows.Forms.DataBindFormat.Text);
             this.formDataBinderColetivo.SetBindProperty(this.valorTextBox, "ValorReajuste");
             this.valorTextBox.CasasDecimais = ((byte)(4));
             this.valorTextBox.Location = new System.Drawing.Point(488, 342);
             this.valorTextBox.MaximoInteiros = ((byte)(4));
             this.valorTextBox.Name = "valorTextBox";
-            this.valorTextBox.Opcoes = ELDETEC.Windows.Forms.OpcoesValorTextBox.Decimais;
+            this.valorTextBox.Opcoes = WK.Windows.Forms.OpcoesValorTextBox.Decimais;
             this.valorTextBox.Size = new System.Drawing.Size(100, 20);
             this.valorTextBox.TabIndex = 10;
             this.valorTextBox.Text = "0,0000";
             this.valorTextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.valorTextBox.TipoValor = ELDETEC.TipoValor.Percentual;
+            this.valorTextBox.TipoValor = WK.TipoValor.Percentual;
             this.valorTextBox.ValorMaximo = new decimal(new int[] {
             0,
             0,
@@ -543,8 +543,8 @@ namespace FPReaSal
             // 
             this.dataAlteracaoTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinderColetivo.SetBindActions(this.dataAlteracaoTextBox, ELDETEC.Windows.Forms.DataBindActions.All);
-            this.formDataBinderColetivo.SetBindFormat(this.dataAlteracaoTextBox, ELDETEC.Windows.Forms.DataBindFormat.Text);
+            this.formDataBinderColetivo.SetBindActions(this.dataAlteracaoTextBox, WK.Windows.Forms.DataBindActions.All);
+            this.formDataBinderColetivo.SetBindFormat(this.dataAlteracaoTextBox, WK.Windows.Forms.DataBindFormat.Text);
             this.formDataBinderColetivo.SetBindProperty(this.dataAlteracaoTextBox, "Alteracao");
             this.dataAlteracaoTextBox.Location = new System.Drawing.Point(77, 342);
             this.dataAlteracaoTextBox.Name = "dataAlteracaoTextBox";
@@ -556,8 +556,8 @@ namespace FPReaSal
             // 
             this.labelHistorico.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.labelHistorico.AutoSize = true;
-            this.formDataBinderColetivo.SetBindActions(this.labelHistorico, ELDETEC.Windows.Forms.DataBindActions.All);
-            this.formDataBinderColetivo.SetBindFormat(this.labelHistorico, ELDETEC.Windows.Forms.DataBindFormat.Text);
+            this.formDataBinderColetivo.SetBindActions(this.labelHistorico, WK.Windows.Forms.DataBindActions.All);
+            this.formDataBinderColetivo.SetBindFormat(this.labelHistorico, WK.Windows.Forms.DataBindFormat.Text);
             this.formDataBinderColetivo.SetBindProperty(this.labelHistorico, null);
             this.labelHistorico.Location = new System.Drawing.Point(9, 376);
             this.labelHistorico.Name = "labelHistorico";
@@ -569,8 +569,8 @@ namespace FPReaSal
             // 
             this.labelValor.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.labelValor.AutoSize = true;
-            this.formDataBinderColetivo.SetBindActions(this.labelValor, ELDETEC.Windows.Forms.DataBindActions.All);
-            this.formDataBinderColetivo.SetBindFormat(this.labelValor, ELDETEC.Windows.Forms.DataBindFormat.Text);
+            this.formDataBinderColetivo.SetBindActions(this.labelValor, WK.Windows.Forms.DataBindActions.All);
+            this.formDataBinderColetivo.SetBindFormat(this.labelValor, WK.Windows.Forms.DataBindFormat.Text);
             this.formDataBinderColetivo.SetBindProperty(this.labelValor, null);
             this.labelValor.Location = new System.Drawing.Point(424, 349);
             this.labelValor.Name = "labelValor";
@@ -582,8 +582,8 @@ namespace FPReaSal
             // 
             this.labelDataAlteracao.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.labelDataAlteracao.AutoSize = true;
-            this.formDataBinderColetivo.SetBindActions(this.labelDataAlteracao, ELDETEC.Windows.Forms.DataBindActions.All);
-            this.formDataBinderColetivo.SetBindFormat(this.labelDataAlteracao, ELDETEC.Windows.Forms.DataBindFormat.Text);
+            this.formDataBinderColetivo.SetBindActions(this.labelDataAlteracao, WK.Windows.Forms.DataBindActions.All);
+            this.formDataBinderColetivo.SetBindFormat(this.labelDataAlteracao, WK.Windows.Forms.DataBindFormat.Text);
             this.formDataBinderColetivo.SetBindProperty(this.labelDataAlteracao, null);
             this.labelDataAlteracao.Location = new System.Drawing.Point(8, 349);
             this.labelDataAlteracao.Name = "labelDataAlteracao";
@@ -594,8 +594,8 @@ namespace FPReaSal
             // cancelarButton
             // 
             this.cancelarButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinderColetivo.SetBindActions(this.cancelarButton, ELDETEC.Windows.Forms.DataBindActions.All);
-            this.formDataBinderColetivo.SetBindFormat(this.cancelarButton, ELDETEC.Windows.Forms.DataBindFormat.Text);
+            this.formDataBinderColetivo.SetBindActions(this.cancelarButton, WK.Windows.Forms.DataBindActions.All);
+            this.formDataBinderColetivo.SetBindFormat(this.cancelarButton, WK.Windows.Forms.DataBindFormat.Text);
             this.formDataBinderColetivo.SetBindProperty(this.cancelarButton, null);
             this.cancelarButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.cancelarButton.Location = new System.Drawing.Point(798, 425);
@@ -608,8 +608,8 @@ namespace FPReaSal
             // okButton
             // 
             this.okButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinderColetivo.SetBindActions(this.okButton, ELDETEC.Windows.Forms.DataBindActions.All);
-            this.formDataBinderColetivo.SetBindFormat(this.okButton, ELDETEC.Windows.Forms.DataBindFormat.Text);
+            this.formDataBinderColetivo.SetBindActions(this.okButton, WK.Windows.Forms.DataBindActions.All);
+            this.formDataBinderColetivo.SetBindFormat(this.okButton, WK.Windows.Forms.DataBindFormat.Text);
             this.formDataBinderColetivo.SetBindProperty(this.okButton, null);
             this.okButton.Location = new System.Drawing.Point(717, 425);
             this.okButton.Name = "okButton";
@@ -623,8 +623,8 @@ namespace FPReaSal
             this.selecaoGroupBox.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
                         | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinderColetivo.SetBindActions(this.selecaoGroupBox, ELDETEC.Windows.Forms.DataBindActions.All);
-            this.formDataBinderColetivo.SetBindFormat(this.selecaoGroupBox, ELDETEC.Windows.Forms.DataBindFormat.Text);
+            this.formDataBinderColetivo.SetBindActions(this.selecaoGroupBox, WK.Windows.Forms.DataBindActions.All);
+            this.formDataBinderColetivo.SetBindFormat(this.selecaoGroupBox, WK.Windows.Forms.DataBindFormat.Text);
             this.formDataBinderColetivo.SetBindProperty(this.selecaoGroupBox, null);
             this.selecaoGroupBox.Controls.Add(this.selecaoFuncionariosControl);
             this.selecaoGroupBox.Location = new System.Drawing.Point(9, 49);
@@ -641,8 +641,8 @@ namespace FPReaSal
                         | System.Windows.Forms.AnchorStyles.Right)));
             this.selecaoFuncionariosControl.AutoScroll = true;
             this.selecaoFuncionariosControl.AutoScrollMinSize = new System.Drawing.Size(0, 130);
-            this.formDataBinderColetivo.SetBindActions(this.selecaoFuncionariosControl, ELDETEC.Windows.Forms.DataBindActions.All);
-            this.formDataBinderColetivo.SetBindFormat(this.selecaoFuncionariosControl, ELDETEC.Windows.Forms.DataBindFormat.Text);
+            this.formDataBinderColetivo.SetBindActions(this.selecaoFuncionariosControl, WK.Windows.Forms.DataBindActions.All);
+            this.formDataBinderColetivo.SetBindFormat(this.selecaoFuncionariosControl, WK.Windows.Forms.DataBindFormat.Text);
             this.formDataBinderColetivo.SetBindProperty(this.selecaoFuncionariosControl, null);
             this.selecaoFuncionariosControl.ExibirContextMenuDemitidos = false;
             this.selecaoFuncionariosControl.Funcionarios = null;
@@ -657,8 +657,8 @@ namespace FPReaSal
             // labelCodigo
             // 
             this.labelCodigo.AutoSize = true;
-            this.formDataBinderColetivo.SetBindActions(this.labelCodigo, ELDETEC.Windows.Forms.DataBindActions.All);
-            this.formDataBinderColetivo.SetBindFormat(this.labelCodigo, ELDETEC.Windows.Forms.DataBindFormat.Text);
+            this.formDataBinderColetivo.SetBindActions(this.labelCodigo, WK.Windows.Forms.DataBindActions.All);
+            this.formDataBinderColetivo.SetBindFormat(this.labelCodigo, WK.Windows.Forms.DataBindFormat.Text);
             this.formDataBinderColetivo.SetBindProperty(this.labelCodigo, null);
             this.labelCodigo.Location = new System.Drawing.Point(9, 34);
             this.labelCodigo.Name = "labelCodigo";
@@ -668,8 +668,8 @@ namespace FPReaSal
             // 
             // codigoTextBox
             // 
-            this.formDataBinderColetivo.SetBindActions(this.codigoTextBox, ELDETEC.Windows.Forms.DataBindActions.All);
-            this.formDataBinderColetivo.SetBindFormat(this.codigoTextBox, ELDETEC.Windows.Forms.DataBindFormat.Text);
+            this.formDataBinderColetivo.SetBindActions(this.codigoTextBox, WK.Windows.Forms.DataBindActions.All);
+            this.formDataBinderColetivo.SetBindFormat(this.codigoTextBox, WK.Windows.Forms.DataBindFormat.Text);
             this.formDataBinderColetivo.SetBindProperty(this.codigoTextBox, "Codigo");
             this.codigoTextBox.Location = new System.Drawing.Point(72, 26);
             this.codigoTextBox.Mascara = "####-######";
@@ -687,8 +687,8 @@ namespace FPReaSal
             // 
             this.complementoHistoricoTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinderColetivo.SetBindActions(this.complementoHistoricoTextBox, ELDETEC.Windows.Forms.DataBindActions.All);
-            this.formDataBinderColetivo.SetBindFormat(this.complementoHistoricoTextBox, ELDETEC.Windows.Forms.DataBindFormat.Text);
+            this.formDataBinderColetivo.SetBindActions(this.complementoHistoricoTextBox, WK.Windows.Forms.DataBindActions.All);
+            this.formDataBinderColetivo.SetBindFormat(this.complementoHistoricoTextBox, WK.Windows.Forms.DataBindFormat.Text);
             this.formDataBinderColetivo.SetBindProperty(this.complementoHistoricoTextBox, "ComplementoHistorico");
             this.complementoHistoricoTextBox.Location = new System.Drawing.Point(171, 369);
             this.complementoHistoricoTextBox.MascaraComplemento = "*";
@@ -702,8 +702,8 @@ namespace FPReaSal
             this.tipoSalarioComboBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.tipoSalarioComboBox.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Append;
             this.tipoSalarioComboBox.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-            this.formDataBinderColetivo.SetBindActions(this.tipoSalarioComboBox, ELDETEC.Windows.Forms.DataBindActions.All);
-            this.formDataBinderColetivo.SetBindFormat(this.tipoSalarioComboBox, ELDETEC.Windows.Forms.DataBindFormat.Text);
+            this.formDataBinderColetivo.SetBindActions(this.tipoSalarioComboBox, WK.Windows.Forms.DataBindActions.All);
+            this.formDataBinderColetivo.SetBindFormat(this.tipoSalarioComboBox, WK.Windows.Forms.DataBindFormat.Text);
             this.formDataBinderColetivo.SetBindProperty(this.tipoSalarioComboBox, "TipoSalario");
             this.tipoSalarioComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.tipoSalarioComboBox.Filtro = new string[] {
@@ -722,8 +722,8 @@ namespace FPReaSal
             // 
             this.labelTipoSalario.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.labelTipoSalario.AutoSize = true;
-            this.formDataBinderColetivo.SetBindActions(this.labelTipoSalario, ELDETEC.Windows.Forms.DataBindActions.All);
-            this.formDataBinderColetivo.SetBindFormat(this.labelTipoSalario, ELDETEC.Windows.Forms.DataBindFormat.Text);
+            this.formDataBinderColetivo.SetBindActions(this.labelTipoSalario, WK.Windows.Forms.DataBindActions.All);
+            this.formDataBinderColetivo.SetBindFormat(this.labelTipoSalario, WK.Windows.Forms.DataBindFormat.Text);
             this.formDataBinderColetivo.SetBindProperty(this.labelTipoSalario, null);
             this.labelTipoSalario.Location = new System.Drawing.Point(168, 346);
             this.labelTipoSalario.Name = "labelTipoSalario";
@@ -735,8 +735,8 @@ namespace FPReaSal
             // 
             this.aplicarArredondamentoCheckBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.aplicarArredondamentoCheckBox.AutoSize = true;
-            this.formDataBinderColetivo.SetBindActions(this.aplicarArredondamentoCheckBox, ELDETEC.Windows.Forms.DataBindActions.All);
-            this.formDataBinderColetivo.SetBindFormat(this.aplicarArredondamentoCheckBox, ELDETEC.Windows.Forms.DataBindFormat.Text);
+            this.formDataBinderColetivo.SetBindActions(this.aplicarArredondamentoCheckBox, WK.Windows.Forms.DataBindActions.All);
+            this.formDataBinderColetivo.SetBindFormat(this.aplicarArredondamentoCheckBox, WK.Windows.Forms.DataBindFormat.Text);
             this.formDataBinderColetivo.SetBindProperty(this.aplicarArredondamentoCheckBox, null);
             this.aplicarArredondamentoCheckBox.Location = new System.Drawing.Point(596, 349);
             this.aplicarArredondamentoCheckBox.Name = "aplicarArredondamentoCheckBox";
@@ -749,8 +749,8 @@ namespace FPReaSal
             // 
             this.manterPisoCheckBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.manterPisoCheckBox.AutoSize = true;
-            this.formDataBinderColetivo.SetBindActions(this.manterPisoCheckBox, ELDETEC.Windows.Forms.DataBindActions.All);
-            this.formDataBinderColetivo.SetBindFormat(this.manterPisoCheckBox, ELDETEC.Windows.Forms.DataBindFormat.Text);
+            this.formDataBinderColetivo.SetBindActions(this.manterPisoCheckBox, WK.Windows.Forms.DataBindActions.All);
+            this.formDataBinderColetivo.SetBindFormat(this.manterPisoCheckBox, WK.Windows.Forms.DataBindFormat.Text);
             this.formDataBinderColetivo.SetBindProperty(this.manterPisoCheckBox, null);
             this.manterPisoCheckBox.Location = new System.Drawing.Point(765, 349);
             this.manterPisoCheckBox.Name = "manterPisoCheckBox";
@@ -761,7 +761,7 @@ namespace FPReaSal
             // 
             // formValidatorColetivo
             // 
-            this.formValidatorColetivo.Validators.AddRange(new ELDETEC.Windows.Forms.Validators.BaseValidator[] {
+            this.formValidatorColetivo.Validators.AddRange(new WK.Windows.Forms.Validators.BaseValidator[] {
             this.requiredDataAlteracaoValidator,
             this.customValorReajusteValidator,
             this.requiredFuncionarioValidator,
@@ -783,7 +783,7 @@ namespace FPReaSal
             this.customValorReajusteValidator.CustomMessage = false;
             this.customValorReajusteValidator.Enabled = true;
             this.customValorReajusteValidator.ErrorMessage = null;
-            this.customValorReajusteValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.customValidatorValor_CustomValidation);
+            this.customValorReajusteValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.customValidatorValor_CustomValidation);
             // 
             // requiredFuncionarioValidator
             // 
@@ -798,7 +798,7 @@ namespace FPReaSal
             this.reajusteNaMesmaDataCustomValidator.CustomMessage = false;
             this.reajusteNaMesmaDataCustomValidator.Enabled = true;
             this.reajusteNaMesmaDataCustomValidator.ErrorMessage = null;
-            this.reajusteNaMesmaDataCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.reajusteNaMesmaDataCustomValidator_CustomValidation);
+            this.reajusteNaMesmaDataCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.reajusteNaMesmaDataCustomValidator_CustomValidation);
             // 
             // empregadoComissionadoCustomValidator
             // 
@@ -813,7 +813,7 @@ namespace FPReaSal
             this.dataAlteracaoCustomValidator.CustomMessage = false;
             this.dataAlteracaoCustomValidator.Enabled = true;
             this.dataAlteracaoCustomValidator.ErrorMessage = null;
-            this.dataAlteracaoCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.dataAlteracaoCustomValidator_CustomValidation);
+            this.dataAlteracaoCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.dataAlteracaoCustomValidator_CustomValidation);
             // 
             // panelColetivo
             // 
@@ -849,12 +849,12 @@ namespace FPReaSal
             this.funcionariosSelecionadosFiliaisInativascustomValidator.CustomMessage = true;
             this.funcionariosSelecionadosFiliaisInativascustomValidator.Enabled = true;
             this.funcionariosSelecionadosFiliaisInativascustomValidator.ErrorMessage = "fake";
-            this.funcionariosSelecionadosFiliaisInativascustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.selecaoFuncionariosControl.ValidaFuncionariosEmFiliaisInativas);
+            this.funcionariosSelecionadosFiliaisInativascustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.selecaoFuncionariosControl.ValidaFuncionariosEmFiliaisInativas);
             // 
             // ColetivoUserControl
             // 
-            this.formDataBinderColetivo.SetBindActions(this, ELDETEC.Windows.Forms.DataBindActions.All);
-            this.formDataBinderColetivo.SetBindFormat(this, ELDETEC.Windows.Forms.DataBindFormat.Text);
+            this.formDataBinderColetivo.SetBindActions(this, WK.Windows.Forms.DataBindActions.All);
+            this.formDataBinderColetivo.SetBindFormat(this, WK.Windows.Forms.DataBindFormat.Text);
             this.formDataBinderColetivo.SetBindProperty(this, null);
             this.Controls.Add(this.panelColetivo);
             this.Controls.Add(this.splitterHorz);
@@ -876,9 +876,9 @@ namespace FPReaSal
         #region PreencheTree
         private void PreencheTree()
         {
-            ELDETEC.Radar.Objetos.PeriodoMovimentacaoBloqueio periodosMovimentacao = this.BizReajuste.LePeriodoMovimentacaoBloqueio();
+            WK.Radar.Objetos.PeriodoMovimentacaoBloqueio periodosMovimentacao = this.BizReajuste.LePeriodoMovimentacaoBloqueio();
             this.dataTreeView.SetPeriodo(periodosMovimentacao.InicioVisualizacao, periodosMovimentacao.TerminoVisualizacao);
-            ELDETEC.Radar.Objetos.PeriodosEmpresarial periodosEmpresarial = this.FilialBiz.GetPeriodosEmpresarial();
+            WK.Radar.Objetos.PeriodosEmpresarial periodosEmpresarial = this.FilialBiz.GetPeriodosEmpresarial();
             this.dataTreeView.PeriodosEmpresarial = periodosEmpresarial;
 
             this.dataTreeView.Nodes[0].Expand();
@@ -907,12 +907,12 @@ namespace FPReaSal
         #endregion
 
         #region OnRecuperaRegistros
-        private void OnRecuperaRegistros(object sender, ELDETEC.Windows.Forms.RegistroEventArgs e)
+        private void OnRecuperaRegistros(object sender, WK.Windows.Forms.RegistroEventArgs e)
         {
             // The controls that are not bound, namely the value type, the two checkboxes and the
             // employee selection, are copied onto the edited record before the binder reads the
             // bound fields. ReajusteOriginal keeps the value as it was entered.
-            ELDETEC.Radar.Objetos.ReajusteSalarial reajuste = (ELDETEC.Radar.Objetos.ReajusteSalarial)e.Registros[0].Editado;
+            WK.Radar.Objetos.ReajusteSalarial reajuste = (WK.Radar.Objetos.ReajusteSalarial)e.Registros[0].Editado;
             reajuste.TipoReajuste = this.valorTextBox.TipoValor;
             reajuste.AplicarArredondamento = this.aplicarArredondamentoCheckBox.Checked;
             reajuste.ManterPisoSalarial = this.manterPisoCheckBox.Checked;
@@ -927,7 +927,7 @@ namespace FPReaSal
         #endregion
 
         #region OnMostraRegistros
-        private void OnMostraRegistros(object sender, ELDETEC.Windows.Forms.RegistroEventArgs e)
+        private void OnMostraRegistros(object sender, WK.Windows.Forms.RegistroEventArgs e)
         {
             // The complement mask is cleared on every display. For an existing record it stays
             // empty unless historicoTextBox_RegistroChanged fires and sets it again.
@@ -949,7 +949,7 @@ namespace FPReaSal
             else
             {
                 this.formDataBinderColetivo.Mostra(e.Registros);
-                ELDETEC.Radar.Objetos.ReajusteSalarial reajuste = (ELDETEC.Radar.Objetos.ReajusteSalarial)e.Registros[0].Editado;
+                WK.Radar.Objetos.ReajusteSalarial reajuste = (WK.Radar.Objetos.ReajusteSalarial)e.Registros[0].Editado;
                 // When editing, the filter includes employees dismissed between the change date
                 // and now, so that employees in the adjustment who have since left can still
                 // appear as selected.
@@ -1006,7 +1006,7 @@ namespace FPReaSal
                     this.Editor.Recupera();
                     this.Editor.Grava();
                     this.Editor.OnInclusao();
-                    this.selecaoFuncionariosControl.Seleciona(new ELDETEC.Radar.Objetos.FuncionarioFiltro(), false);
+                    this.selecaoFuncionariosControl.Seleciona(new WK.Radar.Objetos.FuncionarioFiltro(), false);
                     this.complementoHistoricoTextBox.MascaraComplemento = string.Empty;
                 }
                 finally
@@ -1050,7 +1050,7 @@ namespace FPReaSal
                 
                 // The code is split into a month and year part and a position, and both are used
                 // to read the adjustment.
-                ELDETEC.Radar.Objetos.ReajusteSalarial reajuste = this.BizReajuste.Le(id.MesAno, (ushort)id.Posicao);
+                WK.Radar.Objetos.ReajusteSalarial reajuste = this.BizReajuste.Le(id.MesAno, (ushort)id.Posicao);
 
                 if (reajuste == null)
                 {
@@ -1064,7 +1064,7 @@ namespace FPReaSal
         #endregion
 
         #region dataTreeView_SelecionouAno
-        private void dataTreeView_SelecionouAno(object sender, ELDETEC.Windows.Forms.AnoSelecionadoEventArgs e)
+        private void dataTreeView_SelecionouAno(object sender, WK.Windows.Forms.AnoSelecionadoEventArgs e)
         {
             this.ZeraCamposColetivo();
             this.wkGridReajuste.GridControl.BeginUpdate();
@@ -1076,7 +1076,7 @@ namespace FPReaSal
         #endregion
 
         #region dataTreeView_SelecionouMesAno
-        private void dataTreeView_SelecionouMesAno(object sender, ELDETEC.Windows.Forms.MesAnoSelecionadoEventArgs e)
+        private void dataTreeView_SelecionouMesAno(object sender, WK.Windows.Forms.MesAnoSelecionadoEventArgs e)
         {
             this.ZeraCamposColetivo();
             this.wkGridReajuste.GridControl.BeginUpdate();
@@ -1114,16 +1114,16 @@ namespace FPReaSal
         #endregion
 
         #region wkGridAquisicao_LoadCellStyle
-        private void wkGridReajuste_LoadCellStyle(object sender, ELDETEC.Windows.Forms.LoadCellStyleEventArgs e)
+        private void wkGridReajuste_LoadCellStyle(object sender, WK.Windows.Forms.LoadCellStyleEventArgs e)
         {
             if (RadarInstance.TemEmpresaAberta)
             {
-                ELDETEC.Radar.Objetos.ReajusteSalarial reasal = e.DataSource as ELDETEC.Radar.Objetos.ReajusteSalarial;
+                WK.Radar.Objetos.ReajusteSalarial reasal = e.DataSource as WK.Radar.Objetos.ReajusteSalarial;
                 if (reasal != null)
                 {
                     if (e.Column == this.historicoGridColumn)
                     {
-                        ELDETEC.Radar.Objetos.Historico historico = this.GetHistorico(reasal.IdHistorico);
+                        WK.Radar.Objetos.Historico historico = this.GetHistorico(reasal.IdHistorico);
                         // A history entry whose code and description are both empty leaves the
                         // cell text unset.
                         if (historico != null && (historico.Codigo != string.Empty || historico.Descricao != string.Empty))
@@ -1163,7 +1163,7 @@ namespace FPReaSal
             {
                 if (this.historicoAtual != this.historicoTextBox.HistoricoSelecionado.Codigo)
                 {
-                    ELDETEC.Radar.Objetos.Historico historicoExiste = this.BizHistorico.Existe(this.historicoTextBox.HistoricoSelecionado.Codigo);
+                    WK.Radar.Objetos.Historico historicoExiste = this.BizHistorico.Existe(this.historicoTextBox.HistoricoSelecionado.Codigo);
                     if (historicoExiste != null && historicoExiste.Id > 0)
                     {
                         this.historicoAtual = this.historicoTextBox.HistoricoSelecionado.Codigo;
@@ -1184,13 +1184,13 @@ namespace FPReaSal
         #endregion
 
         #region AtualizaGridReajustes
-        public void AtualizaGridReajustes(FiltroHelper<ELDETEC.Radar.Objetos.ReajusteSalarial> filtroHelper = null)
+        public void AtualizaGridReajustes(FiltroHelper<WK.Radar.Objetos.ReajusteSalarial> filtroHelper = null)
         {
             if (RadarInstance.TemEmpresaAberta)
             {
                 this.Cursor = Cursors.WaitCursor;
-                ELDETEC.Radar.Objetos.PeriodoMovimentacaoBloqueio periodoMovimentacao = this.BizReajuste.LePeriodoMovimentacaoBloqueio();
-                ELDETEC.Radar.Objetos.ReajusteSalarialFiltro filtro = new ELDETEC.Radar.Objetos.ReajusteSalarialFiltro();
+                WK.Radar.Objetos.PeriodoMovimentacaoBloqueio periodoMovimentacao = this.BizReajuste.LePeriodoMovimentacaoBloqueio();
+                WK.Radar.Objetos.ReajusteSalarialFiltro filtro = new WK.Radar.Objetos.ReajusteSalarialFiltro();
                 filtro.DataAlteracaoInicial = periodoMovimentacao.InicioVisualizacao.DataInicial;
                 filtro.DataAlteracaoFinal = periodoMovimentacao.TerminoVisualizacao.DataFinal;
                 this.wkGridReajuste.GridControl.BeginUpdate();
@@ -1203,7 +1203,7 @@ namespace FPReaSal
                 if (filtroHelper != null)
                 {
                     var resultado = Editor.DataSource as IEnumerable;
-                    IEnumerable<ELDETEC.Radar.Objetos.ReajusteSalarial> lista = resultado.OfType<ELDETEC.Radar.Objetos.ReajusteSalarial>();
+                    IEnumerable<WK.Radar.Objetos.ReajusteSalarial> lista = resultado.OfType<WK.Radar.Objetos.ReajusteSalarial>();
                     
                     filtroHelper.SetDataSource(lista);
                     filtroHelper.FiltrarCampos();
@@ -1229,7 +1229,7 @@ namespace FPReaSal
             {
                 return true;
             }
-            ELDETEC.Windows.Forms.WKValorTextBox wktextBox = sender as ELDETEC.Windows.Forms.WKValorTextBox;
+            WK.Windows.Forms.WKValorTextBox wktextBox = sender as WK.Windows.Forms.WKValorTextBox;
             if (wktextBox != null)
             {
                 if (wktextBox.TipoValor == TipoValor.Monetario)
@@ -1286,10 +1286,10 @@ namespace FPReaSal
             }
 
             //buscando reajustes naquela data
-            ELDETEC.Radar.Objetos.ReajusteSalarialFiltro reajusteSalarialFiltro = new ELDETEC.Radar.Objetos.ReajusteSalarialFiltro();
+            WK.Radar.Objetos.ReajusteSalarialFiltro reajusteSalarialFiltro = new WK.Radar.Objetos.ReajusteSalarialFiltro();
             reajusteSalarialFiltro.DataAlteracaoInicial = this.dataAlteracaoTextBox.Data;
             reajusteSalarialFiltro.DataAlteracaoFinal = this.dataAlteracaoTextBox.Data;
-            ELDETEC.Radar.Objetos.ReajusteSalarial[] reajustes = this.BizReajuste.Busca(reajusteSalarialFiltro);
+            WK.Radar.Objetos.ReajusteSalarial[] reajustes = this.BizReajuste.Busca(reajusteSalarialFiltro);
 
             if (reajustes != null && reajustes.Length>0)
             {
@@ -1509,7 +1509,7 @@ namespace FPReaSal
             // All period checks are skipped unless CriticarPeriodoLancamentos is set.
             if (RadarFolhaAppSettings.CriticarPeriodoLancamentos)
             {
-                ELDETEC.Radar.Objetos.PeriodoMovimentacaoBloqueio periodoMovimentacaoBloqueio = this.BizReajuste.LePeriodoMovimentacaoBloqueio();
+                WK.Radar.Objetos.PeriodoMovimentacaoBloqueio periodoMovimentacaoBloqueio = this.BizReajuste.LePeriodoMovimentacaoBloqueio();
                 // When adding, the date must fall inside the movement period and after the lock
                 // month. When editing, only the lock month is checked. Each failing test
                 // overwrites the message, so if several fail, the lock-month message is the one
@@ -1546,7 +1546,7 @@ namespace FPReaSal
 		}
 		#endregion
 
-		public override void filtroHelper_OnFiltrar(object sender, OnFiltrarEventArgs<ELDETEC.Radar.Objetos.ReajusteSalarial> args)
+		public override void filtroHelper_OnFiltrar(object sender, OnFiltrarEventArgs<WK.Radar.Objetos.ReajusteSalarial> args)
 		{
 			this.Grid.GridControl.BeginUpdate();
 
@@ -1565,7 +1565,7 @@ namespace FPReaSal
 		{
 			// The editor's current data source is the base list that the filter works on. This
 			// runs after the editor has loaded the period's records.
-			IEnumerable<ELDETEC.Radar.Objetos.ReajusteSalarial> lista = (Editor.DataSource as IEnumerable).OfType<ELDETEC.Radar.Objetos.ReajusteSalarial>();
+			IEnumerable<WK.Radar.Objetos.ReajusteSalarial> lista = (Editor.DataSource as IEnumerable).OfType<WK.Radar.Objetos.ReajusteSalarial>();
 			FiltroHelper.SetDataSource(lista);
 			FiltroHelper.FiltrarCampos();
 

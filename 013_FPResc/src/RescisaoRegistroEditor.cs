@@ -2,18 +2,18 @@ using System;
 using System.Collections;
 using System.Linq;
 using System.Windows.Forms;
-using ELDETEC;
-using ELDETEC.Radar;
-using ELDETEC.Radar.Folha.Biz;
-using ELDETEC.Radar.Folha.Objetos;
-using ELDETEC.Radar.Windows;
-using ELDETEC.Windows.Forms;
-using ELDETEC.Radar.Integracao.Radar.RadarLog;
+using WK;
+using WK.Radar;
+using WK.Radar.Folha.Biz;
+using WK.Radar.Folha.Objetos;
+using WK.Radar.Windows;
+using WK.Windows.Forms;
+using WK.Radar.Integracao.Radar.RadarLog;
 using System.Collections.Generic;
-using ELDETEC.Remoting;
-using ELDETEC.Radar.Folha.Biz.Comparers;
-using ELDETEC.Radar.Biz;
-using ELDETEC.Radar.Objetos;
+using WK.Remoting;
+using WK.Radar.Folha.Biz.Comparers;
+using WK.Radar.Biz;
+using WK.Radar.Objetos;
 
 namespace FPResc
 {
@@ -86,11 +86,11 @@ namespace FPResc
             get { return filialFolhaBiz ?? (filialFolhaBiz = new FilialFolhaBiz(RadarInstance.EmpresaAtual)); }
         } 
 
-        private ELDETEC.Radar.Folha.Biz.Helpers.FuncionarioFolhaHelper funcionarioHelper;
+        private WK.Radar.Folha.Biz.Helpers.FuncionarioFolhaHelper funcionarioHelper;
 
-        internal ELDETEC.Radar.Folha.Biz.Helpers.FuncionarioFolhaHelper FuncionarioHelper
+        internal WK.Radar.Folha.Biz.Helpers.FuncionarioFolhaHelper FuncionarioHelper
         {
-            get { return funcionarioHelper ?? (funcionarioHelper = new ELDETEC.Radar.Folha.Biz.Helpers.FuncionarioFolhaHelper(ELDETEC.Radar.RadarInstance.EmpresaAtual)); }
+            get { return funcionarioHelper ?? (funcionarioHelper = new WK.Radar.Folha.Biz.Helpers.FuncionarioFolhaHelper(WK.Radar.RadarInstance.EmpresaAtual)); }
         }
 
         public RescisaoRegistroEditor()
@@ -99,7 +99,7 @@ namespace FPResc
             // delegates compare equal, so the removal works.
             if (!DesignMode)
             {
-                RadarInstance.InicializouEmpresa +=new ELDETEC.Radar.EmpresaEventHandler(OnInicializouEmpresa);
+                RadarInstance.InicializouEmpresa +=new WK.Radar.EmpresaEventHandler(OnInicializouEmpresa);
                 this.GravaRegistros += new RegistroEventHandler(OnGravaRegistros);
                 this.RegistrosGravados += new RegistroEventHandler(OnRegistrosGravados);
                 this.ExcluiRegistros += new RegistroEventHandler(OnExcluiRegistros);
@@ -129,7 +129,7 @@ namespace FPResc
         {
             if (disposing)
             {
-                RadarInstance.InicializouEmpresa -= new ELDETEC.Radar.EmpresaEventHandler(OnInicializouEmpresa);
+                RadarInstance.InicializouEmpresa -= new WK.Radar.EmpresaEventHandler(OnInicializouEmpresa);
                 this.GravaRegistros -= new RegistroEventHandler(OnGravaRegistros);
                 this.RegistrosGravados -= new RegistroEventHandler(OnRegistrosGravados);
                 this.ExcluiRegistros -= new RegistroEventHandler(OnExcluiRegistros);
@@ -266,7 +266,7 @@ namespace FPResc
                         }
                         else if (resultado.Ocorrencias.Count > 0)
                         {
-                            throw new ELDETEC.WKConsistenciaException(resultado.Ocorrencias[0].Message, resultado.Ocorrencias[0]);
+                            throw new WK.WKConsistenciaException(resultado.Ocorrencias[0].Message, resultado.Ocorrencias[0]);
                         }
                     }
                 }

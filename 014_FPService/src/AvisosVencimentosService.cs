@@ -4,11 +4,11 @@ using System.Linq;
 using System.Runtime.Remoting;
 using System.Threading;
 using System.Threading.Tasks;
-using ELDETEC.Radar;
-using ELDETEC.Radar.Data;
-using ELDETEC.Radar.Folha.Data;
-using ELDETEC.Radar.Folha.Objetos;
-using ELDETEC.Radar.Objetos;
+using WK.Radar;
+using WK.Radar.Data;
+using WK.Radar.Folha.Data;
+using WK.Radar.Folha.Objetos;
+using WK.Radar.Objetos;
 
 using FPService.Dominio;
 using FPService.Factories;

@@ -1,8 +1,8 @@
 using System;
 using System.Diagnostics;
-using ELDETEC.Radar.Data;
-using ELDETEC.Radar.Objetos;
-using ELDETEC.Helpers;
+using WK.Radar.Data;
+using WK.Radar.Objetos;
+using WK.Helpers;
 using FPService.Servicos;
 
 namespace FPService

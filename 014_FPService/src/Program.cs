@@ -1,7 +1,7 @@
 using System;
 
 using FPService.Servicos;
-using ELDETEC;
+using WK;
 
 namespace FPService
 {

@@ -1,9 +1,9 @@
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using ELDETEC.Radar.Folha.Objetos;
-using ELDETEC.Windows.Forms;
-using ELDETEC.Windows.Forms.Validators;
+using WK.Radar.Folha.Objetos;
+using WK.Windows.Forms;
+using WK.Windows.Forms.Validators;
 
 namespace FPTerc
 {
@@ -20,10 +20,10 @@ namespace FPTerc
     private System.Windows.Forms.Label label1;
     private System.Windows.Forms.Label label2;
     private System.Windows.Forms.Label label4;
-    private ELDETEC.Windows.Forms.WKValorTextBox quinzeAnosWkValorTextBox;
-    private ELDETEC.Windows.Forms.WKValorTextBox vinteAnosWkValorTextBox;
-    private ELDETEC.Windows.Forms.WKValorTextBox vinteCincoAnosWkValorTextBox;
-    private ELDETEC.Windows.Forms.Validators.FormValidator cooperativaTrabalhoFormValidator;
+    private WK.Windows.Forms.WKValorTextBox quinzeAnosWkValorTextBox;
+    private WK.Windows.Forms.WKValorTextBox vinteAnosWkValorTextBox;
+    private WK.Windows.Forms.WKValorTextBox vinteCincoAnosWkValorTextBox;
+    private WK.Windows.Forms.Validators.FormValidator cooperativaTrabalhoFormValidator;
     private System.ComponentModel.Container components = null;
 
     public CooperativaTrabalhoControl()
@@ -102,16 +102,16 @@ namespace FPTerc
     private void InitializeComponent()
     {
       this.aposentadoriaEspecialGroupBox = new System.Windows.Forms.GroupBox();
-      this.vinteCincoAnosWkValorTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
-      this.vinteAnosWkValorTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
-      this.quinzeAnosWkValorTextBox = new ELDETEC.Windows.Forms.WKValorTextBox();
+      this.vinteCincoAnosWkValorTextBox = new WK.Windows.Forms.WKValorTextBox();
+      this.vinteAnosWkValorTextBox = new WK.Windows.Forms.WKValorTextBox();
+      this.quinzeAnosWkValorTextBox = new WK.Windows.Forms.WKValorTextBox();
       this.label4 = new System.Windows.Forms.Label();
       this.label2 = new System.Windows.Forms.Label();
       this.label1 = new System.Windows.Forms.Label();
       this.vinteCincoAnosLabel = new System.Windows.Forms.Label();
       this.vinteAnosLabel = new System.Windows.Forms.Label();
       this.quinzeAnosLabel = new System.Windows.Forms.Label();
-      this.cooperativaTrabalhoFormValidator = new ELDETEC.Windows.Forms.Validators.FormValidator();
+      this.cooperativaTrabalhoFormValidator = new WK.Windows.Forms.Validators.FormValidator();
       this.aposentadoriaEspecialGroupBox.SuspendLayout();
       this.SuspendLayout();
       // 
@@ -144,7 +144,7 @@ namespace FPTerc
       this.vinteCincoAnosWkValorTextBox.TabIndex = 8;
       this.vinteCincoAnosWkValorTextBox.Text = "5,00";
       this.vinteCincoAnosWkValorTextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-      this.vinteCincoAnosWkValorTextBox.TipoValor = ELDETEC.TipoValor.Porcentagem;
+      this.vinteCincoAnosWkValorTextBox.TipoValor = WK.TipoValor.Porcentagem;
       // 
       // vinteAnosWkValorTextBox
       // 
@@ -156,7 +156,7 @@ namespace FPTerc
       this.vinteAnosWkValorTextBox.TabIndex = 7;
       this.vinteAnosWkValorTextBox.Text = "7,00";
       this.vinteAnosWkValorTextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-      this.vinteAnosWkValorTextBox.TipoValor = ELDETEC.TipoValor.Porcentagem;
+      this.vinteAnosWkValorTextBox.TipoValor = WK.TipoValor.Porcentagem;
       // 
       // quinzeAnosWkValorTextBox
       // 
@@ -168,7 +168,7 @@ namespace FPTerc
       this.quinzeAnosWkValorTextBox.TabIndex = 6;
       this.quinzeAnosWkValorTextBox.Text = "9,00";
       this.quinzeAnosWkValorTextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-      this.quinzeAnosWkValorTextBox.TipoValor = ELDETEC.TipoValor.Porcentagem;
+      this.quinzeAnosWkValorTextBox.TipoValor = WK.TipoValor.Porcentagem;
       // 
       // label4
       // 

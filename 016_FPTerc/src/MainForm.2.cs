@@ -4,17 +4,17 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Resources;
 using System.Windows.Forms;
-using ELDETEC.Data;
-using ELDETEC.Radar.Folha.Windows;
-using ELDETEC.Radar.Folha.Windows.FuncionarioUserControl;
-using ELDETEC.Radar.Windows;
-using ELDETEC.Windows.Forms;
-using ELDETEC.Windows.Forms.Validators;
-using ELDETEC.Radar.Windows.TerceiroForms;
-using ELDETEC.Windows.Forms.DataRetrievers;
-using ELDETEC.Radar.Folha.Biz;
-using ELDETEC.Radar.Folha.Objetos;
-using ELDETEC.Data.Search;
+using WK.Data;
+using WK.Radar.Folha.Windows;
+using WK.Radar.Folha.Windows.FuncionarioUserControl;
+using WK.Radar.Windows;
+using WK.Windows.Forms;
+using WK.Windows.Forms.Validators;
+using WK.Radar.Windows.TerceiroForms;
+using WK.Windows.Forms.DataRetrievers;
+using WK.Radar.Folha.Biz;
+using WK.Radar.Folha.Objetos;
+using WK.Data.Search;
 
 namespace FPTerc
 {
@@ -30,43 +30,43 @@ namespace FPTerc
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
-            this.wkGrid = new ELDETEC.Windows.Forms.WKGrid();
-            this.codigoColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.classificacaoColumn = new ELDETEC.Windows.Forms.WKGridColumn();
-            this.nomeColumn = new ELDETEC.Windows.Forms.WKGridColumn();
+            this.wkGrid = new WK.Windows.Forms.WKGrid();
+            this.codigoColumn = new WK.Windows.Forms.WKGridColumn();
+            this.classificacaoColumn = new WK.Windows.Forms.WKGridColumn();
+            this.nomeColumn = new WK.Windows.Forms.WKGridColumn();
             this.exibirConfigurarListaMenuItem = new System.Windows.Forms.MenuItem();
             this.exibirConfigurarListaPlaceHolderMenuItem = new System.Windows.Forms.MenuItem();
-            this.horzSplitter = new ELDETEC.Windows.Forms.WKSplitter();
-            this.vertSplitter = new ELDETEC.Windows.Forms.WKSplitter();
-            this.radarToolBar = new ELDETEC.Radar.Windows.RadarToolBar();
-            this.radarCommandList = new ELDETEC.Radar.Windows.RadarCommandList(this.components);
-            this.importacaoIndividualCommand = new ELDETEC.Windows.Forms.Command(this.components);
-            this.exportacaoIndividualCommand = new ELDETEC.Windows.Forms.Command(this.components);
-            this.importacaoGrupoCommand = new ELDETEC.Windows.Forms.Command(this.components);
-            this.exportacaoGrupoCommand = new ELDETEC.Windows.Forms.Command(this.components);
-            this.importacaoTransporteCommand = new ELDETEC.Windows.Forms.Command(this.components);
-            this.exportacaoTransporteCommand = new ELDETEC.Windows.Forms.Command(this.components);
-            this.importacaoAlimentacaoCommand = new ELDETEC.Windows.Forms.Command(this.components);
-            this.exportacaoAlimentacaoCommand = new ELDETEC.Windows.Forms.Command(this.components);
-            this.importacaoPlanoSaudeCommand = new ELDETEC.Windows.Forms.Command(this.components);
-            this.exportacaoPlanoSaudeCommand = new ELDETEC.Windows.Forms.Command(this.components);
-            this.importacaoSeguroCommand = new ELDETEC.Windows.Forms.Command(this.components);
-            this.exportacaoSeguroCommand = new ELDETEC.Windows.Forms.Command(this.components);
-            this.importacaoGeralCommand = new ELDETEC.Windows.Forms.Command(this.components);
-            this.exportacaoGeralCommand = new ELDETEC.Windows.Forms.Command(this.components);
-            this.importacaoCooperativaTrabalhoCommand = new ELDETEC.Windows.Forms.Command(this.components);
-            this.exportacaoCooperativaTrabalhoCommand = new ELDETEC.Windows.Forms.Command(this.components);
-            this.importacaoInfoEstagioCommand = new ELDETEC.Windows.Forms.Command(this.components);
-            this.exportacaoInfoEstagioCommand = new ELDETEC.Windows.Forms.Command(this.components);
-            this.importacaoCooperativaTrabalhoMedicoCommand = new ELDETEC.Windows.Forms.Command(this.components);
-            this.exportacaoCooperativaTrabalhoMedicoCommand = new ELDETEC.Windows.Forms.Command(this.components);
-            this.importacaoProdutorRuralCommand = new ELDETEC.Windows.Forms.Command(this.components);
-            this.exportacaoProdutorRuralCommand = new ELDETEC.Windows.Forms.Command(this.components);
-            this.importacaoCooperativaTrabalhoOdontologicaCommand = new ELDETEC.Windows.Forms.Command(this.components);
-            this.exportacaoCooperativaTrabalhoOdontologicaCommand = new ELDETEC.Windows.Forms.Command(this.components);
-            this.exportacaoRecursoPatrocinioCommand = new ELDETEC.Windows.Forms.Command(this.components);
-            this.importacaoRecursoPatrocinioCommand = new ELDETEC.Windows.Forms.Command(this.components);
-            this.radarStatusBar = new ELDETEC.Radar.Windows.RadarStatusBar();
+            this.horzSplitter = new WK.Windows.Forms.WKSplitter();
+            this.vertSplitter = new WK.Windows.Forms.WKSplitter();
+            this.radarToolBar = new WK.Radar.Windows.RadarToolBar();
+            this.radarCommandList = new WK.Radar.Windows.RadarCommandList(this.components);
+            this.importacaoIndividualCommand = new WK.Windows.Forms.Command(this.components);
+            this.exportacaoIndividualCommand = new WK.Windows.Forms.Command(this.components);
+            this.importacaoGrupoCommand = new WK.Windows.Forms.Command(this.components);
+            this.exportacaoGrupoCommand = new WK.Windows.Forms.Command(this.components);
+            this.importacaoTransporteCommand = new WK.Windows.Forms.Command(this.components);
+            this.exportacaoTransporteCommand = new WK.Windows.Forms.Command(this.components);
+            this.importacaoAlimentacaoCommand = new WK.Windows.Forms.Command(this.components);
+            this.exportacaoAlimentacaoCommand = new WK.Windows.Forms.Command(this.components);
+            this.importacaoPlanoSaudeCommand = new WK.Windows.Forms.Command(this.components);
+            this.exportacaoPlanoSaudeCommand = new WK.Windows.Forms.Command(this.components);
+            this.importacaoSeguroCommand = new WK.Windows.Forms.Command(this.components);
+            this.exportacaoSeguroCommand = new WK.Windows.Forms.Command(this.components);
+            this.importacaoGeralCommand = new WK.Windows.Forms.Command(this.components);
+            this.exportacaoGeralCommand = new WK.Windows.Forms.Command(this.components);
+            this.importacaoCooperativaTrabalhoCommand = new WK.Windows.Forms.Command(this.components);
+            this.exportacaoCooperativaTrabalhoCommand = new WK.Windows.Forms.Command(this.components);
+            this.importacaoInfoEstagioCommand = new WK.Windows.Forms.Command(this.components);
+            this.exportacaoInfoEstagioCommand = new WK.Windows.Forms.Command(this.components);
+            this.importacaoCooperativaTrabalhoMedicoCommand = new WK.Windows.Forms.Command(this.components);
+            this.exportacaoCooperativaTrabalhoMedicoCommand = new WK.Windows.Forms.Command(this.components);
+            this.importacaoProdutorRuralCommand = new WK.Windows.Forms.Command(this.components);
+            this.exportacaoProdutorRuralCommand = new WK.Windows.Forms.Command(this.components);
+            this.importacaoCooperativaTrabalhoOdontologicaCommand = new WK.Windows.Forms.Command(this.components);
+            this.exportacaoCooperativaTrabalhoOdontologicaCommand = new WK.Windows.Forms.Command(this.components);
+            this.exportacaoRecursoPatrocinioCommand = new WK.Windows.Forms.Command(this.components);
+            this.importacaoRecursoPatrocinioCommand = new WK.Windows.Forms.Command(this.components);
+            this.radarStatusBar = new WK.Radar.Windows.RadarStatusBar();
             this.okButton = new System.Windows.Forms.Button();
             this.cancelarButton = new System.Windows.Forms.Button();
             this.acaoLabel = new System.Windows.Forms.Label();
@@ -128,90 +128,90 @@ namespace FPTerc
             this.ajudaConteudoIndiceMenuItem = new System.Windows.Forms.MenuItem();
             this.separator5MenuItem = new System.Windows.Forms.MenuItem();
             this.ajudaSobreMenuItem = new System.Windows.Forms.MenuItem();
-            this.codigoTextBox = new ELDETEC.Windows.Forms.WKTextBox();
-            this.novoCodigoTextBox = new ELDETEC.Windows.Forms.WKTextBox();
-            this.nomeTextBox = new ELDETEC.Windows.Forms.WKTextBox();
+            this.codigoTextBox = new WK.Windows.Forms.WKTextBox();
+            this.novoCodigoTextBox = new WK.Windows.Forms.WKTextBox();
+            this.nomeTextBox = new WK.Windows.Forms.WKTextBox();
             this.terceiroRadioButton = new System.Windows.Forms.RadioButton();
             this.grupoRadioButton = new System.Windows.Forms.RadioButton();
             this.codigoLabel = new System.Windows.Forms.Label();
             this.novoCodigoLabel = new System.Windows.Forms.Label();
             this.tipoLabel = new System.Windows.Forms.Label();
-            this.classificacaoTextBox = new ELDETEC.Windows.Forms.ClassificacaoTextBox();
+            this.classificacaoTextBox = new WK.Windows.Forms.ClassificacaoTextBox();
             this.classificacaoLabel = new System.Windows.Forms.Label();
             this.nomeLabel = new System.Windows.Forms.Label();
-            this.tabControl = new ELDETEC.Windows.Forms.WKTabControl();
+            this.tabControl = new WK.Windows.Forms.WKTabControl();
             this.principalTabPage = new System.Windows.Forms.TabPage();
             this.retencaoIRPanel = new System.Windows.Forms.Panel();
-            this.descricaoRetencaoIRLabel = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
+            this.descricaoRetencaoIRLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
             this.label3 = new System.Windows.Forms.Label();
-            this.retencaoIRTextBox = new ELDETEC.Radar.Folha.Windows.RetencaoIRRFTextBox();
+            this.retencaoIRTextBox = new WK.Radar.Folha.Windows.RetencaoIRRFTextBox();
             this.prestadoresPanel = new System.Windows.Forms.Panel();
             this.prestadorPanel = new System.Windows.Forms.Panel();
             this.contatoLabel = new System.Windows.Forms.Label();
-            this.contatoTextBox = new ELDETEC.Windows.Forms.WKTextBox();
-            this.fpasTextBox = new ELDETEC.Radar.Windows.FPASTextBox();
-            this.descricaoFpasLabel = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
+            this.contatoTextBox = new WK.Windows.Forms.WKTextBox();
+            this.fpasTextBox = new WK.Radar.Windows.FPASTextBox();
+            this.descricaoFpasLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
             this.fpasLabel = new System.Windows.Forms.Label();
-            this.emailContatoTextBox = new ELDETEC.Windows.Forms.WKTextBox();
+            this.emailContatoTextBox = new WK.Windows.Forms.WKTextBox();
             this.emailLabel = new System.Windows.Forms.Label();
             this.label4 = new System.Windows.Forms.Label();
-            this.pagamentoTextBox = new ELDETEC.Radar.Windows.PagamentoGPSTextBox();
-            this.pagamentoLabel = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
+            this.pagamentoTextBox = new WK.Radar.Windows.PagamentoGPSTextBox();
+            this.pagamentoLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
             this.terceiroPanel = new System.Windows.Forms.Panel();
-            this.CEIDataTextBox = new ELDETEC.Windows.Forms.DataTextBox();
+            this.CEIDataTextBox = new WK.Windows.Forms.DataTextBox();
             this.label17 = new System.Windows.Forms.Label();
             this.foneRamalLabel = new System.Windows.Forms.Label();
-            this.foneRamalTextBox = new ELDETEC.Windows.Forms.WKTextBox();
+            this.foneRamalTextBox = new WK.Windows.Forms.WKTextBox();
             this.faxRamalLabel = new System.Windows.Forms.Label();
-            this.faxRamalTextBox = new ELDETEC.Windows.Forms.WKTextBox();
-            this.tipoLogradouroComboBox = new ELDETEC.Windows.Forms.BaseEnumComboBox();
-            this.emailTerceiroTextBox = new ELDETEC.Windows.Forms.WKTextBox();
+            this.faxRamalTextBox = new WK.Windows.Forms.WKTextBox();
+            this.tipoLogradouroComboBox = new WK.Windows.Forms.BaseEnumComboBox();
+            this.emailTerceiroTextBox = new WK.Windows.Forms.WKTextBox();
             this.label5 = new System.Windows.Forms.Label();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.municipioLabel = new System.Windows.Forms.Label();
-            this.ric_dataExpedicaoTextBox = new ELDETEC.Windows.Forms.DataTextBox();
+            this.ric_dataExpedicaoTextBox = new WK.Windows.Forms.DataTextBox();
             this.label16 = new System.Windows.Forms.Label();
             this.label15 = new System.Windows.Forms.Label();
-            this.ric_municipioTextBox = new ELDETEC.Radar.Windows.MunicipioTextBox();
-            this.ric_ufComboBox = new ELDETEC.Radar.Windows.EstadosComboBox();
+            this.ric_municipioTextBox = new WK.Radar.Windows.MunicipioTextBox();
+            this.ric_ufComboBox = new WK.Radar.Windows.EstadosComboBox();
             this.label14 = new System.Windows.Forms.Label();
             this.label13 = new System.Windows.Forms.Label();
-            this.ric_orgaoEmissorTextBox = new ELDETEC.Windows.Forms.WKTextBox();
+            this.ric_orgaoEmissorTextBox = new WK.Windows.Forms.WKTextBox();
             this.label12 = new System.Windows.Forms.Label();
-            this.ric_numeroTextBox = new ELDETEC.Windows.Forms.WKTextBox();
+            this.ric_numeroTextBox = new WK.Windows.Forms.WKTextBox();
             this.label11 = new System.Windows.Forms.Label();
             this.label10 = new System.Windows.Forms.Label();
-            this.rg_ufComboBox = new ELDETEC.Radar.Windows.EstadosComboBox();
+            this.rg_ufComboBox = new WK.Radar.Windows.EstadosComboBox();
             this.label9 = new System.Windows.Forms.Label();
             this.label8 = new System.Windows.Forms.Label();
-            this.rg_emissaoDataTextBox = new ELDETEC.Windows.Forms.DataTextBox();
-            this.rg_orgaoTextBox = new ELDETEC.Windows.Forms.WKTextBox();
-            this.rgTextBox = new ELDETEC.Windows.Forms.WKTextBox();
+            this.rg_emissaoDataTextBox = new WK.Windows.Forms.DataTextBox();
+            this.rg_orgaoTextBox = new WK.Windows.Forms.WKTextBox();
+            this.rgTextBox = new WK.Windows.Forms.WKTextBox();
             this.label7 = new System.Windows.Forms.Label();
-            this.nascimentoDataTextBox = new ELDETEC.Windows.Forms.DataTextBox();
-            this.inscricaoMascaraTextBox = new ELDETEC.Radar.Windows.MascaraTextBox();
+            this.nascimentoDataTextBox = new WK.Windows.Forms.DataTextBox();
+            this.inscricaoMascaraTextBox = new WK.Radar.Windows.MascaraTextBox();
             this.descricaoContaLabel = new System.Windows.Forms.Label();
-            this.faxFoneTextBox = new ELDETEC.Windows.Forms.WKTextBox();
-            this.faxDDDTextBox = new ELDETEC.Windows.Forms.WKTextBox();
-            this.foneFoneTextBox = new ELDETEC.Windows.Forms.WKTextBox();
-            this.foneDDDTextBox = new ELDETEC.Windows.Forms.WKTextBox();
-            this.contaTextBox = new ELDETEC.Radar.Windows.PlanoContabilTextBox();
-            this.cidadeTextBox = new ELDETEC.Radar.Windows.MunicipioTextBox();
+            this.faxFoneTextBox = new WK.Windows.Forms.WKTextBox();
+            this.faxDDDTextBox = new WK.Windows.Forms.WKTextBox();
+            this.foneFoneTextBox = new WK.Windows.Forms.WKTextBox();
+            this.foneDDDTextBox = new WK.Windows.Forms.WKTextBox();
+            this.contaTextBox = new WK.Radar.Windows.PlanoContabilTextBox();
+            this.cidadeTextBox = new WK.Radar.Windows.MunicipioTextBox();
             this.descricaoCidadeLabel = new System.Windows.Forms.Label();
             this.contaLabel = new System.Windows.Forms.Label();
             this.telefoneLabel = new System.Windows.Forms.Label();
             this.faxLabel = new System.Windows.Forms.Label();
-            this.cepTextBox = new ELDETEC.Radar.Windows.MascaraTextBox();
+            this.cepTextBox = new WK.Radar.Windows.MascaraTextBox();
             this.cepLabel = new System.Windows.Forms.Label();
             this.cidadeLabel = new System.Windows.Forms.Label();
             this.bairroLabel = new System.Windows.Forms.Label();
-            this.bairroTextBox = new ELDETEC.Windows.Forms.WKTextBox();
-            this.complementoTextBox = new ELDETEC.Windows.Forms.WKTextBox();
+            this.bairroTextBox = new WK.Windows.Forms.WKTextBox();
+            this.complementoTextBox = new WK.Windows.Forms.WKTextBox();
             this.enderecoLabel = new System.Windows.Forms.Label();
-            this.enderecoTextBox = new ELDETEC.Windows.Forms.WKTextBox();
-            this.numeroTextBox = new ELDETEC.Windows.Forms.WKTextBox();
+            this.enderecoTextBox = new WK.Windows.Forms.WKTextBox();
+            this.numeroTextBox = new WK.Windows.Forms.WKTextBox();
             this.numeroLabel = new System.Windows.Forms.Label();
-            this.tipoInscricaoComboBox = new ELDETEC.Radar.Windows.TipoInscricaoComboBox();
+            this.tipoInscricaoComboBox = new WK.Radar.Windows.TipoInscricaoComboBox();
             this.tipoInscricaoLabel = new System.Windows.Forms.Label();
             this.complementoLabel = new System.Windows.Forms.Label();
             this.inscricaoLabel = new System.Windows.Forms.Label();
@@ -219,71 +219,71 @@ namespace FPTerc
             this.panel1 = new System.Windows.Forms.Panel();
             this.instituicaoEnsinoRadioButton = new System.Windows.Forms.RadioButton();
             this.agenteIntegracaoRadioButton = new System.Windows.Forms.RadioButton();
-            this.caracteristicaComboBox = new ELDETEC.Radar.Windows.TipoTerceiroComboBox();
+            this.caracteristicaComboBox = new WK.Radar.Windows.TipoTerceiroComboBox();
             this.caracteristicaLabel = new System.Windows.Forms.Label();
             this.complementoTabPage = new System.Windows.Forms.TabPage();
-            this.descricaoOcorrenciaLabel = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
-            this.descricaoCategoriaSefipLabel = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
-            this.descricaoCargoLabel = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
-            this.descricaoDepartamentoLabel = new ELDETEC.Windows.Forms.WKToolTipLabel(this.components);
+            this.descricaoOcorrenciaLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
+            this.descricaoCategoriaSefipLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
+            this.descricaoCargoLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
+            this.descricaoDepartamentoLabel = new WK.Windows.Forms.WKToolTipLabel(this.components);
             this.label6 = new System.Windows.Forms.Label();
-            this.departamentoTextBox1 = new ELDETEC.Radar.Windows.DepartamentoTextBox();
-            this.transportadorComboBox = new ELDETEC.Windows.Forms.BaseEnumComboBox();
-            this.categoriaTextBox = new ELDETEC.Radar.Windows.CategoriaTextBox();
+            this.departamentoTextBox1 = new WK.Radar.Windows.DepartamentoTextBox();
+            this.transportadorComboBox = new WK.Windows.Forms.BaseEnumComboBox();
+            this.categoriaTextBox = new WK.Radar.Windows.CategoriaTextBox();
             this.labelTranspAutonomo = new System.Windows.Forms.Label();
-            this.ocorrenciaTextBox = new ELDETEC.Radar.Windows.OcorrenciaTextBox();
+            this.ocorrenciaTextBox = new WK.Radar.Windows.OcorrenciaTextBox();
             this.labelOcorrencia = new System.Windows.Forms.Label();
             this.categoriaSefipLabel = new System.Windows.Forms.Label();
-            this.nacionalidadeComboBox = new ELDETEC.Radar.Windows.TipoNacionalidadeComboBox();
-            this.grauInstrucaoComboBox = new ELDETEC.Radar.Windows.TipoGrauInstrucaoComboBox();
+            this.nacionalidadeComboBox = new WK.Radar.Windows.TipoNacionalidadeComboBox();
+            this.grauInstrucaoComboBox = new WK.Radar.Windows.TipoGrauInstrucaoComboBox();
             this.grauInstrucaoLabel = new System.Windows.Forms.Label();
-            this.sexoComboBox = new ELDETEC.Windows.Forms.TipoSexoComboBox();
+            this.sexoComboBox = new WK.Windows.Forms.TipoSexoComboBox();
             this.sexoLabel = new System.Windows.Forms.Label();
             this.documentosGroupBox = new System.Windows.Forms.GroupBox();
-            this.dataCTPSTextBox = new ELDETEC.Windows.Forms.DataTextBox();
+            this.dataCTPSTextBox = new WK.Windows.Forms.DataTextBox();
             this.label2 = new System.Windows.Forms.Label();
-            this.ufCtpsComboBox = new ELDETEC.Radar.Windows.EstadosComboBox();
+            this.ufCtpsComboBox = new WK.Radar.Windows.EstadosComboBox();
             this.ufLabel = new System.Windows.Forms.Label();
-            this.cpfTextBox = new ELDETEC.Radar.Windows.MascaraTextBox();
-            this.ctpsTextBox = new ELDETEC.Windows.Forms.WKTextBox();
-            this.serieCtpsTextBox = new ELDETEC.Windows.Forms.WKTextBox();
+            this.cpfTextBox = new WK.Radar.Windows.MascaraTextBox();
+            this.ctpsTextBox = new WK.Windows.Forms.WKTextBox();
+            this.serieCtpsTextBox = new WK.Windows.Forms.WKTextBox();
             this.serielabel = new System.Windows.Forms.Label();
             this.ctpsLabel = new System.Windows.Forms.Label();
             this.cpfLabel = new System.Windows.Forms.Label();
             this.cargoLabel = new System.Windows.Forms.Label();
             this.nacionalidadeLabel = new System.Windows.Forms.Label();
-            this.cargoTextBox = new ELDETEC.Radar.Windows.CargoTextBox();
+            this.cargoTextBox = new WK.Radar.Windows.CargoTextBox();
             this.valorTabPage = new System.Windows.Forms.TabPage();
             this.dependentesTabPage = new System.Windows.Forms.TabPage();
-            this.dependentesUserControl = new ELDETEC.Radar.Folha.Windows.FuncionarioUserControl.DependentesUserControl();
-            this.treeView = new ELDETEC.Radar.Folha.Windows.TerceiroTreeView();
+            this.dependentesUserControl = new WK.Radar.Folha.Windows.FuncionarioUserControl.DependentesUserControl();
+            this.treeView = new WK.Radar.Folha.Windows.TerceiroTreeView();
             this.mainMenu = new System.Windows.Forms.MainMenu(this.components);
-            this.formDataBinder = new ELDETEC.Windows.Forms.FormDataBinder();
-            this.formValidator = new ELDETEC.Windows.Forms.Validators.FormValidator();
-            this.codigoRequiredValidator = new ELDETEC.Windows.Forms.Validators.RequiredFieldValidator();
-            this.codigoValidator = new ELDETEC.Windows.Forms.Validators.NumericValidator();
-            this.codigoZeroValidator = new ELDETEC.Windows.Forms.Validators.NumericValidator();
-            this.novoCodigoValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.classificacaoFieldValidator = new ELDETEC.Windows.Forms.Validators.RequiredFieldValidator();
-            this.classificacaoValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.nomeFieldValidator = new ELDETEC.Windows.Forms.Validators.RequiredFieldValidator();
-            this.dddTelefoneNumericValidator = new ELDETEC.Windows.Forms.Validators.NumericValidator();
-            this.dddFaxNumericValidator = new ELDETEC.Windows.Forms.Validators.NumericValidator();
-            this.caracteristicaValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.classificacaoFormatacaoValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.tipoInscricaoValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.dataCEIValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.cargoFieldValidator = new ELDETEC.Windows.Forms.Validators.RequiredFieldValidator();
-            this.ocorrenciaFieldValidator = new ELDETEC.Windows.Forms.Validators.RequiredFieldValidator();
-            this.categoriaSEFIPFieldValidator = new ELDETEC.Windows.Forms.Validators.RequiredFieldValidator();
-            this.codigoFPASFieldValidator = new ELDETEC.Windows.Forms.Validators.RequiredFieldValidator();
-            this.codigoPagamentoFieldValidator = new ELDETEC.Windows.Forms.Validators.RequiredFieldValidator();
-            this.classificacaoFilhosValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.transportadorValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.nascimentoRequiredFieldValidator = new ELDETEC.Windows.Forms.Validators.RequiredFieldValidator();
-            this.rgRequiredFieldValidator = new ELDETEC.Windows.Forms.Validators.RequiredFieldValidator();
-            this.enderecoValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
-            this.inscricaoCustomValidator = new ELDETEC.Windows.Forms.Validators.CustomValidator();
+            this.formDataBinder = new WK.Windows.Forms.FormDataBinder();
+            this.formValidator = new WK.Windows.Forms.Validators.FormValidator();
+            this.codigoRequiredValidator = new WK.Windows.Forms.Validators.RequiredFieldValidator();
+            this.codigoValidator = new WK.Windows.Forms.Validators.NumericValidator();
+            this.codigoZeroValidator = new WK.Windows.Forms.Validators.NumericValidator();
+            this.novoCodigoValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.classificacaoFieldValidator = new WK.Windows.Forms.Validators.RequiredFieldValidator();
+            this.classificacaoValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.nomeFieldValidator = new WK.Windows.Forms.Validators.RequiredFieldValidator();
+            this.dddTelefoneNumericValidator = new WK.Windows.Forms.Validators.NumericValidator();
+            this.dddFaxNumericValidator = new WK.Windows.Forms.Validators.NumericValidator();
+            this.caracteristicaValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.classificacaoFormatacaoValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.tipoInscricaoValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.dataCEIValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.cargoFieldValidator = new WK.Windows.Forms.Validators.RequiredFieldValidator();
+            this.ocorrenciaFieldValidator = new WK.Windows.Forms.Validators.RequiredFieldValidator();
+            this.categoriaSEFIPFieldValidator = new WK.Windows.Forms.Validators.RequiredFieldValidator();
+            this.codigoFPASFieldValidator = new WK.Windows.Forms.Validators.RequiredFieldValidator();
+            this.codigoPagamentoFieldValidator = new WK.Windows.Forms.Validators.RequiredFieldValidator();
+            this.classificacaoFilhosValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.transportadorValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.nascimentoRequiredFieldValidator = new WK.Windows.Forms.Validators.RequiredFieldValidator();
+            this.rgRequiredFieldValidator = new WK.Windows.Forms.Validators.RequiredFieldValidator();
+            this.enderecoValidator = new WK.Windows.Forms.Validators.CustomValidator();
+            this.inscricaoCustomValidator = new WK.Windows.Forms.Validators.CustomValidator();
             this.dataPanel = new System.Windows.Forms.Panel();
             ((System.ComponentModel.ISupportInitialize)(this.wkGrid)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.radarCommandList)).BeginInit();
@@ -306,10 +306,10 @@ namespace FPTerc
             // wkGrid
             // 
             this.wkGrid.BackColor = System.Drawing.SystemColors.Window;
-            this.formDataBinder.SetBindActions(this.wkGrid, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.wkGrid, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.wkGrid, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.wkGrid, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.wkGrid, null);
-            this.wkGrid.Columns.AddRange(new ELDETEC.Windows.Forms.WKGridColumn[] {
+            this.wkGrid.Columns.AddRange(new WK.Windows.Forms.WKGridColumn[] {
             this.codigoColumn,
             this.classificacaoColumn,
             this.nomeColumn});
@@ -352,8 +352,8 @@ namespace FPTerc
             // 
             // horzSplitter
             // 
-            this.formDataBinder.SetBindActions(this.horzSplitter, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.horzSplitter, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.horzSplitter, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.horzSplitter, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.horzSplitter, null);
             this.radarCommandList.SetCommand(this.horzSplitter, null);
             this.horzSplitter.Dock = System.Windows.Forms.DockStyle.Top;
@@ -365,8 +365,8 @@ namespace FPTerc
             // 
             // vertSplitter
             // 
-            this.formDataBinder.SetBindActions(this.vertSplitter, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.vertSplitter, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.vertSplitter, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.vertSplitter, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.vertSplitter, null);
             this.radarCommandList.SetCommand(this.vertSplitter, null);
             this.vertSplitter.Location = new System.Drawing.Point(136, 27);
@@ -378,8 +378,8 @@ namespace FPTerc
             // radarToolBar
             // 
             this.radarToolBar.Appearance = System.Windows.Forms.ToolBarAppearance.Flat;
-            this.formDataBinder.SetBindActions(this.radarToolBar, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.radarToolBar, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.radarToolBar, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.radarToolBar, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.radarToolBar, null);
             this.radarToolBar.ButtonSize = new System.Drawing.Size(16, 15);
             this.radarToolBar.DropDownArrows = true;
@@ -392,7 +392,7 @@ namespace FPTerc
             // 
             // radarCommandList
             // 
-            this.radarCommandList.Commands.AddRange(new ELDETEC.Windows.Forms.Command[] {
+            this.radarCommandList.Commands.AddRange(new WK.Windows.Forms.Command[] {
             this.importacaoIndividualCommand,
             this.exportacaoIndividualCommand,
             this.importacaoGrupoCommand,
@@ -580,8 +580,8 @@ namespace FPTerc
             // 
             // radarStatusBar
             // 
-            this.formDataBinder.SetBindActions(this.radarStatusBar, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.radarStatusBar, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.radarStatusBar, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.radarStatusBar, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.radarStatusBar, null);
             this.radarCommandList.SetCommand(this.radarStatusBar, null);
             this.radarStatusBar.ExibirFiltro = false;
@@ -594,8 +594,8 @@ namespace FPTerc
             // okButton
             // 
             this.okButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.okButton, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.okButton, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.okButton, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.okButton, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.okButton, null);
             this.radarCommandList.SetCommand(this.okButton, null);
             this.okButton.Location = new System.Drawing.Point(755, 542);
@@ -608,8 +608,8 @@ namespace FPTerc
             // cancelarButton
             // 
             this.cancelarButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.cancelarButton, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.cancelarButton, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.cancelarButton, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.cancelarButton, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.cancelarButton, null);
             this.radarCommandList.SetCommand(this.cancelarButton, null);
             this.cancelarButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
@@ -622,8 +622,8 @@ namespace FPTerc
             // 
             // acaoLabel
             // 
-            this.formDataBinder.SetBindActions(this.acaoLabel, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.acaoLabel, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.acaoLabel, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.acaoLabel, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.acaoLabel, null);
             this.radarCommandList.SetCommand(this.acaoLabel, null);
             this.acaoLabel.Location = new System.Drawing.Point(6, 6);
@@ -1055,8 +1055,8 @@ namespace FPTerc
             // 
             // codigoTextBox
             // 
-            this.formDataBinder.SetBindActions(this.codigoTextBox, ELDETEC.Windows.Forms.DataBindActions.Read | ELDETEC.Windows.Forms.DataBindActions.Write);
-            this.formDataBinder.SetBindFormat(this.codigoTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.codigoTextBox, WK.Windows.Forms.DataBindActions.Read | WK.Windows.Forms.DataBindActions.Write);
+            this.formDataBinder.SetBindFormat(this.codigoTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.codigoTextBox, "Codigo");
             this.radarCommandList.SetCommand(this.codigoTextBox, null);
             this.codigoTextBox.Location = new System.Drawing.Point(101, 7);
@@ -1069,8 +1069,8 @@ namespace FPTerc
             // 
             // novoCodigoTextBox
             // 
-            this.formDataBinder.SetBindActions(this.novoCodigoTextBox, ELDETEC.Windows.Forms.DataBindActions.Read | ELDETEC.Windows.Forms.DataBindActions.Write);
-            this.formDataBinder.SetBindFormat(this.novoCodigoTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.novoCodigoTextBox, WK.Windows.Forms.DataBindActions.Read | WK.Windows.Forms.DataBindActions.Write);
+            this.formDataBinder.SetBindFormat(this.novoCodigoTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.novoCodigoTextBox, "Codigo");
             this.radarCommandList.SetCommand(this.novoCodigoTextBox, null);
             this.novoCodigoTextBox.Location = new System.Drawing.Point(416, 7);
@@ -1082,8 +1082,8 @@ namespace FPTerc
             // 
             // nomeTextBox
             // 
-            this.formDataBinder.SetBindActions(this.nomeTextBox, ELDETEC.Windows.Forms.DataBindActions.Read | ELDETEC.Windows.Forms.DataBindActions.Write);
-            this.formDataBinder.SetBindFormat(this.nomeTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.nomeTextBox, WK.Windows.Forms.DataBindActions.Read | WK.Windows.Forms.DataBindActions.Write);
+            this.formDataBinder.SetBindFormat(this.nomeTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.nomeTextBox, "Nome");
             this.radarCommandList.SetCommand(this.nomeTextBox, null);
             this.nomeTextBox.Location = new System.Drawing.Point(101, 86);
@@ -1094,8 +1094,8 @@ namespace FPTerc
             // terceiroRadioButton
             // 
             this.terceiroRadioButton.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.terceiroRadioButton, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.terceiroRadioButton, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.terceiroRadioButton, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.terceiroRadioButton, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.terceiroRadioButton, null);
             this.radarCommandList.SetCommand(this.terceiroRadioButton, null);
             this.terceiroRadioButton.Location = new System.Drawing.Point(173, 37);
@@ -1109,8 +1109,8 @@ namespace FPTerc
             // grupoRadioButton
             // 
             this.grupoRadioButton.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.grupoRadioButton, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.grupoRadioButton, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.grupoRadioButton, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.grupoRadioButton, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.grupoRadioButton, null);
             this.radarCommandList.SetCommand(this.grupoRadioButton, null);
             this.grupoRadioButton.Location = new System.Drawing.Point(101, 37);
@@ -1124,8 +1124,8 @@ namespace FPTerc
             // codigoLabel
             // 
             this.codigoLabel.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.codigoLabel, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.codigoLabel, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.codigoLabel, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.codigoLabel, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.codigoLabel, null);
             this.radarCommandList.SetCommand(this.codigoLabel, null);
             this.codigoLabel.Location = new System.Drawing.Point(8, 14);
@@ -1138,8 +1138,8 @@ namespace FPTerc
             // novoCodigoLabel
             // 
             this.novoCodigoLabel.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.novoCodigoLabel, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.novoCodigoLabel, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.novoCodigoLabel, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.novoCodigoLabel, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.novoCodigoLabel, null);
             this.radarCommandList.SetCommand(this.novoCodigoLabel, null);
             this.novoCodigoLabel.Location = new System.Drawing.Point(320, 14);
@@ -1152,8 +1152,8 @@ namespace FPTerc
             // tipoLabel
             // 
             this.tipoLabel.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.tipoLabel, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.tipoLabel, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.tipoLabel, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.tipoLabel, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.tipoLabel, null);
             this.radarCommandList.SetCommand(this.tipoLabel, null);
             this.tipoLabel.Location = new System.Drawing.Point(8, 41);
@@ -1165,8 +1165,8 @@ namespace FPTerc
             // 
             // classificacaoTextBox
             // 
-            this.formDataBinder.SetBindActions(this.classificacaoTextBox, ELDETEC.Windows.Forms.DataBindActions.Read | ELDETEC.Windows.Forms.DataBindActions.Write);
-            this.formDataBinder.SetBindFormat(this.classificacaoTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.classificacaoTextBox, WK.Windows.Forms.DataBindActions.Read | WK.Windows.Forms.DataBindActions.Write);
+            this.formDataBinder.SetBindFormat(this.classificacaoTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.classificacaoTextBox, "Classificacao");
             this.radarCommandList.SetCommand(this.classificacaoTextBox, null);
             this.classificacaoTextBox.Location = new System.Drawing.Point(101, 60);
@@ -1183,8 +1183,8 @@ namespace FPTerc
             // classificacaoLabel
             // 
             this.classificacaoLabel.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.classificacaoLabel, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.classificacaoLabel, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.classificacaoLabel, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.classificacaoLabel, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.classificacaoLabel, null);
             this.radarCommandList.SetCommand(this.classificacaoLabel, null);
             this.classificacaoLabel.Location = new System.Drawing.Point(8, 67);
@@ -1197,8 +1197,8 @@ namespace FPTerc
             // nomeLabel
             // 
             this.nomeLabel.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.nomeLabel, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.nomeLabel, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.nomeLabel, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.nomeLabel, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.nomeLabel, null);
             this.radarCommandList.SetCommand(this.nomeLabel, null);
             this.nomeLabel.Location = new System.Drawing.Point(8, 93);
@@ -1213,8 +1213,8 @@ namespace FPTerc
             this.tabControl.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
                         | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.tabControl, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.tabControl, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.tabControl, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.tabControl, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.tabControl, null);
             this.radarCommandList.SetCommand(this.tabControl, null);
             this.tabControl.Controls.Add(this.principalTabPage);
@@ -1257,8 +1257,8 @@ namespace FPTerc
             // 
             // descricaoRetencaoIRLabel
             // 
-            this.formDataBinder.SetBindActions(this.descricaoRetencaoIRLabel, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.descricaoRetencaoIRLabel, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.descricaoRetencaoIRLabel, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.descricaoRetencaoIRLabel, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.descricaoRetencaoIRLabel, null);
             this.radarCommandList.SetCommand(this.descricaoRetencaoIRLabel, null);
             this.descricaoRetencaoIRLabel.ForeColor = System.Drawing.SystemColors.ControlText;
@@ -1270,8 +1270,8 @@ namespace FPTerc
             // label3
             // 
             this.label3.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label3, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.label3, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.label3, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.label3, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.label3, null);
             this.radarCommandList.SetCommand(this.label3, null);
             this.label3.Location = new System.Drawing.Point(8, 12);
@@ -1283,8 +1283,8 @@ namespace FPTerc
             // 
             // retencaoIRTextBox
             // 
-            this.formDataBinder.SetBindActions(this.retencaoIRTextBox, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.retencaoIRTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.retencaoIRTextBox, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.retencaoIRTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.retencaoIRTextBox, null);
             this.radarCommandList.SetCommand(this.retencaoIRTextBox, null);
             this.retencaoIRTextBox.DescricaoLabel = this.descricaoRetencaoIRLabel;
@@ -1325,8 +1325,8 @@ namespace FPTerc
             // contatoLabel
             // 
             this.contatoLabel.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.contatoLabel, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.contatoLabel, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.contatoLabel, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.contatoLabel, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.contatoLabel, null);
             this.radarCommandList.SetCommand(this.contatoLabel, null);
             this.contatoLabel.Location = new System.Drawing.Point(8, 13);
@@ -1338,8 +1338,8 @@ namespace FPTerc
             // 
             // contatoTextBox
             // 
-            this.formDataBinder.SetBindActions(this.contatoTextBox, ELDETEC.Windows.Forms.DataBindActions.Read | ELDETEC.Windows.Forms.DataBindActions.Write);
-            this.formDataBinder.SetBindFormat(this.contatoTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.contatoTextBox, WK.Windows.Forms.DataBindActions.Read | WK.Windows.Forms.DataBindActions.Write);
+            this.formDataBinder.SetBindFormat(this.contatoTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.contatoTextBox, "");
             this.radarCommandList.SetCommand(this.contatoTextBox, null);
             this.contatoTextBox.Location = new System.Drawing.Point(101, 6);
@@ -1349,8 +1349,8 @@ namespace FPTerc
             // 
             // fpasTextBox
             // 
-            this.formDataBinder.SetBindActions(this.fpasTextBox, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.fpasTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.fpasTextBox, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.fpasTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.fpasTextBox, null);
             this.radarCommandList.SetCommand(this.fpasTextBox, null);
             this.fpasTextBox.DescricaoLabel = this.descricaoFpasLabel;
@@ -1362,8 +1362,8 @@ namespace FPTerc
             // 
             // descricaoFpasLabel
             // 
-            this.formDataBinder.SetBindActions(this.descricaoFpasLabel, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.descricaoFpasLabel, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.descricaoFpasLabel, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.descricaoFpasLabel, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.descricaoFpasLabel, null);
             this.radarCommandList.SetCommand(this.descricaoFpasLabel, null);
             this.descricaoFpasLabel.ForeColor = System.Drawing.SystemColors.ControlText;
@@ -1375,8 +1375,8 @@ namespace FPTerc
             // fpasLabel
             // 
             this.fpasLabel.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.fpasLabel, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.fpasLabel, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.fpasLabel, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.fpasLabel, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.fpasLabel, null);
             this.radarCommandList.SetCommand(this.fpasLabel, null);
             this.fpasLabel.Location = new System.Drawing.Point(8, 39);
@@ -1390,8 +1390,8 @@ namespace FPTerc
             // 
             this.emailContatoTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.emailContatoTextBox, ELDETEC.Windows.Forms.DataBindActions.Read | ELDETEC.Windows.Forms.DataBindActions.Write);
-            this.formDataBinder.SetBindFormat(this.emailContatoTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.emailContatoTextBox, WK.Windows.Forms.DataBindActions.Read | WK.Windows.Forms.DataBindActions.Write);
+            this.formDataBinder.SetBindFormat(this.emailContatoTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.emailContatoTextBox, "");
             this.radarCommandList.SetCommand(this.emailContatoTextBox, null);
             this.emailContatoTextBox.Location = new System.Drawing.Point(413, 6);
@@ -1402,8 +1402,8 @@ namespace FPTerc
             // emailLabel
             // 
             this.emailLabel.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.emailLabel, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.emailLabel, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.emailLabel, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.emailLabel, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.emailLabel, null);
             this.radarCommandList.SetCommand(this.emailLabel, null);
             this.emailLabel.Location = new System.Drawing.Point(357, 13);
@@ -1416,8 +1416,8 @@ namespace FPTerc
             // label4
             // 
             this.label4.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label4, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.label4, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.label4, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.label4, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.label4, null);
             this.radarCommandList.SetCommand(this.label4, null);
             this.label4.Location = new System.Drawing.Point(357, 39);
@@ -1428,8 +1428,8 @@ namespace FPTerc
             // 
             // pagamentoTextBox
             // 
-            this.formDataBinder.SetBindActions(this.pagamentoTextBox, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.pagamentoTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.pagamentoTextBox, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.pagamentoTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.pagamentoTextBox, "");
             this.radarCommandList.SetCommand(this.pagamentoTextBox, null);
             this.pagamentoTextBox.DescricaoLabel = this.pagamentoLabel;
@@ -1441,8 +1441,8 @@ namespace FPTerc
             // 
             // pagamentoLabel
             // 
-            this.formDataBinder.SetBindActions(this.pagamentoLabel, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.pagamentoLabel, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.pagamentoLabel, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.pagamentoLabel, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.pagamentoLabel, null);
             this.radarCommandList.SetCommand(this.pagamentoLabel, null);
             this.pagamentoLabel.ForeColor = System.Drawing.SystemColors.ControlText;
@@ -1508,8 +1508,8 @@ namespace FPTerc
             // 
             // CEIDataTextBox
             // 
-            this.formDataBinder.SetBindActions(this.CEIDataTextBox, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.CEIDataTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.CEIDataTextBox, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.CEIDataTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.CEIDataTextBox, null);
             this.radarCommandList.SetCommand(this.CEIDataTextBox, null);
             this.CEIDataTextBox.Location = new System.Drawing.Point(750, 3);
@@ -1521,8 +1521,8 @@ namespace FPTerc
             // label17
             // 
             this.label17.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label17, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.label17, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.label17, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.label17, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.label17, null);
             this.radarCommandList.SetCommand(this.label17, null);
             this.label17.Location = new System.Drawing.Point(598, 10);
@@ -1534,8 +1534,8 @@ namespace FPTerc
             // foneRamalLabel
             // 
             this.foneRamalLabel.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.foneRamalLabel, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.foneRamalLabel, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.foneRamalLabel, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.foneRamalLabel, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.foneRamalLabel, null);
             this.radarCommandList.SetCommand(this.foneRamalLabel, null);
             this.foneRamalLabel.Location = new System.Drawing.Point(275, 88);
@@ -1547,8 +1547,8 @@ namespace FPTerc
             // 
             // foneRamalTextBox
             // 
-            this.formDataBinder.SetBindActions(this.foneRamalTextBox, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.foneRamalTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.foneRamalTextBox, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.foneRamalTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.foneRamalTextBox, null);
             this.radarCommandList.SetCommand(this.foneRamalTextBox, null);
             this.foneRamalTextBox.Location = new System.Drawing.Point(333, 81);
@@ -1561,8 +1561,8 @@ namespace FPTerc
             // faxRamalLabel
             // 
             this.faxRamalLabel.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.faxRamalLabel, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.faxRamalLabel, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.faxRamalLabel, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.faxRamalLabel, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.faxRamalLabel, null);
             this.radarCommandList.SetCommand(this.faxRamalLabel, null);
             this.faxRamalLabel.Location = new System.Drawing.Point(686, 88);
@@ -1574,8 +1574,8 @@ namespace FPTerc
             // 
             // faxRamalTextBox
             // 
-            this.formDataBinder.SetBindActions(this.faxRamalTextBox, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.faxRamalTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.faxRamalTextBox, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.faxRamalTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.faxRamalTextBox, null);
             this.radarCommandList.SetCommand(this.faxRamalTextBox, null);
             this.faxRamalTextBox.Location = new System.Drawing.Point(750, 81);
@@ -1589,8 +1589,8 @@ namespace FPTerc
             // 
             this.tipoLogradouroComboBox.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Append;
             this.tipoLogradouroComboBox.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-            this.formDataBinder.SetBindActions(this.tipoLogradouroComboBox, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.tipoLogradouroComboBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.tipoLogradouroComboBox, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.tipoLogradouroComboBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.tipoLogradouroComboBox, null);
             this.radarCommandList.SetCommand(this.tipoLogradouroComboBox, null);
             this.tipoLogradouroComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -1603,8 +1603,8 @@ namespace FPTerc
             // 
             // emailTerceiroTextBox
             // 
-            this.formDataBinder.SetBindActions(this.emailTerceiroTextBox, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.emailTerceiroTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.emailTerceiroTextBox, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.emailTerceiroTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.emailTerceiroTextBox, null);
             this.radarCommandList.SetCommand(this.emailTerceiroTextBox, null);
             this.emailTerceiroTextBox.Location = new System.Drawing.Point(101, 159);
@@ -1615,8 +1615,8 @@ namespace FPTerc
             // label5
             // 
             this.label5.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label5, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.label5, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.label5, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.label5, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.label5, null);
             this.radarCommandList.SetCommand(this.label5, null);
             this.label5.Location = new System.Drawing.Point(8, 166);
@@ -1627,8 +1627,8 @@ namespace FPTerc
             // 
             // groupBox1
             // 
-            this.formDataBinder.SetBindActions(this.groupBox1, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.groupBox1, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.groupBox1, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.groupBox1, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.groupBox1, null);
             this.radarCommandList.SetCommand(this.groupBox1, null);
             this.groupBox1.Controls.Add(this.municipioLabel);
@@ -1651,8 +1651,8 @@ namespace FPTerc
             // 
             // municipioLabel
             // 
-            this.formDataBinder.SetBindActions(this.municipioLabel, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.municipioLabel, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.municipioLabel, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.municipioLabel, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.municipioLabel, null);
             this.radarCommandList.SetCommand(this.municipioLabel, null);
             this.municipioLabel.ForeColor = System.Drawing.SystemColors.ControlText;
@@ -1663,8 +1663,8 @@ namespace FPTerc
             // 
             // ric_dataExpedicaoTextBox
             // 
-            this.formDataBinder.SetBindActions(this.ric_dataExpedicaoTextBox, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.ric_dataExpedicaoTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.ric_dataExpedicaoTextBox, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.ric_dataExpedicaoTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.ric_dataExpedicaoTextBox, null);
             this.radarCommandList.SetCommand(this.ric_dataExpedicaoTextBox, null);
             this.ric_dataExpedicaoTextBox.Location = new System.Drawing.Point(112, 45);
@@ -1676,8 +1676,8 @@ namespace FPTerc
             // label16
             // 
             this.label16.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label16, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.label16, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.label16, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.label16, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.label16, null);
             this.radarCommandList.SetCommand(this.label16, null);
             this.label16.Location = new System.Drawing.Point(6, 52);
@@ -1689,8 +1689,8 @@ namespace FPTerc
             // label15
             // 
             this.label15.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label15, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.label15, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.label15, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.label15, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.label15, null);
             this.radarCommandList.SetCommand(this.label15, null);
             this.label15.Location = new System.Drawing.Point(484, 26);
@@ -1701,8 +1701,8 @@ namespace FPTerc
             // 
             // ric_municipioTextBox
             // 
-            this.formDataBinder.SetBindActions(this.ric_municipioTextBox, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.ric_municipioTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.ric_municipioTextBox, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.ric_municipioTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.ric_municipioTextBox, null);
             this.radarCommandList.SetCommand(this.ric_municipioTextBox, null);
             this.ric_municipioTextBox.DescricaoLabel = this.municipioLabel;
@@ -1717,8 +1717,8 @@ namespace FPTerc
             // 
             this.ric_ufComboBox.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Append;
             this.ric_ufComboBox.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-            this.formDataBinder.SetBindActions(this.ric_ufComboBox, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.ric_ufComboBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.ric_ufComboBox, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.ric_ufComboBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.ric_ufComboBox, null);
             this.radarCommandList.SetCommand(this.ric_ufComboBox, null);
             this.ric_ufComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -1733,8 +1733,8 @@ namespace FPTerc
             // label14
             // 
             this.label14.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label14, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.label14, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.label14, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.label14, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.label14, null);
             this.radarCommandList.SetCommand(this.label14, null);
             this.label14.Location = new System.Drawing.Point(750, 26);
@@ -1746,8 +1746,8 @@ namespace FPTerc
             // label13
             // 
             this.label13.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label13, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.label13, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.label13, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.label13, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.label13, null);
             this.radarCommandList.SetCommand(this.label13, null);
             this.label13.Location = new System.Drawing.Point(218, 26);
@@ -1758,8 +1758,8 @@ namespace FPTerc
             // 
             // ric_orgaoEmissorTextBox
             // 
-            this.formDataBinder.SetBindActions(this.ric_orgaoEmissorTextBox, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.ric_orgaoEmissorTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.ric_orgaoEmissorTextBox, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.ric_orgaoEmissorTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.ric_orgaoEmissorTextBox, null);
             this.radarCommandList.SetCommand(this.ric_orgaoEmissorTextBox, null);
             this.ric_orgaoEmissorTextBox.Location = new System.Drawing.Point(318, 19);
@@ -1771,8 +1771,8 @@ namespace FPTerc
             // label12
             // 
             this.label12.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label12, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.label12, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.label12, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.label12, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.label12, null);
             this.radarCommandList.SetCommand(this.label12, null);
             this.label12.Location = new System.Drawing.Point(6, 26);
@@ -1783,8 +1783,8 @@ namespace FPTerc
             // 
             // ric_numeroTextBox
             // 
-            this.formDataBinder.SetBindActions(this.ric_numeroTextBox, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.ric_numeroTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.ric_numeroTextBox, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.ric_numeroTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.ric_numeroTextBox, null);
             this.radarCommandList.SetCommand(this.ric_numeroTextBox, null);
             this.ric_numeroTextBox.Location = new System.Drawing.Point(112, 19);
@@ -1796,8 +1796,8 @@ namespace FPTerc
             // label11
             // 
             this.label11.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label11, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.label11, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.label11, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.label11, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.label11, null);
             this.radarCommandList.SetCommand(this.label11, null);
             this.label11.Location = new System.Drawing.Point(485, 136);
@@ -1809,8 +1809,8 @@ namespace FPTerc
             // label10
             // 
             this.label10.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label10, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.label10, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.label10, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.label10, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.label10, null);
             this.radarCommandList.SetCommand(this.label10, null);
             this.label10.Location = new System.Drawing.Point(384, 136);
@@ -1823,8 +1823,8 @@ namespace FPTerc
             // 
             this.rg_ufComboBox.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Append;
             this.rg_ufComboBox.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-            this.formDataBinder.SetBindActions(this.rg_ufComboBox, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.rg_ufComboBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.rg_ufComboBox, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.rg_ufComboBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.rg_ufComboBox, null);
             this.radarCommandList.SetCommand(this.rg_ufComboBox, null);
             this.rg_ufComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -1838,8 +1838,8 @@ namespace FPTerc
             // label9
             // 
             this.label9.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label9, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.label9, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.label9, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.label9, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.label9, null);
             this.radarCommandList.SetCommand(this.label9, null);
             this.label9.Location = new System.Drawing.Point(221, 136);
@@ -1851,8 +1851,8 @@ namespace FPTerc
             // label8
             // 
             this.label8.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label8, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.label8, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.label8, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.label8, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.label8, null);
             this.radarCommandList.SetCommand(this.label8, null);
             this.label8.Location = new System.Drawing.Point(8, 140);
@@ -1863,8 +1863,8 @@ namespace FPTerc
             // 
             // rg_emissaoDataTextBox
             // 
-            this.formDataBinder.SetBindActions(this.rg_emissaoDataTextBox, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.rg_emissaoDataTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.rg_emissaoDataTextBox, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.rg_emissaoDataTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.rg_emissaoDataTextBox, null);
             this.radarCommandList.SetCommand(this.rg_emissaoDataTextBox, null);
             this.rg_emissaoDataTextBox.Location = new System.Drawing.Point(557, 133);
@@ -1875,8 +1875,8 @@ namespace FPTerc
             // 
             // rg_orgaoTextBox
             // 
-            this.formDataBinder.SetBindActions(this.rg_orgaoTextBox, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.rg_orgaoTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.rg_orgaoTextBox, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.rg_orgaoTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.rg_orgaoTextBox, null);
             this.radarCommandList.SetCommand(this.rg_orgaoTextBox, null);
             this.rg_orgaoTextBox.Location = new System.Drawing.Point(275, 133);
@@ -1886,8 +1886,8 @@ namespace FPTerc
             // 
             // rgTextBox
             // 
-            this.formDataBinder.SetBindActions(this.rgTextBox, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.rgTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.rgTextBox, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.rgTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.rgTextBox, null);
             this.radarCommandList.SetCommand(this.rgTextBox, null);
             this.rgTextBox.Location = new System.Drawing.Point(101, 133);
@@ -1898,8 +1898,8 @@ namespace FPTerc
             // label7
             // 
             this.label7.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label7, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.label7, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.label7, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.label7, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.label7, null);
             this.radarCommandList.SetCommand(this.label7, null);
             this.label7.Location = new System.Drawing.Point(669, 114);
@@ -1910,8 +1910,8 @@ namespace FPTerc
             // 
             // nascimentoDataTextBox
             // 
-            this.formDataBinder.SetBindActions(this.nascimentoDataTextBox, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.nascimentoDataTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.nascimentoDataTextBox, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.nascimentoDataTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.nascimentoDataTextBox, null);
             this.radarCommandList.SetCommand(this.nascimentoDataTextBox, null);
             this.nascimentoDataTextBox.Location = new System.Drawing.Point(750, 107);
@@ -1922,8 +1922,8 @@ namespace FPTerc
             // 
             // inscricaoMascaraTextBox
             // 
-            this.formDataBinder.SetBindActions(this.inscricaoMascaraTextBox, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.inscricaoMascaraTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.inscricaoMascaraTextBox, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.inscricaoMascaraTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.inscricaoMascaraTextBox, null);
             this.radarCommandList.SetCommand(this.inscricaoMascaraTextBox, null);
             this.inscricaoMascaraTextBox.Location = new System.Drawing.Point(321, 3);
@@ -1934,15 +1934,15 @@ namespace FPTerc
             this.inscricaoMascaraTextBox.Size = new System.Drawing.Size(131, 20);
             this.inscricaoMascaraTextBox.TabIndex = 1;
             this.inscricaoMascaraTextBox.TextoNaoFormatado = "";
-            this.inscricaoMascaraTextBox.TipoDigito = ELDETEC.Radar.Windows.TipoDigito.Unico;
+            this.inscricaoMascaraTextBox.TipoDigito = WK.Radar.Windows.TipoDigito.Unico;
             this.inscricaoMascaraTextBox.ValidaZero = false;
             // 
             // descricaoContaLabel
             // 
             this.descricaoContaLabel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.descricaoContaLabel, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.descricaoContaLabel, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.descricaoContaLabel, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.descricaoContaLabel, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.descricaoContaLabel, null);
             this.radarCommandList.SetCommand(this.descricaoContaLabel, null);
             this.descricaoContaLabel.ForeColor = System.Drawing.SystemColors.ControlText;
@@ -1954,8 +1954,8 @@ namespace FPTerc
             // 
             // faxFoneTextBox
             // 
-            this.formDataBinder.SetBindActions(this.faxFoneTextBox, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.faxFoneTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.faxFoneTextBox, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.faxFoneTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.faxFoneTextBox, null);
             this.radarCommandList.SetCommand(this.faxFoneTextBox, null);
             this.faxFoneTextBox.Location = new System.Drawing.Point(575, 81);
@@ -1966,8 +1966,8 @@ namespace FPTerc
             // 
             // faxDDDTextBox
             // 
-            this.formDataBinder.SetBindActions(this.faxDDDTextBox, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.faxDDDTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.faxDDDTextBox, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.faxDDDTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.faxDDDTextBox, null);
             this.radarCommandList.SetCommand(this.faxDDDTextBox, null);
             this.faxDDDTextBox.Location = new System.Drawing.Point(521, 81);
@@ -1979,8 +1979,8 @@ namespace FPTerc
             // 
             // foneFoneTextBox
             // 
-            this.formDataBinder.SetBindActions(this.foneFoneTextBox, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.foneFoneTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.foneFoneTextBox, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.foneFoneTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.foneFoneTextBox, null);
             this.radarCommandList.SetCommand(this.foneFoneTextBox, null);
             this.foneFoneTextBox.Location = new System.Drawing.Point(155, 81);
@@ -1992,8 +1992,8 @@ namespace FPTerc
             // 
             // foneDDDTextBox
             // 
-            this.formDataBinder.SetBindActions(this.foneDDDTextBox, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.foneDDDTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.foneDDDTextBox, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.foneDDDTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.foneDDDTextBox, null);
             this.radarCommandList.SetCommand(this.foneDDDTextBox, null);
             this.foneDDDTextBox.Location = new System.Drawing.Point(101, 81);
@@ -2005,8 +2005,8 @@ namespace FPTerc
             // 
             // contaTextBox
             // 
-            this.formDataBinder.SetBindActions(this.contaTextBox, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.contaTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.contaTextBox, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.contaTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.contaTextBox, null);
             this.radarCommandList.SetCommand(this.contaTextBox, null);
             this.contaTextBox.DescricaoLabel = this.descricaoContaLabel;
@@ -2018,8 +2018,8 @@ namespace FPTerc
             // 
             // cidadeTextBox
             // 
-            this.formDataBinder.SetBindActions(this.cidadeTextBox, ELDETEC.Windows.Forms.DataBindActions.Read | ELDETEC.Windows.Forms.DataBindActions.Write);
-            this.formDataBinder.SetBindFormat(this.cidadeTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.cidadeTextBox, WK.Windows.Forms.DataBindActions.Read | WK.Windows.Forms.DataBindActions.Write);
+            this.formDataBinder.SetBindFormat(this.cidadeTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.cidadeTextBox, "");
             this.radarCommandList.SetCommand(this.cidadeTextBox, null);
             this.cidadeTextBox.DescricaoLabel = this.descricaoCidadeLabel;
@@ -2034,8 +2034,8 @@ namespace FPTerc
             // 
             this.descricaoCidadeLabel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.descricaoCidadeLabel, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.descricaoCidadeLabel, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.descricaoCidadeLabel, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.descricaoCidadeLabel, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.descricaoCidadeLabel, null);
             this.radarCommandList.SetCommand(this.descricaoCidadeLabel, null);
             this.descricaoCidadeLabel.ForeColor = System.Drawing.SystemColors.ControlText;
@@ -2048,8 +2048,8 @@ namespace FPTerc
             // contaLabel
             // 
             this.contaLabel.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.contaLabel, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.contaLabel, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.contaLabel, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.contaLabel, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.contaLabel, null);
             this.radarCommandList.SetCommand(this.contaLabel, null);
             this.contaLabel.Location = new System.Drawing.Point(8, 114);
@@ -2062,8 +2062,8 @@ namespace FPTerc
             // telefoneLabel
             // 
             this.telefoneLabel.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.telefoneLabel, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.telefoneLabel, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.telefoneLabel, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.telefoneLabel, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.telefoneLabel, null);
             this.radarCommandList.SetCommand(this.telefoneLabel, null);
             this.telefoneLabel.Location = new System.Drawing.Point(8, 88);
@@ -2076,8 +2076,8 @@ namespace FPTerc
             // faxLabel
             // 
             this.faxLabel.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.faxLabel, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.faxLabel, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.faxLabel, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.faxLabel, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.faxLabel, null);
             this.radarCommandList.SetCommand(this.faxLabel, null);
             this.faxLabel.Location = new System.Drawing.Point(456, 88);
@@ -2089,8 +2089,8 @@ namespace FPTerc
             // 
             // cepTextBox
             // 
-            this.formDataBinder.SetBindActions(this.cepTextBox, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.cepTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.cepTextBox, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.cepTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.cepTextBox, null);
             this.radarCommandList.SetCommand(this.cepTextBox, null);
             this.cepTextBox.Location = new System.Drawing.Point(333, 55);
@@ -2107,8 +2107,8 @@ namespace FPTerc
             // cepLabel
             // 
             this.cepLabel.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.cepLabel, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.cepLabel, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.cepLabel, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.cepLabel, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.cepLabel, null);
             this.radarCommandList.SetCommand(this.cepLabel, null);
             this.cepLabel.Location = new System.Drawing.Point(275, 62);
@@ -2121,8 +2121,8 @@ namespace FPTerc
             // cidadeLabel
             // 
             this.cidadeLabel.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.cidadeLabel, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.cidadeLabel, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.cidadeLabel, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.cidadeLabel, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.cidadeLabel, null);
             this.radarCommandList.SetCommand(this.cidadeLabel, null);
             this.cidadeLabel.Location = new System.Drawing.Point(456, 62);
@@ -2135,8 +2135,8 @@ namespace FPTerc
             // bairroLabel
             // 
             this.bairroLabel.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.bairroLabel, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.bairroLabel, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.bairroLabel, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.bairroLabel, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.bairroLabel, null);
             this.radarCommandList.SetCommand(this.bairroLabel, null);
             this.bairroLabel.Location = new System.Drawing.Point(8, 62);
@@ -2148,8 +2148,8 @@ namespace FPTerc
             // 
             // bairroTextBox
             // 
-            this.formDataBinder.SetBindActions(this.bairroTextBox, ELDETEC.Windows.Forms.DataBindActions.Read | ELDETEC.Windows.Forms.DataBindActions.Write);
-            this.formDataBinder.SetBindFormat(this.bairroTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.bairroTextBox, WK.Windows.Forms.DataBindActions.Read | WK.Windows.Forms.DataBindActions.Write);
+            this.formDataBinder.SetBindFormat(this.bairroTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.bairroTextBox, "");
             this.radarCommandList.SetCommand(this.bairroTextBox, null);
             this.bairroTextBox.Location = new System.Drawing.Point(101, 55);
@@ -2159,8 +2159,8 @@ namespace FPTerc
             // 
             // complementoTextBox
             // 
-            this.formDataBinder.SetBindActions(this.complementoTextBox, ELDETEC.Windows.Forms.DataBindActions.Read | ELDETEC.Windows.Forms.DataBindActions.Write);
-            this.formDataBinder.SetBindFormat(this.complementoTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.complementoTextBox, WK.Windows.Forms.DataBindActions.Read | WK.Windows.Forms.DataBindActions.Write);
+            this.formDataBinder.SetBindFormat(this.complementoTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.complementoTextBox, "");
             this.radarCommandList.SetCommand(this.complementoTextBox, null);
             this.complementoTextBox.Location = new System.Drawing.Point(750, 29);
@@ -2171,8 +2171,8 @@ namespace FPTerc
             // enderecoLabel
             // 
             this.enderecoLabel.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.enderecoLabel, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.enderecoLabel, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.enderecoLabel, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.enderecoLabel, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.enderecoLabel, null);
             this.radarCommandList.SetCommand(this.enderecoLabel, null);
             this.enderecoLabel.Location = new System.Drawing.Point(8, 36);
@@ -2184,8 +2184,8 @@ namespace FPTerc
             // 
             // enderecoTextBox
             // 
-            this.formDataBinder.SetBindActions(this.enderecoTextBox, ELDETEC.Windows.Forms.DataBindActions.Read | ELDETEC.Windows.Forms.DataBindActions.Write);
-            this.formDataBinder.SetBindFormat(this.enderecoTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.enderecoTextBox, WK.Windows.Forms.DataBindActions.Read | WK.Windows.Forms.DataBindActions.Write);
+            this.formDataBinder.SetBindFormat(this.enderecoTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.enderecoTextBox, "");
             this.radarCommandList.SetCommand(this.enderecoTextBox, null);
             this.enderecoTextBox.Location = new System.Drawing.Point(226, 29);
@@ -2195,8 +2195,8 @@ namespace FPTerc
             // 
             // numeroTextBox
             // 
-            this.formDataBinder.SetBindActions(this.numeroTextBox, ELDETEC.Windows.Forms.DataBindActions.Read | ELDETEC.Windows.Forms.DataBindActions.Write);
-            this.formDataBinder.SetBindFormat(this.numeroTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.numeroTextBox, WK.Windows.Forms.DataBindActions.Read | WK.Windows.Forms.DataBindActions.Write);
+            this.formDataBinder.SetBindFormat(this.numeroTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.numeroTextBox, "");
             this.radarCommandList.SetCommand(this.numeroTextBox, null);
             this.numeroTextBox.Location = new System.Drawing.Point(521, 29);
@@ -2208,8 +2208,8 @@ namespace FPTerc
             // numeroLabel
             // 
             this.numeroLabel.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.numeroLabel, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.numeroLabel, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.numeroLabel, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.numeroLabel, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.numeroLabel, null);
             this.radarCommandList.SetCommand(this.numeroLabel, null);
             this.numeroLabel.Location = new System.Drawing.Point(456, 36);
@@ -2223,8 +2223,8 @@ namespace FPTerc
             // 
             this.tipoInscricaoComboBox.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Append;
             this.tipoInscricaoComboBox.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-            this.formDataBinder.SetBindActions(this.tipoInscricaoComboBox, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.tipoInscricaoComboBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.tipoInscricaoComboBox, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.tipoInscricaoComboBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.tipoInscricaoComboBox, null);
             this.radarCommandList.SetCommand(this.tipoInscricaoComboBox, null);
             this.tipoInscricaoComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -2238,8 +2238,8 @@ namespace FPTerc
             // tipoInscricaoLabel
             // 
             this.tipoInscricaoLabel.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.tipoInscricaoLabel, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.tipoInscricaoLabel, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.tipoInscricaoLabel, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.tipoInscricaoLabel, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.tipoInscricaoLabel, null);
             this.radarCommandList.SetCommand(this.tipoInscricaoLabel, null);
             this.tipoInscricaoLabel.Location = new System.Drawing.Point(8, 10);
@@ -2252,8 +2252,8 @@ namespace FPTerc
             // complementoLabel
             // 
             this.complementoLabel.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.complementoLabel, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.complementoLabel, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.complementoLabel, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.complementoLabel, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.complementoLabel, null);
             this.radarCommandList.SetCommand(this.complementoLabel, null);
             this.complementoLabel.Location = new System.Drawing.Point(598, 36);
@@ -2266,8 +2266,8 @@ namespace FPTerc
             // inscricaoLabel
             // 
             this.inscricaoLabel.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.inscricaoLabel, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.inscricaoLabel, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.inscricaoLabel, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.inscricaoLabel, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.inscricaoLabel, null);
             this.radarCommandList.SetCommand(this.inscricaoLabel, null);
             this.inscricaoLabel.Location = new System.Drawing.Point(257, 10);
@@ -2311,8 +2311,8 @@ namespace FPTerc
             // instituicaoEnsinoRadioButton
             // 
             this.instituicaoEnsinoRadioButton.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.instituicaoEnsinoRadioButton, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.instituicaoEnsinoRadioButton, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.instituicaoEnsinoRadioButton, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.instituicaoEnsinoRadioButton, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.instituicaoEnsinoRadioButton, null);
             this.radarCommandList.SetCommand(this.instituicaoEnsinoRadioButton, null);
             this.instituicaoEnsinoRadioButton.Location = new System.Drawing.Point(3, 2);
@@ -2326,8 +2326,8 @@ namespace FPTerc
             // agenteIntegracaoRadioButton
             // 
             this.agenteIntegracaoRadioButton.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.agenteIntegracaoRadioButton, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.agenteIntegracaoRadioButton, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.agenteIntegracaoRadioButton, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.agenteIntegracaoRadioButton, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.agenteIntegracaoRadioButton, null);
             this.radarCommandList.SetCommand(this.agenteIntegracaoRadioButton, null);
             this.agenteIntegracaoRadioButton.Location = new System.Drawing.Point(159, 2);
@@ -2342,8 +2342,8 @@ namespace FPTerc
             // 
             this.caracteristicaComboBox.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Append;
             this.caracteristicaComboBox.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-            this.formDataBinder.SetBindActions(this.caracteristicaComboBox, ELDETEC.Windows.Forms.DataBindActions.Read | ELDETEC.Windows.Forms.DataBindActions.Write);
-            this.formDataBinder.SetBindFormat(this.caracteristicaComboBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.caracteristicaComboBox, WK.Windows.Forms.DataBindActions.Read | WK.Windows.Forms.DataBindActions.Write);
+            this.formDataBinder.SetBindFormat(this.caracteristicaComboBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.caracteristicaComboBox, "");
             this.radarCommandList.SetCommand(this.caracteristicaComboBox, null);
             this.caracteristicaComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -2359,8 +2359,8 @@ namespace FPTerc
             // caracteristicaLabel
             // 
             this.caracteristicaLabel.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.caracteristicaLabel, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.caracteristicaLabel, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.caracteristicaLabel, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.caracteristicaLabel, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.caracteristicaLabel, null);
             this.radarCommandList.SetCommand(this.caracteristicaLabel, null);
             this.caracteristicaLabel.Location = new System.Drawing.Point(320, 41);
@@ -2405,8 +2405,8 @@ namespace FPTerc
             // 
             this.descricaoOcorrenciaLabel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.descricaoOcorrenciaLabel, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.descricaoOcorrenciaLabel, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.descricaoOcorrenciaLabel, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.descricaoOcorrenciaLabel, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.descricaoOcorrenciaLabel, null);
             this.radarCommandList.SetCommand(this.descricaoOcorrenciaLabel, null);
             this.descricaoOcorrenciaLabel.ForeColor = System.Drawing.SystemColors.ControlText;
@@ -2419,8 +2419,8 @@ namespace FPTerc
             // 
             this.descricaoCategoriaSefipLabel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.descricaoCategoriaSefipLabel, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.descricaoCategoriaSefipLabel, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.descricaoCategoriaSefipLabel, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.descricaoCategoriaSefipLabel, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.descricaoCategoriaSefipLabel, null);
             this.radarCommandList.SetCommand(this.descricaoCategoriaSefipLabel, null);
             this.descricaoCategoriaSefipLabel.ForeColor = System.Drawing.SystemColors.ControlText;
@@ -2433,8 +2433,8 @@ namespace FPTerc
             // 
             this.descricaoCargoLabel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.descricaoCargoLabel, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.descricaoCargoLabel, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.descricaoCargoLabel, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.descricaoCargoLabel, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.descricaoCargoLabel, null);
             this.radarCommandList.SetCommand(this.descricaoCargoLabel, null);
             this.descricaoCargoLabel.ForeColor = System.Drawing.SystemColors.ControlText;
@@ -2447,8 +2447,8 @@ namespace FPTerc
             // 
             this.descricaoDepartamentoLabel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.descricaoDepartamentoLabel, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.descricaoDepartamentoLabel, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.descricaoDepartamentoLabel, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.descricaoDepartamentoLabel, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.descricaoDepartamentoLabel, null);
             this.radarCommandList.SetCommand(this.descricaoDepartamentoLabel, null);
             this.descricaoDepartamentoLabel.ForeColor = System.Drawing.SystemColors.ControlText;
@@ -2460,8 +2460,8 @@ namespace FPTerc
             // label6
             // 
             this.label6.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label6, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.label6, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.label6, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.label6, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.label6, null);
             this.radarCommandList.SetCommand(this.label6, null);
             this.label6.Location = new System.Drawing.Point(4, 149);
@@ -2473,8 +2473,8 @@ namespace FPTerc
             // 
             // departamentoTextBox1
             // 
-            this.formDataBinder.SetBindActions(this.departamentoTextBox1, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.departamentoTextBox1, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.departamentoTextBox1, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.departamentoTextBox1, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.departamentoTextBox1, null);
             this.radarCommandList.SetCommand(this.departamentoTextBox1, null);
             this.departamentoTextBox1.DescricaoLabel = this.descricaoDepartamentoLabel;
@@ -2488,8 +2488,8 @@ namespace FPTerc
             // 
             this.transportadorComboBox.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Append;
             this.transportadorComboBox.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-            this.formDataBinder.SetBindActions(this.transportadorComboBox, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.transportadorComboBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.transportadorComboBox, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.transportadorComboBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.transportadorComboBox, null);
             this.radarCommandList.SetCommand(this.transportadorComboBox, null);
             this.transportadorComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -2502,8 +2502,8 @@ namespace FPTerc
             // 
             // categoriaTextBox
             // 
-            this.formDataBinder.SetBindActions(this.categoriaTextBox, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.categoriaTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.categoriaTextBox, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.categoriaTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.categoriaTextBox, null);
             this.radarCommandList.SetCommand(this.categoriaTextBox, null);
             this.categoriaTextBox.ConsideraTratamentoDomestico = false;
@@ -2519,8 +2519,8 @@ namespace FPTerc
             // labelTranspAutonomo
             // 
             this.labelTranspAutonomo.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.labelTranspAutonomo, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.labelTranspAutonomo, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.labelTranspAutonomo, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.labelTranspAutonomo, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.labelTranspAutonomo, null);
             this.radarCommandList.SetCommand(this.labelTranspAutonomo, null);
             this.labelTranspAutonomo.Location = new System.Drawing.Point(4, 253);
@@ -2532,8 +2532,8 @@ namespace FPTerc
             // 
             // ocorrenciaTextBox
             // 
-            this.formDataBinder.SetBindActions(this.ocorrenciaTextBox, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.ocorrenciaTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.ocorrenciaTextBox, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.ocorrenciaTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.ocorrenciaTextBox, null);
             this.radarCommandList.SetCommand(this.ocorrenciaTextBox, null);
             this.ocorrenciaTextBox.DescricaoLabel = this.descricaoOcorrenciaLabel;
@@ -2547,8 +2547,8 @@ namespace FPTerc
             // labelOcorrencia
             // 
             this.labelOcorrencia.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.labelOcorrencia, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.labelOcorrencia, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.labelOcorrencia, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.labelOcorrencia, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.labelOcorrencia, null);
             this.radarCommandList.SetCommand(this.labelOcorrencia, null);
             this.labelOcorrencia.Location = new System.Drawing.Point(4, 227);
@@ -2561,8 +2561,8 @@ namespace FPTerc
             // categoriaSefipLabel
             // 
             this.categoriaSefipLabel.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.categoriaSefipLabel, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.categoriaSefipLabel, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.categoriaSefipLabel, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.categoriaSefipLabel, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.categoriaSefipLabel, null);
             this.radarCommandList.SetCommand(this.categoriaSefipLabel, null);
             this.categoriaSefipLabel.Location = new System.Drawing.Point(4, 201);
@@ -2576,8 +2576,8 @@ namespace FPTerc
             // 
             this.nacionalidadeComboBox.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Append;
             this.nacionalidadeComboBox.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-            this.formDataBinder.SetBindActions(this.nacionalidadeComboBox, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.nacionalidadeComboBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.nacionalidadeComboBox, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.nacionalidadeComboBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.nacionalidadeComboBox, null);
             this.radarCommandList.SetCommand(this.nacionalidadeComboBox, null);
             this.nacionalidadeComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -2591,8 +2591,8 @@ namespace FPTerc
             // 
             this.grauInstrucaoComboBox.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Append;
             this.grauInstrucaoComboBox.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-            this.formDataBinder.SetBindActions(this.grauInstrucaoComboBox, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.grauInstrucaoComboBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.grauInstrucaoComboBox, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.grauInstrucaoComboBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.grauInstrucaoComboBox, null);
             this.radarCommandList.SetCommand(this.grauInstrucaoComboBox, null);
             this.grauInstrucaoComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -2605,8 +2605,8 @@ namespace FPTerc
             // grauInstrucaoLabel
             // 
             this.grauInstrucaoLabel.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.grauInstrucaoLabel, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.grauInstrucaoLabel, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.grauInstrucaoLabel, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.grauInstrucaoLabel, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.grauInstrucaoLabel, null);
             this.radarCommandList.SetCommand(this.grauInstrucaoLabel, null);
             this.grauInstrucaoLabel.Location = new System.Drawing.Point(353, 122);
@@ -2620,8 +2620,8 @@ namespace FPTerc
             // 
             this.sexoComboBox.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Append;
             this.sexoComboBox.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-            this.formDataBinder.SetBindActions(this.sexoComboBox, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.sexoComboBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.sexoComboBox, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.sexoComboBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.sexoComboBox, null);
             this.radarCommandList.SetCommand(this.sexoComboBox, null);
             this.sexoComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -2634,8 +2634,8 @@ namespace FPTerc
             // sexoLabel
             // 
             this.sexoLabel.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.sexoLabel, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.sexoLabel, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.sexoLabel, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.sexoLabel, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.sexoLabel, null);
             this.radarCommandList.SetCommand(this.sexoLabel, null);
             this.sexoLabel.Location = new System.Drawing.Point(4, 95);
@@ -2647,8 +2647,8 @@ namespace FPTerc
             // 
             // documentosGroupBox
             // 
-            this.formDataBinder.SetBindActions(this.documentosGroupBox, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.documentosGroupBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.documentosGroupBox, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.documentosGroupBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.documentosGroupBox, null);
             this.radarCommandList.SetCommand(this.documentosGroupBox, null);
             this.documentosGroupBox.Controls.Add(this.dataCTPSTextBox);
@@ -2670,8 +2670,8 @@ namespace FPTerc
             // 
             // dataCTPSTextBox
             // 
-            this.formDataBinder.SetBindActions(this.dataCTPSTextBox, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.dataCTPSTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.dataCTPSTextBox, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.dataCTPSTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.dataCTPSTextBox, null);
             this.radarCommandList.SetCommand(this.dataCTPSTextBox, null);
             this.dataCTPSTextBox.Location = new System.Drawing.Point(594, 46);
@@ -2683,8 +2683,8 @@ namespace FPTerc
             // label2
             // 
             this.label2.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.label2, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.label2, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.label2, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.label2, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.label2, null);
             this.radarCommandList.SetCommand(this.label2, null);
             this.label2.Location = new System.Drawing.Point(487, 49);
@@ -2697,8 +2697,8 @@ namespace FPTerc
             // 
             this.ufCtpsComboBox.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Append;
             this.ufCtpsComboBox.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
-            this.formDataBinder.SetBindActions(this.ufCtpsComboBox, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.ufCtpsComboBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.ufCtpsComboBox, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.ufCtpsComboBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.ufCtpsComboBox, null);
             this.radarCommandList.SetCommand(this.ufCtpsComboBox, null);
             this.ufCtpsComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -2711,8 +2711,8 @@ namespace FPTerc
             // ufLabel
             // 
             this.ufLabel.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.ufLabel, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.ufLabel, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.ufLabel, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.ufLabel, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.ufLabel, null);
             this.radarCommandList.SetCommand(this.ufLabel, null);
             this.ufLabel.Location = new System.Drawing.Point(330, 49);
@@ -2724,13 +2724,13 @@ namespace FPTerc
             // 
             // cpfTextBox
             // 
-            this.formDataBinder.SetBindActions(this.cpfTextBox, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.cpfTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.cpfTextBox, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.cpfTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.cpfTextBox, null);
             this.radarCommandList.SetCommand(this.cpfTextBox, null);
             this.cpfTextBox.Location = new System.Drawing.Point(118, 19);
             this.cpfTextBox.Mascara = "###.###.###/##";
-            this.cpfTextBox.MascaraPadrao = ELDETEC.Radar.Windows.TipoMascaraPadrao.Contribuinte;
+            this.cpfTextBox.MascaraPadrao = WK.Radar.Windows.TipoMascaraPadrao.Contribuinte;
             this.cpfTextBox.MensagemErro = "CPF inválido.";
             this.cpfTextBox.MostrarMascaraSempre = true;
             this.cpfTextBox.Name = "cpfTextBox";
@@ -2742,8 +2742,8 @@ namespace FPTerc
             // 
             // ctpsTextBox
             // 
-            this.formDataBinder.SetBindActions(this.ctpsTextBox, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.ctpsTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.ctpsTextBox, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.ctpsTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.ctpsTextBox, null);
             this.radarCommandList.SetCommand(this.ctpsTextBox, null);
             this.ctpsTextBox.Location = new System.Drawing.Point(118, 45);
@@ -2754,8 +2754,8 @@ namespace FPTerc
             // 
             // serieCtpsTextBox
             // 
-            this.formDataBinder.SetBindActions(this.serieCtpsTextBox, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.serieCtpsTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.serieCtpsTextBox, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.serieCtpsTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.serieCtpsTextBox, null);
             this.radarCommandList.SetCommand(this.serieCtpsTextBox, null);
             this.serieCtpsTextBox.Location = new System.Drawing.Point(260, 45);
@@ -2768,8 +2768,8 @@ namespace FPTerc
             // serielabel
             // 
             this.serielabel.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.serielabel, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.serielabel, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.serielabel, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.serielabel, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.serielabel, null);
             this.radarCommandList.SetCommand(this.serielabel, null);
             this.serielabel.Location = new System.Drawing.Point(220, 49);
@@ -2782,8 +2782,8 @@ namespace FPTerc
             // ctpsLabel
             // 
             this.ctpsLabel.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.ctpsLabel, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.ctpsLabel, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.ctpsLabel, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.ctpsLabel, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.ctpsLabel, null);
             this.radarCommandList.SetCommand(this.ctpsLabel, null);
             this.ctpsLabel.Location = new System.Drawing.Point(6, 49);
@@ -2796,8 +2796,8 @@ namespace FPTerc
             // cpfLabel
             // 
             this.cpfLabel.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.cpfLabel, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.cpfLabel, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.cpfLabel, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.cpfLabel, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.cpfLabel, null);
             this.radarCommandList.SetCommand(this.cpfLabel, null);
             this.cpfLabel.Location = new System.Drawing.Point(6, 22);
@@ -2810,8 +2810,8 @@ namespace FPTerc
             // cargoLabel
             // 
             this.cargoLabel.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.cargoLabel, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.cargoLabel, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.cargoLabel, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.cargoLabel, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.cargoLabel, null);
             this.radarCommandList.SetCommand(this.cargoLabel, null);
             this.cargoLabel.Location = new System.Drawing.Point(4, 175);
@@ -2824,8 +2824,8 @@ namespace FPTerc
             // nacionalidadeLabel
             // 
             this.nacionalidadeLabel.AutoSize = true;
-            this.formDataBinder.SetBindActions(this.nacionalidadeLabel, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.nacionalidadeLabel, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.nacionalidadeLabel, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.nacionalidadeLabel, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.nacionalidadeLabel, null);
             this.radarCommandList.SetCommand(this.nacionalidadeLabel, null);
             this.nacionalidadeLabel.Location = new System.Drawing.Point(4, 122);
@@ -2837,8 +2837,8 @@ namespace FPTerc
             // 
             // cargoTextBox
             // 
-            this.formDataBinder.SetBindActions(this.cargoTextBox, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.cargoTextBox, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.cargoTextBox, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.cargoTextBox, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.cargoTextBox, null);
             this.radarCommandList.SetCommand(this.cargoTextBox, null);
             this.cargoTextBox.DescricaoLabel = this.descricaoCargoLabel;
@@ -2874,34 +2874,34 @@ namespace FPTerc
             this.dependentesUserControl.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.formDataBinder.SetBindActions(this.dependentesUserControl, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.dependentesUserControl, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.dependentesUserControl, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.dependentesUserControl, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.dependentesUserControl, null);
             this.radarCommandList.SetCommand(this.dependentesUserControl, null);
             this.dependentesUserControl.Location = new System.Drawing.Point(6, 6);
             this.dependentesUserControl.Name = "dependentesUserControl";
             this.dependentesUserControl.Size = new System.Drawing.Size(892, 474);
             this.dependentesUserControl.TabIndex = 0;
-            this.dependentesUserControl.TipoDependentes = ELDETEC.Radar.Folha.Windows.FuncionarioUserControl.TipoDependente.DARF;
+            this.dependentesUserControl.TipoDependentes = WK.Radar.Folha.Windows.FuncionarioUserControl.TipoDependente.DARF;
             // 
             // treeView
             // 
-            this.formDataBinder.SetBindActions(this.treeView, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this.treeView, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this.treeView, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this.treeView, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this.treeView, null);
             this.radarCommandList.SetCommand(this.treeView, null);
             this.treeView.Dock = System.Windows.Forms.DockStyle.Left;
-            this.treeView.Exibicao = ELDETEC.Windows.Forms.ClassificacaoTreeView.ModoExibicao.Classificacao;
+            this.treeView.Exibicao = WK.Windows.Forms.ClassificacaoTreeView.ModoExibicao.Classificacao;
             this.treeView.HideSelection = false;
             this.treeView.Location = new System.Drawing.Point(0, 27);
             this.treeView.Name = "treeView";
-            this.treeView.Ordenacao = ELDETEC.Windows.Forms.ClassificacaoTreeView.TiposOrdenacao.ValorDecrescente;
+            this.treeView.Ordenacao = WK.Windows.Forms.ClassificacaoTreeView.TiposOrdenacao.ValorDecrescente;
             this.treeView.Size = new System.Drawing.Size(136, 686);
             this.treeView.TabIndex = 1;
             this.treeView.Tag = "";
             this.treeView.Titulo = "Terceiros";
-            this.treeView.Visualizacao = ELDETEC.Windows.Forms.ClassificacaoTreeView.TiposVisualizacao.Analitica;
-            this.treeView.SelecionouTerceiro += new ELDETEC.Radar.Folha.Windows.TerceiroTreeViewEventHandler(this.treeView_AfterSelect);
+            this.treeView.Visualizacao = WK.Windows.Forms.ClassificacaoTreeView.TiposVisualizacao.Analitica;
+            this.treeView.SelecionouTerceiro += new WK.Radar.Folha.Windows.TerceiroTreeViewEventHandler(this.treeView_AfterSelect);
             this.treeView.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.treeView_AfterSelect);
             // 
             // mainMenu
@@ -2914,7 +2914,7 @@ namespace FPTerc
             // 
             // formValidator
             // 
-            this.formValidator.Validators.AddRange(new ELDETEC.Windows.Forms.Validators.BaseValidator[] {
+            this.formValidator.Validators.AddRange(new WK.Windows.Forms.Validators.BaseValidator[] {
             this.codigoRequiredValidator,
             this.codigoValidator,
             this.codigoZeroValidator,
@@ -2955,7 +2955,7 @@ namespace FPTerc
             this.codigoValidator.ErrorMessage = "O código possui um valor que excede o tamanho permitido";
             this.codigoValidator.MaxValue = "65535";
             this.codigoValidator.MinValue = "0";
-            this.codigoValidator.NumericDataType = ELDETEC.Windows.Forms.Validators.NumericDataType.Integer;
+            this.codigoValidator.NumericDataType = WK.Windows.Forms.Validators.NumericDataType.Integer;
             // 
             // codigoZeroValidator
             // 
@@ -2965,7 +2965,7 @@ namespace FPTerc
             this.codigoZeroValidator.ErrorMessage = "O código não pode ser 0(zero)";
             this.codigoZeroValidator.MaxValue = "65535";
             this.codigoZeroValidator.MinValue = "1";
-            this.codigoZeroValidator.NumericDataType = ELDETEC.Windows.Forms.Validators.NumericDataType.Integer;
+            this.codigoZeroValidator.NumericDataType = WK.Windows.Forms.Validators.NumericDataType.Integer;
             // 
             // novoCodigoValidator
             // 
@@ -2973,7 +2973,7 @@ namespace FPTerc
             this.novoCodigoValidator.CustomMessage = false;
             this.novoCodigoValidator.Enabled = true;
             this.novoCodigoValidator.ErrorMessage = "Este código já existe.";
-            this.novoCodigoValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.novoCodigoValidator_CustomValidation);
+            this.novoCodigoValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.novoCodigoValidator_CustomValidation);
             // 
             // classificacaoFieldValidator
             // 
@@ -2988,7 +2988,7 @@ namespace FPTerc
             this.classificacaoValidator.CustomMessage = false;
             this.classificacaoValidator.Enabled = true;
             this.classificacaoValidator.ErrorMessage = "Classificação inválida.";
-            this.classificacaoValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.classificacaoValidator_CustomValidation);
+            this.classificacaoValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.classificacaoValidator_CustomValidation);
             // 
             // nomeFieldValidator
             // 
@@ -3005,7 +3005,7 @@ namespace FPTerc
             this.dddTelefoneNumericValidator.ErrorMessage = "Número DDD do campo \"Telefone\" possui um valor que excede o tamanho permitido.";
             this.dddTelefoneNumericValidator.MaxValue = null;
             this.dddTelefoneNumericValidator.MinValue = null;
-            this.dddTelefoneNumericValidator.NumericDataType = ELDETEC.Windows.Forms.Validators.NumericDataType.Integer;
+            this.dddTelefoneNumericValidator.NumericDataType = WK.Windows.Forms.Validators.NumericDataType.Integer;
             // 
             // dddFaxNumericValidator
             // 
@@ -3015,7 +3015,7 @@ namespace FPTerc
             this.dddFaxNumericValidator.ErrorMessage = "Número DDD do campo \"Fax\" possui um valor que excede o tamanho permitido.";
             this.dddFaxNumericValidator.MaxValue = null;
             this.dddFaxNumericValidator.MinValue = null;
-            this.dddFaxNumericValidator.NumericDataType = ELDETEC.Windows.Forms.Validators.NumericDataType.Integer;
+            this.dddFaxNumericValidator.NumericDataType = WK.Windows.Forms.Validators.NumericDataType.Integer;
             // 
             // caracteristicaValidator
             // 
@@ -3023,7 +3023,7 @@ namespace FPTerc
             this.caracteristicaValidator.CustomMessage = false;
             this.caracteristicaValidator.Enabled = true;
             this.caracteristicaValidator.ErrorMessage = "É necessário informar uma característica";
-            this.caracteristicaValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.caracteristicaValidator_CustomValidation);
+            this.caracteristicaValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.caracteristicaValidator_CustomValidation);
             // 
             // classificacaoFormatacaoValidator
             // 
@@ -3031,7 +3031,7 @@ namespace FPTerc
             this.classificacaoFormatacaoValidator.CustomMessage = false;
             this.classificacaoFormatacaoValidator.Enabled = true;
             this.classificacaoFormatacaoValidator.ErrorMessage = null;
-            this.classificacaoFormatacaoValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.classificacaoFormatacaoValidator_CustomValidation);
+            this.classificacaoFormatacaoValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.classificacaoFormatacaoValidator_CustomValidation);
             // 
             // tipoInscricaoValidator
             // 
@@ -3039,7 +3039,7 @@ namespace FPTerc
             this.tipoInscricaoValidator.CustomMessage = false;
             this.tipoInscricaoValidator.Enabled = true;
             this.tipoInscricaoValidator.ErrorMessage = "É necessário informar um tipo de inscrição";
-            this.tipoInscricaoValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.tipoInscricaoValidator_CustomValidation);
+            this.tipoInscricaoValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.tipoInscricaoValidator_CustomValidation);
             // 
             // dataCEIValidator
             // 
@@ -3047,7 +3047,7 @@ namespace FPTerc
             this.dataCEIValidator.CustomMessage = false;
             this.dataCEIValidator.Enabled = true;
             this.dataCEIValidator.ErrorMessage = "É necessário informar uma data de CEI";
-            this.dataCEIValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.dataCEIValidatorValidator_CustomValidation);
+            this.dataCEIValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.dataCEIValidatorValidator_CustomValidation);
             // 
             // cargoFieldValidator
             // 
@@ -3090,7 +3090,7 @@ namespace FPTerc
             this.classificacaoFilhosValidator.CustomMessage = false;
             this.classificacaoFilhosValidator.Enabled = true;
             this.classificacaoFilhosValidator.ErrorMessage = "Não é possível alterar a classificação de um grupo que tenha um ou mais filhos";
-            this.classificacaoFilhosValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.classificacaoFilhosValidator_CustomValidation);
+            this.classificacaoFilhosValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.classificacaoFilhosValidator_CustomValidation);
             // 
             // transportadorValidator
             // 
@@ -3098,7 +3098,7 @@ namespace FPTerc
             this.transportadorValidator.CustomMessage = false;
             this.transportadorValidator.Enabled = false;
             this.transportadorValidator.ErrorMessage = "É necessário informar um tipo de Transportador Autônomo";
-            this.transportadorValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.transportadorValidator_CustomValidation);
+            this.transportadorValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.transportadorValidator_CustomValidation);
             // 
             // nascimentoRequiredFieldValidator
             // 
@@ -3120,7 +3120,7 @@ namespace FPTerc
             this.enderecoValidator.CustomMessage = false;
             this.enderecoValidator.Enabled = true;
             this.enderecoValidator.ErrorMessage = "É necessário informar o tipo do logradouro";
-            this.enderecoValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.enderecoValidator_CustomValidation);
+            this.enderecoValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.enderecoValidator_CustomValidation);
             // 
             // inscricaoCustomValidator
             // 
@@ -3128,7 +3128,7 @@ namespace FPTerc
             this.inscricaoCustomValidator.CustomMessage = false;
             this.inscricaoCustomValidator.Enabled = true;
             this.inscricaoCustomValidator.ErrorMessage = "É necessário informar uma inscrição válida";
-            this.inscricaoCustomValidator.CustomValidation += new ELDETEC.Windows.Forms.Validators.CustomValidationEventHandler(this.inscricaoCustomValidator_CustomValidation);
+            this.inscricaoCustomValidator.CustomValidation += new WK.Windows.Forms.Validators.CustomValidationEventHandler(this.inscricaoCustomValidator_CustomValidation);
             // 
             // dataPanel
             // 
@@ -3148,8 +3148,8 @@ namespace FPTerc
             // MainForm
             // 
             this.AcceptButton = this.okButton;
-            this.formDataBinder.SetBindActions(this, ELDETEC.Windows.Forms.DataBindActions.Read);
-            this.formDataBinder.SetBindFormat(this, ELDETEC.Windows.Forms.DataBindFormat.None);
+            this.formDataBinder.SetBindActions(this, WK.Windows.Forms.DataBindActions.Read);
+            this.formDataBinder.SetBindFormat(this, WK.Windows.Forms.DataBindFormat.None);
             this.formDataBinder.SetBindProperty(this, null);
             this.ClientSize = new System.Drawing.Size(1059, 737);
             this.radarCommandList.SetCommand(this, null);

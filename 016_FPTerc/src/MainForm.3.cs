@@ -3,20 +3,20 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using ELDETEC;
-using ELDETEC.Biz;
-using ELDETEC.Conversao;
-using ELDETEC.Objetos;
-using ELDETEC.Radar;
-using ELDETEC.Radar.Folha.Biz;
-using ELDETEC.Radar.Folha.Biz.BuscasAvancadas;
-using ELDETEC.Radar.Folha.Objetos;
-using ELDETEC.Radar.Objetos;
-using ELDETEC.Radar.Tools;
-using ELDETEC.Radar.Windows;
-using ELDETEC.Resources;
-using ELDETEC.Windows;
-using ELDETEC.Windows.Forms;
+using WK;
+using WK.Biz;
+using Conversao = WK.Conversao;
+using WK.Objetos;
+using WK.Radar;
+using WK.Radar.Folha.Biz;
+using WK.Radar.Folha.Biz.BuscasAvancadas;
+using WK.Radar.Folha.Objetos;
+using WK.Radar.Objetos;
+using WK.Radar.Tools;
+using WK.Radar.Windows;
+using WK.Resources;
+using WK.Windows;
+using WK.Windows.Forms;
 
 namespace FPTerc
 {

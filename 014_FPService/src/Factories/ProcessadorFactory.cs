@@ -1,8 +1,8 @@
 using System.Collections.Generic;
 using FPService.Interfaces;
 using FPService.Servicos.Processadores;
-using ELDETEC.Radar;
-using ELDETEC.Radar.Folha.Objetos;
+using WK.Radar;
+using WK.Radar.Folha.Objetos;
 
 namespace FPService.Factories
 {

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using ELDETEC.Radar.Objetos;
+using WK.Radar.Objetos;
 using FPService.Dominio;
 using FPService.Interfaces;
 

@@ -2,7 +2,7 @@ using System.Net;
 using System.Net.Configuration;
 using System.Net.Mail;
 using System.Text;
-using ELDETEC.Radar.Objetos;
+using WK.Radar.Objetos;
 
 namespace FPService.Servicos
 {

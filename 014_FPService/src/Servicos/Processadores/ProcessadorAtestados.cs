@@ -2,11 +2,11 @@ using System.Collections.Generic;
 using System.Linq;
 using FPService.Dominio.Ocorrencias;
 using FPService.Interfaces;
-using ELDETEC;
-using ELDETEC.Extensions;
-using ELDETEC.Radar;
-using ELDETEC.Radar.Folha.Objetos;
-using ELDETEC.Radar.Objetos;
+using WK;
+using WK.Extensions;
+using WK.Radar;
+using WK.Radar.Folha.Objetos;
+using WK.Radar.Objetos;
 
 namespace FPService.Servicos.Processadores
 {

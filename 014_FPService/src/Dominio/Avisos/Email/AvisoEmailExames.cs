@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using ELDETEC.Radar;
+using WK.Radar;
 using FPService.Dominio.Ocorrencias;
 
 namespace FPService.Dominio.Avisos.Email

@@ -1,0 +1,9 @@
+#region Using Directives
+using System;
+#endregion
+namespace FPCompVal
+{
+    public class FolhaFuncionarioEventArgs : EventArgs
+    {
+    }
+}

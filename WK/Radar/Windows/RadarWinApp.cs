@@ -1,0 +1,53 @@
+using System;
+using System.Globalization;
+using System.Threading;
+using System.Windows.Forms;
+using WK.Radar.Data;
+
+namespace WK.Radar.Windows
+{
+	/// <summary>
+	/// O programa: abre a empresa, cria a tela principal, avisa os editores da empresa aberta e
+	/// roda a tela.
+	/// </summary>
+	public class RadarWinApp
+	{
+		public RadarWinApp()
+		{
+			Current = this;
+		}
+
+		public static RadarWinApp Current { get; private set; }
+
+		public string Titulo { get; set; }
+
+		public string Nome { get; set; }
+
+		public Form MainForm { get; private set; }
+
+		public void Run(Type tipoMainForm)
+		{
+			Thread.CurrentThread.CurrentCulture = new CultureInfo("pt-BR");
+			Thread.CurrentThread.CurrentUICulture = Thread.CurrentThread.CurrentCulture;
+			Application.EnableVisualStyles();
+
+			AbreEmpresaResult empresa;
+			try
+			{
+				empresa = Dados.AbreEmpresa(null);
+			}
+			catch (WKConsistenciaException ex)
+			{
+				Console.Error.WriteLine(ex.Message);
+				MessageBox.Show(ex.Message, Titulo ?? Nome, MessageBoxButtons.OK, MessageBoxIcon.Stop);
+				return;
+			}
+			RadarInstance.DefineEmpresa(empresa);
+
+			MainForm = (Form)Activator.CreateInstance(tipoMainForm);
+			MainForm.Text = (Titulo ?? Nome) + " - " + empresa;
+			RadarInstance.InicializaEmpresa();
+			Application.Run(MainForm);
+		}
+	}
+}

@@ -1,0 +1,8 @@
+using System.ComponentModel;
+
+namespace WK.Windows.Forms
+{
+	public class RegistroEditor : Component
+	{
+	}
+}
