@@ -1,0 +1,30 @@
+using WK.Radar.Folha.Objetos;
+
+namespace WK.Radar.Objetos
+{
+	/// <summary>
+	/// Empregado da empresa. As informações da folha ficam junto dele, no mesmo registro.
+	/// </summary>
+	public class Funcionario
+	{
+		/// <summary>Como a tela chama o funcionário.</summary>
+		public static string DescricaoTela
+		{
+			get { return "empregado"; }
+		}
+
+		public uint Id { get; set; }
+		public uint Codigo { get; set; }
+		public string Nome { get; set; }
+
+		public FuncionarioFolhaInformacaoAdicional InformacaoFolha { get; set; }
+
+		/// <summary>
+		/// As informações adicionais do módulo; as da folha servem a todos os módulos da folha.
+		/// </summary>
+		public object GetInformacaoAdicional(Modulo modulo)
+		{
+			return InformacaoFolha;
+		}
+	}
+}
