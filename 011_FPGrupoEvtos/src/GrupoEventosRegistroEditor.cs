@@ -9,7 +9,6 @@ using WK.Radar.Folha.Objetos;
 using WK.Radar.Windows;
 using WK.Windows.Forms;
 using WK.Windows;
-using Syncfusion.Grid;
 using System.Collections;
 
 namespace FPGrupoEvtos
@@ -86,6 +85,7 @@ namespace FPGrupoEvtos
 			{
 				RadarInstance.InicializouEmpresa -= OnInicializouEmpresa;
 				GravaRegistros -= OnGravaRegistros;
+				ExcluiRegistros -= OnExcluiRegistros;
 				RegistrosGravados -= OnRegistrosGravados;
 				RegistrosExcluidos -= OnRegistrosExcluidos;
 			}
@@ -256,8 +256,7 @@ namespace FPGrupoEvtos
 
 		public bool EhEventoInativo(ushort idEvento)
 		{
-			// An id missing from the active-item lookup counts as inactive, including ids loaded
-			// later by GetEvento.
+			// An id missing from the active-item lookup counts as inactive.
 			return !dictEvtosId.ContainsKey(idEvento);
 		}
 
@@ -269,12 +268,11 @@ namespace FPGrupoEvtos
 			}
 			else
 			{
-				// Items not found are read singly and cached, so a later EhEventoInativo for that
-				// id returns false.
+				// Items not found are read singly and not cached, so EhEventoInativo still reports
+				// them as inactive.
 				Evento evt = (Evento)EventoBiz.Le(id);
 				if (evt != null)
 				{
-					dictEvtosId.Add(evt.Id, evt);
 					return evt;
 				}
 				else

@@ -1,8 +1,135 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace WK.Windows.Forms
 {
-	public class WKGrid : UserControl
+	/// <summary>
+	/// Grade de registros sobre a DataGridView. Mostra a lista de DataSource, uma linha por objeto;
+	/// ligada a um editor, mostra a lista dele, e escolher uma linha mostra o registro no editor.
+	/// </summary>
+	public class WKGrid : UserControl, ISupportInitialize
 	{
+		readonly DataGridView grade = new DataGridView();
+		readonly List<object> itens = new List<object>();
+		RegistroEditor editor;
+		object dataSource;
+
+		public WKGrid()
+		{
+			Columns = new WKGridColumnCollection();
+			grade.Dock = DockStyle.Fill;
+			grade.ReadOnly = true;
+			grade.AllowUserToAddRows = false;
+			grade.AllowUserToDeleteRows = false;
+			grade.AllowUserToResizeRows = false;
+			grade.RowHeadersVisible = false;
+			grade.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+			grade.MultiSelect = false;
+			grade.CellClick += (s, e) => MostraLinha(e.RowIndex);
+			grade.KeyUp += (s, e) => MostraLinha(grade.CurrentCell == null ? -1 : grade.CurrentCell.RowIndex);
+			Controls.Add(grade);
+		}
+
+		public WKGridColumnCollection Columns { get; private set; }
+
+		public event LoadCellStyleEventHandler LoadCellStyle;
+
+		public bool CanSort { get; set; }
+
+		/// <summary>A lista mostrada; sem ela, a do editor.</summary>
+		public object DataSource
+		{
+			get { return dataSource ?? (editor != null ? editor.DataSource : null); }
+			set { dataSource = value; }
+		}
+
+		public RegistroEditor Editor
+		{
+			get { return editor; }
+			set
+			{
+				editor = value;
+				editor.RegistrosGravados += (s, e) => Reload();
+				editor.RegistrosExcluidos += (s, e) => Reload();
+			}
+		}
+
+		public int RowCount
+		{
+			get { return itens.Count; }
+		}
+
+		/// <summary>Lê de novo a lista e refaz as linhas.</summary>
+		public void Reload()
+		{
+			if (grade.Columns.Count != Columns.Count) CriaColunas();
+			grade.Rows.Clear();
+			itens.Clear();
+			IEnumerable lista = DataSource as IEnumerable;
+			if (lista != null) foreach (object item in lista) itens.Add(item);
+			for (int i = 0; i < itens.Count; i++)
+			{
+				DataGridViewRow linha = grade.Rows[grade.Rows.Add()];
+				for (int c = 0; c < Columns.Count; c++)
+				{
+					WKGridStyle estilo = new WKGridStyle { Text = Formata(Valor(itens[i], Columns[c].MappingName)) };
+					if (LoadCellStyle != null) LoadCellStyle(this, new LoadCellStyleEventArgs(itens[i], Columns[c], i + 1, estilo));
+					linha.Cells[c].Value = estilo.Text;
+					if (!estilo.TextColor.IsEmpty) linha.Cells[c].Style.ForeColor = estilo.TextColor;
+				}
+			}
+			grade.ClearSelection();
+			if (editor != null && editor.Selecionados.Count > 0)
+			{
+				int idx = itens.IndexOf(editor.Selecionados[0].Inicial);
+				if (idx != -1) grade.Rows[idx].Selected = true;
+			}
+		}
+
+		void CriaColunas()
+		{
+			grade.Columns.Clear();
+			foreach (WKGridColumn coluna in Columns)
+			{
+				int c = grade.Columns.Add(coluna.MappingName ?? coluna.Text, coluna.Text);
+				grade.Columns[c].Width = coluna.DefaultWidth;
+				grade.Columns[c].SortMode = CanSort ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable;
+			}
+		}
+
+		static object Valor(object item, string propriedade)
+		{
+			if (item == null || string.IsNullOrEmpty(propriedade)) return null;
+			foreach (string parte in propriedade.Split('.'))
+			{
+				if (item == null) return null;
+				var prop = item.GetType().GetProperty(parte);
+				item = prop == null ? null : prop.GetValue(item, null);
+			}
+			return item;
+		}
+
+		static string Formata(object valor)
+		{
+			if (valor == null) return string.Empty;
+			if (valor is decimal) return ((decimal)valor).ToString("N2", CultureInfo.CurrentCulture);
+			if (valor is DateTime) return ((DateTime)valor).ToString("d", CultureInfo.CurrentCulture);
+			return Convert.ToString(valor, CultureInfo.CurrentCulture);
+		}
+
+		// Clicar numa linha, ou andar por elas com o teclado, mostra o registro no editor.
+		void MostraLinha(int indice)
+		{
+			if (editor != null && indice >= 0 && indice < itens.Count) editor.EditaRegistros(new object[] { itens[indice] });
+		}
+
+		void ISupportInitialize.BeginInit() { }
+
+		void ISupportInitialize.EndInit() { }
 	}
 }

@@ -1,0 +1,29 @@
+using WK.Radar.Data;
+
+namespace WK.Radar.Biz
+{
+	/// <summary>
+	/// Base das regras de negócio: trabalham sobre a empresa indicada, que pode ser trocada quando
+	/// outra empresa é aberta.
+	/// </summary>
+	public class RadarBiz
+	{
+		public RadarBiz(AbreEmpresaResult empresa)
+		{
+			Empresa = empresa;
+		}
+
+		public AbreEmpresaResult Empresa { get; set; }
+
+		protected Repositorio<T> Repositorio<T>() where T : class
+		{
+			return new Repositorio<T>(Empresa);
+		}
+
+		/// <summary>Os dados do sistema, comuns a todas as empresas, na raiz de dados.</summary>
+		protected static Repositorio<T> RepositorioSistema<T>() where T : class
+		{
+			return new Repositorio<T>(Dados.Raiz, typeof(T).Name);
+		}
+	}
+}

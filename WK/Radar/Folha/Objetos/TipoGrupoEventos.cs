@@ -1,0 +1,9 @@
+namespace WK.Radar.Folha.Objetos
+{
+	public enum TipoGrupoEventos
+	{
+		Nenhum,
+		Medias,
+		Relatorios
+	}
+}

@@ -1,0 +1,8 @@
+using WK.Windows.Forms;
+
+namespace WK.Radar.Windows
+{
+	public class RadarDataForm : DataForm
+	{
+	}
+}

@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+
+namespace WK.Windows.Forms
+{
+	public class BaseForm : Form
+	{
+		public DialogResult MessageBox(string texto, string titulo, MessageBoxIcon icone, MessageBoxButtons botoes)
+		{
+			return System.Windows.Forms.MessageBox.Show(this, texto, titulo, botoes, icone);
+		}
+	}
+}

@@ -1,0 +1,16 @@
+using System;
+
+namespace WK.Windows.Forms
+{
+	public delegate void RegistroEventHandler(object sender, RegistroEventArgs e);
+
+	public class RegistroEventArgs : EventArgs
+	{
+		public RegistroEventArgs(RegistroCollection registros)
+		{
+			Registros = registros;
+		}
+
+		public RegistroCollection Registros { get; private set; }
+	}
+}

@@ -1,0 +1,15 @@
+namespace WK.Windows.Forms
+{
+	/// <summary>
+	/// Coluna da grade: o título (Text) e a propriedade do objeto da linha que ela mostra
+	/// (MappingName; sem ela, o texto vem de LoadCellStyle).
+	/// </summary>
+	public class WKGridColumn
+	{
+		public string Text { get; set; }
+
+		public string MappingName { get; set; }
+
+		public int DefaultWidth { get; set; } = 100;
+	}
+}
