@@ -37,5 +37,18 @@ namespace FPService.Dominio {
 			html.Append("</tr>");
 			return html.ToString();
 		}
+
+		/// <summary>
+		/// Equal when of the same type and giving the same row, so a finding matched by two
+		/// notice settings is mailed once.
+		/// </summary>
+		public override bool Equals(object obj) {
+			var outra = obj as Ocorrencia;
+			return outra != null && outra.GetType() == GetType() && outra.HtmlRow() == HtmlRow();
+		}
+
+		public override int GetHashCode() {
+			return HtmlRow().GetHashCode();
+		}
 	}
 }

@@ -37,7 +37,7 @@ namespace FPService.Servicos
             if (propriedadesFolha.ComunicacaoVencimentos.All(x => x.Email == string.Empty))
                 return;
 
-            var ocorrenciasPorTipoOcorrenciaVencimento = ocorrencias.GroupBy(x => x.TipoOcorrenciaVencimento);
+            var ocorrenciasPorTipoOcorrenciaVencimento = ocorrencias.Distinct().GroupBy(x => x.TipoOcorrenciaVencimento);
 
             InformacaoContaEMail informacaoContaEmail = eMailDataService.Le();
 
@@ -101,15 +101,20 @@ namespace FPService.Servicos
                 case TipoOcorrenciaVencimento.Exame:
                 case TipoOcorrenciaVencimento.AfastamentoRetorno:
                     return tipoVencimento.HasFlag(TipoVencimento.ExamesMedicos);
-                case TipoOcorrenciaVencimento.Ferias:
+                case TipoOcorrenciaVencimento.Contratos:
+                case TipoOcorrenciaVencimento.Prorrogacao:
                     return tipoVencimento.HasFlag(TipoVencimento.Contratos);
+                case TipoOcorrenciaVencimento.Atestado:
                 case TipoOcorrenciaVencimento.CTPS:
                 case TipoOcorrenciaVencimento.PIS:
                     return tipoVencimento.HasFlag(TipoVencimento.Atestados);
+                case TipoOcorrenciaVencimento.Ferias:
                 case TipoOcorrenciaVencimento.CartaoDePonto:
                     return tipoVencimento.HasFlag(TipoVencimento.Ferias);
                 case TipoOcorrenciaVencimento.CNH:
                     return tipoVencimento.HasFlag(TipoVencimento.CNHs);
+                case TipoOcorrenciaVencimento.CarteiraEstrangeira:
+                    return tipoVencimento.HasFlag(TipoVencimento.CarteiraEstrangeira);
                 default:
                     return false;
             }

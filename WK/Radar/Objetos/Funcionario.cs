@@ -1,3 +1,4 @@
+using System;
 using WK.Radar.Folha.Objetos;
 
 namespace WK.Radar.Objetos
@@ -25,6 +26,24 @@ namespace WK.Radar.Objetos
 		public object GetInformacaoAdicional(Modulo modulo)
 		{
 			return InformacaoFolha;
+		}
+
+		public ushort IdCargo { get; set; }
+		public DateTime DataAdmissao { get; set; }
+		public DateTime DataDemissao { get; set; }
+
+		/// <summary>Carteira de habilitação; null se não tem.</summary>
+		public CNH CNH { get; set; }
+
+		/// <summary>Carteira de trabalho de estrangeiro; null se não tem.</summary>
+		public string CarteiraEstrangeira { get; set; }
+		public DateTime DataChegadaPais { get; set; }
+		public DateTime DataValidadeCarteiraEstrangeira { get; set; }
+
+		/// <summary>Demitido quando a data de demissão é hoje ou antes.</summary>
+		public bool EstaDemitido()
+		{
+			return DataDemissao != DateTime.MinValue && DataDemissao <= DateTime.Today;
 		}
 	}
 }

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using FPService.Dominio;
 using FPService.Dominio.Ocorrencias;
 using FPService.Interfaces;
 using WK;

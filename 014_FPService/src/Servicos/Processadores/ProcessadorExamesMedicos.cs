@@ -1,10 +1,8 @@
 using System.Collections.Generic;
 using System.Linq;
-using FPService.Abstractions;
 using FPService.Dominio;
 using FPService.Dominio.Ocorrencias;
 using FPService.Interfaces;
-using FPService.Servicos.Processadores.Utils;
 using WK;
 using WK.Extensions;
 using WK.Radar;

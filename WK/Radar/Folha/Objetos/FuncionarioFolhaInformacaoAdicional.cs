@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using WK.Radar.Objetos;
+
 namespace WK.Radar.Folha.Objetos
 {
 	/// <summary>
@@ -5,5 +8,22 @@ namespace WK.Radar.Folha.Objetos
 	/// </summary>
 	public class FuncionarioFolhaInformacaoAdicional
 	{
+		public FuncionarioFolhaInformacaoAdicional()
+		{
+			Atestados = new List<AtestadoEmpregado>();
+		}
+
+		public List<AtestadoEmpregado> Atestados { get; set; }
+
+		public IEnumerable<AtestadoEmpregado> GetAtestados()
+		{
+			return Atestados;
+		}
+
+		public TipoContrato TipoContrato { get; set; }
+
+		/// <summary>Dias do contrato por prazo (0: sem prazo) e da sua prorrogação.</summary>
+		public ushort DiasContrato { get; set; }
+		public ushort DiasProrrogacaoContrato { get; set; }
 	}
 }

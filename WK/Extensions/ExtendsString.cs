@@ -1,0 +1,11 @@
+namespace WK.Extensions
+{
+	public static class ExtendsString
+	{
+		/// <summary>string.Format sobre o texto.</summary>
+		public static string F(this string formato, params object[] valores)
+		{
+			return string.Format(formato, valores);
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace WK.Radar.Folha.Objetos
+{
+	public enum TipoSituacaoFerias
+	{
+		AguardandoIndicacao,
+		Gozo,
+		ConcessaoGozo,
+		GozoInterrompido
+	}
+}

@@ -1,0 +1,18 @@
+using System.Text.RegularExpressions;
+
+namespace WK
+{
+	/// <summary>
+	/// Funções de texto.
+	/// </summary>
+	public static class StringHelper
+	{
+		static readonly Regex email = new Regex(@"^[a-z0-9_.+-]+@[a-z0-9-]+(\.[a-z0-9-]+)+$", RegexOptions.IgnoreCase);
+
+		/// <summary>Verdadeiro quando o texto é um endereço de e-mail (nome@dominio.tld).</summary>
+		public static bool ValidaEmail(string texto)
+		{
+			return texto != null && email.IsMatch(texto);
+		}
+	}
+}
