@@ -43,6 +43,40 @@ namespace Tests
 			Application.DoEvents();
 		}
 
+		/// <summary>
+		/// Roda acao respondendo com resposta à caixa de mensagem que ela abrir; devolve o texto da
+		/// caixa (null se nenhuma abriu).
+		/// </summary>
+		public static string RespondeMensagem(Action acao, DialogResult resposta = DialogResult.OK)
+		{
+			string texto = null;
+			Timer timer = new Timer { Interval = 50 };
+			timer.Tick += (s, e) =>
+			{
+				foreach (Form aberta in Application.OpenForms)
+				{
+					if (aberta.Modal)
+					{
+						timer.Stop();
+						texto = Textos(aberta);
+						aberta.DialogResult = resposta;
+						return;
+					}
+				}
+			};
+			timer.Start();
+			try { acao(); }
+			finally { timer.Stop(); timer.Dispose(); Application.DoEvents(); }
+			return texto;
+		}
+
+		// O texto da caixa: no Mono, um campo da MessageBoxForm, que o desenha sem Label.
+		static string Textos(Form caixa)
+		{
+			FieldInfo campo = caixa.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+			return campo == null ? caixa.Text : (string)campo.GetValue(caixa);
+		}
+
 		public static string Celula(WKGrid grid, int linha, int coluna)
 		{
 			return Convert.ToString(((DataGridView)grid.Controls[0]).Rows[linha].Cells[coluna].Value);

@@ -4,6 +4,11 @@ namespace WK.Windows.Forms
 {
 	public class BaseForm : Form
 	{
+		public DialogResult MessageBox(string texto)
+		{
+			return MessageBox(texto, Text, MessageBoxIcon.Warning, MessageBoxButtons.OK);
+		}
+
 		public DialogResult MessageBox(string texto, string titulo, MessageBoxIcon icone, MessageBoxButtons botoes)
 		{
 			return System.Windows.Forms.MessageBox.Show(this, texto, titulo, botoes, icone);

@@ -103,7 +103,7 @@ namespace WK.Windows.Forms
 		}
 
 		/// <summary>Cópia completa do registro, para que a tela não altere o objeto da lista.</summary>
-		static object Copia(object registro)
+		internal static object Copia(object registro)
 		{
 			XmlSerializer xs = new XmlSerializer(registro.GetType());
 			using (MemoryStream ms = new MemoryStream())

@@ -30,14 +30,17 @@ namespace WK.Windows.Forms
 			grade.RowHeadersVisible = false;
 			grade.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
 			grade.MultiSelect = false;
-			grade.CellClick += (s, e) => MostraLinha(e.RowIndex);
-			grade.KeyUp += (s, e) => MostraLinha(grade.CurrentCell == null ? -1 : grade.CurrentCell.RowIndex);
+			grade.CellClick += (s, e) => Seleciona(e.RowIndex);
+			grade.KeyUp += (s, e) => Seleciona(grade.CurrentCell == null ? -1 : grade.CurrentCell.RowIndex);
 			Controls.Add(grade);
 		}
 
 		public WKGridColumnCollection Columns { get; private set; }
 
 		public event LoadCellStyleEventHandler LoadCellStyle;
+
+		/// <summary>O usuário escolheu uma linha (com o mouse ou o teclado).</summary>
+		public event RowSelectionChangedEventHandler RowSelectionChanged;
 
 		public bool CanSort { get; set; }
 
@@ -122,10 +125,19 @@ namespace WK.Windows.Forms
 			return Convert.ToString(valor, CultureInfo.CurrentCulture);
 		}
 
-		// Clicar numa linha, ou andar por elas com o teclado, mostra o registro no editor.
-		void MostraLinha(int indice)
+		// Clicar numa linha, ou andar por elas com o teclado, a escolhe e mostra o registro no
+		// editor.
+		void Seleciona(int indice)
 		{
-			if (editor != null && indice >= 0 && indice < itens.Count) editor.EditaRegistros(new object[] { itens[indice] });
+			if (indice < 0 || indice >= itens.Count) return;
+			if (RowSelectionChanged != null) RowSelectionChanged(this, new RowSelectionChangedEventArgs(new int[] { indice + 1 }));
+			if (editor != null) editor.EditaRegistros(new object[] { itens[indice] });
+		}
+
+		/// <summary>O objeto da linha (a partir de 1).</summary>
+		internal object GetItem(int linha)
+		{
+			return itens[linha - 1];
 		}
 
 		void ISupportInitialize.BeginInit() { }

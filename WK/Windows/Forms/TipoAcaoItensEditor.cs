@@ -1,0 +1,25 @@
+namespace WK.Windows.Forms
+{
+	/// <summary>
+	/// O que o ItensEditor pede à tela. As partes escrevem cada ação de mais de um modo; os nomes de
+	/// uma mesma ação têm o mesmo valor.
+	/// </summary>
+	public enum TipoAcaoItensEditor
+	{
+		/// <summary>Mostrar o item nos campos.</summary>
+		MostraEdicao,
+		Alterando = MostraEdicao,
+		/// <summary>Ler os campos para o item.</summary>
+		RecuperaEdicao,
+		Obtendo = RecuperaEdicao,
+		/// <summary>Adicionar o item lido (ItemIndex -1).</summary>
+		Inclui,
+		Adicionando = Inclui,
+		/// <summary>Trocar o item da linha ItemIndex pelo lido.</summary>
+		Altera,
+		Alterar = Altera,
+		/// <summary>Remover o item da linha ItemIndex.</summary>
+		Exclui,
+		Excluindo = Exclui
+	}
+}

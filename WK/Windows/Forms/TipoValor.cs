@@ -1,0 +1,7 @@
+namespace WK.Windows.Forms
+{
+	public enum TipoValor
+	{
+		Moeda
+	}
+}
