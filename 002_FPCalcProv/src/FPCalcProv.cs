@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using WK;
 using WK.Windows;
 using WK.Windows.Forms;
-using WK.Windows.Util;
 using WK.Radar;
 using WK.Radar.Windows;
 using WK.Radar.Folha.Objetos;

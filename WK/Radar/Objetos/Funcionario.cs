@@ -16,6 +16,7 @@ namespace WK.Radar.Objetos
 		public uint Id { get; set; }
 		public uint Codigo { get; set; }
 		public string Nome { get; set; }
+		public decimal Salario { get; set; }
 
 		public FuncionarioFolhaInformacaoAdicional InformacaoFolha { get; set; }
 

@@ -4,6 +4,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
+using System.Linq;
+using System.Text;
 using System.Windows.Forms;
 
 namespace WK.Windows.Forms
@@ -32,6 +34,7 @@ namespace WK.Windows.Forms
 			grade.MultiSelect = false;
 			grade.CellClick += (s, e) => MostraLinha(e.RowIndex);
 			grade.KeyUp += (s, e) => MostraLinha(grade.CurrentCell == null ? -1 : grade.CurrentCell.RowIndex);
+			grade.MouseUp += grade_MouseUp;
 			Controls.Add(grade);
 		}
 
@@ -62,6 +65,18 @@ namespace WK.Windows.Forms
 		public int RowCount
 		{
 			get { return itens.Count; }
+		}
+
+		/// <summary>O acesso às linhas da grade pelo número delas.</summary>
+		public WKGridControl GridControl
+		{
+			get { return new WKGridControl(itens); }
+		}
+
+		/// <summary>As linhas selecionadas, a partir de 1.</summary>
+		public int[] GetSelectedRows()
+		{
+			return grade.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index + 1).OrderBy(r => r).ToArray();
 		}
 
 		/// <summary>Lê de novo a lista e refaz as linhas.</summary>
@@ -126,6 +141,45 @@ namespace WK.Windows.Forms
 		void MostraLinha(int indice)
 		{
 			if (editor != null && indice >= 0 && indice < itens.Count) editor.EditaRegistros(new object[] { itens[indice] });
+		}
+
+		// O botão direito seleciona a linha sob o mouse e abre o menu que OnContextMenu monta.
+		void grade_MouseUp(object sender, MouseEventArgs e)
+		{
+			if (e.Button != MouseButtons.Right) return;
+			int linha = grade.HitTest(e.X, e.Y).RowIndex;
+			if (linha >= 0)
+			{
+				grade.ClearSelection();
+				grade.Rows[linha].Selected = true;
+				MostraLinha(linha);
+			}
+			ContextMenu menu = new ContextMenu();
+			OnContextMenu(menu);
+			menu.Show(grade, e.Location);
+		}
+
+		/// <summary>
+		/// Monta o menu do botão direito. Quem deriva acrescenta os seus itens e chama a base, que
+		/// põe depois deles os itens da grade.
+		/// </summary>
+		protected virtual void OnContextMenu(ContextMenu menu)
+		{
+			menu.MenuItems.Add(new MenuItem("Copiar", (s, e) => Copia(false)));
+			menu.MenuItems.Add(new MenuItem("Copiar Tudo", (s, e) => Copia(true)));
+		}
+
+		// Copia o texto das linhas (as selecionadas, ou todas com os títulos), separado por tabulação.
+		void Copia(bool tudo)
+		{
+			StringBuilder texto = new StringBuilder();
+			if (tudo) texto.AppendLine(string.Join("\t", Columns.Select(c => c.Text)));
+			foreach (DataGridViewRow linha in grade.Rows)
+			{
+				if (tudo || linha.Selected)
+					texto.AppendLine(string.Join("\t", linha.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value))));
+			}
+			if (texto.Length > 0) Clipboard.SetText(texto.ToString());
 		}
 
 		void ISupportInitialize.BeginInit() { }
