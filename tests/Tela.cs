@@ -43,6 +43,32 @@ namespace Tests
 			Application.DoEvents();
 		}
 
+		/// <summary>
+		/// Faz a ação e devolve o texto da caixa de mensagem que ela abriu, fechando-a (null: não
+		/// abriu nenhuma). O texto é lido do campo da caixa de mensagem do Mono.
+		/// </summary>
+		public static string Mensagem(Action acao)
+		{
+			string texto = null;
+			using (Timer timer = new Timer { Interval = 100 })
+			{
+				timer.Tick += (s, e) =>
+				{
+					foreach (Form form in Application.OpenForms)
+					{
+						FieldInfo campo = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+						if (campo == null) continue;
+						texto = (string)campo.GetValue(form);
+						form.Close();
+						break;
+					}
+				};
+				timer.Start();
+				acao();
+			}
+			return texto;
+		}
+
 		public static string Celula(WKGrid grid, int linha, int coluna)
 		{
 			return Convert.ToString(((DataGridView)grid.Controls[0]).Rows[linha].Cells[coluna].Value);

@@ -1,0 +1,11 @@
+namespace FPCalc
+{
+	/// <summary>
+	/// A que se limita uma exceção de pagamento.
+	/// </summary>
+	public enum TipoExcecaoPagamento
+	{
+		FILIAL,
+		DEPARTAMENTO
+	}
+}
