@@ -49,7 +49,7 @@ namespace Tests
 				Assert.Equal(new[] { "Visualizar Cálculo...", "-", "Copiar", "Copiar Tudo" }, comCompetencia);
 				Assert.Equal(new[] { "Competência: 02/2024" }, competencia);
 				Assert.Equal(new[] { "1", "Ana Souza", "3.000,00", "250,00", "333,33", "583,33" }, ana);
-				Assert.Equal(new[] { "", "Total", "11.700,00", "975,00", "1.300,00", "2.275,00" }, total);
+				Assert.Equal(new[] { "", "Total", "28.100,00", "2.341,68", "3.122,23", "5.463,91" }, total);
 			}
 		}
 	}
