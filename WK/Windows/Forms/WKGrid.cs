@@ -140,6 +140,13 @@ namespace WK.Windows.Forms
 			return itens[linha - 1];
 		}
 
+		WKGridControl gridControl;
+
+		public WKGridControl GridControl
+		{
+			get { return gridControl ?? (gridControl = new WKGridControl(grade)); }
+		}
+
 		void ISupportInitialize.BeginInit() { }
 
 		void ISupportInitialize.EndInit() { }

@@ -1,0 +1,16 @@
+using WK.Radar.Biz;
+using WK.Radar.Folha.Objetos;
+
+namespace WK.Radar.Folha.Biz
+{
+	/// <summary>Os terceiros da empresa.</summary>
+	public class TerceiroBiz : RadarBiz
+	{
+		public TerceiroBiz(AbreEmpresaResult empresa) : base(empresa) { }
+
+		public Terceiro[] Busca()
+		{
+			return Repositorio<Terceiro>().Busca().ToArray();
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace WK.Radar.Folha.Objetos
+{
+	/// <summary>Terceiro da empresa (por exemplo, a operadora do plano de saúde).</summary>
+	public class Terceiro
+	{
+		public uint Id { get; set; }
+		public string Nome { get; set; }
+	}
+}
