@@ -15,6 +15,7 @@ namespace Tests
 	{
 		public static T Abre<T>() where T : Form, new()
 		{
+			System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pt-BR");
 			RadarInstance.DefineEmpresa(Dados.AbreEmpresa(null));
 			T form = new T();
 			RadarInstance.InicializaEmpresa();

@@ -41,7 +41,9 @@ namespace FPLancPS
     public void LimpaValores()
     {
       // limite keeps the value from the last SetValores call.
-      valoresDependentes = new List<ValorDependentePlanoSaude>();
+      // Empties the list kept by SetValores, so later edits still reach the caller's list.
+      if (valoresDependentes == null) valoresDependentes = new List<ValorDependentePlanoSaude>();
+      valoresDependentes.Clear();
       CarregaValores();
     }
 
