@@ -73,7 +73,7 @@ namespace WK.Windows.Forms
 		/// <summary>O acesso às linhas da grade pelo número delas.</summary>
 		public WKGridControl GridControl
 		{
-			get { return new WKGridControl(itens); }
+			get { return new WKGridControl(grade, itens); }
 		}
 
 		/// <summary>As linhas selecionadas, a partir de 1.</summary>

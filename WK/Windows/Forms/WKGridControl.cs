@@ -1,23 +1,33 @@
 using System.Collections.Generic;
+using System.Windows.Forms;
 
 namespace WK.Windows.Forms
 {
 	/// <summary>
-	/// As linhas da WKGrid pelo número delas (a partir de 1): o objeto que cada uma mostra.
+	/// A grade por dentro, com linhas e colunas contadas a partir de 1 (a 0 é o cabeçalho).
 	/// </summary>
 	public class WKGridControl
 	{
+		readonly DataGridView grade;
 		readonly List<object> itens;
 
-		internal WKGridControl(List<object> itens)
+		internal WKGridControl(DataGridView grade, List<object> itens)
 		{
+			this.grade = grade;
 			this.itens = itens;
 		}
 
-		/// <summary>O objeto da linha (a partir de 1); null fora das linhas.</summary>
+		/// <summary>O objeto da linha; null fora das linhas.</summary>
 		public object GetDataSourceFromRow(int linha)
 		{
 			return linha >= 1 && linha <= itens.Count ? itens[linha - 1] : null;
+		}
+
+		/// <summary>Rola a grade até a célula, se ela não está à vista.</summary>
+		public void ScrollCellInView(int linha, int coluna)
+		{
+			if (linha < 1 || linha > grade.Rows.Count || grade.Rows[linha - 1].Displayed) return;
+			grade.FirstDisplayedScrollingRowIndex = linha - 1;
 		}
 	}
 }
