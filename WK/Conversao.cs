@@ -1,3 +1,4 @@
+using System;
 using System.Globalization;
 
 namespace WK
@@ -17,6 +18,44 @@ namespace WK
 		public static decimal ParaDecimal(string texto)
 		{
 			return ParaDecimal(texto, 0);
+		}
+
+		public static int ParaInt(string texto)
+		{
+			int valor;
+			return int.TryParse(texto, NumberStyles.Integer, CultureInfo.CurrentCulture, out valor) ? valor : 0;
+		}
+
+		public static ushort ParaUshort(string texto)
+		{
+			ushort valor;
+			return ushort.TryParse(texto, NumberStyles.Integer, CultureInfo.CurrentCulture, out valor) ? valor : (ushort)0;
+		}
+
+		/// <summary>"MM/yyyy"; MesAno.MinValue se o texto não é um mês.</summary>
+		public static MesAno ParaMesAno(string texto)
+		{
+			try
+			{
+				return MesAno.Parse(texto);
+			}
+			catch (FormatException)
+			{
+				return MesAno.MinValue;
+			}
+		}
+
+		/// <summary>A data na forma curta da cultura ("dd/MM/yyyy"); DateTime.MinValue se não é data.</summary>
+		public static DateTime ParaData(string texto)
+		{
+			DateTime data;
+			return DateTime.TryParse(texto, CultureInfo.CurrentCulture, DateTimeStyles.None, out data) ? data : DateTime.MinValue;
+		}
+
+		/// <summary>A data na forma curta da cultura, como DateTime.ToShortDateString.</summary>
+		public static string ParaString(DateTime data)
+		{
+			return data.ToShortDateString();
 		}
 	}
 }

@@ -14,5 +14,11 @@ namespace WK
 		{
 			return texto != null && email.IsMatch(texto);
 		}
+
+		/// <summary>O valor com duas casas no formato da cultura ("1.234,56").</summary>
+		public static string FormatDecimalToString(decimal valor)
+		{
+			return valor.ToString("N2");
+		}
 	}
 }

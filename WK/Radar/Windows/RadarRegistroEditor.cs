@@ -1,11 +1,43 @@
+using System;
+using WK.Radar.Data;
+using WK.Radar.Integracao.Radar;
 using WK.Windows.Forms;
 
 namespace WK.Radar.Windows
 {
 	/// <summary>
-	/// Editor de registros das telas do sistema, sobre a empresa aberta.
+	/// Editor de registros das telas do sistema, sobre a empresa aberta. Os registros incluídos,
+	/// excluídos e alterados vão para o log de auditoria da empresa (RadarLog).
 	/// </summary>
 	public class RadarRegistroEditor : RegistroEditor
 	{
+		public void LogInclusao(int chave, RadarLog.TipoProcessoLog processo, string mensagem)
+		{
+			Log("Inclusão", chave, processo, mensagem);
+		}
+
+		public void LogExclusao(int chave, RadarLog.TipoProcessoLog processo, string mensagem)
+		{
+			Log("Exclusão", chave, processo, mensagem);
+		}
+
+		public void AlteracaoDe(int chave, RadarLog.TipoProcessoLog processo, string mensagem)
+		{
+			Log("Alteração de", chave, processo, mensagem);
+		}
+
+		public void AlteracaoPara(int chave, RadarLog.TipoProcessoLog processo, string mensagem)
+		{
+			Log("Alteração para", chave, processo, mensagem);
+		}
+
+		static void Log(string operacao, int chave, RadarLog.TipoProcessoLog processo, string mensagem)
+		{
+			if (!RadarInstance.TemEmpresaAberta) return;
+			new Repositorio<RadarLog>(RadarInstance.EmpresaAtual).Grava(new RadarLog
+			{
+				Data = DateTime.Now, Operacao = operacao, Chave = chave, Processo = processo, Mensagem = mensagem
+			});
+		}
 	}
 }

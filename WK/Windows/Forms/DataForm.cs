@@ -15,12 +15,42 @@ namespace WK.Windows.Forms
 			set
 			{
 				if (editor != null) editor.MostraRegistros -= OnMostraRegistros;
+				if (editor != null) editor.LimpandoCampos -= OnLimpandoCampos;
 				editor = value;
 				if (editor != null) editor.MostraRegistros += OnMostraRegistros;
+				if (editor != null) editor.LimpandoCampos += OnLimpandoCampos;
 			}
 		}
 
 		public Label AcaoLabel { get; set; }
+
+		/// <summary>
+		/// O painel dos campos do registro em edição. A parte da tela (DataUserControl) que o contém
+		/// tem os seus itens habilitados; a do painel anterior, desabilitados.
+		/// </summary>
+		public Panel DataPanel
+		{
+			get { return dataPanel; }
+			set
+			{
+				if (ParteDe(dataPanel) != null) ParteDe(dataPanel).HabilitarItensEditors(false);
+				dataPanel = value;
+				if (ParteDe(dataPanel) != null) ParteDe(dataPanel).HabilitarItensEditors(true);
+			}
+		}
+
+		Panel dataPanel;
+
+		static DataUserControl ParteDe(Control controle)
+		{
+			while (controle != null && !(controle is DataUserControl)) controle = controle.Parent;
+			return (DataUserControl)controle;
+		}
+
+		void OnLimpandoCampos(object sender, System.EventArgs e)
+		{
+			if (ParteDe(dataPanel) != null) ParteDe(dataPanel).LimpaCampos();
+		}
 
 		void OnMostraRegistros(object sender, RegistroEventArgs e)
 		{

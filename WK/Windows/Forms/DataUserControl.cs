@@ -10,5 +10,21 @@ namespace WK.Windows.Forms
 		public virtual void OnMostraRegistros(RegistroEventArgs e)
 		{
 		}
+
+		/// <summary>Limpa o que os campos ligados não limpam (grades, listas); falso se não limpou.</summary>
+		protected virtual bool OnLimpaCampos()
+		{
+			return true;
+		}
+
+		internal bool LimpaCampos()
+		{
+			return OnLimpaCampos();
+		}
+
+		/// <summary>Habilita ou não a edição dos itens (ItensEditor) da parte.</summary>
+		public virtual void HabilitarItensEditors(bool habilitar)
+		{
+		}
 	}
 }

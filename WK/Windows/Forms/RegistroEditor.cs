@@ -64,6 +64,18 @@ namespace WK.Windows.Forms
 			Mostra(registros);
 		}
 
+		/// <summary>
+		/// Mostra os registros para alteração; com limpaCampos, a tela limpa antes os seus campos
+		/// (LimpandoCampos).
+		/// </summary>
+		public void EditaRegistros(object[] registros, bool limpaCampos)
+		{
+			if (limpaCampos && LimpandoCampos != null) LimpandoCampos(this, EventArgs.Empty);
+			EditaRegistros(registros);
+		}
+
+		public event EventHandler LimpandoCampos;
+
 		void Mostra(object[] registros)
 		{
 			Selecionados = new RegistroCollection();

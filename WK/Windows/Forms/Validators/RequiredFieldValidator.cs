@@ -6,7 +6,9 @@ namespace WK.Windows.Forms.Validators
 		internal override bool Valida()
 		{
 			Mensagem = ErrorMessage;
-			return ControlToValidate.Text.Trim().Length > 0;
+			// Um DataTextBox com a máscara zerada está em branco.
+			DataTextBox data = ControlToValidate as DataTextBox;
+			return data != null ? !data.Vazio : ControlToValidate.Text.Trim().Length > 0;
 		}
 	}
 }

@@ -1,0 +1,63 @@
+using System;
+using System.Globalization;
+
+namespace WK
+{
+	/// <summary>
+	/// Um mês de um ano (a competência), escrito "MM/yyyy". MinValue (00/0000) é o mês não
+	/// informado.
+	/// </summary>
+	public struct MesAno
+	{
+		public static readonly MesAno MinValue = new MesAno();
+
+		public MesAno(int mes, int ano) : this()
+		{
+			Mes = (byte)mes;
+			Ano = (ushort)ano;
+		}
+
+		public byte Mes { get; set; }
+
+		public ushort Ano { get; set; }
+
+		/// <summary>
+		/// Lê "MM/yyyy"; o mês 00 é aceito (e dá um mês inválido), um mês acima de 12 ou outro
+		/// texto dão FormatException.
+		/// </summary>
+		public static MesAno Parse(string texto)
+		{
+			string[] partes = (texto ?? "").Trim().Split('/');
+			int mes, ano;
+			if (partes.Length != 2 || !int.TryParse(partes[0], NumberStyles.None, CultureInfo.InvariantCulture, out mes)
+				|| !int.TryParse(partes[1], NumberStyles.None, CultureInfo.InvariantCulture, out ano) || mes > 12 || ano > 9999)
+				throw new FormatException("O mês ano \"" + texto + "\" é inválido.");
+			return new MesAno(mes, ano);
+		}
+
+		public static bool operator ==(MesAno a, MesAno b)
+		{
+			return a.Mes == b.Mes && a.Ano == b.Ano;
+		}
+
+		public static bool operator !=(MesAno a, MesAno b)
+		{
+			return !(a == b);
+		}
+
+		public override bool Equals(object obj)
+		{
+			return obj is MesAno && this == (MesAno)obj;
+		}
+
+		public override int GetHashCode()
+		{
+			return Ano * 13 + Mes;
+		}
+
+		public override string ToString()
+		{
+			return Mes.ToString("00") + "/" + Ano.ToString("0000");
+		}
+	}
+}

@@ -1,0 +1,8 @@
+namespace WK.Windows.Forms
+{
+	/// <summary>A formatação do valor no campo ligado; None: a do próprio campo.</summary>
+	public enum DataBindFormat
+	{
+		None
+	}
+}

@@ -1,0 +1,10 @@
+namespace WK.Windows.Forms
+{
+	public enum TipoDataTextBox
+	{
+		/// <summary>Uma data, "dd/MM/yyyy".</summary>
+		Data,
+		/// <summary>Um mês, "MM/yyyy".</summary>
+		MesAno
+	}
+}
