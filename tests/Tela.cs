@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Reflection;
 using System.Windows.Forms;
 using WK.Radar;
@@ -15,6 +16,7 @@ namespace Tests
 	{
 		public static T Abre<T>() where T : Form, new()
 		{
+			System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("pt-BR");
 			RadarInstance.DefineEmpresa(Dados.AbreEmpresa(null));
 			T form = new T();
 			RadarInstance.InicializaEmpresa();

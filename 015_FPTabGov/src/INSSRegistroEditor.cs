@@ -123,6 +123,10 @@ namespace FPTabGov
 
 		private void OnExcluiRegistros(object sender, RegistroEventArgs e)
 		{
+			foreach (Registro r in e.Registros)
+			{
+				this.biz.Exclui(((INSS) r.Inicial).Id);
+			}
 		}
 
 		private void OnRegistrosExcluidos(object sender, RegistroEventArgs e)

@@ -5,10 +5,7 @@ namespace FPTabGov
 	using System.Windows.Forms;
 
 	using WK;
-	using WK.Data;
 	using WK.Helpers;
-	using WK.Multilanguage;
-	using WK.Presenter;
 	using WK.Radar.Folha.Biz;
 	using WK.Radar.Folha.Objetos;
 	using WK.Windows.Forms;

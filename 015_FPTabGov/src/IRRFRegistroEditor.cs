@@ -114,6 +114,10 @@ namespace FPTabGov
 
 		private void OnExcluiRegistros(object sender, RegistroEventArgs e)
 		{
+			foreach (Registro r in e.Registros)
+			{
+				this.biz.Exclui(((IRRF) r.Inicial).Id);
+			}
 		}
 
 		private void OnRegistrosExcluidos(object sender, RegistroEventArgs e)

@@ -948,7 +948,7 @@ namespace FPTabGov
                     this.AdicionaVigencias(found, irrf);
                     if (found.Nodes != null && found.Nodes.Count > 1)
                     {
-                        found = null;
+                        found.Tag = null;
                     }
                     else
                     {
