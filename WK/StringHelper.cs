@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Text.RegularExpressions;
 
 namespace WK
@@ -15,10 +16,10 @@ namespace WK
 			return texto != null && email.IsMatch(texto);
 		}
 
-		/// <summary>O valor com duas casas no formato da cultura ("1.234,56").</summary>
+		/// <summary>O valor com duas casas, como no Brasil ("1.234,56").</summary>
 		public static string FormatDecimalToString(decimal valor)
 		{
-			return valor.ToString("N2");
+			return valor.ToString("#,##0.00", CultureInfo.GetCultureInfo("pt-BR"));
 		}
 	}
 }

@@ -313,7 +313,7 @@ namespace FPTabGov
 		// A grade dos itens, os campos (quando dados) e os botões Adicionar, Alterar e Remover.
 		private static ItensEditor Itens(GroupBox grupo, Type tipo, WKGrid grade, string rotulo1, WKValorTextBox campo1, string rotulo2, WKValorTextBox campo2)
 		{
-			int y = campo1 == null ? 160 : 130;
+			int y = 160;
 			if (campo1 != null)
 			{
 				Poe(grupo, grade, 8, 18, 364).Height = 105;

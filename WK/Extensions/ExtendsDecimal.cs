@@ -1,5 +1,3 @@
-using System.Globalization;
-
 namespace WK.Extensions
 {
 	public static class ExtendsDecimal
@@ -7,7 +5,7 @@ namespace WK.Extensions
 		/// <summary>O valor com duas casas, como no Brasil (1.234,50).</summary>
 		public static string FormatDecimalToString(this decimal valor)
 		{
-			return valor.ToString("#,##0.00", CultureInfo.GetCultureInfo("pt-BR"));
+			return StringHelper.FormatDecimalToString(valor);
 		}
 	}
 }

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using WK.Radar.Data;
 
 namespace WK.Radar
@@ -12,7 +13,7 @@ namespace WK.Radar
 		internal AbreEmpresaResult(string pasta)
 		{
 			Pasta = pasta;
-			DadosEmpresa dados = new Repositorio<DadosEmpresa>(this).Busca().Find(d => true) ?? new DadosEmpresa();
+			DadosEmpresa dados = new Repositorio<DadosEmpresa>(this).Busca().FirstOrDefault() ?? new DadosEmpresa();
 			Codigo = dados.Codigo;
 			Empresa = string.IsNullOrEmpty(dados.Nome) ? Path.GetFileName(pasta) : dados.Nome;
 		}
@@ -29,11 +30,5 @@ namespace WK.Radar
 		{
 			return Codigo + " - " + Empresa;
 		}
-	}
-
-	public class DadosEmpresa
-	{
-		public ushort Codigo { get; set; }
-		public string Nome { get; set; }
 	}
 }

@@ -14,11 +14,17 @@ namespace WK.Windows.Forms
 			get { return editor; }
 			set
 			{
-				if (editor != null) editor.MostraRegistros -= OnMostraRegistros;
-				if (editor != null) editor.LimpandoCampos -= OnLimpandoCampos;
+				if (editor != null)
+				{
+					editor.MostraRegistros -= OnMostraRegistros;
+					editor.LimpandoCampos -= OnLimpandoCampos;
+				}
 				editor = value;
-				if (editor != null) editor.MostraRegistros += OnMostraRegistros;
-				if (editor != null) editor.LimpandoCampos += OnLimpandoCampos;
+				if (editor != null)
+				{
+					editor.MostraRegistros += OnMostraRegistros;
+					editor.LimpandoCampos += OnLimpandoCampos;
+				}
 			}
 		}
 
