@@ -14,6 +14,16 @@ namespace WK.Radar.Objetos
 			get { return "empregado"; }
 		}
 
+		public static string DescricaoTelaPlural
+		{
+			get { return "empregados"; }
+		}
+
+		public static string DescricaoTelaUpper
+		{
+			get { return "Empregado"; }
+		}
+
 		public uint Id { get; set; }
 		public uint Codigo { get; set; }
 		public string Nome { get; set; }

@@ -49,5 +49,26 @@ namespace WK.Radar.Windows
 			RadarInstance.InicializaEmpresa();
 			Application.Run(MainForm);
 		}
+
+		/// <summary>Abre outra empresa (o nome da pasta) e avisa os editores, como na partida.</summary>
+		public void AbreEmpresa(string nome)
+		{
+			AbreEmpresaResult empresa = Dados.AbreEmpresa(nome);
+			RadarInstance.DefineEmpresa(empresa);
+			if (MainForm != null) MainForm.Text = (Titulo ?? Nome) + " - " + empresa;
+			RadarInstance.InicializaEmpresa();
+		}
+
+		/// <summary>Fecha a empresa aberta; quem chama fecha a tela principal.</summary>
+		public void FechaEmpresa()
+		{
+			RadarInstance.DefineEmpresa(null);
+		}
+
+		/// <summary>Lê de novo os dados da empresa aberta: os editores recebem de novo os seus eventos.</summary>
+		public void Atualiza()
+		{
+			if (RadarInstance.TemEmpresaAberta) RadarInstance.InicializaEmpresa();
+		}
 	}
 }

@@ -184,14 +184,36 @@ namespace WK.Windows.Forms
 		// Copia o texto das linhas (as selecionadas, ou todas com os títulos), separado por tabulação.
 		void Copia(bool tudo)
 		{
+			string texto = GetTexto(tudo);
+			if (texto.Length > 0) Clipboard.SetText(texto);
+		}
+
+		/// <summary>O texto das colunas visíveis das linhas (as selecionadas, ou todas com os títulos).</summary>
+		internal string GetTexto(bool tudo)
+		{
+			DataGridViewColumn[] visiveis = grade.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).ToArray();
 			StringBuilder texto = new StringBuilder();
-			if (tudo) texto.AppendLine(string.Join("\t", Columns.Select(c => c.Text)));
+			if (tudo) texto.AppendLine(string.Join("\t", visiveis.Select(c => c.HeaderText)));
 			foreach (DataGridViewRow linha in grade.Rows)
 			{
 				if (tudo || linha.Selected)
-					texto.AppendLine(string.Join("\t", linha.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value))));
+					texto.AppendLine(string.Join("\t", visiveis.Select(c => Convert.ToString(linha.Cells[c.Index].Value))));
 			}
-			if (texto.Length > 0) Clipboard.SetText(texto.ToString());
+			return texto.ToString();
+		}
+
+		/// <summary>
+		/// Põe no menu um item por coluna, marcado se ela está à vista; escolhê-lo mostra ou esconde a
+		/// coluna.
+		/// </summary>
+		public void AdicionaMenuConfiguracao(MenuItem menu)
+		{
+			if (grade.Columns.Count != Columns.Count) CriaColunas();
+			foreach (DataGridViewColumn coluna in grade.Columns)
+			{
+				DataGridViewColumn c = coluna;
+				menu.MenuItems.Add(new MenuItem(c.HeaderText, (s, e) => c.Visible = !c.Visible) { Checked = c.Visible });
+			}
 		}
 
 		void ISupportInitialize.BeginInit() { }

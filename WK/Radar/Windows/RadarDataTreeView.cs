@@ -1,0 +1,95 @@
+using System;
+using System.Windows.Forms;
+using WK.Windows.Forms;
+
+namespace WK.Radar.Windows
+{
+	/// <summary>
+	/// Árvore de datas: a raiz (RootName), os anos do período, os meses de cada ano e, com
+	/// MostrarData, os dias de cada mês (criados ao abrir o mês). Escolher um nó dispara o evento do
+	/// seu nível.
+	/// </summary>
+	public class RadarDataTreeView : WKTreeView
+	{
+		public RadarDataTreeView()
+		{
+			MostrarData = true;
+			RootName = "Datas";
+		}
+
+		public string RootName { get; set; }
+
+		/// <summary>Mostra os dias abaixo dos meses.</summary>
+		public bool MostrarData { get; set; }
+
+		public TipoOrdenacao Ordenacao { get; set; }
+
+		public event TreeViewEventHandler SelecionouElementoRaiz;
+		public event DataTreeViewAnoEventHandler SelecionouAno;
+		public event DataTreeViewMesAnoEventHandler SelecionouMesAno;
+		public event DataTreeViewDataEventHandler SelecionouData;
+
+		/// <summary>Refaz a árvore com os meses de inicio a fim.</summary>
+		public void SetPeriodo(MesAno inicio, MesAno fim)
+		{
+			BeginUpdate();
+			Nodes.Clear();
+			TreeNode raiz = Nodes.Add(RootName);
+			bool decrescente = Ordenacao == TipoOrdenacao.Decrescente;
+			for (int ano = decrescente ? fim.Ano : inicio.Ano; decrescente ? ano >= inicio.Ano : ano <= fim.Ano; ano += decrescente ? -1 : 1)
+			{
+				TreeNode noAno = raiz.Nodes.Add(ano.ToString());
+				noAno.Tag = ano;
+				int primeiro = ano == inicio.Ano ? inicio.Mes : 1, ultimo = ano == fim.Ano ? fim.Mes : 12;
+				for (int mes = decrescente ? ultimo : primeiro; decrescente ? mes >= primeiro : mes <= ultimo; mes += decrescente ? -1 : 1)
+				{
+					MesAno mesAno = new MesAno(mes, ano);
+					TreeNode noMes = noAno.Nodes.Add(mesAno.ToString());
+					noMes.Tag = mesAno;
+					if (MostrarData) noMes.Nodes.Add(string.Empty);
+				}
+			}
+			raiz.Expand();
+			EndUpdate();
+		}
+
+		protected override void OnBeforeExpand(TreeViewCancelEventArgs e)
+		{
+			if (e.Node.Tag is MesAno && e.Node.Nodes.Count == 1 && e.Node.Nodes[0].Tag == null)
+			{
+				MesAno mesAno = (MesAno)e.Node.Tag;
+				e.Node.Nodes.Clear();
+				int dias = DateTime.DaysInMonth(mesAno.Ano, mesAno.Mes);
+				bool decrescente = Ordenacao == TipoOrdenacao.Decrescente;
+				for (int i = 0; i < dias; i++)
+				{
+					DateTime data = new DateTime(mesAno.Ano, mesAno.Mes, decrescente ? dias - i : i + 1);
+					e.Node.Nodes.Add(data.ToShortDateString()).Tag = data;
+				}
+			}
+			base.OnBeforeExpand(e);
+		}
+
+		protected override void OnAfterSelect(TreeViewEventArgs e)
+		{
+			base.OnAfterSelect(e);
+			if (e.Node == null) return;
+			if (e.Node.Parent == null)
+			{
+				if (SelecionouElementoRaiz != null) SelecionouElementoRaiz(this, e);
+			}
+			else if (e.Node.Tag is int)
+			{
+				if (SelecionouAno != null) SelecionouAno(this, new AnoSelecionadoEventArgs((int)e.Node.Tag));
+			}
+			else if (e.Node.Tag is MesAno)
+			{
+				if (SelecionouMesAno != null) SelecionouMesAno(this, new MesAnoSelecionadoEventArgs((MesAno)e.Node.Tag));
+			}
+			else if (e.Node.Tag is DateTime)
+			{
+				if (SelecionouData != null) SelecionouData(this, new DataSelecionadaEventArgs((DateTime)e.Node.Tag));
+			}
+		}
+	}
+}

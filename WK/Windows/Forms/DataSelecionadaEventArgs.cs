@@ -1,0 +1,16 @@
+using System;
+
+namespace WK.Windows.Forms
+{
+	public delegate void DataTreeViewDataEventHandler(object sender, DataSelecionadaEventArgs e);
+
+	public class DataSelecionadaEventArgs : EventArgs
+	{
+		public DataSelecionadaEventArgs(DateTime data)
+		{
+			Data = data;
+		}
+
+		public DateTime Data { get; private set; }
+	}
+}

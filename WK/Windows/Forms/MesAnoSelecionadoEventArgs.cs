@@ -1,0 +1,16 @@
+using System;
+
+namespace WK.Windows.Forms
+{
+	public delegate void DataTreeViewMesAnoEventHandler(object sender, MesAnoSelecionadoEventArgs e);
+
+	public class MesAnoSelecionadoEventArgs : EventArgs
+	{
+		public MesAnoSelecionadoEventArgs(MesAno mesAno)
+		{
+			MesAno = mesAno;
+		}
+
+		public MesAno MesAno { get; private set; }
+	}
+}
