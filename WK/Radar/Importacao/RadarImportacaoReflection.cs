@@ -1,0 +1,78 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using WK.Importacao;
+
+namespace WK.Radar.Importacao
+{
+	/// <summary>
+	/// Importação de um arquivo texto para a empresa aberta: a primeira linha nomeia os campos,
+	/// cada linha seguinte vira um registro, que a Biz grava. A parte que importa de outro modo
+	/// troca CriaRegistro e GravaRegistro.
+	/// </summary>
+	public class RadarImportacaoReflection
+	{
+		readonly CampoDisponivelReflection[] camposDisponiveis;
+		readonly string tipoObjeto;
+		readonly string tipoBiz;
+
+		/// <param name="camposDisponiveis">Os campos que o arquivo pode trazer.</param>
+		/// <param name="tipoObjeto">O tipo do registro ("Tipo, Assembly" fora do WK).</param>
+		/// <param name="tipoBiz">A Biz que grava (ISupportImportacao, criada com a empresa aberta); null: nenhuma.</param>
+		public RadarImportacaoReflection(CampoDisponivelReflection[] camposDisponiveis, string tipoObjeto, string tipoBiz)
+		{
+			this.camposDisponiveis = camposDisponiveis;
+			this.tipoObjeto = tipoObjeto;
+			this.tipoBiz = tipoBiz;
+		}
+
+		protected virtual object CriaRegistro(Assembly assemblyObjeto, string tipoObjeto)
+		{
+			return Activator.CreateInstance(assemblyObjeto.GetType(tipoObjeto, true));
+		}
+
+		protected virtual void GravaRegistro(ISupportImportacao importacao, object registro)
+		{
+			importacao.Grava(registro);
+		}
+
+		/// <summary>
+		/// Importa o arquivo; devolve quantos registros gravou. Uma linha que falha entra nas
+		/// ocorrências, com o seu número e a mensagem, e as outras seguem.
+		/// </summary>
+		public int Importa(string arquivo, FormatoImportacao formato, List<string> ocorrencias)
+		{
+			string[] linhas = File.ReadAllLines(arquivo, Encoding.Default);
+			if (linhas.Length == 0) return 0;
+			CampoDisponivelReflection[] campos = formato.Separa(linhas[0]).Select(nome =>
+				camposDisponiveis.FirstOrDefault(c => c.Nome == nome) ??
+				throw new ImportacaoException("O campo " + nome + " não faz parte da importação.")).ToArray();
+			Type tipo = Type.GetType(tipoObjeto, true);
+			ISupportImportacao biz = tipoBiz == null ? null
+				: (ISupportImportacao)Activator.CreateInstance(Type.GetType(tipoBiz, true), RadarInstance.EmpresaAtual);
+			int gravados = 0;
+			for (int i = 1; i < linhas.Length; i++)
+			{
+				if (linhas[i].Trim().Length == 0) continue;
+				try
+				{
+					string[] valores = formato.Separa(linhas[i]);
+					if (valores.Length != campos.Length)
+						throw new ImportacaoException("a linha tem " + valores.Length + " campos, e não " + campos.Length + ".");
+					object registro = CriaRegistro(tipo.Assembly, tipo.FullName);
+					for (int c = 0; c < campos.Length; c++) campos[c].Grava(registro, valores[c]);
+					GravaRegistro(biz, registro);
+					gravados++;
+				}
+				catch (Exception ex)
+				{
+					ocorrencias.Add("Linha " + (i + 1) + ": " + (ex is TargetInvocationException ? ex.InnerException : ex).Message);
+				}
+			}
+			return gravados;
+		}
+	}
+}
