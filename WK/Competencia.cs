@@ -1,3 +1,5 @@
+using System;
+
 namespace WK
 {
 	/// <summary>
@@ -14,9 +16,51 @@ namespace WK
 			Ano = ano;
 		}
 
+		public Competencia(MesAno mesAno) : this(mesAno.Mes, mesAno.Ano) { }
+
+		/// <summary>O mês da data; DateTime.MinValue dá MinValue.</summary>
+		public Competencia(DateTime data) : this(data == DateTime.MinValue ? 0 : data.Month, data == DateTime.MinValue ? 0 : data.Year) { }
+
 		public int Mes { get; set; }
 
 		public int Ano { get; set; }
+
+		/// <summary>O primeiro dia do mês; DateTime.MinValue para MinValue.</summary>
+		public DateTime DataInicial
+		{
+			get { return ParaMesAno().DataInicial; }
+		}
+
+		/// <summary>O último dia do mês; DateTime.MinValue para MinValue.</summary>
+		public DateTime DataFinal
+		{
+			get { return ParaMesAno().DataFinal; }
+		}
+
+		public MesAno ParaMesAno()
+		{
+			return new MesAno(Mes, Ano);
+		}
+
+		public static bool operator <(Competencia a, Competencia b)
+		{
+			return a.Ano < b.Ano || a.Ano == b.Ano && a.Mes < b.Mes;
+		}
+
+		public static bool operator >(Competencia a, Competencia b)
+		{
+			return b < a;
+		}
+
+		public static bool operator <=(Competencia a, Competencia b)
+		{
+			return !(b < a);
+		}
+
+		public static bool operator >=(Competencia a, Competencia b)
+		{
+			return !(a < b);
+		}
 
 		public static bool operator ==(Competencia a, Competencia b)
 		{

@@ -35,6 +35,38 @@ namespace WK
 			return new MesAno(mes, ano);
 		}
 
+		/// <summary>O primeiro dia do mês; DateTime.MinValue para MinValue.</summary>
+		public DateTime DataInicial
+		{
+			get { return this == MinValue ? DateTime.MinValue : new DateTime(Ano, Mes, 1); }
+		}
+
+		/// <summary>O último dia do mês; DateTime.MinValue para MinValue.</summary>
+		public DateTime DataFinal
+		{
+			get { return this == MinValue ? DateTime.MinValue : new DateTime(Ano, Mes, DateTime.DaysInMonth(Ano, Mes)); }
+		}
+
+		public static bool operator <(MesAno a, MesAno b)
+		{
+			return a.Ano < b.Ano || a.Ano == b.Ano && a.Mes < b.Mes;
+		}
+
+		public static bool operator >(MesAno a, MesAno b)
+		{
+			return b < a;
+		}
+
+		public static bool operator <=(MesAno a, MesAno b)
+		{
+			return !(b < a);
+		}
+
+		public static bool operator >=(MesAno a, MesAno b)
+		{
+			return !(a < b);
+		}
+
 		public static bool operator ==(MesAno a, MesAno b)
 		{
 			return a.Mes == b.Mes && a.Ano == b.Ano;

@@ -1,4 +1,5 @@
 using WK.Radar.Data;
+using WK.Radar.Objetos;
 
 namespace WK.Radar.Biz
 {
@@ -14,6 +15,12 @@ namespace WK.Radar.Biz
 		}
 
 		public AbreEmpresaResult Empresa { get; set; }
+
+		/// <summary>Os períodos de visualização, movimentação e bloqueio das propriedades gerais da empresa.</summary>
+		public PeriodoMovimentacaoBloqueio LePeriodoMovimentacaoBloqueio()
+		{
+			return Repositorio<PeriodoMovimentacaoBloqueio>().Busca().Find(p => true) ?? new PeriodoMovimentacaoBloqueio();
+		}
 
 		protected Repositorio<T> Repositorio<T>() where T : class
 		{

@@ -4,6 +4,7 @@ namespace WK.Windows.Forms
 	public enum DataBindActions
 	{
 		None,
-		GetSet
+		GetSet,
+		All = GetSet
 	}
 }

@@ -3,6 +3,7 @@ namespace WK.Windows.Forms
 	/// <summary>A formatação do valor no campo ligado; None: a do próprio campo.</summary>
 	public enum DataBindFormat
 	{
-		None
+		None,
+		Normal = None
 	}
 }

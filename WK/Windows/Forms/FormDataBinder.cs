@@ -8,8 +8,9 @@ namespace WK.Windows.Forms
 {
 	/// <summary>
 	/// Liga campos da tela a propriedades do registro: Mostra escreve nos campos com GetSet o valor
-	/// da sua propriedade, Recupera o lê de volta (a data ou o mês de um DataTextBox, o Valor de um
-	/// WKValorTextBox, o texto dos demais, convertido ao tipo da propriedade).
+	/// da sua propriedade, Recupera o lê de volta (a competência de um CompetenciaTextBox, a marca de
+	/// um CheckBox, a data ou o mês de um DataTextBox, o Valor de um WKValorTextBox, o texto dos
+	/// demais, convertido ao tipo da propriedade).
 	/// </summary>
 	public class FormDataBinder
 	{
@@ -63,7 +64,9 @@ namespace WK.Windows.Forms
 				PropertyInfo propriedade = Propriedade(registro, l.Value);
 				if (propriedade == null) continue;
 				object valor = propriedade.GetValue(registro, null);
-				if (l.Key is DataTextBox && valor is MesAno) ((DataTextBox)l.Key).MesAno = (MesAno)valor;
+				if (l.Key is CompetenciaTextBox) ((CompetenciaTextBox)l.Key).Competencia = (Competencia)valor;
+				else if (l.Key is CheckBox) ((CheckBox)l.Key).Checked = (bool)valor;
+				else if (l.Key is DataTextBox && valor is MesAno) ((DataTextBox)l.Key).MesAno = (MesAno)valor;
 				else if (l.Key is DataTextBox) ((DataTextBox)l.Key).Data = (DateTime)valor;
 				else if (l.Key is WKValorTextBox) ((WKValorTextBox)l.Key).Valor = Convert.ToDecimal(valor);
 				else l.Key.Text = Convert.ToString(valor, CultureInfo.CurrentCulture);
@@ -78,7 +81,9 @@ namespace WK.Windows.Forms
 				if (propriedade == null) continue;
 				Type tipo = propriedade.PropertyType;
 				object valor;
-				if (l.Key is DataTextBox && tipo == typeof(MesAno)) valor = ((DataTextBox)l.Key).MesAno;
+				if (l.Key is CompetenciaTextBox) valor = ((CompetenciaTextBox)l.Key).Competencia;
+				else if (l.Key is CheckBox) valor = ((CheckBox)l.Key).Checked;
+				else if (l.Key is DataTextBox && tipo == typeof(MesAno)) valor = ((DataTextBox)l.Key).MesAno;
 				else if (l.Key is DataTextBox) valor = ((DataTextBox)l.Key).Data;
 				else if (l.Key is WKValorTextBox) valor = Convert.ChangeType(((WKValorTextBox)l.Key).Valor, tipo);
 				else if (tipo != typeof(string) && l.Key.Text.Trim().Length == 0) valor = Activator.CreateInstance(tipo);

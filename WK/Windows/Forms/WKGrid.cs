@@ -7,6 +7,7 @@ using System.Globalization;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
+using Syncfusion.Windows.Forms.Grid;
 
 namespace WK.Windows.Forms
 {
@@ -73,7 +74,7 @@ namespace WK.Windows.Forms
 		/// <summary>O acesso às linhas da grade pelo número delas.</summary>
 		public WKGridControl GridControl
 		{
-			get { return new WKGridControl(grade, itens); }
+			get { return new WKGridControl(this, grade, itens); }
 		}
 
 		/// <summary>As linhas selecionadas, a partir de 1.</summary>
@@ -85,7 +86,7 @@ namespace WK.Windows.Forms
 		/// <summary>Lê de novo a lista e refaz as linhas.</summary>
 		public void Reload()
 		{
-			if (grade.Columns.Count != Columns.Count) CriaColunas();
+			CriaColunas();
 			grade.Rows.Clear();
 			itens.Clear();
 			IEnumerable lista = DataSource as IEnumerable;
@@ -109,14 +110,19 @@ namespace WK.Windows.Forms
 			}
 		}
 
-		void CriaColunas()
+		/// <summary>Cria as colunas da grade, se ainda não estão criadas.</summary>
+		internal void CriaColunas()
 		{
+			if (grade.Columns.Count == Columns.Count) return;
 			grade.Columns.Clear();
 			foreach (WKGridColumn coluna in Columns)
 			{
 				int c = grade.Columns.Add(coluna.MappingName ?? coluna.Text, coluna.Text);
 				grade.Columns[c].Width = coluna.DefaultWidth;
 				grade.Columns[c].SortMode = CanSort ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable;
+				grade.Columns[c].Visible = coluna.DefaultVisible;
+				grade.Columns[c].DefaultCellStyle.Alignment = coluna.HorizontalAlignment == GridHorizontalAlignment.Center ? DataGridViewContentAlignment.MiddleCenter
+					: coluna.HorizontalAlignment == GridHorizontalAlignment.Right ? DataGridViewContentAlignment.MiddleRight : DataGridViewContentAlignment.MiddleLeft;
 			}
 		}
 

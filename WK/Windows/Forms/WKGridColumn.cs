@@ -1,3 +1,5 @@
+using Syncfusion.Windows.Forms.Grid;
+
 namespace WK.Windows.Forms
 {
 	/// <summary>
@@ -11,5 +13,10 @@ namespace WK.Windows.Forms
 		public string MappingName { get; set; }
 
 		public int DefaultWidth { get; set; } = 100;
+
+		public GridHorizontalAlignment HorizontalAlignment { get; set; }
+
+		/// <summary>Se a coluna aparece ao criar a grade (GridControl.MostraColuna a mostra ou esconde depois).</summary>
+		public bool DefaultVisible { get; set; } = true;
 	}
 }

@@ -8,11 +8,13 @@ namespace WK.Windows.Forms
 	/// </summary>
 	public class WKGridControl
 	{
+		readonly WKGrid grid;
 		readonly DataGridView grade;
 		readonly List<object> itens;
 
-		internal WKGridControl(DataGridView grade, List<object> itens)
+		internal WKGridControl(WKGrid grid, DataGridView grade, List<object> itens)
 		{
+			this.grid = grid;
 			this.grade = grade;
 			this.itens = itens;
 		}
@@ -28,6 +30,24 @@ namespace WK.Windows.Forms
 		{
 			if (linha < 1 || linha > grade.Rows.Count || grade.Rows[linha - 1].Displayed) return;
 			grade.FirstDisplayedScrollingRowIndex = linha - 1;
+		}
+
+		/// <summary>Suspende o desenho da grade até EndUpdate.</summary>
+		public void BeginUpdate()
+		{
+			grade.SuspendLayout();
+		}
+
+		public void EndUpdate()
+		{
+			grade.ResumeLayout();
+		}
+
+		/// <summary>Mostra ou esconde a coluna.</summary>
+		public void MostraColuna(WKGridColumn coluna, bool visivel)
+		{
+			grid.CriaColunas();
+			grade.Columns[grid.Columns.IndexOf(coluna)].Visible = visivel;
 		}
 	}
 }

@@ -25,6 +25,21 @@ namespace WK.Radar.Folha.Biz
 			return Repositorio<INSS>().Le(i => i.Competencia == competencia && i.Vigencia == vigencia);
 		}
 
+		/// <summary>
+		/// A tabela em vigor na competência e na data: a de competência e vigência mais recentes
+		/// até elas; null se não há.
+		/// </summary>
+		public INSS BuscaTabelaVigente(MesAno competencia, DateTime data)
+		{
+			INSS vigente = null;
+			foreach (INSS inss in Busca(i => i.Competencia <= competencia && i.Vigencia <= data))
+			{
+				if (vigente == null || inss.Competencia > vigente.Competencia || inss.Competencia == vigente.Competencia && inss.Vigencia > vigente.Vigencia)
+					vigente = inss;
+			}
+			return vigente;
+		}
+
 		public void Grava(ref INSS inss)
 		{
 			Repositorio<INSS>().Grava(inss);

@@ -32,6 +32,15 @@ namespace WK.Radar.Folha.Objetos
 			return Aliquotas.ToArray();
 		}
 
+		/// <summary>
+		/// A faixa da remuneração: a primeira cujo limite a alcança; acima de todas, a última; null
+		/// sem faixas.
+		/// </summary>
+		public AliquotaINSS GetAliquotaReferencia(decimal remuneracao)
+		{
+			return Aliquotas.Find(a => a.ValorLimite >= remuneracao) ?? (Aliquotas.Count == 0 ? null : Aliquotas[Aliquotas.Count - 1]);
+		}
+
 		/// <summary>Inclui (indice -1) ou troca a faixa; duas faixas não têm o mesmo limite.</summary>
 		public void AdicionaAliquota(int indice, AliquotaINSS aliquota)
 		{

@@ -1,0 +1,31 @@
+using System.Collections.Generic;
+
+namespace WK.Radar.Objetos
+{
+	/// <summary>
+	/// Filtro dos cálculos: competências de CompetenciaInicial a CompetenciaFinal (MinValue: sem
+	/// limite), com algum dos empregados adicionados (nenhum: todos) e na situação indicada (sem ela:
+	/// qualquer uma).
+	/// </summary>
+	public class CalculoFiltro
+	{
+		readonly List<uint> funcionarios = new List<uint>();
+
+		public Competencia CompetenciaInicial { get; set; }
+		public Competencia CompetenciaFinal { get; set; }
+		public TipoSituacaoCalculo? TipoSituacaoCalculo { get; set; }
+
+		public void AdicionaFuncionario(uint idFuncionario)
+		{
+			funcionarios.Add(idFuncionario);
+		}
+
+		internal bool Atende(Calculo calculo)
+		{
+			return (CompetenciaInicial == Competencia.MinValue || calculo.CompetenciaCalculo >= CompetenciaInicial)
+				&& (CompetenciaFinal == Competencia.MinValue || calculo.CompetenciaCalculo <= CompetenciaFinal)
+				&& (TipoSituacaoCalculo == null || calculo.Situacao == TipoSituacaoCalculo)
+				&& (funcionarios.Count == 0 || calculo.Funcionarios.Exists(funcionarios.Contains));
+		}
+	}
+}
