@@ -9,17 +9,22 @@ namespace WK.Windows.Forms
 		/// <summary>Mostrar o item nos campos.</summary>
 		MostraEdicao,
 		Alterando = MostraEdicao,
+		e_inclusao = MostraEdicao,
 		/// <summary>Ler os campos para o item.</summary>
 		RecuperaEdicao,
 		Obtendo = RecuperaEdicao,
+		e_alteracao = RecuperaEdicao,
 		/// <summary>Adicionar o item lido (ItemIndex -1).</summary>
 		Inclui,
 		Adicionando = Inclui,
+		e_itemIncluido = Inclui,
 		/// <summary>Trocar o item da linha ItemIndex pelo lido.</summary>
 		Altera,
 		Alterar = Altera,
+		e_itemAlterado = Altera,
 		/// <summary>Remover o item da linha ItemIndex.</summary>
 		Exclui,
-		Excluindo = Exclui
+		Excluindo = Exclui,
+		e_itemRemovido = Exclui
 	}
 }

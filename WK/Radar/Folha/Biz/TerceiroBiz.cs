@@ -12,5 +12,11 @@ namespace WK.Radar.Folha.Biz
 		{
 			return Repositorio<Terceiro>().Busca().ToArray();
 		}
+
+		/// <summary>O terceiro do id; null se não há.</summary>
+		public TerceiroBase Le(uint id)
+		{
+			return Repositorio<Terceiro>().Le(t => t.Id == id);
+		}
 	}
 }

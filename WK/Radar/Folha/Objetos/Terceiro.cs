@@ -1,9 +1,7 @@
 namespace WK.Radar.Folha.Objetos
 {
 	/// <summary>Terceiro da empresa (por exemplo, a operadora do plano de saúde).</summary>
-	public class Terceiro
+	public class Terceiro : TerceiroBase
 	{
-		public uint Id { get; set; }
-		public string Nome { get; set; }
 	}
 }
