@@ -1,4 +1,6 @@
+using System;
 using System.Globalization;
+using System.Linq;
 using System.Text.RegularExpressions;
 
 namespace WK
@@ -20,6 +22,37 @@ namespace WK
 		public static string FormatDecimalToString(decimal valor)
 		{
 			return valor.ToString("#,##0.00", CultureInfo.GetCultureInfo("pt-BR"));
+		}
+
+		/// <summary>
+		/// O valor com as casas decimais, com ou sem separador de milhar, com vírgula decimal (como no
+		/// Brasil) ou ponto.
+		/// </summary>
+		public static string FormatDecimalToString(decimal valor, int casas, bool separadorMilhar, bool virgulaDecimal)
+		{
+			CultureInfo cultura = virgulaDecimal ? CultureInfo.GetCultureInfo("pt-BR") : CultureInfo.InvariantCulture;
+			return valor.ToString((separadorMilhar ? "N" : "F") + casas, cultura);
+		}
+
+		/// <summary>A data como dd/MM/aaaa; DateTime.MinValue (não informada) dá o texto vazio.</summary>
+		public static string FormatDateTimeToString(DateTime data)
+		{
+			return data == DateTime.MinValue ? "" : data.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
+		}
+
+		/// <summary>O texto sem o caractere.</summary>
+		public static string RemoveChar(string texto, char caractere)
+		{
+			return new string(texto.Where(c => c != caractere).ToArray());
+		}
+
+		/// <summary>Quantas vezes o trecho aparece no texto, sem sobreposição.</summary>
+		public static int GetQtdOcorrencias(string trecho, string texto)
+		{
+			int qtd = 0;
+			for (int i = texto.IndexOf(trecho, StringComparison.Ordinal); i >= 0; i = texto.IndexOf(trecho, i + trecho.Length, StringComparison.Ordinal))
+				qtd++;
+			return qtd;
 		}
 	}
 }

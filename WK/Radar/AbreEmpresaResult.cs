@@ -1,6 +1,7 @@
 using System.IO;
 using System.Linq;
 using WK.Radar.Data;
+using WK.Radar.Objetos;
 
 namespace WK.Radar
 {
@@ -16,6 +17,29 @@ namespace WK.Radar
 			DadosEmpresa dados = new Repositorio<DadosEmpresa>(this).Busca().FirstOrDefault() ?? new DadosEmpresa();
 			Codigo = dados.Codigo;
 			Empresa = string.IsNullOrEmpty(dados.Nome) ? Path.GetFileName(pasta) : dados.Nome;
+		}
+
+		/// <summary>
+		/// Abre sem telas a empresa do código, para o usuário. O acesso não é reconstruído: nem o
+		/// usuário, nem o limite de opções, nem o último argumento restringem o que se abre.
+		/// </summary>
+		public AbreEmpresaResult(string codigo, ushort usuario, int limiteOpcoes, bool exclusivo)
+			: this(PastaDoCodigo(codigo)) { }
+
+		static string PastaDoCodigo(string codigo)
+		{
+			foreach (string nome in Dados.GetEmpresas())
+			{
+				string pasta = Path.Combine(Dados.Raiz, nome);
+				if (new AbreEmpresaResult(pasta).Codigo.ToString() == codigo) return pasta;
+			}
+			throw new WKConsistenciaException("A empresa de código " + codigo + " não foi encontrada em " + Dados.Raiz + ".");
+		}
+
+		/// <summary>As filiais da empresa (nenhum registro marca uma filial como inativa).</summary>
+		public ushort[] FiliaisAtivas
+		{
+			get { return new Repositorio<Filial>(this).Busca().Select(f => f.Id).ToArray(); }
 		}
 
 		/// <summary>Pasta da empresa, onde o repositório guarda um arquivo por tipo.</summary>

@@ -1,3 +1,4 @@
+using System;
 using WK.Radar.Data;
 using WK.Radar.Objetos;
 
@@ -7,7 +8,7 @@ namespace WK.Radar.Biz
 	/// Base das regras de negócio: trabalham sobre a empresa indicada, que pode ser trocada quando
 	/// outra empresa é aberta.
 	/// </summary>
-	public class RadarBiz
+	public class RadarBiz : IDisposable
 	{
 		public RadarBiz(AbreEmpresaResult empresa)
 		{
@@ -31,6 +32,11 @@ namespace WK.Radar.Biz
 		protected static Repositorio<T> RepositorioSistema<T>() where T : class
 		{
 			return new Repositorio<T>(Dados.Raiz, typeof(T).Name);
+		}
+
+		/// <summary>O repositório XML não deixa nada aberto: não há o que liberar.</summary>
+		public void Dispose()
+		{
 		}
 	}
 }

@@ -44,7 +44,13 @@ namespace WK.Radar.Objetos
 		/// <summary>Demitido quando a data de demissão é hoje ou antes.</summary>
 		public bool EstaDemitido()
 		{
-			return DataDemissao != DateTime.MinValue && DataDemissao <= DateTime.Today;
+			return EstaDemitido(DateTime.Today);
+		}
+
+		/// <summary>Demitido quando a data de demissão é a data indicada ou antes.</summary>
+		public bool EstaDemitido(DateTime data)
+		{
+			return DataDemissao != DateTime.MinValue && DataDemissao <= data;
 		}
 	}
 }

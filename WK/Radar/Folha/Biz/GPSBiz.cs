@@ -1,0 +1,16 @@
+using WK.Radar.Biz;
+using WK.Radar.Folha.Objetos;
+
+namespace WK.Radar.Folha.Biz
+{
+	/// <summary>As guias da previdência (GPS) da empresa.</summary>
+	public class GPSBiz : RadarBiz
+	{
+		public GPSBiz(AbreEmpresaResult empresa) : base(empresa) { }
+
+		public GPS[] Busca(GPSFiltro filtro)
+		{
+			return Repositorio<GPS>().Busca(filtro.Atende).ToArray();
+		}
+	}
+}
