@@ -14,6 +14,8 @@ namespace WK
 			Ano = ano;
 		}
 
+		public Competencia(MesAno mesAno) : this(mesAno.Mes, mesAno.Ano) { }
+
 		public int Mes { get; set; }
 
 		public int Ano { get; set; }
@@ -36,6 +38,11 @@ namespace WK
 		public override int GetHashCode()
 		{
 			return Ano * 100 + Mes;
+		}
+
+		public MesAno ParaMesAno()
+		{
+			return new MesAno(Mes, Ano);
 		}
 
 		public override string ToString()

@@ -7,7 +7,7 @@ namespace WK
 	/// Um mês de um ano (a competência), escrito "MM/yyyy". MinValue (00/0000) é o mês não
 	/// informado.
 	/// </summary>
-	public struct MesAno
+	public struct MesAno : IComparable
 	{
 		public static readonly MesAno MinValue = new MesAno();
 
@@ -16,6 +16,9 @@ namespace WK
 			Mes = (byte)mes;
 			Ano = (ushort)ano;
 		}
+
+		/// <summary>O mês da data.</summary>
+		public MesAno(DateTime data) : this(data.Month, data.Year) { }
 
 		public byte Mes { get; set; }
 
@@ -33,6 +36,61 @@ namespace WK
 				|| !int.TryParse(partes[1], NumberStyles.None, CultureInfo.InvariantCulture, out ano) || mes > 12 || ano > 9999)
 				throw new FormatException("O mês ano \"" + texto + "\" é inválido.");
 			return new MesAno(mes, ano);
+		}
+
+		/// <summary>O primeiro dia do mês.</summary>
+		public DateTime DataInicial
+		{
+			get { return new DateTime(Ano, Mes, 1); }
+		}
+
+		/// <summary>O último dia do mês.</summary>
+		public DateTime DataFinal
+		{
+			get { return DataInicial.AddMonths(1).AddDays(-1); }
+		}
+
+		/// <summary>O mês meses depois (antes, se negativo).</summary>
+		public MesAno Adiciona(int meses)
+		{
+			int total = Ano * 12 + Mes - 1 + meses;
+			return new MesAno(total % 12 + 1, total / 12);
+		}
+
+		public static MesAno Max(MesAno a, MesAno b)
+		{
+			return a > b ? a : b;
+		}
+
+		public static MesAno Min(MesAno a, MesAno b)
+		{
+			return a < b ? a : b;
+		}
+
+		public int CompareTo(object obj)
+		{
+			MesAno outro = (MesAno)obj;
+			return (Ano * 12 + Mes).CompareTo(outro.Ano * 12 + outro.Mes);
+		}
+
+		public static bool operator <(MesAno a, MesAno b)
+		{
+			return a.CompareTo(b) < 0;
+		}
+
+		public static bool operator >(MesAno a, MesAno b)
+		{
+			return a.CompareTo(b) > 0;
+		}
+
+		public static bool operator <=(MesAno a, MesAno b)
+		{
+			return a.CompareTo(b) <= 0;
+		}
+
+		public static bool operator >=(MesAno a, MesAno b)
+		{
+			return a.CompareTo(b) >= 0;
 		}
 
 		public static bool operator ==(MesAno a, MesAno b)

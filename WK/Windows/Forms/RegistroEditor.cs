@@ -51,6 +51,9 @@ namespace WK.Windows.Forms
 
 		public bool EmInclusao { get; private set; }
 
+		/// <summary>A barra de status da tela, que mostra o filtro aplicado à lista.</summary>
+		public WKStatusBar StatusBar { get; set; }
+
 		public virtual void OnInclusao()
 		{
 			object novo = Activator.CreateInstance(RegistroType);

@@ -4,6 +4,8 @@ namespace WK.Windows.Forms
 	{
 		/// <summary>Uma data, "dd/MM/yyyy".</summary>
 		Data,
+		NormalExterna = Data,
+		Completo = Data,
 		/// <summary>Um mês, "MM/yyyy".</summary>
 		MesAno
 	}

@@ -6,6 +6,15 @@ namespace WK.Windows.Forms
 	/// </summary>
 	public class WKGridColumn
 	{
+		public WKGridColumn() { }
+
+		public WKGridColumn(string text, int defaultWidth, string mappingName)
+		{
+			Text = text;
+			DefaultWidth = defaultWidth;
+			MappingName = mappingName;
+		}
+
 		public string Text { get; set; }
 
 		public string MappingName { get; set; }

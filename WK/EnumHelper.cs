@@ -1,0 +1,15 @@
+using System;
+using WK.Extensions;
+
+namespace WK
+{
+	/// <summary>Funções dos enums.</summary>
+	public static class EnumHelper
+	{
+		/// <summary>O texto do [Description] do valor, senão o nome.</summary>
+		public static string GetDescricao(this Enum valor)
+		{
+			return ExtendsEnum.GetDescricao(valor);
+		}
+	}
+}

@@ -1,0 +1,267 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Linq.Expressions;
+using System.Windows.Forms;
+using WK.Windows.Filtro.Enums;
+using WK.Windows.Filtro.Objetos;
+using WK.Windows.Forms;
+
+namespace WK.Windows.Filtro.Campos
+{
+	/// <summary>
+	/// Um campo do filtro: a propriedade do registro, o texto, o tipo de campo da tela e, depois de
+	/// filtrar, os valores informados (Valores). Cada método devolve o próprio campo, para encadear.
+	/// </summary>
+	public class CampoFiltro<T>
+	{
+		readonly Func<T, object> seletor;
+		readonly ArrayList valores = new ArrayList();
+		object[] informados;
+		Func<Control> criaControle = () => new TextBox();
+		Func<Control, object> leValor = c => c.Text.Trim().Length == 0 ? null : c.Text.Trim();
+		Func<object, IEnumerable> chaves;
+		FiltroCustomEventHandler<T> filtroCustom;
+
+		internal CampoFiltro(Expression<Func<T, object>> propriedade)
+		{
+			seletor = propriedade.Compile();
+			Prioridade = PrioridadeFiltro.Media;
+		}
+
+		public PrioridadeFiltro Prioridade { get; private set; }
+
+		public string Descricao { get; private set; }
+
+		/// <summary>O nome do campo na tela de filtro.</summary>
+		public string NomeControle { get; private set; }
+
+		public TipoFiltro TipoFiltro { get; private set; }
+
+		/// <summary>Os valores informados no último filtro (de e até num intervalo); vazio sem filtro.</summary>
+		public IEnumerable Valores
+		{
+			get { return valores; }
+		}
+
+		public CampoFiltro<T> ComPrioridade(PrioridadeFiltro prioridade)
+		{
+			Prioridade = prioridade;
+			return this;
+		}
+
+		public CampoFiltro<T> ComDescricao(string descricao)
+		{
+			Descricao = descricao;
+			return this;
+		}
+
+		public CampoFiltro<T> ComControl(string nome)
+		{
+			NomeControle = nome;
+			return this;
+		}
+
+		public CampoFiltro<T> ParaFiltragem(TipoFiltro tipoFiltro)
+		{
+			TipoFiltro = tipoFiltro;
+			return this;
+		}
+
+		/// <summary>Em vez da comparação com a propriedade, o filtro é feito pelo tratador.</summary>
+		public CampoFiltro<T> FiltroCustom(FiltroCustomEventHandler<T> filtro)
+		{
+			filtroCustom = filtro;
+			return this;
+		}
+
+		/// <summary>Texto com máscara ('#' é um dígito); com completa, só vale preenchido até o fim.</summary>
+		public CampoFiltro<T> MaskedTextBox(string mascara, bool completa)
+		{
+			criaControle = () => new MaskedTextBox(mascara.Replace('#', '0')) { TextMaskFormat = MaskFormat.IncludeLiterals };
+			leValor = c =>
+			{
+				MaskedTextBox m = (MaskedTextBox)c;
+				m.TextMaskFormat = MaskFormat.ExcludePromptAndLiterals;
+				bool vazio = m.Text.Trim().Length == 0;
+				m.TextMaskFormat = MaskFormat.IncludeLiterals;
+				return vazio || (completa && !m.MaskCompleted) ? null : m.Text;
+			};
+			return this;
+		}
+
+		/// <summary>
+		/// Códigos de vários registros (TItem), escolhidos no campo TControl; o registro passa quando a
+		/// propriedade é a chave de um deles.
+		/// </summary>
+		public CampoFiltro<T> F4TextBoxSelecaoMultipla<TItem, TControl>(Expression<Func<TItem, object>> chave, FiltroBase filtro = null)
+			where TControl : Control, ISelecaoMultipla, new()
+		{
+			Func<TItem, object> chaveItem = chave.Compile();
+			criaControle = () =>
+			{
+				TControl controle = new TControl();
+				controle.AtivaSelecaoMultipla();
+				return controle;
+			};
+			leValor = c => ((ISelecaoMultipla)c).ObjetosSelecionados.Count == 0 ? null : ((ISelecaoMultipla)c).ObjetosSelecionados;
+			chaves = v => ((IList)v).OfType<TItem>().Select(i => Normaliza(chaveItem(i))).ToList();
+			return this;
+		}
+
+		public CampoFiltro<T> DataTextBox(TipoDataTextBox tipo)
+		{
+			criaControle = () => new DataTextBox { Tipo = tipo };
+			leValor = c => ((DataTextBox)c).Data == DateTime.MinValue ? (object)null : ((DataTextBox)c).Data;
+			return this;
+		}
+
+		/// <summary>Um mês ("MM/yyyy"); o valor é a Competencia.</summary>
+		public CampoFiltro<T> CompetenciaTextBox()
+		{
+			criaControle = () => new DataTextBox { Tipo = TipoDataTextBox.MesAno };
+			leValor = c => ((DataTextBox)c).MesAno == MesAno.MinValue ? (object)null : new Competencia(((DataTextBox)c).MesAno);
+			return this;
+		}
+
+		public CampoFiltro<T> NumericTextBox<TNumero>()
+		{
+			criaControle = () => new TextBox { TextAlign = HorizontalAlignment.Right };
+			leValor = c =>
+			{
+				decimal numero;
+				if (!decimal.TryParse(c.Text, NumberStyles.Number, CultureInfo.CurrentCulture, out numero)) return null;
+				return Convert.ChangeType(numero, typeof(TNumero), CultureInfo.CurrentCulture);
+			};
+			return this;
+		}
+
+		/// <summary>Sim, Não ou em branco (não filtra).</summary>
+		public CampoFiltro<T> TipoDecisaoComboBox()
+		{
+			criaControle = () =>
+			{
+				ComboBox combo = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
+				combo.Items.AddRange(new object[] { "", "Sim", "Não" });
+				return combo;
+			};
+			leValor = c => ((ComboBox)c).SelectedIndex <= 0 ? (object)null : ((ComboBox)c).SelectedIndex == 1;
+			return this;
+		}
+
+		/// <summary>Os valores do enum marcados numa lista; os nomes em ocultos não aparecem.</summary>
+		public CampoFiltro<T> CheckableTextBox<TEnum>(int colunas, string[] ocultos)
+		{
+			criaControle = () =>
+			{
+				CheckedListBox lista = new CheckedListBox { CheckOnClick = true, MultiColumn = colunas > 1, Height = 80 };
+				foreach (Enum valor in Enum.GetValues(typeof(TEnum)).Cast<Enum>().Distinct())
+				{
+					if (!ocultos.Contains(valor.ToString())) lista.Items.Add(new ItemEnum(valor));
+				}
+				return lista;
+			};
+			leValor = c => ((CheckedListBox)c).CheckedItems.Count == 0 ? null : ((CheckedListBox)c).CheckedItems.Cast<ItemEnum>().Select(i => (object)i.Valor).ToList();
+			chaves = v => (IEnumerable)v;
+			return this;
+		}
+
+		/// <summary>
+		/// Um valor do enum; com exibirNenhum o valor zero também é oferecido, valorInicial vem
+		/// escolhido e, com ordenar, os valores vêm pela descrição.
+		/// </summary>
+		public CampoFiltro<T> BaseEnumComboBox<TEnum>(bool exibirNenhum, object valorInicial, bool ordenar)
+		{
+			criaControle = () =>
+			{
+				ComboBox combo = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
+				IEnumerable<ItemEnum> itens = Enum.GetValues(typeof(TEnum)).Cast<Enum>().Distinct()
+					.Where(v => exibirNenhum || Convert.ToInt64(v) != 0).Select(v => new ItemEnum(v));
+				if (ordenar) itens = itens.OrderBy(i => i.ToString());
+				combo.Items.Add("");
+				combo.Items.AddRange(itens.ToArray());
+				combo.SelectedIndex = 0;
+				foreach (object item in combo.Items)
+					if (item is ItemEnum && Equals(((ItemEnum)item).Valor, valorInicial)) combo.SelectedItem = item;
+				return combo;
+			};
+			leValor = c => ((ComboBox)c).SelectedItem is ItemEnum ? ((ItemEnum)((ComboBox)c).SelectedItem).Valor : null;
+			return this;
+		}
+
+		/// <summary>Os campos da tela: dois num intervalo (de, até), um nos demais.</summary>
+		internal Control[] CriaControles()
+		{
+			Control[] controles = new Control[TipoFiltro == TipoFiltro.Intervalo ? 2 : 1];
+			for (int i = 0; i < controles.Length; i++)
+			{
+				controles[i] = criaControle();
+				controles[i].Name = NomeControle + (i == 0 ? "" : "_ate");
+			}
+			return controles;
+		}
+
+		/// <summary>Lê os valores dos campos da tela (um em branco fica null).</summary>
+		internal void LeValores(Control[] controles)
+		{
+			informados = controles.Select(c => leValor(c)).ToArray();
+			valores.Clear();
+			foreach (object valor in informados) if (valor != null) valores.Add(valor);
+		}
+
+		internal bool Filtrado
+		{
+			get { return valores.Count > 0; }
+		}
+
+		internal IEnumerable<T> Filtra(object sender, IEnumerable<T> lista)
+		{
+			if (filtroCustom != null) return filtroCustom(sender, new OnFiltrarCustomEventArgs<T>(lista, this)).ToList();
+			if (TipoFiltro == TipoFiltro.Intervalo)
+			{
+				object de = Normaliza(informados[0]), ate = Normaliza(informados[1]);
+				return lista.Where(r =>
+				{
+					IComparable valor = Normaliza(seletor(r)) as IComparable;
+					return valor != null && (de == null || valor.CompareTo(de) >= 0) && (ate == null || valor.CompareTo(ate) <= 0);
+				}).ToList();
+			}
+			if (chaves != null)
+			{
+				List<object> escolhidos = chaves(valores[0]).Cast<object>().ToList();
+				return lista.Where(r => escolhidos.Contains(Normaliza(seletor(r)))).ToList();
+			}
+			object igual = Normaliza(valores[0]);
+			if (igual is string) return lista.Where(r => Convert.ToString(seletor(r)) == (string)igual).ToList();
+			return lista.Where(r => Equals(Normaliza(seletor(r)), igual)).ToList();
+		}
+
+		/// <summary>Os valores num tipo comum para comparar: números em decimal, datas sem hora, meses em MesAno.</summary>
+		static object Normaliza(object valor)
+		{
+			if (valor == null || valor is Enum) return valor;
+			if (valor is Competencia) return ((Competencia)valor).ParaMesAno();
+			if (valor is DateTime) return ((DateTime)valor).Date;
+			if (valor is IConvertible && !(valor is string) && !(valor is bool) && !(valor is char)) return Convert.ToDecimal(valor);
+			return valor;
+		}
+
+		/// <summary>Um valor de enum mostrado pela descrição.</summary>
+		class ItemEnum
+		{
+			public ItemEnum(Enum valor)
+			{
+				Valor = valor;
+			}
+
+			public Enum Valor { get; private set; }
+
+			public override string ToString()
+			{
+				return EnumHelper.GetDescricao(Valor);
+			}
+		}
+	}
+}

@@ -1,0 +1,8 @@
+namespace WK.Windows.Filtro.Enums
+{
+	public enum TamanhoTelaFiltro
+	{
+		Pequeno,
+		Grande
+	}
+}

@@ -1,0 +1,81 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using WK.Windows.Filtro.Enums;
+
+namespace WK.Windows.Filtro
+{
+	/// <summary>
+	/// A tela de filtro: uma linha por campo (o texto e o campo, ou de/até num intervalo). Filtrar
+	/// aplica e fecha; Limpar esvazia os campos; F1 abre a ajuda do filtro.
+	/// </summary>
+	public class FiltroForm : Form
+	{
+		readonly TableLayoutPanel tabela = new TableLayoutPanel();
+
+		public FiltroForm(string titulo, string diretorioAjuda, string chaveAjuda, TamanhoTelaFiltro tamanho)
+		{
+			Text = titulo;
+			FormBorderStyle = FormBorderStyle.FixedDialog;
+			MaximizeBox = false;
+			MinimizeBox = false;
+			ShowInTaskbar = false;
+			StartPosition = FormStartPosition.CenterParent;
+			int largura = tamanho == TamanhoTelaFiltro.Grande ? 560 : 420;
+
+			tabela.ColumnCount = 3;
+			tabela.AutoSize = true;
+			tabela.Dock = DockStyle.Top;
+			tabela.Padding = new Padding(8);
+			tabela.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 140));
+			tabela.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, (largura - 160) / 2));
+			tabela.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, (largura - 160) / 2));
+
+			Button filtrar = new Button { Text = "&Filtrar", DialogResult = DialogResult.OK };
+			Button limpar = new Button { Text = "&Limpar" };
+			Button cancelar = new Button { Text = "&Cancelar", DialogResult = DialogResult.Cancel };
+			filtrar.Click += (s, e) => { if (Filtrar != null) Filtrar(this, EventArgs.Empty); };
+			limpar.Click += (s, e) => Limpa();
+			FlowLayoutPanel botoes = new FlowLayoutPanel { Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, Height = 36 };
+			botoes.Controls.AddRange(new Control[] { cancelar, limpar, filtrar });
+			AcceptButton = filtrar;
+			CancelButton = cancelar;
+
+			HelpProvider ajuda = new HelpProvider { HelpNamespace = diretorioAjuda };
+			ajuda.SetHelpKeyword(this, chaveAjuda);
+
+			Controls.Add(tabela);
+			Controls.Add(botoes);
+			ClientSize = new Size(largura, 80);
+		}
+
+		/// <summary>O usuário pediu para filtrar com os valores dos campos.</summary>
+		public event EventHandler Filtrar;
+
+		internal void AdicionaLinha(string descricao, Control[] controles)
+		{
+			int linha = tabela.RowCount++;
+			tabela.Controls.Add(new Label { Text = descricao, AutoSize = true, Anchor = AnchorStyles.Left }, 0, linha);
+			for (int i = 0; i < controles.Length; i++)
+			{
+				controles[i].Dock = DockStyle.Fill;
+				tabela.Controls.Add(controles[i], i + 1, linha);
+			}
+			if (controles.Length == 1) tabela.SetColumnSpan(controles[0], 2);
+			ClientSize = new Size(ClientSize.Width, tabela.PreferredSize.Height + 44);
+		}
+
+		void Limpa()
+		{
+			foreach (Control controle in tabela.Controls)
+			{
+				if (controle is Label) continue;
+				if (controle is ComboBox) ((ComboBox)controle).SelectedIndex = ((ComboBox)controle).Items.Count > 0 ? 0 : -1;
+				else if (controle is CheckedListBox) foreach (int i in ((CheckedListBox)controle).CheckedIndices.Cast<int>().ToArray()) ((CheckedListBox)controle).SetItemChecked(i, false);
+				else if (controle is WK.Windows.Forms.DataTextBox) ((WK.Windows.Forms.DataTextBox)controle).Data = DateTime.MinValue;
+				else controle.Text = "";
+			}
+		}
+	}
+}
