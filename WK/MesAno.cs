@@ -38,16 +38,16 @@ namespace WK
 			return new MesAno(mes, ano);
 		}
 
-		/// <summary>O primeiro dia do mês.</summary>
+		/// <summary>O primeiro dia do mês; DateTime.MinValue para MinValue.</summary>
 		public DateTime DataInicial
 		{
-			get { return new DateTime(Ano, Mes, 1); }
+			get { return this == MinValue ? DateTime.MinValue : new DateTime(Ano, Mes, 1); }
 		}
 
-		/// <summary>O último dia do mês.</summary>
+		/// <summary>O último dia do mês; DateTime.MinValue para MinValue.</summary>
 		public DateTime DataFinal
 		{
-			get { return DataInicial.AddMonths(1).AddDays(-1); }
+			get { return this == MinValue ? DateTime.MinValue : new DateTime(Ano, Mes, DateTime.DaysInMonth(Ano, Mes)); }
 		}
 
 		/// <summary>O mês meses depois (antes, se negativo).</summary>
@@ -70,27 +70,27 @@ namespace WK
 		public int CompareTo(object obj)
 		{
 			MesAno outro = (MesAno)obj;
-			return (Ano * 12 + Mes).CompareTo(outro.Ano * 12 + outro.Mes);
+			return this < outro ? -1 : this > outro ? 1 : 0;
 		}
 
 		public static bool operator <(MesAno a, MesAno b)
 		{
-			return a.CompareTo(b) < 0;
+			return a.Ano < b.Ano || a.Ano == b.Ano && a.Mes < b.Mes;
 		}
 
 		public static bool operator >(MesAno a, MesAno b)
 		{
-			return a.CompareTo(b) > 0;
+			return b < a;
 		}
 
 		public static bool operator <=(MesAno a, MesAno b)
 		{
-			return a.CompareTo(b) <= 0;
+			return !(b < a);
 		}
 
 		public static bool operator >=(MesAno a, MesAno b)
 		{
-			return a.CompareTo(b) >= 0;
+			return !(a < b);
 		}
 
 		public static bool operator ==(MesAno a, MesAno b)
