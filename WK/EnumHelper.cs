@@ -7,7 +7,7 @@ namespace WK
 	public static class EnumHelper
 	{
 		/// <summary>O texto do [Description] do valor, senão o nome.</summary>
-		public static string GetDescricao(this Enum valor)
+		public static string GetDescricao<T>(this T valor) where T : struct, Enum
 		{
 			return ExtendsEnum.GetDescricao(valor);
 		}

@@ -260,7 +260,7 @@ namespace WK.Windows.Filtro.Campos
 
 			public override string ToString()
 			{
-				return EnumHelper.GetDescricao(Valor);
+				return Extensions.ExtendsEnum.GetDescricao(Valor);
 			}
 		}
 	}
