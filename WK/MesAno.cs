@@ -7,7 +7,7 @@ namespace WK
 	/// Um mês de um ano (a competência), escrito "MM/yyyy". MinValue (00/0000) é o mês não
 	/// informado.
 	/// </summary>
-	public struct MesAno
+	public struct MesAno : IComparable
 	{
 		public static readonly MesAno MinValue = new MesAno();
 
@@ -16,6 +16,9 @@ namespace WK
 			Mes = (byte)mes;
 			Ano = (ushort)ano;
 		}
+
+		/// <summary>O mês da data.</summary>
+		public MesAno(DateTime data) : this(data.Month, data.Year) { }
 
 		public byte Mes { get; set; }
 
@@ -45,6 +48,29 @@ namespace WK
 		public DateTime DataFinal
 		{
 			get { return this == MinValue ? DateTime.MinValue : new DateTime(Ano, Mes, DateTime.DaysInMonth(Ano, Mes)); }
+		}
+
+		/// <summary>O mês meses depois (antes, se negativo).</summary>
+		public MesAno Adiciona(int meses)
+		{
+			int total = Ano * 12 + Mes - 1 + meses;
+			return new MesAno(total % 12 + 1, total / 12);
+		}
+
+		public static MesAno Max(MesAno a, MesAno b)
+		{
+			return a > b ? a : b;
+		}
+
+		public static MesAno Min(MesAno a, MesAno b)
+		{
+			return a < b ? a : b;
+		}
+
+		public int CompareTo(object obj)
+		{
+			MesAno outro = (MesAno)obj;
+			return this < outro ? -1 : this > outro ? 1 : 0;
 		}
 
 		public static bool operator <(MesAno a, MesAno b)
