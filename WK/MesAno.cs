@@ -113,13 +113,6 @@ namespace WK
 			return Ano * 13 + Mes;
 		}
 
-		/// <summary>O mês meses adiante (atrás, se negativo).</summary>
-		public MesAno Adiciona(int meses)
-		{
-			int total = Ano * 12 + Mes - 1 + meses;
-			return new MesAno(total % 12 + 1, total / 12);
-		}
-
 		public override string ToString()
 		{
 			return Mes.ToString("00") + "/" + Ano.ToString("0000");
