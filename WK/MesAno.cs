@@ -17,9 +17,25 @@ namespace WK
 			Ano = (ushort)ano;
 		}
 
+		public MesAno(DateTime data) : this(data.Month, data.Year)
+		{
+		}
+
 		public byte Mes { get; set; }
 
 		public ushort Ano { get; set; }
+
+		/// <summary>O primeiro dia do mês.</summary>
+		public DateTime DataInicial
+		{
+			get { return new DateTime(Ano, Mes, 1); }
+		}
+
+		/// <summary>O último dia do mês.</summary>
+		public DateTime DataFinal
+		{
+			get { return DataInicial.AddMonths(1).AddDays(-1); }
+		}
 
 		/// <summary>
 		/// Lê "MM/yyyy"; o mês 00 é aceito (e dá um mês inválido), um mês acima de 12 ou outro

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using WK;
 using WK.Radar;
 using WK.Radar.Data;
 using WK.Radar.Folha.Objetos;

@@ -5,5 +5,8 @@ namespace WK.Radar.Objetos
 	{
 		public ushort Id { get; set; }
 		public string Nome { get; set; }
+
+		/// <summary>Filial desativada: os seus funcionários não entram em processos coletivos.</summary>
+		public bool Inativa { get; set; }
 	}
 }

@@ -6,7 +6,7 @@ namespace WK.Radar.Objetos
 	/// <summary>
 	/// Empregado da empresa. As informações da folha ficam junto dele, no mesmo registro.
 	/// </summary>
-	public class Funcionario
+	public class Funcionario : FuncionarioSimplificado
 	{
 		/// <summary>Como a tela chama o funcionário.</summary>
 		public static string DescricaoTela
@@ -14,10 +14,25 @@ namespace WK.Radar.Objetos
 			get { return "empregado"; }
 		}
 
-		public uint Id { get; set; }
-		public uint Codigo { get; set; }
-		public string Nome { get; set; }
-		public decimal Salario { get; set; }
+		public static string DescricaoTelaPlural
+		{
+			get { return "empregados"; }
+		}
+
+		decimal salario;
+
+		/// <summary>
+		/// O salário em vigor hoje, pelo histórico de salários da folha; sem histórico, o informado.
+		/// </summary>
+		public decimal Salario
+		{
+			get
+			{
+				var vigente = InformacaoFolha == null ? null : InformacaoFolha.GetSalarioData(DateTime.Today);
+				return vigente != null ? vigente.ValorSalario : salario;
+			}
+			set { salario = value; }
+		}
 
 		public FuncionarioFolhaInformacaoAdicional InformacaoFolha { get; set; }
 
@@ -29,9 +44,10 @@ namespace WK.Radar.Objetos
 			return InformacaoFolha;
 		}
 
-		public ushort IdCargo { get; set; }
-		public DateTime DataAdmissao { get; set; }
-		public DateTime DataDemissao { get; set; }
+		public void SetInformacaoAdicional(Modulo modulo, object informacao)
+		{
+			InformacaoFolha = (FuncionarioFolhaInformacaoAdicional)informacao;
+		}
 
 		/// <summary>Carteira de habilitação; null se não tem.</summary>
 		public CNH CNH { get; set; }

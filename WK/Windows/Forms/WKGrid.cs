@@ -146,7 +146,13 @@ namespace WK.Windows.Forms
 		{
 			if (indice < 0 || indice >= itens.Count) return;
 			if (RowSelectionChanged != null) RowSelectionChanged(this, new RowSelectionChangedEventArgs(new int[] { indice + 1 }));
-			if (editor != null) editor.EditaRegistros(new object[] { itens[indice] });
+			if (editor != null) editor.EditaRegistros(new object[] { GetRegistroParaEdicao(itens[indice]) });
+		}
+
+		/// <summary>O registro que o editor recebe pela linha escolhida; por padrão, o da própria linha.</summary>
+		protected virtual object GetRegistroParaEdicao(object registro)
+		{
+			return registro;
 		}
 
 		/// <summary>O objeto da linha (a partir de 1).</summary>

@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Linq;
 using WK.Radar.Objetos;
 
 namespace WK.Radar.Folha.Objetos
@@ -11,6 +13,10 @@ namespace WK.Radar.Folha.Objetos
 		public FuncionarioFolhaInformacaoAdicional()
 		{
 			Atestados = new List<AtestadoEmpregado>();
+		}
+
+		public FuncionarioFolhaInformacaoAdicional(Funcionario funcionario) : this()
+		{
 		}
 
 		public List<AtestadoEmpregado> Atestados { get; set; }
@@ -42,6 +48,39 @@ namespace WK.Radar.Folha.Objetos
 		public Dependente GetDependente(int id)
 		{
 			return Dependentes.Find(d => d.Id == id);
+		}
+
+		/// <summary>O histórico de salários, pela data de alteração.</summary>
+		public List<Salario> Salarios { get; set; } = new List<Salario>();
+
+		public Salario[] GetSalarios()
+		{
+			return Salarios.ToArray();
+		}
+
+		/// <summary>Põe o salário no histórico, que continua pela data de alteração.</summary>
+		public void AdicionaSalario(int indice, Salario salario)
+		{
+			Salarios.Insert(Math.Max(0, Math.Min(indice, Salarios.Count)), salario);
+			Salarios = Salarios.OrderBy(s => s.DataAlteracao).ToList();
+		}
+
+		/// <summary>O salário em vigor na data (o último alterado até ela); null se não há.</summary>
+		public Salario GetSalarioData(DateTime data)
+		{
+			return Salarios.LastOrDefault(s => s.DataAlteracao <= data);
+		}
+
+		/// <summary>O salário em vigor no fim do mês; null se não há.</summary>
+		public Salario GetSalarioPeriodo(MesAno periodo)
+		{
+			return GetSalarioData(periodo.DataFinal);
+		}
+
+		public TipoSalario GetTipoSalarioPeriodo(MesAno periodo)
+		{
+			Salario salario = GetSalarioPeriodo(periodo);
+			return salario == null ? TipoSalario.Nenhum : salario.TipoSalario;
 		}
 	}
 }

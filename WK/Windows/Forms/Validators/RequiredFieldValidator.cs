@@ -8,6 +8,9 @@ namespace WK.Windows.Forms.Validators
 			Mensagem = ErrorMessage;
 			// Um DataTextBox com a máscara zerada está em branco.
 			DataTextBox data = ControlToValidate as DataTextBox;
+			// Numa seleção de funcionários, ao menos um marcado.
+			if (ControlToValidate is WK.Radar.Windows.SelecaoFuncionariosControl)
+				return ((WK.Radar.Windows.SelecaoFuncionariosControl)ControlToValidate).Selecionados.Length > 0;
 			return data != null ? !data.Vazio : ControlToValidate.Text.Trim().Length > 0;
 		}
 	}

@@ -1,0 +1,22 @@
+using System.ComponentModel;
+
+namespace WK.Radar.Objetos
+{
+	/// <summary>Como o salário do funcionário é pago.</summary>
+	public enum TipoSalario
+	{
+		[Description("Nenhum")] Nenhum,
+		[Description("Mensal")] Mensal,
+		[Description("Horista")] Horista,
+		[Description("Tarefa")] Tarefa,
+		[Description("Semanal")] Semanal,
+		[Description("Quinzenal")] Quinzenal,
+		[Description("Comissionado")] Comissionado,
+		[Description("Comissionado Misto")] ComissionadoMisto,
+		[Description("Temporário")] Temporario,
+		[Description("Índice")] Indice,
+		[Description("Cargo")] Cargo,
+		[Description("Sem Reajuste")] SemReajuste,
+		[Description("Outros")] Outros
+	}
+}

@@ -1,7 +1,0 @@
-namespace WK.Windows.Forms
-{
-	public enum TipoValor
-	{
-		Moeda
-	}
-}
