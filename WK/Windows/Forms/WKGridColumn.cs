@@ -1,3 +1,5 @@
+using Syncfusion.Windows.Forms.Grid;
+
 namespace WK.Windows.Forms
 {
 	/// <summary>
@@ -6,10 +8,24 @@ namespace WK.Windows.Forms
 	/// </summary>
 	public class WKGridColumn
 	{
+		public WKGridColumn() { }
+
+		public WKGridColumn(string text, int defaultWidth, string mappingName)
+		{
+			Text = text;
+			DefaultWidth = defaultWidth;
+			MappingName = mappingName;
+		}
+
 		public string Text { get; set; }
 
 		public string MappingName { get; set; }
 
 		public int DefaultWidth { get; set; } = 100;
+
+		public GridHorizontalAlignment HorizontalAlignment { get; set; }
+
+		/// <summary>Se a coluna aparece ao criar a grade (GridControl.MostraColuna a mostra ou esconde depois).</summary>
+		public bool DefaultVisible { get; set; } = true;
 	}
 }
