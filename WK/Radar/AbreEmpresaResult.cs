@@ -36,10 +36,10 @@ namespace WK.Radar
 			throw new WKConsistenciaException("A empresa de código " + codigo + " não foi encontrada em " + Dados.Raiz + ".");
 		}
 
-		/// <summary>As filiais da empresa (nenhum registro marca uma filial como inativa).</summary>
+		/// <summary>As filiais da empresa que não estão inativas.</summary>
 		public ushort[] FiliaisAtivas
 		{
-			get { return new Repositorio<Filial>(this).Busca().Select(f => f.Id).ToArray(); }
+			get { return new Repositorio<Filial>(this).Busca(f => !f.Inativa).Select(f => f.Id).ToArray(); }
 		}
 
 		/// <summary>Pasta da empresa, onde o repositório guarda um arquivo por tipo.</summary>
