@@ -54,17 +54,20 @@ namespace FPAutoImp
                     // grouping character is stripped so the segment can be passed to
                     // GetQuantidadeDeCamposPorLinha.
                     string secondSegment = StringHelper.RemoveChar(line.Split(formatoImportacao.CaractereSeparador)[1],formatoImportacao.CaractereAgrupador);
+                    bool nivelEmpresa = true;
                     if (formatoImportacao.ConsiderarGruposEmUmaLinha)
                         adicionarLinha = LinhaPertenceEmpresa(line, formatoImportacao, empresaOrigem);
                     else
                         if (formatoImportacao.GetQuantidadeDeCamposPorLinha("") == StringHelper.GetQtdOcorrencias(formatoImportacao.CaractereAgrupadorComSeparador, line)
                             || formatoImportacao.GetQuantidadeDeCamposPorLinha(secondSegment) == StringHelper.GetQtdOcorrencias(formatoImportacao.CaractereAgrupadorComSeparador, line))
                             adicionarLinha = LinhaPertenceEmpresa(line, formatoImportacao, empresaOrigem);
+                        else
+                            nivelEmpresa = false;
     
-                    // Lines that do not carry this company's prefix are still kept, but unchanged;
-                    // only matching lines lose their company prefix.
+                    // Lines without the company field are kept unchanged; company lines of other
+                    // companies are dropped, and matching lines lose their company prefix.
                     adicionarNivelSuperior = adicionarLinha;
-                    if (!adicionarLinha) 
+                    if (!nivelEmpresa) 
                         adicionarLinha = true;
                 }
                 // Old Case
@@ -93,7 +96,7 @@ namespace FPAutoImp
                 {
                     string l = line;                    
                     if (adicionarNivelSuperior)
-                        l = l.Substring(nSeparador + (formatoImportacao.CaractereAgrupador == '\0' ? 0:1));
+                        l = l.Substring(nSeparador + 1);
 
                     newLines.Add(l);
                 }

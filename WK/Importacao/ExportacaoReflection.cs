@@ -11,9 +11,9 @@ namespace WK.Importacao
 {
 	/// <summary>
 	/// Exportação de registros da empresa aberta para um arquivo texto, um registro por linha, os
-	/// campos separados como o leiaute diz, com uma primeira linha que nomeia os campos. A parte que
-	/// exporta outra coisa que os registros gravados do tipo do objeto troca BuscaRegistros e
-	/// BuscaTipoObjeto.
+	/// campos separados como o leiaute diz: os que ele escolhe; sem eles, todos, com uma primeira
+	/// linha que os nomeia. A parte que exporta outra coisa que os registros gravados do tipo do
+	/// objeto troca BuscaRegistros e BuscaTipoObjeto.
 	/// </summary>
 	public class ExportacaoReflection
 	{
@@ -51,7 +51,8 @@ namespace WK.Importacao
 		{
 			CampoDisponivelReflection[] campos = camposDisponiveis ?? CampoDisponivelReflection.Campos(BuscaTipoObjeto());
 			object[] registros = BuscaRegistros();
-			List<string> linhas = new List<string> { formato.Junta(campos.Select(c => c.Nome)) };
+			List<string> linhas = new List<string>();
+			if (formato.GetItensEscolhidos() == null) linhas.Add(formato.Junta(campos.Select(c => c.Nome)));
 			foreach (object registro in registros)
 				linhas.Add(formato.Junta(campos.Select(c => c.Le(registro))));
 			File.WriteAllLines(arquivo, linhas.ToArray(), Encoding.Default);

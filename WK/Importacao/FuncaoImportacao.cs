@@ -50,8 +50,8 @@ namespace WK.Importacao
 
 		/// <summary>
 		/// Importa o arquivo na empresa aberta; devolve quantos registros gravou (as linhas que
-		/// falharam ficam nas ocorrências). Sem campos escolhidos, o arquivo pode trazer todos os do
-		/// tipo do registro.
+		/// falharam ficam nas ocorrências). Sem campos escolhidos, a primeira linha do arquivo pode
+		/// nomear quaisquer dos do tipo do registro.
 		/// </summary>
 		public int Importa(string arquivo, FormatoImportacao formato, List<string> ocorrencias)
 		{

@@ -9,9 +9,9 @@ using WK.Importacao;
 namespace WK.Radar.Importacao
 {
 	/// <summary>
-	/// Importação de um arquivo texto para a empresa aberta: a primeira linha nomeia os campos,
-	/// cada linha seguinte vira um registro, que a Biz grava. A parte que importa de outro modo
-	/// troca CriaRegistro e GravaRegistro.
+	/// Importação de um arquivo texto para a empresa aberta: cada linha vira um registro, que a Biz
+	/// grava. Os campos de cada coluna são os escolhidos no leiaute; sem eles, a primeira linha os
+	/// nomeia. A parte que importa de outro modo troca CriaRegistro e GravaRegistro.
 	/// </summary>
 	public class RadarImportacaoReflection
 	{
@@ -46,15 +46,16 @@ namespace WK.Radar.Importacao
 		public int Importa(string arquivo, FormatoImportacao formato, List<string> ocorrencias)
 		{
 			string[] linhas = File.ReadAllLines(arquivo, Encoding.Default);
+			bool cabecalho = formato.GetItensEscolhidos() == null;
 			if (linhas.Length == 0) return 0;
-			CampoDisponivelReflection[] campos = formato.Separa(linhas[0]).Select(nome =>
+			CampoDisponivelReflection[] campos = !cabecalho ? camposDisponiveis : formato.Separa(linhas[0]).Select(nome =>
 				camposDisponiveis.FirstOrDefault(c => c.Nome == nome) ??
 				throw new ImportacaoException("O campo " + nome + " não faz parte da importação.")).ToArray();
 			Type tipo = Type.GetType(tipoObjeto, true);
 			ISupportImportacao biz = tipoBiz == null ? null
 				: (ISupportImportacao)Activator.CreateInstance(Type.GetType(tipoBiz, true), RadarInstance.EmpresaAtual);
 			int gravados = 0;
-			for (int i = 1; i < linhas.Length; i++)
+			for (int i = cabecalho ? 1 : 0; i < linhas.Length; i++)
 			{
 				if (linhas[i].Trim().Length == 0) continue;
 				try
