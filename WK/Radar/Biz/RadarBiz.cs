@@ -1,4 +1,6 @@
+using System;
 using WK.Radar.Data;
+using WK.Radar.Objetos;
 
 namespace WK.Radar.Biz
 {
@@ -6,7 +8,7 @@ namespace WK.Radar.Biz
 	/// Base das regras de negócio: trabalham sobre a empresa indicada, que pode ser trocada quando
 	/// outra empresa é aberta.
 	/// </summary>
-	public class RadarBiz
+	public class RadarBiz : IDisposable
 	{
 		public RadarBiz(AbreEmpresaResult empresa)
 		{
@@ -14,6 +16,12 @@ namespace WK.Radar.Biz
 		}
 
 		public AbreEmpresaResult Empresa { get; set; }
+
+		/// <summary>Os períodos de visualização, movimentação e bloqueio das propriedades gerais da empresa.</summary>
+		public PeriodoMovimentacaoBloqueio LePeriodoMovimentacaoBloqueio()
+		{
+			return Repositorio<PeriodoMovimentacaoBloqueio>().Busca().Find(p => true) ?? new PeriodoMovimentacaoBloqueio();
+		}
 
 		protected Repositorio<T> Repositorio<T>() where T : class
 		{
@@ -24,6 +32,11 @@ namespace WK.Radar.Biz
 		protected static Repositorio<T> RepositorioSistema<T>() where T : class
 		{
 			return new Repositorio<T>(Dados.Raiz, typeof(T).Name);
+		}
+
+		/// <summary>O repositório XML não deixa nada aberto: não há o que liberar.</summary>
+		public void Dispose()
+		{
 		}
 	}
 }
