@@ -6,7 +6,7 @@ namespace WK.Radar.Objetos
 	/// <summary>
 	/// Empregado da empresa. As informações da folha ficam junto dele, no mesmo registro.
 	/// </summary>
-	public class Funcionario
+	public class Funcionario : FuncionarioSimplificado
 	{
 		/// <summary>Como a tela chama o funcionário.</summary>
 		public static string DescricaoTela
@@ -24,10 +24,20 @@ namespace WK.Radar.Objetos
 			get { return "Empregado"; }
 		}
 
-		public uint Id { get; set; }
-		public uint Codigo { get; set; }
-		public string Nome { get; set; }
-		public decimal Salario { get; set; }
+		decimal salario;
+
+		/// <summary>
+		/// O salário em vigor hoje, pelo histórico de salários da folha; sem histórico, o informado.
+		/// </summary>
+		public decimal Salario
+		{
+			get
+			{
+				var vigente = InformacaoFolha == null ? null : InformacaoFolha.GetSalarioData(DateTime.Today);
+				return vigente != null ? vigente.ValorSalario : salario;
+			}
+			set { salario = value; }
+		}
 
 		public FuncionarioFolhaInformacaoAdicional InformacaoFolha { get; set; }
 
@@ -39,9 +49,10 @@ namespace WK.Radar.Objetos
 			return InformacaoFolha;
 		}
 
-		public ushort IdCargo { get; set; }
-		public DateTime DataAdmissao { get; set; }
-		public DateTime DataDemissao { get; set; }
+		public void SetInformacaoAdicional(Modulo modulo, object informacao)
+		{
+			InformacaoFolha = (FuncionarioFolhaInformacaoAdicional)informacao;
+		}
 
 		/// <summary>Carteira de habilitação; null se não tem.</summary>
 		public CNH CNH { get; set; }
@@ -54,7 +65,13 @@ namespace WK.Radar.Objetos
 		/// <summary>Demitido quando a data de demissão é hoje ou antes.</summary>
 		public bool EstaDemitido()
 		{
-			return DataDemissao != DateTime.MinValue && DataDemissao <= DateTime.Today;
+			return EstaDemitido(DateTime.Today);
+		}
+
+		/// <summary>Demitido quando a data de demissão é a data indicada ou antes.</summary>
+		public bool EstaDemitido(DateTime data)
+		{
+			return DataDemissao != DateTime.MinValue && DataDemissao <= data;
 		}
 	}
 }
