@@ -50,13 +50,6 @@ namespace WK
 			get { return this == MinValue ? DateTime.MinValue : new DateTime(Ano, Mes, DateTime.DaysInMonth(Ano, Mes)); }
 		}
 
-		/// <summary>O mês meses depois (antes, se negativo).</summary>
-		public MesAno Adiciona(int meses)
-		{
-			int total = Ano * 12 + Mes - 1 + meses;
-			return new MesAno(total % 12 + 1, total / 12);
-		}
-
 		public static MesAno Max(MesAno a, MesAno b)
 		{
 			return a > b ? a : b;
