@@ -15,7 +15,7 @@ namespace WK
 			return decimal.TryParse(texto, NumberStyles.Number, CultureInfo.CurrentCulture, out valor) ? valor : padrao;
 		}
 
-		public static decimal ParaDecimal(string texto)
+		public static decimal ParaDecimal(this string texto)
 		{
 			return ParaDecimal(texto, 0);
 		}
@@ -50,6 +50,12 @@ namespace WK
 		{
 			DateTime data;
 			return DateTime.TryParse(texto, CultureInfo.CurrentCulture, DateTimeStyles.None, out data) ? data : DateTime.MinValue;
+		}
+
+		/// <summary>"Sim" ou "Não".</summary>
+		public static string ParaString(bool valor)
+		{
+			return valor ? "Sim" : "Não";
 		}
 
 		/// <summary>A data na forma curta da cultura, como DateTime.ToShortDateString.</summary>

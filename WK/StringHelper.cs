@@ -24,6 +24,18 @@ namespace WK
 			return valor.ToString("#,##0.00", CultureInfo.GetCultureInfo("pt-BR"));
 		}
 
+		/// <summary>O valor com as casas decimais, como no Brasil ("1.234,5" com uma casa).</summary>
+		public static string FormatDecimalToString(this decimal valor, int casas)
+		{
+			return FormatDecimalToString(valor, casas, true, true);
+		}
+
+		/// <summary>O texto com a primeira letra maiúscula.</summary>
+		public static string FirstCharToUpper(this string texto)
+		{
+			return string.IsNullOrEmpty(texto) ? texto : char.ToUpper(texto[0]) + texto.Substring(1);
+		}
+
 		/// <summary>
 		/// O valor com as casas decimais, com ou sem separador de milhar, com vírgula decimal (como no
 		/// Brasil) ou ponto.

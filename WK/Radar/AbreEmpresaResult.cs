@@ -47,6 +47,9 @@ namespace WK.Radar
 
 		public ushort Codigo { get; private set; }
 
+		/// <summary>Quem abriu a empresa: o usuário do sistema operacional (o acesso não é reconstruído).</summary>
+		public RadarUsuario Usuario { get; } = new RadarUsuario { Nome = System.Environment.UserName };
+
 		/// <summary>Nome da empresa.</summary>
 		public string Empresa { get; private set; }
 

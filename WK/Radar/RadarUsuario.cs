@@ -6,5 +6,7 @@ namespace WK.Radar
 	public class RadarUsuario
 	{
 		public const string SENHA_PADRAO = "";
+
+		public string Nome { get; set; }
 	}
 }

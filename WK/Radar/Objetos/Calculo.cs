@@ -9,6 +9,21 @@ namespace WK.Radar.Objetos
 		public Competencia CompetenciaCalculo { get; set; }
 		public TipoSituacaoCalculo Situacao { get; set; }
 
+		/// <summary>A folha que o cálculo gera.</summary>
+		public TipoFolha TipoFolha { get; set; }
+
+		/// <summary>As folhas de quem recebe por quinzena: o adiantamento e a mensal.</summary>
+		public static TipoFolha FolhasQuinzenais
+		{
+			get { return TipoFolha.Adiantamento | TipoFolha.Salario; }
+		}
+
+		/// <summary>As folhas de quem recebe por semana.</summary>
+		public static TipoFolha FolhasSemanais
+		{
+			get { return TipoFolha.Semanal; }
+		}
+
 		/// <summary>Se alguma rubrica foi incluída, alterada ou removida à mão (Conferência Individual).</summary>
 		public bool TemFolhasAlteradas { get; set; }
 

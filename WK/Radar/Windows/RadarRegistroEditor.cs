@@ -1,5 +1,6 @@
 using System;
 using WK.Radar.Data;
+using WK.Radar.Folha.Biz;
 using WK.Radar.Integracao.Radar;
 using WK.Windows.Forms;
 
@@ -29,6 +30,32 @@ namespace WK.Radar.Windows
 		public void AlteracaoPara(int chave, RadarLog.TipoProcessoLog processo, string mensagem)
 		{
 			Log("Alteração para", chave, processo, mensagem);
+		}
+
+		public void LogInclusao(int chave, TipoProcessoLog processo, string mensagem)
+		{
+			Log("Inclusão", chave, Processo(processo), mensagem);
+		}
+
+		public void LogExclusao(int chave, TipoProcessoLog processo, string mensagem)
+		{
+			Log("Exclusão", chave, Processo(processo), mensagem);
+		}
+
+		public void AlteracaoDe(int chave, TipoProcessoLog processo, string mensagem)
+		{
+			Log("Alteração de", chave, Processo(processo), mensagem);
+		}
+
+		public void AlteracaoPara(int chave, TipoProcessoLog processo, string mensagem)
+		{
+			Log("Alteração para", chave, Processo(processo), mensagem);
+		}
+
+		// Os processos da folha têm no log o mesmo nome.
+		static RadarLog.TipoProcessoLog Processo(TipoProcessoLog processo)
+		{
+			return (RadarLog.TipoProcessoLog)Enum.Parse(typeof(RadarLog.TipoProcessoLog), processo.ToString());
 		}
 
 		static void Log(string operacao, int chave, RadarLog.TipoProcessoLog processo, string mensagem)

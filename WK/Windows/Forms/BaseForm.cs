@@ -9,6 +9,11 @@ namespace WK.Windows.Forms
 			return MessageBox(texto, Text, MessageBoxIcon.Warning, MessageBoxButtons.OK);
 		}
 
+		public DialogResult MessageBox(string texto, MessageBoxIcon icone)
+		{
+			return MessageBox(texto, Text, icone, MessageBoxButtons.OK);
+		}
+
 		public DialogResult MessageBox(string texto, string titulo, MessageBoxIcon icone, MessageBoxButtons botoes)
 		{
 			return System.Windows.Forms.MessageBox.Show(this, texto, titulo, botoes, icone);

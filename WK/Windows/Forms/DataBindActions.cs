@@ -5,6 +5,7 @@ namespace WK.Windows.Forms
 	{
 		None,
 		GetSet,
+		OnDataChanged = GetSet,
 		All = GetSet
 	}
 }

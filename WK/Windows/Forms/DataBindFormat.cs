@@ -4,6 +4,10 @@ namespace WK.Windows.Forms
 	public enum DataBindFormat
 	{
 		None,
+		none = None,
+		/// <summary>O valor como texto.</summary>
+		Texto,
+		Text = Texto,
 		Normal = None
 	}
 }

@@ -61,14 +61,18 @@ namespace WK.Windows.Forms
 		{
 			foreach (KeyValuePair<Control, Ligacao> l in ligacoes)
 			{
-				PropertyInfo propriedade = Propriedade(registro, l.Value);
+				object dono = registro;
+				PropertyInfo propriedade = Propriedade(ref dono, l.Value);
 				if (propriedade == null) continue;
-				object valor = propriedade.GetValue(registro, null);
-				if (l.Key is CompetenciaTextBox) ((CompetenciaTextBox)l.Key).Competencia = (Competencia)valor;
+				object valor = propriedade.GetValue(dono, null);
+				PropertyInfo selecionado = Selecionado(l.Key, propriedade.PropertyType);
+				if (selecionado != null) selecionado.SetValue(l.Key, valor, null);
+				else if (l.Key is CompetenciaTextBox) ((CompetenciaTextBox)l.Key).Competencia = (Competencia)valor;
 				else if (l.Key is CheckBox) ((CheckBox)l.Key).Checked = (bool)valor;
 				else if (l.Key is DataTextBox && valor is MesAno) ((DataTextBox)l.Key).MesAno = (MesAno)valor;
 				else if (l.Key is DataTextBox) ((DataTextBox)l.Key).Data = (DateTime)valor;
 				else if (l.Key is WKValorTextBox) ((WKValorTextBox)l.Key).Valor = Convert.ToDecimal(valor);
+				else if (valor is decimal) l.Key.Text = ((decimal)valor).ToString("N2", CultureInfo.CurrentCulture);
 				else l.Key.Text = Convert.ToString(valor, CultureInfo.CurrentCulture);
 			}
 		}
@@ -77,25 +81,40 @@ namespace WK.Windows.Forms
 		{
 			foreach (KeyValuePair<Control, Ligacao> l in ligacoes)
 			{
-				PropertyInfo propriedade = Propriedade(registro, l.Value);
+				object dono = registro;
+				PropertyInfo propriedade = Propriedade(ref dono, l.Value);
 				if (propriedade == null) continue;
 				Type tipo = propriedade.PropertyType;
+				PropertyInfo selecionado = Selecionado(l.Key, tipo);
 				object valor;
-				if (l.Key is CompetenciaTextBox) valor = ((CompetenciaTextBox)l.Key).Competencia;
+				if (selecionado != null) valor = selecionado.GetValue(l.Key, null);
+				else if (l.Key is CompetenciaTextBox) valor = ((CompetenciaTextBox)l.Key).Competencia;
 				else if (l.Key is CheckBox) valor = ((CheckBox)l.Key).Checked;
 				else if (l.Key is DataTextBox && tipo == typeof(MesAno)) valor = ((DataTextBox)l.Key).MesAno;
 				else if (l.Key is DataTextBox) valor = ((DataTextBox)l.Key).Data;
 				else if (l.Key is WKValorTextBox) valor = Convert.ChangeType(((WKValorTextBox)l.Key).Valor, tipo);
 				else if (tipo != typeof(string) && l.Key.Text.Trim().Length == 0) valor = Activator.CreateInstance(tipo);
 				else valor = Convert.ChangeType(l.Key.Text, tipo, CultureInfo.CurrentCulture);
-				propriedade.SetValue(registro, valor, null);
+				propriedade.SetValue(dono, valor, null);
 			}
 		}
 
-		static PropertyInfo Propriedade(object registro, Ligacao ligacao)
+		// A propriedade do caminho ("Codigo.IdFuncionario"); dono passa a ser o objeto que a tem.
+		static PropertyInfo Propriedade(ref object dono, Ligacao ligacao)
 		{
 			if (ligacao.Acoes != DataBindActions.GetSet || string.IsNullOrEmpty(ligacao.Propriedade)) return null;
-			return registro.GetType().GetProperty(ligacao.Propriedade);
+			string[] partes = ligacao.Propriedade.Split('.');
+			for (int i = 0; i < partes.Length - 1 && dono != null; i++) dono = dono.GetType().GetProperty(partes[i]).GetValue(dono, null);
+			return dono == null ? null : dono.GetType().GetProperty(partes[partes.Length - 1]);
+		}
+
+		// O valor escolhido de uma lista ou campo de registro (TipoFolhaSelecionado, o IdFuncionario
+		// do campo do empregado...), do tipo da propriedade ligada.
+		static PropertyInfo Selecionado(Control controle, Type tipo)
+		{
+			foreach (PropertyInfo p in controle.GetType().GetProperties())
+				if ((p.Name.EndsWith("Selecionado") || p.Name == "IdFuncionario") && p.PropertyType == tipo && p.CanWrite) return p;
+			return null;
 		}
 	}
 }

@@ -55,6 +55,16 @@ namespace WK.Windows.Forms
 			set { removerButton = value; removerButton.Click += OnRemover; }
 		}
 
+		/// <summary>O item da última ação (o que está nos campos).</summary>
+		public object ObjetoEmEdicao { get; private set; }
+
+		/// <summary>A tela permite ou não cada botão, além do que o item escolhido já decide.</summary>
+		public bool PodeAdicionar { get; set; } = true;
+
+		public bool PodeAlterar { get; set; } = true;
+
+		public bool PodeRemover { get; set; } = true;
+
 		/// <summary>Só leitura: os botões ficam desabilitados.</summary>
 		public bool ReadOnly
 		{
@@ -91,14 +101,21 @@ namespace WK.Windows.Forms
 
 		void Dispara(TipoAcaoItensEditor acao, object item, int indice, Control origem)
 		{
+			ObjetoEmEdicao = item;
 			if (Acao != null) Acao(this, new ItensEditorEventArgs(acao, item, indice, origem));
+		}
+
+		/// <summary>Habilita os botões conforme o item escolhido e o que a tela permite.</summary>
+		public void AtualizaBotoes()
+		{
+			HabilitaBotoes();
 		}
 
 		void HabilitaBotoes()
 		{
-			if (adicionarButton != null) adicionarButton.Enabled = !readOnly;
-			if (alterarButton != null) alterarButton.Enabled = !readOnly && itemIndex != -1;
-			if (removerButton != null) removerButton.Enabled = !readOnly && itemIndex != -1;
+			if (adicionarButton != null) adicionarButton.Enabled = !readOnly && PodeAdicionar;
+			if (alterarButton != null) alterarButton.Enabled = !readOnly && PodeAlterar && itemIndex != -1;
+			if (removerButton != null) removerButton.Enabled = !readOnly && PodeRemover && itemIndex != -1;
 		}
 	}
 }

@@ -9,17 +9,22 @@ namespace WK.Windows.Forms
 		/// <summary>Mostrar o item nos campos.</summary>
 		MostraEdicao,
 		Alterando = MostraEdicao,
+		Selecao = MostraEdicao,
 		/// <summary>Ler os campos para o item.</summary>
 		RecuperaEdicao,
 		Obtendo = RecuperaEdicao,
+		Edicao = RecuperaEdicao,
 		/// <summary>Adicionar o item lido (ItemIndex -1).</summary>
 		Inclui,
 		Adicionando = Inclui,
+		Inclusao = Inclui,
 		/// <summary>Trocar o item da linha ItemIndex pelo lido.</summary>
 		Altera,
 		Alterar = Altera,
+		Alteracao = Altera,
 		/// <summary>Remover o item da linha ItemIndex.</summary>
 		Exclui,
-		Excluindo = Exclui
+		Excluindo = Exclui,
+		Remocao = Exclui
 	}
 }

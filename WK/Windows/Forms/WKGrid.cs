@@ -77,6 +77,11 @@ namespace WK.Windows.Forms
 			get { return new WKGridControl(this, grade, itens); }
 		}
 
+		public WKGridSelections Selections
+		{
+			get { return new WKGridSelections(grade); }
+		}
+
 		/// <summary>As linhas selecionadas, a partir de 1.</summary>
 		public int[] GetSelectedRows()
 		{

@@ -25,6 +25,9 @@ namespace WK.Windows.Forms
 
 		public GridHorizontalAlignment HorizontalAlignment { get; set; }
 
+		/// <summary>Como os valores da coluna se comparam ao ordenar.</summary>
+		public System.Collections.IComparer Comparer { get; set; }
+
 		/// <summary>Se a coluna aparece ao criar a grade (GridControl.MostraColuna a mostra ou esconde depois).</summary>
 		public bool DefaultVisible { get; set; } = true;
 	}

@@ -32,6 +32,9 @@ namespace WK.Windows.Forms
 			grade.FirstDisplayedScrollingRowIndex = linha - 1;
 		}
 
+		/// <summary>Pedir o estilo (LoadCellStyle) de toda célula: a grade já o pede sempre.</summary>
+		public bool ForcarLoadCellStyle { get; set; }
+
 		/// <summary>Suspende o desenho da grade até EndUpdate.</summary>
 		public void BeginUpdate()
 		{

@@ -11,7 +11,9 @@ namespace WK.Radar.Integracao.Radar
 		public enum TipoProcessoLog
 		{
 			INSSTabelaFiscal,
-			IRRFTabelaFiscal
+			IRRFTabelaFiscal,
+			Outros,
+			Emprestimo
 		}
 
 		public uint Id { get; set; }

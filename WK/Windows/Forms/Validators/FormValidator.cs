@@ -11,6 +11,9 @@ namespace WK.Windows.Forms.Validators
 	{
 		public List<BaseValidator> Validators { get; } = new List<BaseValidator>();
 
+		/// <summary>O módulo da tela validada.</summary>
+		public Radar.Modulo Modulo { get; set; }
+
 		public bool IsValid
 		{
 			get

@@ -1,0 +1,64 @@
+using System;
+using System.Globalization;
+
+namespace WK
+{
+	/// <summary>
+	/// Código de um registro do mês: o mês e o ano (MMaa) e a posição, escrito "MMaa-PPPPPP"
+	/// (máscara "####-######"). "0000-000000" é o código vazio.
+	/// </summary>
+	public class ChaveComposta
+	{
+		public ChaveComposta()
+		{
+		}
+
+		public ChaveComposta(MesAno mesAno, uint posicao)
+		{
+			MesAno = mesAno;
+			Posicao = posicao;
+		}
+
+		public MesAno MesAno { get; set; }
+
+		public uint Posicao { get; set; }
+
+		/// <summary>Lê "MMaa-PPPPPP"; outro texto, ou um mês acima de 12, dá FormatException.</summary>
+		public static ChaveComposta Parse(string texto)
+		{
+			ChaveComposta chave;
+			if (!TryParse(texto, out chave)) throw new FormatException("O código \"" + texto + "\" é inválido.");
+			return chave;
+		}
+
+		public static bool TryParse(string texto, out ChaveComposta chave)
+		{
+			chave = null;
+			string[] partes = (texto ?? "").Trim().Split('-');
+			uint mesAno, posicao;
+			if (partes.Length != 2 || partes[0].Length != 4 || partes[1].Length == 0 || partes[1].Length > 6
+				|| !uint.TryParse(partes[0], NumberStyles.None, CultureInfo.InvariantCulture, out mesAno)
+				|| !uint.TryParse(partes[1], NumberStyles.None, CultureInfo.InvariantCulture, out posicao)
+				|| mesAno / 100 > 12)
+				return false;
+			chave = new ChaveComposta(mesAno == 0 ? MesAno.MinValue : new MesAno((int)(mesAno / 100), 2000 + (int)(mesAno % 100)), posicao);
+			return true;
+		}
+
+		public override string ToString()
+		{
+			return MesAno.Mes.ToString("00") + (MesAno.Ano % 100).ToString("00") + "-" + Posicao.ToString("000000");
+		}
+
+		public override bool Equals(object obj)
+		{
+			ChaveComposta outra = obj as ChaveComposta;
+			return outra != null && outra.MesAno == MesAno && outra.Posicao == Posicao;
+		}
+
+		public override int GetHashCode()
+		{
+			return MesAno.GetHashCode() * 31 + (int)Posicao;
+		}
+	}
+}

@@ -1,0 +1,57 @@
+using System;
+using System.ComponentModel;
+
+namespace WK.Radar.Objetos
+{
+	/// <summary>
+	/// Os tipos de folha de um cálculo. São bits: uma combinação diz quais tipos valem (Todas: todos).
+	/// Nenhum (NaoDefinida) é o tipo não escolhido; os nomes que as partes escrevem de mais de um modo
+	/// têm o mesmo valor.
+	/// </summary>
+	[Flags]
+	public enum TipoFolha
+	{
+		[Description("Nenhum")]
+		Nenhum = 0,
+		NaoDefinida = Nenhum,
+		[Description("Mensal")]
+		Salario = 1,
+		Mensal = Salario,
+		[Description("Adiantamento Salarial")]
+		Adiantamento = 1 << 1,
+		AdiantamentoSalarial = Adiantamento,
+		[Description("Complementar")]
+		Complementar = 1 << 2,
+		[Description("13º Salário Integral")]
+		Decimo = 1 << 3,
+		[Description("Adiantamento 13º Salário")]
+		AdiantamentoDecimo = 1 << 4,
+		[Description("Férias")]
+		Ferias = 1 << 5,
+		[Description("Rescisão")]
+		Rescisao = 1 << 6,
+		RESC = Rescisao,
+		[Description("Abono PIS/PASEP")]
+		Abono = 1 << 7,
+		[Description("Participação nos Resultados")]
+		Participacao = 1 << 8,
+		[Description("Assiduidade")]
+		Assiduidade = 1 << 9,
+		[Description("Salário Família")]
+		SalarioFamilia = 1 << 10,
+		[Description("13º Salário Compensação")]
+		DecimoCompensacao = 1 << 11,
+		[Description("Licença")]
+		Licenca = 1 << 12,
+		[Description("Férias Compensação")]
+		FeriasCompensacao = 1 << 13,
+		[Description("Competência Superior")]
+		CompetenciaSuperior = 1 << 14,
+		[Description("Semanal")]
+		Semanal = 1 << 15,
+		[Description("Lançamento")]
+		Lancamento = 1 << 16,
+		[Description("Todas")]
+		Todas = (1 << 17) - 1
+	}
+}
