@@ -1,18 +1,19 @@
 using System.ComponentModel;
 
-namespace WK.Windows.Forms
+namespace WK
 {
+	/// <summary>Como um valor é dado: em dinheiro ou em percentual (e, num desconto, em parcelas).</summary>
 	public enum TipoValor
 	{
-		/// <summary>Um valor em reais ("R$").</summary>
 		[Description("R$")]
 		Moeda,
+		Monetario = Moeda,
 		Valor = Moeda,
 		[Description("%")]
 		Percentual,
-		[Description("Mês/Ano")]
-		MesAno,
 		/// <summary>Em parcelas (o desconto de um empréstimo).</summary>
+		[Description("Parcelas")]
+		MesAno,
 		Quantidade = MesAno
 	}
 }
