@@ -1,30 +1,25 @@
 using System.Drawing;
 using System.Windows.Forms;
+using WK.Windows.Forms;
 
 namespace WK.Radar.Windows
 {
 	/// <summary>
-	/// Barra de status das telas: a mensagem, a marca de filtro ativo e o semáforo, que fica amarelo
+	/// Barra de status das telas do sistema: a marca de filtro ativo e o semáforo, que fica amarelo
 	/// enquanto o editor grava.
 	/// </summary>
-	public class RadarStatusBar : StatusBar
+	public class RadarStatusBar : WKStatusBar
 	{
-		readonly StatusBarPanel mensagemPanel = new StatusBarPanel { AutoSize = StatusBarPanelAutoSize.Spring };
-		readonly StatusBarPanel filtroPanel = new StatusBarPanel { Width = 60 };
-		readonly StatusBarPanel semaforoPanel = new StatusBarPanel { Width = 24, Style = StatusBarPanelStyle.OwnerDraw };
+		readonly ToolStripStatusLabel semaforo = new ToolStripStatusLabel("●") { Spring = true, TextAlign = ContentAlignment.MiddleRight, ForeColor = Color.LimeGreen };
 		CorSemaforo corSemaforo;
 
 		public RadarStatusBar()
 		{
-			Panels.AddRange(new StatusBarPanel[] { mensagemPanel, filtroPanel, semaforoPanel });
+			Items.Add(semaforo);
 		}
 
-		/// <summary>Mostra "Filtro" enquanto a lista está filtrada.</summary>
-		public bool ExibirFiltro
-		{
-			get { return filtroPanel.Text.Length > 0; }
-			set { filtroPanel.Text = value ? "Filtro" : string.Empty; }
-		}
+		/// <summary>Mostra as partes da barra (a barra de status antiga tinha painéis); esta sempre as mostra.</summary>
+		public bool ShowPanels { get; set; }
 
 		public CorSemaforo CorSemaforo
 		{
@@ -32,19 +27,8 @@ namespace WK.Radar.Windows
 			set
 			{
 				corSemaforo = value;
-				Invalidate();
+				semaforo.ForeColor = value == CorSemaforo.Amarelo ? Color.Gold : value == CorSemaforo.Vermelho ? Color.Red : Color.LimeGreen;
 			}
-		}
-
-		protected override void OnDrawItem(StatusBarDrawItemEventArgs e)
-		{
-			Color cor = corSemaforo == CorSemaforo.Amarelo ? Color.Gold : corSemaforo == CorSemaforo.Vermelho ? Color.Red : Color.LimeGreen;
-			int lado = e.Bounds.Height - 4;
-			using (Brush pincel = new SolidBrush(cor))
-			{
-				e.Graphics.FillEllipse(pincel, e.Bounds.X + (e.Bounds.Width - lado) / 2, e.Bounds.Y + 2, lado, lado);
-			}
-			base.OnDrawItem(e);
 		}
 	}
 }

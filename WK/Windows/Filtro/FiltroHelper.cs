@@ -76,6 +76,11 @@ namespace WK.Windows.Filtro
 			if (indice == -1) lista.Add(registro); else lista[indice] = registro;
 		}
 
+		public void AtualizaRegistros<TChave>(Func<T, TChave> chave, T[] registros)
+		{
+			foreach (T registro in registros) AtualizaRegistros(chave, registro);
+		}
+
 		/// <summary>Tira da lista completa os registros de mesma chave.</summary>
 		public void ExcluiRegistro<TChave>(Func<T, TChave> chave, T registro)
 		{

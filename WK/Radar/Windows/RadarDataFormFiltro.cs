@@ -1,0 +1,79 @@
+using System;
+using System.Collections;
+using System.Linq;
+using System.Windows.Forms;
+using WK.Windows.Filtro;
+using WK.Windows.Filtro.Enums;
+using WK.Windows.Filtro.Objetos;
+using WK.Windows.Forms;
+
+namespace WK.Radar.Windows
+{
+	/// <summary>
+	/// Tela de registros com filtro da lista (Exibir > Filtro, F9). A tela acrescenta os campos em
+	/// AdicionaCamposFiltro e recebe o resultado em OnFiltrar; SetDataSourceFiltro passa ao filtro a
+	/// lista do editor e o aplica de novo. Os registros gravados e excluídos pelo editor entram e saem
+	/// da lista completa do filtro pela ChaveAlteracaoFiltro.
+	/// </summary>
+	public class RadarDataFormFiltro<T> : RadarDataForm
+	{
+		protected FiltroHelper<T> filtroHelper;
+		RegistroEditor editorLigado;
+
+		public RadarDataFormFiltro()
+		{
+			filtroHelper = new FiltroHelper<T>(typeof(T).Name, RadarInstance.EmpresaAtual);
+			filtroHelper.OnFiltrar += (s, e) => OnFiltrar(s, e);
+			AdicionaCamposFiltro();
+		}
+
+		protected virtual string TituloFiltro
+		{
+			get { return "Filtro"; }
+		}
+
+		public virtual Func<T, IComparable> ChaveAlteracaoFiltro
+		{
+			get { return null; }
+		}
+
+		public virtual void AdicionaCamposFiltro()
+		{
+		}
+
+		public virtual void OnFiltrar(object sender, OnFiltrarEventArgs<T> args)
+		{
+		}
+
+		/// <summary>A lista do editor passa a ser a lista completa do filtro, que é aplicado de novo.</summary>
+		protected void SetDataSourceFiltro()
+		{
+			LigaEditor();
+			filtroHelper.SetDataSource(((IEnumerable)Editor.DataSource).OfType<T>());
+			filtroHelper.FiltrarCampos();
+		}
+
+		public override void ExibeFiltro()
+		{
+			LigaEditor();
+			using (Form form = filtroHelper.MontarForm(TituloFiltro, null, null, TamanhoTelaFiltro.Grande))
+			{
+				form.ShowDialog(this);
+			}
+		}
+
+		void LigaEditor()
+		{
+			if (editorLigado == Editor || ChaveAlteracaoFiltro == null) return;
+			editorLigado = Editor;
+			Editor.RegistrosGravados += (s, e) =>
+			{
+				foreach (T gravado in e.Registros.GetEditados().OfType<T>()) filtroHelper.AtualizaRegistros(ChaveAlteracaoFiltro, gravado);
+			};
+			Editor.RegistrosExcluidos += (s, e) =>
+			{
+				foreach (T excluido in e.Registros.GetIniciais().OfType<T>()) filtroHelper.ExcluiRegistro(ChaveAlteracaoFiltro, excluido);
+			};
+		}
+	}
+}
