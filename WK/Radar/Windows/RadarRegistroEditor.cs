@@ -12,6 +12,32 @@ namespace WK.Radar.Windows
 	/// </summary>
 	public class RadarRegistroEditor : RegistroEditor
 	{
+		/// <summary>A barra de status da tela: o filtro e o semáforo da gravação.</summary>
+		public new RadarStatusBar StatusBar
+		{
+			get { return base.StatusBar as RadarStatusBar; }
+			set { base.StatusBar = value; }
+		}
+
+		/// <summary>A gravação começou (o semáforo da barra fica amarelo, se a tela quer).</summary>
+		protected virtual void OnIniciouGravacao()
+		{
+		}
+
+		/// <summary>Grava avisando o início; ao fim o semáforo volta ao verde.</summary>
+		public override bool Grava(object tag)
+		{
+			OnIniciouGravacao();
+			try
+			{
+				return base.Grava(tag);
+			}
+			finally
+			{
+				if (StatusBar != null) StatusBar.CorSemaforo = CorSemaforo.Verde;
+			}
+		}
+
 		public void LogInclusao(int chave, RadarLog.TipoProcessoLog processo, string mensagem)
 		{
 			Log("Inclusão", chave, processo, mensagem);

@@ -14,6 +14,20 @@ namespace WK.Windows.Forms
 			return MessageBox(texto, Text, icone, MessageBoxButtons.OK);
 		}
 
+		public DialogResult MessageBox(string texto, MessageBoxIcon icone, MessageBoxButtons botoes)
+		{
+			return MessageBox(texto, Text, icone, botoes);
+		}
+
+		/// <summary>
+		/// Se o usuário pode incluir e alterar registros nesta tela. O acesso não é reconstruído: o
+		/// usuário substituto tem todas as permissões.
+		/// </summary>
+		public virtual bool PodeIncluirRegistros()
+		{
+			return true;
+		}
+
 		public DialogResult MessageBox(string texto, string titulo, MessageBoxIcon icone, MessageBoxButtons botoes)
 		{
 			return System.Windows.Forms.MessageBox.Show(this, texto, titulo, botoes, icone);

@@ -63,6 +63,23 @@ namespace WK.Windows.Forms
 			if (AcaoLabel != null) AcaoLabel.Text = editor.EmInclusao ? "Inclusão" : "Alteração";
 		}
 
+		/// <summary>Põe o foco no primeiro campo, pela ordem de tabulação, do painel dos campos (senão da tela).</summary>
+		public void SetFocusInPrimeiroControle()
+		{
+			Control painel = (Control)DataPanel ?? this;
+			Control primeiro = GetNextTabStop(painel, null, true);
+			if (primeiro != null) SetFocusIn(primeiro);
+		}
+
+		/// <summary>O campo seguinte (ou anterior) a atual, pela ordem de tabulação, dentro de pai.</summary>
+		public Control GetNextTabStop(Control pai, Control atual, bool avancar)
+		{
+			Control c = atual;
+			while ((c = pai.GetNextControl(c, avancar)) != null)
+				if (c.CanSelect && c.TabStop && !(c is ContainerControl) && c.Controls.Count == 0) return c;
+			return null;
+		}
+
 		public void SetFocusIn(Control controle)
 		{
 			controle.Select();

@@ -61,7 +61,7 @@ namespace WK.Windows.Forms
 			Mostra(new object[] { novo });
 		}
 
-		public void EditaRegistros(object[] registros)
+		public void EditaRegistros(params object[] registros)
 		{
 			EmInclusao = false;
 			Mostra(registros);
@@ -98,14 +98,33 @@ namespace WK.Windows.Forms
 		/// </summary>
 		public virtual bool Grava()
 		{
-			RegistroEventArgs e = new RegistroEventArgs(Selecionados);
-			if (GravaRegistros != null) GravaRegistros(this, e);
+			return Grava(null);
+		}
+
+		/// <summary>
+		/// Grava os registros editados passando a tag aos tratadores (RegistroEventArgs.Tag). Se a
+		/// gravação falha, ErroNaGravacao avisa a tela e o erro segue para quem chamou.
+		/// </summary>
+		public virtual bool Grava(object tag)
+		{
+			RegistroEventArgs e = new RegistroEventArgs(Selecionados) { Tag = tag };
+			try
+			{
+				if (GravaRegistros != null) GravaRegistros(this, e);
+			}
+			catch (Exception ex)
+			{
+				if (ErroNaGravacao != null) ErroNaGravacao(this, new RegistroExceptionEventArgs(Selecionados, ex) { Tag = tag });
+				throw;
+			}
 			if (RegistrosGravados != null) RegistrosGravados(this, e);
 			EmInclusao = false;
 			Selecionados = new RegistroCollection();
 			foreach (object gravado in e.Registros.GetEditados()) Selecionados.Add(new Registro(gravado, Copia(gravado)));
 			return true;
 		}
+
+		public event RegistroExceptionEventHandler ErroNaGravacao;
 
 		public virtual bool Exclui()
 		{

@@ -12,5 +12,8 @@ namespace WK.Windows.Forms
 		}
 
 		public RegistroCollection Registros { get; private set; }
+
+		/// <summary>O que a tela passou a Grava(tag), para os tratadores da gravação.</summary>
+		public object Tag { get; set; }
 	}
 }
