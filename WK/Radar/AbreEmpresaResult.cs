@@ -47,6 +47,12 @@ namespace WK.Radar
 
 		public ushort Codigo { get; private set; }
 
+		/// <summary>O usuário que abriu a empresa: o substituto do acesso, sempre o 1.</summary>
+		public ushort IdUsuario
+		{
+			get { return 1; }
+		}
+
 		/// <summary>Nome da empresa.</summary>
 		public string Empresa { get; private set; }
 

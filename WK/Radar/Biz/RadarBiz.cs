@@ -23,6 +23,12 @@ namespace WK.Radar.Biz
 			return Repositorio<PeriodoMovimentacaoBloqueio>().Busca().Find(p => true) ?? new PeriodoMovimentacaoBloqueio();
 		}
 
+		/// <summary>Os períodos da empresa no sistema empresarial (o bloqueio da integração).</summary>
+		public PeriodosEmpresarial GetPeriodosEmpresarial()
+		{
+			return Repositorio<PeriodosEmpresarial>().Busca().Find(p => true) ?? new PeriodosEmpresarial();
+		}
+
 		protected Repositorio<T> Repositorio<T>() where T : class
 		{
 			return new Repositorio<T>(Empresa);

@@ -11,6 +11,14 @@ namespace WK.Radar.Windows
 	/// </summary>
 	public class RadarRegistroEditor : RegistroEditor
 	{
+		RadarDataFormRegistroEditor radarDataFormRegistroEditor;
+
+		/// <summary>O log de processo da tela do editor.</summary>
+		public RadarDataFormRegistroEditor RadarDataFormRegistroEditor
+		{
+			get { return radarDataFormRegistroEditor ?? (radarDataFormRegistroEditor = new RadarDataFormRegistroEditor()); }
+		}
+
 		public void LogInclusao(int chave, RadarLog.TipoProcessoLog processo, string mensagem)
 		{
 			Log("Inclusão", chave, processo, mensagem);

@@ -10,6 +10,9 @@ namespace WK.Radar.Folha.Objetos
 		public uint IdFuncionario { get; set; }
 		public List<Totalizador> Totalizadores { get; set; } = new List<Totalizador>();
 
+		/// <summary>Os valores calculados, evento a evento.</summary>
+		public List<EventoCalculado> Eventos { get; set; } = new List<EventoCalculado>();
+
 		public Totalizador[] GetTotalizadores()
 		{
 			return Totalizadores.ToArray();

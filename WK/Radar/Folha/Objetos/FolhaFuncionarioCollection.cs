@@ -7,6 +7,9 @@ namespace WK.Radar.Folha.Objetos
 	{
 		public FolhaFuncionarioCollection(IEnumerable<FolhaFuncionario> folhas) : base(folhas) { }
 
+		/// <summary>O cálculo a que as folhas pertencem.</summary>
+		public uint IdCalculo { get; set; }
+
 		/// <summary>A folha do empregado; null se ele não está no cálculo.</summary>
 		public FolhaFuncionario GetFolhaFuncionario(uint idFuncionario)
 		{
