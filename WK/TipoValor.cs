@@ -1,10 +1,19 @@
+using System.ComponentModel;
+
 namespace WK
 {
-	/// <summary>Como um valor é dado: em dinheiro ou em percentual.</summary>
+	/// <summary>Como um valor é dado: em dinheiro ou em percentual (e, num desconto, em parcelas).</summary>
 	public enum TipoValor
 	{
+		[Description("R$")]
 		Moeda,
 		Monetario = Moeda,
-		Percentual
+		Valor = Moeda,
+		[Description("%")]
+		Percentual,
+		/// <summary>Em parcelas (o desconto de um empréstimo).</summary>
+		[Description("Parcelas")]
+		MesAno,
+		Quantidade = MesAno
 	}
 }

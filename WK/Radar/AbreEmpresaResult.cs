@@ -47,7 +47,10 @@ namespace WK.Radar
 
 		public ushort Codigo { get; private set; }
 
-		/// <summary>O usuário que abriu a empresa: o substituto do acesso, sempre o 1.</summary>
+		/// <summary>Quem abriu a empresa: o usuário do sistema operacional (o acesso não é reconstruído).</summary>
+		public RadarUsuario Usuario { get; } = new RadarUsuario { Nome = System.Environment.UserName };
+
+		/// <summary>O número do usuário que abriu a empresa (Usuario): o substituto do acesso, sempre o 1.</summary>
 		public ushort IdUsuario
 		{
 			get { return 1; }

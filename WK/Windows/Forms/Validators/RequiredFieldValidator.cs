@@ -6,8 +6,9 @@ namespace WK.Windows.Forms.Validators
 		internal override bool Valida()
 		{
 			Mensagem = ErrorMessage;
-			// Um DataTextBox com a máscara zerada está em branco.
+			// Sem campo, não há o que conferir; um DataTextBox com a máscara zerada está em branco.
 			DataTextBox data = ControlToValidate as DataTextBox;
+			if (ControlToValidate == null) return true;
 			// Numa seleção de funcionários, ao menos um marcado.
 			if (ControlToValidate is WK.Radar.Windows.SelecaoFuncionariosControl)
 				return ((WK.Radar.Windows.SelecaoFuncionariosControl)ControlToValidate).Selecionados.Length > 0;
