@@ -52,12 +52,6 @@ namespace WK
 			return data == DateTime.MinValue ? "" : data.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
 		}
 
-		/// <summary>O texto com a primeira letra maiúscula ("empregado" dá "Empregado").</summary>
-		public static string FirstCharToUpper(string texto)
-		{
-			return string.IsNullOrEmpty(texto) ? texto : char.ToUpper(texto[0]) + texto.Substring(1);
-		}
-
 		/// <summary>O texto sem o caractere.</summary>
 		public static string RemoveChar(string texto, char caractere)
 		{
