@@ -15,6 +15,7 @@ namespace FPEmprestimo
     using WK.Windows.Filtro.Enums;
     using WK.Windows.Filtro.Objetos;
     using WK.Windows.Forms;
+    using WK.Windows.Forms.Validators;
 
     public sealed partial class EmprestimoIndividualUserControl : EmprestimoUserControl
     {

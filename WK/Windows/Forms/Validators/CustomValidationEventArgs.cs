@@ -1,6 +1,6 @@
 using System;
 
-namespace WK.Windows.Forms
+namespace WK.Windows.Forms.Validators
 {
 	/// <summary>
 	/// O resultado de uma regra do CustomValidator: se vale e a mensagem (CustomMessage: a mensagem é
