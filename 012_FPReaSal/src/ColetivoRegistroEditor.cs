@@ -9,7 +9,6 @@ using WK.Radar.Biz;
 using WK.Radar.Objetos;
 using WK.Windows.Forms;
 using WK.Remoting;
-using WK.Server;
 using WK.Radar.Windows;
 using WK.Radar.Folha.Biz;
 using WK.Radar.Folha.Configurations;

@@ -5,7 +5,6 @@ using WK.Radar;
 using WK.Radar.Biz;
 using WK.Windows.Forms;
 using WK.Radar.Windows;
-using WK.Radar.Server;
 using WK.Radar.Objetos;
 using WK.Radar.Folha.Configurations;
 

@@ -5,7 +5,6 @@ using WK.Radar.Folha.Objetos;
 using WK.Radar.Importacao;
 using WK.Radar.Objetos;
 using WK.Importacao;
-using WK.Importacao.Design;
 
 namespace FPReaSal
 {

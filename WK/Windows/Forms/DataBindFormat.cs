@@ -4,6 +4,7 @@ namespace WK.Windows.Forms
 	public enum DataBindFormat
 	{
 		None,
-		Normal = None
+		Normal = None,
+		Text = None
 	}
 }

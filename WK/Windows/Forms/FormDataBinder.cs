@@ -87,6 +87,7 @@ namespace WK.Windows.Forms
 				else if (l.Key is DataTextBox) valor = ((DataTextBox)l.Key).Data;
 				else if (l.Key is WKValorTextBox) valor = Convert.ChangeType(((WKValorTextBox)l.Key).Valor, tipo);
 				else if (tipo != typeof(string) && l.Key.Text.Trim().Length == 0) valor = Activator.CreateInstance(tipo);
+				else if (tipo.IsEnum) valor = Enum.Parse(tipo, l.Key.Text);
 				else valor = Convert.ChangeType(l.Key.Text, tipo, CultureInfo.CurrentCulture);
 				propriedade.SetValue(registro, valor, null);
 			}

@@ -1,6 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
-using WK.Radar.Biz.Ocorrencias;
+using WK.Radar;
 
 namespace WK.Windows.Forms
 {
