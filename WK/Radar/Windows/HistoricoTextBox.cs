@@ -12,17 +12,29 @@ namespace WK.Radar.Windows
 	public class HistoricoTextBox : TextBox
 	{
 		Modulo grupo;
-		Historico selecionado;
+		Historico selecionado = new Historico();
 
 		/// <summary>O gênero do registro nos textos do campo.</summary>
 		public bool GeneroMasculino { get; set; } = true;
 
 		public event EventHandler RegistroChanged;
 
-		/// <summary>O histórico do código digitado; null se não há no grupo.</summary>
+		/// <summary>
+		/// O histórico do código digitado; se não há no grupo, um histórico só com o código.
+		/// </summary>
 		public Historico HistoricoSelecionado
 		{
 			get { return selecionado; }
+		}
+
+		/// <summary>
+		/// O código (Id) do histórico, que o FormDataBinder mostra e lê; 0: nenhum, ou um código
+		/// que não há.
+		/// </summary>
+		public ushort IdHistoricoSelecionado
+		{
+			get { return selecionado.Descricao == null ? (ushort)0 : selecionado.Id; }
+			set { Text = value == 0 ? "" : value.ToString(); }
 		}
 
 		public void DefiniGrupoPadrao(Modulo modulo)
@@ -33,8 +45,9 @@ namespace WK.Radar.Windows
 		protected override void OnTextChanged(EventArgs e)
 		{
 			ushort id;
-			Historico historico = RadarInstance.TemEmpresaAberta && ushort.TryParse(Text.Trim(), out id) && id > 0 ? new HistoricoBiz().Le(id) : null;
-			selecionado = historico != null && historico.Modulo == grupo ? historico : null;
+			ushort.TryParse(Text.Trim(), out id);
+			Historico historico = RadarInstance.TemEmpresaAberta && id > 0 ? new HistoricoBiz().Le(id) : null;
+			selecionado = historico != null && historico.Modulo == grupo ? historico : new Historico { Id = id };
 			base.OnTextChanged(e);
 			if (RegistroChanged != null) RegistroChanged(this, EventArgs.Empty);
 		}

@@ -6,8 +6,7 @@ using WK.Radar.Objetos;
 namespace WK.Radar.Windows
 {
 	/// <summary>
-	/// Escolha do tipo de salário pela descrição, sem as descrições do Filtro. Text é o nome do
-	/// tipo, para que o FormDataBinder o mostre e o leia.
+	/// Escolha do tipo de salário pela descrição, sem as descrições do Filtro.
 	/// </summary>
 	public class TipoSalarioComboBox : ComboBox
 	{
@@ -36,16 +35,7 @@ namespace WK.Radar.Windows
 		public TipoSalario TipoSalarioSelecionado
 		{
 			get { return SelectedIndex < 0 ? TipoSalario.Nenhum : tipos[SelectedIndex]; }
-		}
-
-		public override string Text
-		{
-			get { return TipoSalarioSelecionado.ToString(); }
-			set
-			{
-				TipoSalario tipo;
-				SelectedIndex = Enum.TryParse(value, out tipo) ? Array.IndexOf(tipos, tipo) : -1;
-			}
+			set { SelectedIndex = Array.IndexOf(tipos, value); }
 		}
 	}
 }

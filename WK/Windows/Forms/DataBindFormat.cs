@@ -4,7 +4,10 @@ namespace WK.Windows.Forms
 	public enum DataBindFormat
 	{
 		None,
-		Normal = None,
-		Text = None
+		none = None,
+		/// <summary>O valor como texto.</summary>
+		Texto,
+		Text = Texto,
+		Normal = None
 	}
 }
