@@ -127,7 +127,7 @@ namespace FPMultVinc
                     {
                         formDataBinderRecolhimento.Mostra(recolhimento);
 
-                        // A new blank entry has no initial competence and keeps its fields
+                        // A new blank entry has no initial competence and gets its fields
                         // enabled. An existing entry whose period already has a concluded
                         // calculation opens with its fields disabled.
                         if (!recolhimento.CompetenciaInicial.DataInicial.Equals(DateTime.MinValue))
@@ -142,6 +142,10 @@ namespace FPMultVinc
                             {
                                 SetaCamposRecolhimento(!ExisteCalculoConcluidoNoPeriodo(recolhimento, 0));
                             }
+                        }
+                        else
+                        {
+                            SetaCamposRecolhimento(true);
                         }
                     }
 
@@ -940,7 +944,7 @@ namespace FPMultVinc
             this.pagamentoCheckBox.TabIndex = 17;
             this.pagamentoCheckBox.Text = "Fonte Pagadora Principal";
             this.pagamentoCheckBox.UseVisualStyleBackColor = true;
-            this.pagamentoCheckBox.Visible = false;
+            this.pagamentoCheckBox.Visible = true;
             // 
             // descricaoTerceiroLabel
             // 
@@ -1209,7 +1213,7 @@ namespace FPMultVinc
             // 
             // requiredCompInicialValidator
             // 
-            this.requiredCompInicialValidator.ControlToValidate = null;
+            this.requiredCompInicialValidator.ControlToValidate = this.compInicialTextBox;
             this.requiredCompInicialValidator.CustomMessage = false;
             this.requiredCompInicialValidator.Enabled = true;
             this.requiredCompInicialValidator.ErrorMessage = "É necessário informar a competência inicial.";
