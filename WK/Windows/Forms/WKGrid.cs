@@ -36,10 +36,16 @@ namespace WK.Windows.Forms
 			grade.CellClick += (s, e) => Seleciona(e.RowIndex);
 			grade.KeyUp += (s, e) => Seleciona(grade.CurrentCell == null ? -1 : grade.CurrentCell.RowIndex);
 			grade.MouseUp += grade_MouseUp;
+			grade.CellDoubleClick += (s, e) =>
+			{
+				if (CellDoubleClick != null) CellDoubleClick(this, new Syncfusion.Windows.Forms.Grid.GridCellClickEventArgs(e.RowIndex + 1, e.ColumnIndex + 1));
+			};
 			Controls.Add(grade);
 		}
 
 		public WKGridColumnCollection Columns { get; private set; }
+
+		internal event Syncfusion.Windows.Forms.Grid.GridCellClickEventHandler CellDoubleClick;
 
 		public event LoadCellStyleEventHandler LoadCellStyle;
 

@@ -46,6 +46,19 @@ namespace WK.Windows.Forms
 			grade.ResumeLayout();
 		}
 
+		/// <summary>Clique duplo numa célula (linha e coluna a partir de 1; a linha 0 é o cabeçalho).</summary>
+		public event Syncfusion.Windows.Forms.Grid.GridCellClickEventHandler CellDoubleClick
+		{
+			add { grid.CellDoubleClick += value; }
+			remove { grid.CellDoubleClick -= value; }
+		}
+
+		public event KeyEventHandler KeyDown
+		{
+			add { grade.KeyDown += value; }
+			remove { grade.KeyDown -= value; }
+		}
+
 		/// <summary>Mostra ou esconde a coluna.</summary>
 		public void MostraColuna(WKGridColumn coluna, bool visivel)
 		{
