@@ -5,8 +5,16 @@ namespace WK
 	/// <summary>
 	/// Erro de consistência: a mensagem é para o usuário.
 	/// </summary>
-	public class WKConsistenciaException : Exception
+	public class WKConsistenciaException : WKException
 	{
 		public WKConsistenciaException(string message) : base(message) { }
+
+		/// <summary>O erro de uma ocorrência do processo, que segue junto.</summary>
+		public WKConsistenciaException(string message, object ocorrencia) : base(message)
+		{
+			Ocorrencia = ocorrencia;
+		}
+
+		public object Ocorrencia { get; private set; }
 	}
 }

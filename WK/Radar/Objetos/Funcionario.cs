@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using WK.Radar.Folha.Objetos;
 
 namespace WK.Radar.Objetos
@@ -39,6 +40,19 @@ namespace WK.Radar.Objetos
 			set { salario = value; }
 		}
 
+		public Funcionario()
+		{
+			DatasRescisaoComplementar = new DateTime[0];
+		}
+
+		/// <summary>Uma cópia do funcionário (as informações da folha são as mesmas).</summary>
+		public Funcionario(Funcionario funcionario)
+		{
+			foreach (PropertyInfo p in typeof(Funcionario).GetProperties())
+				if (p.CanRead && p.CanWrite && p.GetIndexParameters().Length == 0) p.SetValue(this, p.GetValue(funcionario, null), null);
+			salario = funcionario.salario;
+		}
+
 		public FuncionarioFolhaInformacaoAdicional InformacaoFolha { get; set; }
 
 		/// <summary>
@@ -46,8 +60,20 @@ namespace WK.Radar.Objetos
 		/// </summary>
 		public object GetInformacaoAdicional(Modulo modulo)
 		{
+			if (InformacaoFolha != null) InformacaoFolha.Funcionario = this;
 			return InformacaoFolha;
 		}
+
+		public ushort IdSindicato { get; set; }
+
+		/// <summary>A categoria do trabalhador (6: diretor não empregado, sem FGTS obrigatório).</summary>
+		public ushort CodigoCategoria { get; set; }
+
+		/// <summary>O motivo da rescisão que demitiu o empregado.</summary>
+		public string DescricaoMotivoDemissao { get; set; }
+
+		/// <summary>As datas das rescisões complementares do empregado.</summary>
+		public DateTime[] DatasRescisaoComplementar { get; set; }
 
 		public void SetInformacaoAdicional(Modulo modulo, object informacao)
 		{

@@ -31,5 +31,11 @@ namespace WK.Radar.Objetos
 		public ushort IdDepartamento { get; set; }
 		public DateTime DataAdmissao { get; set; }
 		public DateTime DataDemissao { get; set; }
+
+		/// <summary>Se já tinha saído da empresa (demitido ou transferido) na data.</summary>
+		public bool FoiTransferido(DateTime data)
+		{
+			return DataDemissao != DateTime.MinValue && DataDemissao <= data;
+		}
 	}
 }

@@ -7,6 +7,14 @@ namespace WK.Radar.Objetos
 		[Description("Por tempo indeterminado")]
 		PorTempoIndeterminado,
 		[Description("Experiência")]
-		Experiencia
+		Experiencia,
+		[Description("Por prazo determinado")]
+		PorPrazoDeterminado,
+		[Description("Por obra ou serviço")]
+		PorObraServico,
+		[Description("Aprendiz")]
+		Aprendiz,
+		[Description("Temporário")]
+		Temporario
 	}
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Xml.Serialization;
 using WK.Radar.Objetos;
 
 namespace WK.Radar.Folha.Objetos
@@ -20,6 +21,23 @@ namespace WK.Radar.Folha.Objetos
 		}
 
 		public List<AtestadoEmpregado> Atestados { get; set; }
+
+		/// <summary>O funcionário destas informações (dado por Funcionario.GetInformacaoAdicional).</summary>
+		[XmlIgnore]
+		public Funcionario Funcionario { get; set; }
+
+		/// <summary>Os períodos de estabilidade do empregado.</summary>
+		public List<EstabilidadeEmpregado> Estabilidades { get; set; } = new List<EstabilidadeEmpregado>();
+
+		public void AdicionaEstabilidade(IEnumerable<EstabilidadeEmpregado> estabilidades)
+		{
+			Estabilidades.AddRange(estabilidades);
+		}
+
+		public IEnumerable<EstabilidadeEmpregado> GetEstabilidades()
+		{
+			return Estabilidades;
+		}
 
 		public IEnumerable<AtestadoEmpregado> GetAtestados()
 		{

@@ -8,6 +8,8 @@ namespace WK.Radar.Folha.Objetos
 		IRRF,
 		BaseFGTS,
 		FGTS,
-		FGTS13
+		FGTS13,
+		/// <summary>A multa rescisória do FGTS (recolhida pela GRRF).</summary>
+		MultaFGTS
 	}
 }

@@ -1,0 +1,8 @@
+namespace WK.Radar.Folha.Biz.Comparers
+{
+	public enum TipoOrdenacaoRescisao
+	{
+		DataDemissao,
+		NomeEmpregado
+	}
+}

@@ -1,0 +1,21 @@
+using WK.Radar.Biz;
+using WK.Radar.Folha.Objetos;
+
+namespace WK.Radar.Folha.Biz
+{
+	/// <summary>A estabilidade dos empregados na folha.</summary>
+	public class EstabilidadeFolhaBiz : EstabilidadeBiz
+	{
+		public EstabilidadeFolhaBiz(AbreEmpresaResult empresa) : base(empresa) { }
+
+		/// <summary>
+		/// As estabilidades que os afastamentos do empregado dão (acidente de trabalho, licença
+		/// maternidade). Os afastamentos são lançados no cadastro de empregados, outro programa que não
+		/// os grava nos dados da folha: não há estabilidade vinda deles.
+		/// </summary>
+		public EstabilidadeEmpregado[] GetEstabilidadesAfastamentos(FuncionarioFolhaInformacaoAdicional informacoes)
+		{
+			return new EstabilidadeEmpregado[0];
+		}
+	}
+}

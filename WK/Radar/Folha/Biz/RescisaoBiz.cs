@@ -1,0 +1,299 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using WK.Radar.Biz;
+using WK.Radar.Biz.Ocorrencias;
+using WK.Radar.Folha.Objetos;
+using WK.Radar.Objetos;
+using WK.Remoting;
+
+namespace WK.Radar.Folha.Biz
+{
+	/// <summary>
+	/// As rescisões da empresa. Gravar uma rescisão a calcula: o saldo de salário, o aviso prévio
+	/// indenizado (ou o reavido, descontado), o 13º e as férias proporcionais com o terço, a pensão
+	/// alimentícia e o FGTS com a multa, pelo salário na demissão e pelas verbas do motivo. O cálculo
+	/// (Calculo, tipo de folha Rescisão) e a folha do empregado (FolhaFuncionario) ficam gravados;
+	/// a demissão passa ao cadastro do empregado, a não ser numa simulação.
+	/// </summary>
+	public class RescisaoBiz : RadarBiz
+	{
+		public RescisaoBiz(AbreEmpresaResult empresa) : base(empresa) { }
+
+		public Rescisao Le(uint id)
+		{
+			return Repositorio<Rescisao>().Le(r => r.Id == id);
+		}
+
+		/// <summary>As rescisões que passam no filtro.</summary>
+		public Rescisao[] Busca(RescisaoFiltro filtro)
+		{
+			uint[] funcionarios = filtro.GetFuncionarios();
+			HashSet<uint> deFiliaisInativas = new HashSet<uint>();
+			if (!filtro.IncluirFiliaisInativas)
+			{
+				HashSet<ushort> inativas = new HashSet<ushort>(Repositorio<Filial>().Busca(f => f.Inativa).Select(f => f.Id));
+				if (inativas.Count > 0)
+					deFiliaisInativas.UnionWith(Repositorio<Funcionario>().Busca(f => inativas.Contains(f.IdFilial)).Select(f => f.Id));
+			}
+			return Repositorio<Rescisao>().Busca(r => (funcionarios.Length == 0 || funcionarios.Contains(r.IdFuncionario))
+				&& (filtro.DataInicial == DateTime.MinValue || r.DataDemissao >= filtro.DataInicial.Date)
+				&& (filtro.DataFinal == DateTime.MinValue || r.DataDemissao <= filtro.DataFinal.Date)
+				&& (filtro.IncluirRescisaoSimulada || r.TipoRescisao != TipoRescisao.Simulada)
+				&& !deFiliaisInativas.Contains(r.IdFuncionario)).ToArray();
+		}
+
+		/// <summary>
+		/// A rescisão do empregado (a de demissão mais recente, sem as complementares; as simuladas só
+		/// com incluirSimulada); null se não há.
+		/// </summary>
+		public Rescisao Existe(uint idFuncionario, bool incluirSimulada = false)
+		{
+			return Repositorio<Rescisao>().Busca(r => r.IdFuncionario == idFuncionario && r.TipoRescisao != TipoRescisao.Complementar
+				&& (incluirSimulada || r.TipoRescisao != TipoRescisao.Simulada))
+				.OrderBy(r => r.DataDemissao).ThenBy(r => r.Id).LastOrDefault();
+		}
+
+		/// <summary>Grava a rescisão sem calculá-la (as informações adicionais, por exemplo).</summary>
+		public void GravaSimplificado(ref Rescisao rescisao)
+		{
+			Repositorio<Rescisao>().Grava(rescisao);
+		}
+
+		/// <summary>
+		/// Calcula e grava a rescisão; o progresso vai ao tratador. Com manterValores, a folha já
+		/// calculada (alterada na conferência individual) fica como está. Sem valores calculados (um
+		/// empregado sem salário, por exemplo), o resultado traz a ocorrência e nada é gravado.
+		/// </summary>
+		public void Grava(ref Funcionario funcionario, ref Rescisao rescisao, out ResultadoCalculo resultado, RemoteEventHandler progresso, bool manterValores)
+		{
+			RemoteEventBroadcaster difusor = new RemoteEventBroadcaster();
+			if (progresso != null) difusor.RemoteEvent += progresso;
+			ProgressEventArgs andamento = new ProgressEventArgs();
+			andamento.InternalInicializa(Empresa);
+			andamento.InternalSetTotalElementos(1);
+			difusor.SafeInvokeRemoteEvent(andamento);
+			try
+			{
+				MotivoRescisao motivo = new MotivoRescisaoBiz().Le(rescisao.CodigoMotivo);
+				if (motivo == null)
+					throw new WKConsistenciaException(string.Format("O motivo de rescisão {0} não existe.", rescisao.CodigoMotivo));
+
+				uint idCalculo = rescisao.IdCalculo;
+				Calculo calculo = Repositorio<Calculo>().Le(c => c.Id == idCalculo) ?? new Calculo { TipoFolha = TipoFolha.Rescisao };
+				FolhaFuncionario folha = Repositorio<FolhaFuncionario>().Le(f => f.IdCalculo == idCalculo && calculo.Id != 0);
+				if (!manterValores || folha == null)
+				{
+					folha = Calcula(funcionario, rescisao, motivo);
+					if (folha == null)
+					{
+						resultado = new ResultadoCalculo(0, new FolhaFuncionario[0]);
+						resultado.Ocorrencias.Add(new OcorrenciaCalculoException(Empresa, funcionario, string.Format("O {0} não tem salário na data da demissão.", Funcionario.DescricaoTela)));
+						return;
+					}
+					calculo.TemFolhasAlteradas = false;
+				}
+
+				calculo.CompetenciaCalculo = new Competencia(rescisao.Complementar ? rescisao.DataComplemento : rescisao.DataDemissao);
+				calculo.Situacao = TipoSituacaoCalculo.e_concluido;
+				calculo.Funcionarios = new List<uint> { funcionario.Id };
+				Repositorio<Calculo>().Grava(calculo);
+				folha.Id = 0;
+				folha.IdCalculo = calculo.Id;
+				Repositorio<FolhaFuncionario>().Exclui(f => f.IdCalculo == calculo.Id);
+				Repositorio<FolhaFuncionario>().Grava(folha);
+
+				rescisao.IdCalculo = calculo.Id;
+				if (rescisao.Complementar && rescisao.IdRescisaoAnterior == 0)
+				{
+					Rescisao anterior = Existe(funcionario.Id);
+					if (anterior != null) rescisao.IdRescisaoAnterior = anterior.Id;
+				}
+				Repositorio<Rescisao>().Grava(rescisao);
+
+				if (rescisao.TipoRescisao != TipoRescisao.Simulada)
+				{
+					if (rescisao.Complementar)
+						funcionario.DatasRescisaoComplementar = funcionario.DatasRescisaoComplementar.Union(new[] { rescisao.DataComplemento }).OrderBy(d => d).ToArray();
+					else
+					{
+						funcionario.DataDemissao = rescisao.DataDemissao;
+						funcionario.DescricaoMotivoDemissao = motivo.Descricao;
+					}
+					Repositorio<Funcionario>().Grava(funcionario);
+				}
+
+				resultado = new ResultadoCalculo(calculo.Id, new[] { folha });
+				andamento.IncrementaElementoAtual();
+				difusor.SafeInvokeRemoteEvent(andamento);
+			}
+			finally
+			{
+				ProgressEventArgs fim = new ProgressEventArgs();
+				fim.Finaliza();
+				difusor.SafeInvokeRemoteEvent(fim);
+			}
+		}
+
+		/// <summary>
+		/// A folha da rescisão; numa complementar, só as diferenças para a rescisão que ela complementa.
+		/// Null se o empregado não tem salário.
+		/// </summary>
+		FolhaFuncionario Calcula(Funcionario funcionario, Rescisao rescisao, MotivoRescisao motivo)
+		{
+			DateTime demissao = rescisao.DataDemissao.Date;
+			Salario vigente = funcionario.InformacaoFolha == null ? null : funcionario.InformacaoFolha.GetSalarioData(demissao);
+			decimal salario = vigente != null ? vigente.ValorSalario : funcionario.Salario;
+			if (salario <= 0) return null;
+
+			VerbaRescisoriaFiltro filtroVerba = new VerbaRescisoriaFiltro { CodigoMotivo = motivo.Codigo, DataDemissao = demissao, DataAdmissao = funcionario.DataAdmissao };
+			if (funcionario.InformacaoFolha != null) filtroVerba.TipoContrato = funcionario.InformacaoFolha.TipoContrato;
+			VerbaRescisoria verba = new MotivoRescisaoBiz().BuscaVerbaRescisoria(filtroVerba) ?? new VerbaRescisoria();
+
+			decimal diario = salario / 30;
+			FolhaFuncionario folha = new FolhaFuncionario { IdFuncionario = funcionario.Id };
+
+			DateTime inicioMes = DateTimeHelper.MaiorData(new DateTime(demissao.Year, demissao.Month, 1), funcionario.DataAdmissao.Date);
+			int diasSaldo = Math.Min((demissao - inicioMes).Days + 1, 30);
+			Adiciona(folha, "Saldo de Salário", diasSaldo, diario * diasSaldo);
+
+			ushort diasAviso = rescisao.DesconsiderarSaldoAviso ? (ushort)0 : rescisao.QuantidadeDiasApuradosAvisoPrevio;
+			DateTime projetada = demissao;
+			if (verba.AvisoPrevioIndenizado && diasAviso > 0)
+			{
+				Adiciona(folha, "Aviso Prévio Indenizado", diasAviso, diario * diasAviso);
+				projetada = demissao.AddDays(diasAviso);
+			}
+			else if (verba.AvisoPrevioReavido && diasAviso > 0)
+				Adiciona(folha, "Aviso Prévio Descontado", diasAviso, -diario * diasAviso);
+
+			if (verba.DecimoTerceiroProporcional)
+			{
+				int avos = AvosDecimoTerceiro(funcionario.DataAdmissao.Date, projetada);
+				Adiciona(folha, "13º Salário Proporcional", avos, salario / 12 * avos);
+			}
+			if (verba.FeriasProporcionais)
+			{
+				int avos = AvosFerias(funcionario.DataAdmissao.Date, projetada);
+				decimal ferias = Math.Round(salario / 12 * avos, 2);
+				Adiciona(folha, "Férias Proporcionais", avos, ferias);
+				Adiciona(folha, "1/3 Férias Proporcionais", 0, ferias / 3);
+			}
+
+			if (rescisao.ValorPensaoAlimenticia > 0)
+			{
+				decimal bruto = folha.Eventos.Sum(e => e.Valor);
+				decimal pensao = rescisao.TipoPensaoAlimenticia == TipoValor.Percentual ? bruto * rescisao.ValorPensaoAlimenticia / 100 : rescisao.ValorPensaoAlimenticia;
+				Adiciona(folha, "Pensão Alimentícia", rescisao.TipoPensaoAlimenticia == TipoValor.Percentual ? rescisao.ValorPensaoAlimenticia : 0, -pensao);
+			}
+
+			if (rescisao.Complementar) DeixaDiferencas(folha, rescisao.IdRescisaoAnterior != 0 ? Le(rescisao.IdRescisaoAnterior) : Existe(funcionario.Id));
+
+			// O FGTS incide sobre o saldo, o aviso indenizado e o 13º; a multa, sobre o saldo para fins
+			// rescisórios, o depósito da rescisão e o do mês anterior, se considerado.
+			decimal baseFGTS = folha.Eventos.Where(e => !e.Descricao.Contains("Férias") && !e.Descricao.Contains("Pensão")).Sum(e => e.Valor);
+			decimal fgts = Math.Round(baseFGTS * 0.08m, 2);
+			decimal multa = Math.Round((rescisao.FGTSSaldoRescisao + fgts + (rescisao.ConsiderarFGTSMesAnterior ? rescisao.FGTSMesAnterior : 0)) * verba.PercentualMultaFGTS / 100, 2);
+			folha.Totalizadores.Add(new Totalizador { TipoAcumulador = TipoAcumulador.Proventos, ValorCalculado = folha.Eventos.Where(e => e.Valor > 0).Sum(e => e.Valor) });
+			folha.Totalizadores.Add(new Totalizador { TipoAcumulador = TipoAcumulador.BaseFGTS, ValorCalculado = baseFGTS });
+			folha.Totalizadores.Add(new Totalizador { TipoAcumulador = TipoAcumulador.FGTS, ValorCalculado = fgts });
+			folha.Totalizadores.Add(new Totalizador { TipoAcumulador = TipoAcumulador.MultaFGTS, ValorCalculado = multa });
+			return folha;
+		}
+
+		static void Adiciona(FolhaFuncionario folha, string descricao, decimal referencia, decimal valor)
+		{
+			folha.Eventos.Add(new EventoCalculado { Descricao = descricao, Referencia = referencia, Valor = Math.Round(valor, 2) });
+		}
+
+		/// <summary>Numa complementar, cada valor passa a ser a diferença para o da rescisão anterior; os iguais saem.</summary>
+		void DeixaDiferencas(FolhaFuncionario folha, Rescisao anterior)
+		{
+			FolhaFuncionario pago = anterior == null ? null : Repositorio<FolhaFuncionario>().Le(f => f.IdCalculo == anterior.IdCalculo);
+			if (pago == null) return;
+			foreach (EventoCalculado evento in folha.Eventos)
+				evento.Valor -= pago.Eventos.Where(e => e.Descricao == evento.Descricao).Sum(e => e.Valor);
+			folha.Eventos.RemoveAll(e => e.Valor == 0);
+		}
+
+		/// <summary>Os meses do ano do fim do contrato com 15 dias ou mais trabalhados.</summary>
+		static int AvosDecimoTerceiro(DateTime admissao, DateTime fim)
+		{
+			int avos = 0;
+			for (int mes = 1; mes <= fim.Month; mes++)
+			{
+				DateTime inicioMes = new DateTime(fim.Year, mes, 1);
+				DateTime de = DateTimeHelper.MaiorData(inicioMes, admissao);
+				DateTime ate = mes == fim.Month ? fim : inicioMes.AddMonths(1).AddDays(-1);
+				if ((ate - de).Days + 1 >= 15) avos++;
+			}
+			return avos;
+		}
+
+		/// <summary>Os meses do período aquisitivo em curso (desde o último aniversário da admissão), a fração de 15 dias ou mais contando um.</summary>
+		static int AvosFerias(DateTime admissao, DateTime fim)
+		{
+			DateTime inicio = admissao;
+			while (inicio.AddYears(1) <= fim) inicio = inicio.AddYears(1);
+			DateTime limite = fim.AddDays(1);
+			int avos = 0;
+			while (inicio.AddMonths(avos + 1) <= limite) avos++;
+			if ((limite - inicio.AddMonths(avos)).Days >= 15) avos++;
+			return Math.Min(avos, 12);
+		}
+
+		/// <summary>
+		/// Exclui a rescisão e o seu cálculo. O cadastro do empregado volta à rescisão que resta (ou a
+		/// nenhuma); a de uma complementar perde a data do complemento.
+		/// </summary>
+		public void Exclui(uint id)
+		{
+			Rescisao rescisao = Le(id);
+			if (rescisao == null) return;
+			Repositorio<Rescisao>().Exclui(r => r.Id == id);
+			if (rescisao.IdCalculo != 0)
+			{
+				Repositorio<Calculo>().Exclui(c => c.Id == rescisao.IdCalculo);
+				Repositorio<FolhaFuncionario>().Exclui(f => f.IdCalculo == rescisao.IdCalculo);
+			}
+			if (rescisao.TipoRescisao == TipoRescisao.Simulada) return;
+			Funcionario funcionario = Repositorio<Funcionario>().Le(f => f.Id == rescisao.IdFuncionario);
+			if (funcionario == null) return;
+			if (rescisao.Complementar)
+				funcionario.DatasRescisaoComplementar = funcionario.DatasRescisaoComplementar.Where(d => d != rescisao.DataComplemento).ToArray();
+			else
+			{
+				Rescisao resta = Existe(funcionario.Id);
+				MotivoRescisao motivo = resta == null ? null : new MotivoRescisaoBiz().Le(resta.CodigoMotivo);
+				funcionario.DataDemissao = resta == null ? DateTime.MinValue : resta.DataDemissao;
+				funcionario.DescricaoMotivoDemissao = motivo == null ? null : motivo.Descricao;
+			}
+			Repositorio<Funcionario>().Grava(funcionario);
+		}
+
+		/// <summary>As informações da licença da folha (substituto: ver RadarPersonalizacaoFolhaInfo).</summary>
+		public void LeInformacoesPersonalizacao(out RadarPersonalizacaoFolhaInfo personalizacao)
+		{
+			personalizacao = new RadarPersonalizacaoFolhaInfo();
+		}
+
+		/// <summary>O depósito do FGTS (do mês e do 13º) do empregado nos cálculos da competência.</summary>
+		public decimal BuscaValorFGTS(uint idFuncionario, MesAno mesAno)
+		{
+			return SomaTotalizadores(idFuncionario, mesAno, Acumulador.AcumuladoresFGTS);
+		}
+
+		/// <summary>A remuneração do FGTS (a base) do empregado, acumulada nos cálculos da competência.</summary>
+		public decimal BuscaValorFGTSAcumulado(uint idFuncionario, MesAno mesAno)
+		{
+			return SomaTotalizadores(idFuncionario, mesAno, new[] { TipoAcumulador.BaseFGTS });
+		}
+
+		decimal SomaTotalizadores(uint idFuncionario, MesAno mesAno, TipoAcumulador[] tipos)
+		{
+			HashSet<uint> calculos = new HashSet<uint>(Repositorio<Calculo>().Busca(c => c.CompetenciaCalculo.ParaMesAno() == mesAno).Select(c => c.Id));
+			return Repositorio<FolhaFuncionario>().Busca(f => f.IdFuncionario == idFuncionario && calculos.Contains(f.IdCalculo))
+				.SelectMany(f => f.Totalizadores).Where(t => tipos.Contains(t.TipoAcumulador)).Sum(t => t.ValorCalculado);
+		}
+	}
+}

@@ -1,0 +1,17 @@
+using System.ComponentModel;
+
+namespace WK.Radar.Objetos
+{
+	/// <summary>O motivo de uma rescisão ou folha complementar.</summary>
+	public enum TipoMotivoComplementar
+	{
+		[Description("(Nenhum)")]
+		Nenhum,
+		[Description("Complemento Normal")]
+		COMPLEMENTO_NORMAL,
+		[Description("Acordo Judicial")]
+		ACORDO_JUDICIAL,
+		[Description("Complementos de 13º Salário")]
+		COMPLEMENTO_13_SALARIO
+	}
+}
