@@ -110,7 +110,7 @@ namespace FPEmprestimo
             string[] tiposFolhaFiltro = new[] { TipoFolha.Todas.ToString(), TipoFolha.Assiduidade.ToString(), TipoFolha.SalarioFamilia.ToString(), TipoFolha.Decimo.ToString(), TipoFolha.Licenca.ToString(), TipoFolha.Ferias.ToString(), TipoFolha.Abono.ToString(), TipoFolha.DecimoCompensacao.ToString(), TipoFolha.FeriasCompensacao.ToString() };
 
             this.FiltroHelper.AdicionaCampo(x => x.Codigo).ComPrioridade(PrioridadeFiltro.Alta).ComDescricao("Código: ").ComControl("epr_cod").MaskedTextBox("####-######", true);
-            this.FiltroHelper.AdicionaCampo(x => x.IdColetivo).ComPrioridade(PrioridadeFiltro.Alta).ComDescricao("Coletivo: ").FiltroCustom(this.OnFiltrarIdColetivo).ComControl("epr_cc").MaskedTextBox("####-######", true);
+            this.FiltroHelper.AdicionaCampo(x => x.IdColetivo).ComPrioridade(PrioridadeFiltro.Alta).ComDescricao("Coletivo: ").FiltroCustom(OnFiltrarIdColetivo).ComControl("epr_cc").MaskedTextBox("####-######", true);
             this.FiltroHelper.AdicionaCampo(x => x.IdFuncionario).ComPrioridade(PrioridadeFiltro.MuitoAlta).ComDescricao(string.Format("{0}: ", Funcionario.DescricaoTelaUpper)).ComControl("epr_func").F4TextBoxSelecaoMultipla<FuncionarioSimplificado, FuncionarioTextBoxSelecaoMultipla>(x => x.Id);
             this.FiltroHelper.AdicionaCampo(x => x.Pagamento).ComPrioridade(PrioridadeFiltro.MuitoAlta).ComDescricao("Pagamento: ").ParaFiltragem(TipoFiltro.Valor).ComControl("epr_pagto").DataTextBox(TipoDataTextBox.Data);
             this.FiltroHelper.AdicionaCampo(x => x.InicioDesconto).ComPrioridade(PrioridadeFiltro.MuitoAlta).ComDescricao("Vigência Desconto: ").ParaFiltragem(TipoFiltro.Valor).FiltroCustom(OnFiltrarVigencia).ComControl("epr_ini").CompetenciaTextBox();

@@ -207,9 +207,9 @@ namespace FPEmprestimo
 
 		public decimal GetValorBase(Funcionario funcionario, EmprestimoBase emprestimo)
 		{
-			// When the value type is NaoUtilizado the stored value is an amount, not a percentage,
-			// and is returned unchanged.
-			return (emprestimo.TipoValor == TipoValor.NaoUtilizado) ? emprestimo.Valor : GetValorBase(funcionario, emprestimo.BaseCalculo, emprestimo.Valor, emprestimo.Pagamento);
+			// When the value type is not a percentage the stored value is an amount and is
+			// returned unchanged.
+			return (emprestimo.TipoValor != TipoValor.Percentual) ? emprestimo.Valor : GetValorBase(funcionario, emprestimo.BaseCalculo, emprestimo.Valor, emprestimo.Pagamento);
 		}
 
 		public decimal GetValorBase(Funcionario funcionario, TipoValorBase tipoValorBase, decimal valor, DateTime dataBase)

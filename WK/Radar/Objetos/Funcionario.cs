@@ -14,6 +14,11 @@ namespace WK.Radar.Objetos
 			get { return "empregado"; }
 		}
 
+		public static string DescricaoTelaUpper
+		{
+			get { return "Empregado"; }
+		}
+
 		public static string DescricaoTelaPlural
 		{
 			get { return "empregados"; }
@@ -35,6 +40,28 @@ namespace WK.Radar.Objetos
 		}
 
 		public FuncionarioFolhaInformacaoAdicional InformacaoFolha { get; set; }
+
+		/// <summary>De quanto em quanto tempo recebe.</summary>
+		public TipoPeriodoPagamento TipoPeriodoPagamento { get; set; }
+
+		/// <summary>O motivo da demissão, por extenso (vazio se não foi demitido).</summary>
+		public string DescricaoMotivoDemissao { get; set; }
+
+		public ushort IdSindicato { get; set; }
+
+		public ushort IdEscala { get; set; }
+
+		/// <summary>O sindicato do empregado na data.</summary>
+		public ushort GetSindicato(DateTime data)
+		{
+			return IdSindicato;
+		}
+
+		/// <summary>A escala de trabalho do empregado na data.</summary>
+		public ushort GetEscala(DateTime data)
+		{
+			return IdEscala;
+		}
 
 		/// <summary>
 		/// As informações adicionais do módulo; as da folha servem a todos os módulos da folha.

@@ -87,15 +87,21 @@ namespace WK.Windows.Forms
 			}
 		}
 
+		/// <summary>Se o valor entra na lista (além do Filtro); quem deriva restringe os valores.</summary>
+		protected virtual bool ExibeValor(Enum valor)
+		{
+			return true;
+		}
+
 		// Refaz a lista, mantendo o valor escolhido se ele continua nela.
-		void Preenche()
+		protected void Preenche()
 		{
 			if (enumType == null) return;
 			object atual = SelectedItem is Item ? ((Item)SelectedItem).Valor : pendente;
 			pendente = null;
 			IEnumerable<Item> itens = Enum.GetValues(enumType).Cast<Enum>().Distinct()
 				.Select(v => new Item { Valor = v, Descricao = v.GetDescricao() })
-				.Where(i => filtro == null || !filtro.Contains(i.Descricao));
+				.Where(i => (filtro == null || !filtro.Contains(i.Descricao)) && ExibeValor((Enum)i.Valor));
 			if (ordenacaoAlfabetica) itens = itens.OrderBy(i => i.Descricao, StringComparer.CurrentCulture);
 			BeginUpdate();
 			Items.Clear();

@@ -98,12 +98,18 @@ namespace WK.Windows.Forms
 		/// </summary>
 		public virtual bool Grava()
 		{
-			RegistroEventArgs e = new RegistroEventArgs(Selecionados);
+			return Grava(null);
+		}
+
+		/// <summary>Grava como Grava(), com tag em RegistroEventArgs.Tag para os tratadores.</summary>
+		public virtual bool Grava(object tag)
+		{
+			RegistroEventArgs e = new RegistroEventArgs(Selecionados) { Tag = tag };
 			if (GravaRegistros != null) GravaRegistros(this, e);
 			if (RegistrosGravados != null) RegistrosGravados(this, e);
 			EmInclusao = false;
 			Selecionados = new RegistroCollection();
-			foreach (object gravado in e.Registros.GetEditados()) Selecionados.Add(new Registro(gravado, Copia(gravado)));
+			foreach (object gravado in e.Registros.GetEditados()) if (gravado != null) Selecionados.Add(new Registro(gravado, Copia(gravado)));
 			return true;
 		}
 

@@ -147,6 +147,7 @@ namespace WK.Windows.Forms
 		{
 			if (valor == null) return string.Empty;
 			if (valor is decimal) return ((decimal)valor).ToString("N2", CultureInfo.CurrentCulture);
+			if (valor is bool) return Conversao.ParaString((bool)valor);
 			if (valor is DateTime) return ((DateTime)valor).ToString("d", CultureInfo.CurrentCulture);
 			return Convert.ToString(valor, CultureInfo.CurrentCulture);
 		}

@@ -6,11 +6,11 @@ namespace WK.Windows.Forms
 	/// <summary>
 	/// Campo de valor: lê e mostra o número no formato da cultura ("1.234,56"), com CasasDecimais
 	/// casas (nenhuma com SomenteInteiros), refeito ao sair do campo. Com as Opcoes TipoValor ou
-	/// ValorTotal, um botão no campo troca o valor entre reais ("R$") e percentual ("%").
+	/// ValorTotal, um botão à esquerda do campo troca o valor entre reais ("R$") e percentual ("%").
 	/// </summary>
 	public class WKValorTextBox : TextBox
 	{
-		readonly Button tipoValorButton = new Button { Dock = DockStyle.Right, Width = 28, Visible = false, TabStop = false, Cursor = Cursors.Default };
+		readonly Label tipoValorButton = new Label { Width = 30, Visible = false, BorderStyle = BorderStyle.Fixed3D, TextAlign = System.Drawing.ContentAlignment.MiddleCenter, Cursor = Cursors.Hand };
 		TipoValor tipoValor;
 		OpcoesValorTextBox opcoes;
 
@@ -19,7 +19,6 @@ namespace WK.Windows.Forms
 			TextAlign = HorizontalAlignment.Right;
 			Valor = 0;
 			tipoValorButton.Click += (s, e) => TipoValor = TipoValor == TipoValor.Percentual ? TipoValor.Valor : TipoValor.Percentual;
-			Controls.Add(tipoValorButton);
 			AtualizaBotao();
 		}
 
@@ -43,7 +42,7 @@ namespace WK.Windows.Forms
 			set
 			{
 				opcoes = value;
-				tipoValorButton.Visible = opcoes == OpcoesValorTextBox.TipoValor || opcoes == OpcoesValorTextBox.ValorTotal;
+				PosicionaBotao();
 			}
 		}
 
@@ -64,9 +63,36 @@ namespace WK.Windows.Forms
 			tipoValorButton.Text = tipoValor == TipoValor.Percentual ? "%" : "R$";
 		}
 
+		// O botão fica junto do campo, à esquerda, e aparece e se habilita com ele.
+		void PosicionaBotao()
+		{
+			tipoValorButton.Visible = Visible && (opcoes == OpcoesValorTextBox.TipoValor || opcoes == OpcoesValorTextBox.ValorTotal);
+			tipoValorButton.Enabled = Enabled;
+			tipoValorButton.SetBounds(Left - tipoValorButton.Width - 2, Top, tipoValorButton.Width, Height);
+			if (Parent != null && tipoValorButton.Parent != Parent) Parent.Controls.Add(tipoValorButton);
+		}
+
+		protected override void OnParentChanged(EventArgs e)
+		{
+			PosicionaBotao();
+			base.OnParentChanged(e);
+		}
+
+		protected override void OnLocationChanged(EventArgs e)
+		{
+			PosicionaBotao();
+			base.OnLocationChanged(e);
+		}
+
+		protected override void OnVisibleChanged(EventArgs e)
+		{
+			PosicionaBotao();
+			base.OnVisibleChanged(e);
+		}
+
 		protected override void OnEnabledChanged(EventArgs e)
 		{
-			tipoValorButton.Enabled = Enabled;
+			PosicionaBotao();
 			base.OnEnabledChanged(e);
 		}
 

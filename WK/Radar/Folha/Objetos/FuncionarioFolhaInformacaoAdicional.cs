@@ -28,6 +28,9 @@ namespace WK.Radar.Folha.Objetos
 
 		public TipoContrato TipoContrato { get; set; }
 
+		/// <summary>Recebe o adiantamento salarial (a folha de adiantamento).</summary>
+		public bool RecebeAdiantamento { get; set; }
+
 		/// <summary>Dias do contrato por prazo (0: sem prazo) e da sua prorrogação.</summary>
 		public ushort DiasContrato { get; set; }
 		public ushort DiasProrrogacaoContrato { get; set; }

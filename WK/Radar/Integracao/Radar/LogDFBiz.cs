@@ -36,7 +36,7 @@ namespace WK.Radar.Integracao.Radar
 		{
 			if (valor == null) return "";
 			Type tipo = valor.GetType();
-			if (tipo.IsPrimitive || tipo.IsEnum || valor is string || tipo.GetMethod("ToString", Type.EmptyTypes).DeclaringType == tipo)
+			if (tipo.IsPrimitive || tipo.IsEnum || valor is string || tipo.GetMethod("ToString", Type.EmptyTypes).DeclaringType != typeof(object) && tipo.GetMethod("ToString", Type.EmptyTypes).DeclaringType != typeof(ValueType))
 				return Convert.ToString(valor);
 			List<string> partes = new List<string>();
 			if (valor is IEnumerable)
@@ -44,7 +44,7 @@ namespace WK.Radar.Integracao.Radar
 				foreach (object item in (IEnumerable)valor) partes.Add(Descreve(item));
 				return "[" + string.Join(", ", partes) + "]";
 			}
-			foreach (PropertyInfo p in tipo.GetProperties())
+			foreach (PropertyInfo p in tipo.GetProperties(BindingFlags.Public | BindingFlags.Instance))
 				partes.Add(p.Name + ": " + Descreve(p.GetValue(valor, null)));
 			return "{" + string.Join("; ", partes) + "}";
 		}

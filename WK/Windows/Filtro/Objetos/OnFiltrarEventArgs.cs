@@ -1,13 +1,13 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
+using WK.Windows.Filtro.Campos;
 
 namespace WK.Windows.Filtro.Objetos
 {
 	/// <summary>O resultado do filtro: os registros que passaram e os campos preenchidos.</summary>
 	public class OnFiltrarEventArgs<T> : EventArgs
 	{
-		public OnFiltrarEventArgs(IEnumerable<T> listaFiltrada, IEnumerable camposFiltrados)
+		public OnFiltrarEventArgs(IEnumerable<T> listaFiltrada, IEnumerable<CampoFiltro<T>> camposFiltrados)
 		{
 			ListaFiltrada = listaFiltrada;
 			CamposFiltrados = camposFiltrados;
@@ -15,6 +15,6 @@ namespace WK.Windows.Filtro.Objetos
 
 		public IEnumerable<T> ListaFiltrada { get; private set; }
 
-		public IEnumerable CamposFiltrados { get; private set; }
+		public IEnumerable<CampoFiltro<T>> CamposFiltrados { get; private set; }
 	}
 }

@@ -1,0 +1,39 @@
+using System;
+using WK.Radar.Folha.Objetos;
+using WK.Windows.Forms;
+
+namespace WK.Radar.Windows
+{
+	/// <summary>Escolha da base de um percentual; as bases da rescisão só com IncluirAcumuladoresRescisao.</summary>
+	public class TipoValorBaseComboBox : BaseEnumComboBox
+	{
+		bool incluirAcumuladoresRescisao;
+
+		public TipoValorBaseComboBox()
+		{
+			EnumType = typeof(TipoValorBase);
+		}
+
+		public bool IncluirAcumuladoresRescisao
+		{
+			get { return incluirAcumuladoresRescisao; }
+			set
+			{
+				incluirAcumuladoresRescisao = value;
+				Preenche();
+			}
+		}
+
+		/// <summary>A base escolhida; nenhuma escolhida dá Nenhum.</summary>
+		public TipoValorBase TipoValorBaseSelecionado
+		{
+			get { return SelectedEnumValue is TipoValorBase ? (TipoValorBase)SelectedEnumValue : TipoValorBase.Nenhum; }
+			set { SelectedEnumValue = value; }
+		}
+
+		protected override bool ExibeValor(Enum tipo)
+		{
+			return incluirAcumuladoresRescisao || (TipoValorBase)tipo < TipoValorBase.Remuneracao;
+		}
+	}
+}
