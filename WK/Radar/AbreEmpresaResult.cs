@@ -50,6 +50,12 @@ namespace WK.Radar
 		/// <summary>Quem abriu a empresa: o usuário do sistema operacional (o acesso não é reconstruído).</summary>
 		public RadarUsuario Usuario { get; } = new RadarUsuario { Nome = System.Environment.UserName };
 
+		/// <summary>O número do usuário que abriu a empresa (Usuario): o substituto do acesso, sempre o 1.</summary>
+		public ushort IdUsuario
+		{
+			get { return 1; }
+		}
+
 		/// <summary>Nome da empresa.</summary>
 		public string Empresa { get; private set; }
 
