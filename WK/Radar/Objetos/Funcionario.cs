@@ -24,11 +24,6 @@ namespace WK.Radar.Objetos
 			get { return "empregados"; }
 		}
 
-		public static string DescricaoTelaUpper
-		{
-			get { return "Empregado"; }
-		}
-
 		decimal salario;
 
 		/// <summary>
