@@ -60,5 +60,16 @@ namespace WK
 		{
 			return MesAno.GetHashCode() * 31 + (int)Posicao;
 		}
+
+		/// <summary>Dois códigos são iguais quando têm o mesmo valor (Equals).</summary>
+		public static bool operator ==(ChaveComposta a, ChaveComposta b)
+		{
+			return ReferenceEquals(a, null) ? ReferenceEquals(b, null) : a.Equals(b);
+		}
+
+		public static bool operator !=(ChaveComposta a, ChaveComposta b)
+		{
+			return !(a == b);
+		}
 	}
 }

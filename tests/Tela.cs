@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Reflection;
 using System.Windows.Forms;
@@ -70,6 +71,32 @@ namespace Tests
 			try { acao(); }
 			finally { timer.Stop(); timer.Dispose(); Application.DoEvents(); }
 			return texto;
+		}
+
+		/// <summary>
+		/// Roda acao respondendo com resposta a todas as telas modais que ela abrir (mensagens, barra
+		/// de progresso, ocorrências); devolve os textos delas, na ordem.
+		/// </summary>
+		public static List<string> RespondeMensagens(Action acao, DialogResult resposta = DialogResult.OK)
+		{
+			List<string> textos = new List<string>();
+			Timer timer = new Timer { Interval = 50 };
+			timer.Tick += (s, e) =>
+			{
+				foreach (Form aberta in Application.OpenForms)
+				{
+					if (aberta.Modal && aberta.DialogResult == DialogResult.None)
+					{
+						textos.Add(Textos(aberta));
+						aberta.DialogResult = resposta;
+						return;
+					}
+				}
+			};
+			timer.Start();
+			try { acao(); }
+			finally { timer.Stop(); timer.Dispose(); Application.DoEvents(); }
+			return textos;
 		}
 
 		// O texto da caixa: no Mono, um campo da MessageBoxForm, que o desenha sem Label.

@@ -143,7 +143,7 @@ namespace FPEmprestimo
         private static IEnumerable<Emprestimo> OnFiltrarIdColetivo(object sender, OnFiltrarCustomEventArgs<Emprestimo> args)
         {
             ChaveComposta codigo;
-            if (ChaveComposta.TryParse(args.CampoFiltro.Valores.ToString(), out codigo))
+            if (ChaveComposta.TryParse(args.CampoFiltro.Valores.OfType<string>().First(), out codigo))
             {
                 // The collective code holds month-year and position, and both must match.
                 return args.ListaFiltrada.Where(x => x.Competencia == codigo.MesAno && x.IdColetivo == codigo.Posicao);

@@ -104,7 +104,7 @@ namespace FPEmprestimo
 			// 
 			// MainForm
 			// 
-			this.ClientSize = new System.Drawing.Size(1210, 820);
+			this.ClientSize = new System.Drawing.Size(1210, 700);
 			this.Controls.AddRange(new Control[] { this.individualUserControl, this.coletivoUserControl, this.statusBar, this.botoesPanel });
 			this.Name = "MainForm";
 		}

@@ -33,15 +33,5 @@ namespace WK.Radar.Objetos
 		{
 			return base.GetHashCode() * 31 + (int)IdFuncionario;
 		}
-
-		public static bool operator ==(ChaveCompostaFuncionario a, ChaveCompostaFuncionario b)
-		{
-			return ReferenceEquals(a, null) ? ReferenceEquals(b, null) : a.Equals(b);
-		}
-
-		public static bool operator !=(ChaveCompostaFuncionario a, ChaveCompostaFuncionario b)
-		{
-			return !(a == b);
-		}
 	}
 }

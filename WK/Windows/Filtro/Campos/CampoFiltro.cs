@@ -22,7 +22,7 @@ namespace WK.Windows.Filtro.Campos
 		object[] informados;
 		Func<Control> criaControle = () => new TextBox();
 		Func<Control, object> leValor = c => c.Text.Trim().Length == 0 ? null : c.Text.Trim();
-		Func<object, IEnumerable> chaves;
+		Func<IEnumerable, IEnumerable> chaves;
 		FiltroCustomEventHandler<T> filtroCustom;
 
 		internal CampoFiltro(Expression<Func<T, object>> propriedade)
@@ -40,7 +40,10 @@ namespace WK.Windows.Filtro.Campos
 
 		public TipoFiltro TipoFiltro { get; private set; }
 
-		/// <summary>Os valores informados no último filtro (de e até num intervalo); vazio sem filtro.</summary>
+		/// <summary>
+		/// Os valores informados no último filtro (de e até num intervalo; cada escolhido numa lista);
+		/// vazio sem filtro.
+		/// </summary>
 		public IEnumerable Valores
 		{
 			get { return valores; }
@@ -107,7 +110,7 @@ namespace WK.Windows.Filtro.Campos
 				return controle;
 			};
 			leValor = c => ((ISelecaoMultipla)c).ObjetosSelecionados.Count == 0 ? null : ((ISelecaoMultipla)c).ObjetosSelecionados;
-			chaves = v => ((IList)v).OfType<TItem>().Select(i => Normaliza(chaveItem(i))).ToList();
+			chaves = v => v.OfType<TItem>().Select(i => Normaliza(chaveItem(i))).ToList();
 			return this;
 		}
 
@@ -164,7 +167,7 @@ namespace WK.Windows.Filtro.Campos
 				return lista;
 			};
 			leValor = c => ((CheckedListBox)c).CheckedItems.Count == 0 ? null : ((CheckedListBox)c).CheckedItems.Cast<ItemEnum>().Select(i => (object)i.Valor).ToList();
-			chaves = v => (IEnumerable)v;
+			chaves = v => v;
 			return this;
 		}
 
@@ -208,7 +211,12 @@ namespace WK.Windows.Filtro.Campos
 		{
 			informados = controles.Select(c => leValor(c)).ToArray();
 			valores.Clear();
-			foreach (object valor in informados) if (valor != null) valores.Add(valor);
+			// Os escolhidos numa lista (vários empregados, vários tipos) são cada um um valor.
+			foreach (object valor in informados)
+			{
+				if (valor is IList) valores.AddRange((IList)valor);
+				else if (valor != null) valores.Add(valor);
+			}
 		}
 
 		internal bool Filtrado
@@ -230,7 +238,7 @@ namespace WK.Windows.Filtro.Campos
 			}
 			if (chaves != null)
 			{
-				List<object> escolhidos = chaves(valores[0]).Cast<object>().ToList();
+				List<object> escolhidos = chaves(valores).Cast<object>().ToList();
 				return lista.Where(r => escolhidos.Contains(Normaliza(seletor(r)))).ToList();
 			}
 			object igual = Normaliza(valores[0]);
