@@ -254,7 +254,7 @@ namespace Tests
 			using (MainForm form = Tela.Abre<MainForm>())
 			{
 				EmprestimoIndividualUserControl tela = Individual(form);
-				WKStatusBar barra = Tela.Campo<WKStatusBar>(form, "statusBar");
+				RadarStatusBar barra = Tela.Campo<RadarStatusBar>(form, "statusBar");
 				Filtra(tela, "epr_func", "2");
 				Assert.Equal(new[] { "0426-000102" }, Linhas(tela, 0));
 				Assert.True(barra.ExibirFiltro);

@@ -21,7 +21,7 @@ namespace FPEmprestimo
 		private Button excluirButton;
 		private Button filtroButton;
 		private Button atualizarButton;
-		private WKStatusBar statusBar;
+		private RadarStatusBar statusBar;
 		private EmprestimoIndividualUserControl individualUserControl;
 		private EmprestimoColetivoUserControl coletivoUserControl;
 		private EmprestimoUserControl parte;
@@ -55,7 +55,7 @@ namespace FPEmprestimo
 			this.excluirButton = new Button();
 			this.filtroButton = new Button();
 			this.atualizarButton = new Button();
-			this.statusBar = new WKStatusBar();
+			this.statusBar = new RadarStatusBar();
 			this.individualUserControl = new EmprestimoIndividualUserControl();
 			this.coletivoUserControl = new EmprestimoColetivoUserControl();
 			// 
