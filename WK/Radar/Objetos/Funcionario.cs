@@ -86,13 +86,8 @@ namespace WK.Radar.Objetos
 			return InformacaoFolha;
 		}
 
-		public ushort IdSindicato { get; set; }
-
 		/// <summary>A categoria do trabalhador (6: diretor não empregado, sem FGTS obrigatório).</summary>
 		public ushort CodigoCategoria { get; set; }
-
-		/// <summary>O motivo da rescisão que demitiu o empregado.</summary>
-		public string DescricaoMotivoDemissao { get; set; }
 
 		/// <summary>As datas das rescisões complementares do empregado.</summary>
 		public DateTime[] DatasRescisaoComplementar { get; set; }
