@@ -13,8 +13,32 @@ namespace WK
 			get { return DateTime.Today; }
 		}
 
+		/// <summary>Agora, com a hora.</summary>
+		public static DateTime Now
+		{
+			get { return DateTime.Now; }
+		}
+
+		public static DateTime MenorData(DateTime a, DateTime b)
+		{
+			return a < b ? a : b;
+		}
+
+		/// <summary>Os meses inteiros (de diasMes dias) de inicio até fim.</summary>
+		public static int GetMesesDiferenca(DateTime fim, DateTime inicio, int diasMes)
+		{
+			return Math.Max(DiasDiferenca(inicio, fim), 0) / diasMes;
+		}
+
+		/// <summary>Os anos completos de nascimento (ou admissão) até a data.</summary>
+		public static int GetIdade(DateTime nascimento, DateTime data)
+		{
+			int anos = data.Year - nascimento.Year;
+			return nascimento.AddYears(anos) > data ? anos - 1 : anos;
+		}
+
 		/// <summary>A data não informada (DateTime.MinValue).</summary>
-		public static bool EhDataZerada(DateTime data)
+		public static bool EhDataZerada(this DateTime data)
 		{
 			return data == DateTime.MinValue;
 		}

@@ -47,7 +47,7 @@ namespace WK
 		}
 
 		/// <summary>A data como dd/MM/aaaa; DateTime.MinValue (não informada) dá o texto vazio.</summary>
-		public static string FormatDateTimeToString(DateTime data)
+		public static string FormatDateTimeToString(this DateTime data)
 		{
 			return data == DateTime.MinValue ? "" : data.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
 		}

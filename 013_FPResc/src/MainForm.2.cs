@@ -12,9 +12,7 @@ using WK.Windows.Forms.Validators;
 using Syncfusion.Windows.Forms.Grid;
 using WK.Radar;
 using WK.Radar.Biz;
-using WK.Radar.Folha.Helper;
 using WK;
-using WK.Radar.Folha.Windows.Helper;
 
 namespace FPResc
 {

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using WK;
 using WK.Windows.Forms;
 using WK.Windows.Forms.Grid;
-using WK.Windows.Forms.Reports;
 using WK.Windows.Forms.Validators;
 
 using WK.Radar;

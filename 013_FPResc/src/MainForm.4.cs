@@ -74,8 +74,8 @@ namespace FPResc
         {
             // Keeps the record as loaded beside the edited one so the save can compare the two;
             // only the first selected record is used.
-            Rescisao original = Editor.Selecionados[0].Inicial;
-            Rescisao rescisao = Editor.Selecionados[0].Editado;
+            Rescisao original = (Rescisao)Editor.Selecionados[0].Inicial;
+            Rescisao rescisao = (Rescisao)Editor.Selecionados[0].Editado;
 
             // The reason code decides whether the death record field is enabled in the dialog.
             using (var infAdicForm = new InformacoesAdicionaisForm((ushort)motivoRescisaoTextBox.IdRegistroSelecionado))

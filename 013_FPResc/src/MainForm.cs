@@ -12,16 +12,12 @@ namespace FPResc
 	using WK.Windows.Forms.Validators;
 
 	using WK.Radar.Objetos;
-	using WK.Radar.Objetos.Entidades;
 	using WK.Radar.Windows;
 	using WK.Radar.Biz;
 	using WK.Radar.Folha.Objetos;
 	using WK.Radar.Folha.Biz;
 	using WK.Radar.Folha.Windows;
-	using WK.Radar.Folha.Objetos.Entidades;
 
-	using Syncfusion.Windows.Forms.Grid.Grouping;
-	using Syncfusion.Drawing;
     
 	public partial class MainForm : RadarDataFormFiltro<Rescisao>
 	{

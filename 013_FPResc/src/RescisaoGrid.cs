@@ -8,7 +8,7 @@ using WK.Windows;
 using WK.Windows.Forms;
 using WK.Radar.Folha.Objetos;
 using System.Windows.Forms;
-using WK.Radar.RadarInterop;
+using static WK.Radar.RadarInterop;
 
 namespace FPResc
 {

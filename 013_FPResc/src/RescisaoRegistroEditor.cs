@@ -8,7 +8,7 @@ using WK.Radar.Folha.Biz;
 using WK.Radar.Folha.Objetos;
 using WK.Radar.Windows;
 using WK.Windows.Forms;
-using WK.Radar.Integracao.Radar.RadarLog;
+using TipoProcessoLog = WK.Radar.Integracao.Radar.RadarLog.TipoProcessoLog;
 using System.Collections.Generic;
 using WK.Remoting;
 using WK.Radar.Folha.Biz.Comparers;

@@ -28,6 +28,14 @@ namespace WK.Radar
 			EmpresaAtual = empresa;
 		}
 
+		/// <summary>
+		/// Substituto: pede ao sistema financeiro a baixa automática dos lançamentos do processo
+		/// (o código do processo). O sistema financeiro não faz parte do programa: não há o que baixar.
+		/// </summary>
+		public static void GeAutoBaixar(int processo)
+		{
+		}
+
 		public static void InicializaEmpresa()
 		{
 			EmpresaEventArgs e = new EmpresaEventArgs(EmpresaAtual);

@@ -18,6 +18,13 @@ namespace WK.Radar
 			return Dados.AbreEmpresa(empresa);
 		}
 
+		/// <summary>O que o usuário escolheu na configuração de um relatório (se o gera, e o título).</summary>
+		public class ExibeConfiguradorResult
+		{
+			public bool GerarRelatorio { get; set; }
+			public string Titulo { get; set; }
+		}
+
 		/// <summary>Nada fica aberto além da pasta: não há sessão a encerrar.</summary>
 		public static void FinalizaSessao(AbreEmpresaResult empresa)
 		{

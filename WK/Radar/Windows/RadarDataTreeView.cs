@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using WK.Radar.Objetos;
 using WK.Windows.Forms;
 
 namespace WK.Radar.Windows
@@ -23,6 +24,9 @@ namespace WK.Radar.Windows
 		public bool MostrarData { get; set; }
 
 		public TipoOrdenacao Ordenacao { get; set; }
+
+		/// <summary>Os períodos do sistema empresarial (o mês já integrado à contabilidade).</summary>
+		public PeriodosEmpresarial PeriodosEmpresarial { get; set; }
 
 		public event TreeViewEventHandler SelecionouElementoRaiz;
 		public event DataTreeViewAnoEventHandler SelecionouAno;

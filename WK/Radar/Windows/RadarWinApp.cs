@@ -1,8 +1,11 @@
 using System;
+using System.Diagnostics;
 using System.Globalization;
+using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 using WK.Radar.Data;
+using WK.Radar.Folha.Biz.Relatorio;
 
 namespace WK.Radar.Windows
 {
@@ -57,6 +60,33 @@ namespace WK.Radar.Windows
 			RadarInstance.DefineEmpresa(empresa);
 			if (MainForm != null) MainForm.Text = (Titulo ?? Nome) + " - " + empresa;
 			RadarInstance.InicializaEmpresa();
+		}
+
+		/// <summary>
+		/// Abre outro programa do sistema (exe) que está ao lado deste, com os argumentos; se ele não
+		/// está, avisa o usuário.
+		/// </summary>
+		public static void ExecutaProgramaRadar(Modulo modulo, string programa, string argumentos)
+		{
+			string caminho = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, programa);
+			if (File.Exists(caminho)) Process.Start(caminho, argumentos);
+			else MessageBox.Show("O programa " + programa + " não está instalado.", Current.Titulo ?? Current.Nome, MessageBoxButtons.OK, MessageBoxIcon.Information);
+		}
+
+		/// <summary>
+		/// Substituto do configurador de relatórios (o gerador de relatórios não faz parte do programa):
+		/// pergunta se o relatório do módulo (a função) é gerado.
+		/// </summary>
+		public static RadarInterop.ExibeConfiguradorResult ConfiguraRelatorio(Modulo modulo, string funcao, string titulo, TipoDataRelatorio tipoData, TipoUtilizacaoLinhaSub linhaSub)
+		{
+			bool gerar = MessageBox.Show(Current.MainForm, "Gerar o relatório \"" + titulo + "\"?", titulo, MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK;
+			return new RadarInterop.ExibeConfiguradorResult { GerarRelatorio = gerar, Titulo = titulo };
+		}
+
+		/// <summary>Mostra o relatório configurado (substituto do visualizador: o texto do relatório).</summary>
+		public static void ExibeRelatoriosWKRel(AbreEmpresaResult empresa, DocumentoMedias relatorio, RadarInterop.ExibeConfiguradorResult configurador, object parametros)
+		{
+			DocumentoForm.Exibe(configurador.Titulo, relatorio.GetTexto(empresa));
 		}
 
 		/// <summary>Fecha a empresa aberta; quem chama fecha a tela principal.</summary>

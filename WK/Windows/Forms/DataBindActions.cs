@@ -6,6 +6,9 @@ namespace WK.Windows.Forms
 		None,
 		GetSet,
 		OnDataChanged = GetSet,
-		All = GetSet
+		All = GetSet,
+		/// <summary>Nas telas antigas, ler e inserir também mostram e leem a propriedade.</summary>
+		Read = GetSet,
+		Insert = GetSet
 	}
 }

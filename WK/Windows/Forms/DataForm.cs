@@ -63,10 +63,13 @@ namespace WK.Windows.Forms
 			if (AcaoLabel != null) AcaoLabel.Text = editor.EmInclusao ? "Inclusão" : "Alteração";
 		}
 
-		/// <summary>Põe o foco no primeiro campo, pela ordem de tabulação, do painel dos campos (senão da tela).</summary>
+		/// <summary>O controle que contém os campos do registro.</summary>
+		public Control DataControlsParent { get; set; }
+
+		/// <summary>Põe o foco no primeiro campo, pela ordem de tabulação, dos campos do registro (senão da tela).</summary>
 		public void SetFocusInPrimeiroControle()
 		{
-			Control painel = (Control)DataPanel ?? this;
+			Control painel = DataControlsParent ?? DataPanel ?? (Control)this;
 			Control primeiro = GetNextTabStop(painel, null, true);
 			if (primeiro != null) SetFocusIn(primeiro);
 		}

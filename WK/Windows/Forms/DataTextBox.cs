@@ -11,6 +11,7 @@ namespace WK.Windows.Forms
 	public class DataTextBox : TextBox
 	{
 		TipoDataTextBox tipo;
+		DateTime anterior;
 
 		public DataTextBox()
 		{
@@ -38,6 +39,23 @@ namespace WK.Windows.Forms
 		{
 			get { return Conversao.ParaMesAno(Text); }
 			set { Text = value.ToString(); }
+		}
+
+		/// <summary>O rótulo que mostra o dia da semana da data.</summary>
+		public Label DescricaoLabel { get; set; }
+
+		/// <summary>A data do campo mudou.</summary>
+		public event EventHandler DataChanged;
+
+		protected override void OnTextChanged(EventArgs e)
+		{
+			base.OnTextChanged(e);
+			DateTime data = Data;
+			if (DescricaoLabel != null)
+				DescricaoLabel.Text = tipo == TipoDataTextBox.Data && data != DateTime.MinValue ? data.ToString("dddd") : string.Empty;
+			if (data == anterior) return;
+			anterior = data;
+			if (DataChanged != null) DataChanged(this, EventArgs.Empty);
 		}
 
 		string Mascara

@@ -12,6 +12,22 @@ namespace WK.Radar.Folha.Objetos
 
 		public List<ClausulaPisoSalarial> PisosSalariais { get; set; } = new List<ClausulaPisoSalarial>();
 
+		public List<ClausulaAvisoPrevio> AvisosPrevios { get; set; } = new List<ClausulaAvisoPrevio>();
+
+		public List<ClausulaBancoDeHoras> BancosDeHoras { get; set; } = new List<ClausulaBancoDeHoras>();
+
+		/// <summary>As cláusulas do tipo pedido (piso salarial, aviso prévio, banco de horas).</summary>
+		public T[] GetClausulas<T>()
+		{
+			return PisosSalariais.Cast<object>().Concat(AvisosPrevios).Concat(BancosDeHoras).OfType<T>().ToArray();
+		}
+
+		/// <summary>As cláusulas de aviso prévio dado pelo empregador ou pelo empregado.</summary>
+		public ClausulaAvisoPrevio[] GetClausulasAvisoPrevio(AbreEmpresaResult empresa, Funcionario funcionario, TipoAvisoPrevioClausula tipo, DateTime inicio, DateTime fim)
+		{
+			return AvisosPrevios.Where(c => c.TipoAvisoPrevio == tipo).ToArray();
+		}
+
 		/// <summary>
 		/// O piso salarial do empregado na convenção: o do cargo dele, senão o geral (cargo 0); null se
 		/// não há.

@@ -172,6 +172,18 @@ namespace WK.Windows.Filtro.Campos
 		}
 
 		/// <summary>
+		/// Os valores do enum marcados numa lista; com exibirNenhum, também o valor zero. Os ocultos
+		/// podem ser nomes ou descrições.
+		/// </summary>
+		public CampoFiltro<T> CheckableTextBox<TEnum>(int colunas, bool exibirNenhum, string[] ocultos)
+		{
+			string[] escondidos = Enum.GetValues(typeof(TEnum)).Cast<Enum>()
+				.Where(v => ocultos.Contains(Extensions.ExtendsEnum.GetDescricao(v)) || !exibirNenhum && Convert.ToInt64(v) == 0)
+				.Select(v => v.ToString()).Concat(ocultos).ToArray();
+			return CheckableTextBox<TEnum>(colunas, escondidos);
+		}
+
+		/// <summary>
 		/// Um valor do enum; com exibirNenhum o valor zero também é oferecido, valorInicial vem
 		/// escolhido e, com ordenar, os valores vêm pela descrição.
 		/// </summary>

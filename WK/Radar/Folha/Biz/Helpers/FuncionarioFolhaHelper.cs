@@ -20,6 +20,27 @@ namespace WK.Radar.Folha.Biz.Helpers
 			return informacoes.GetSalarioData(data);
 		}
 
+		/// <summary>O contrato do empregado na data: o de prazo acaba com o prazo e a prorrogação.</summary>
+		public TipoContrato GetTipoContrato(FuncionarioFolhaInformacaoAdicional informacoes, DateTime data)
+		{
+			if (informacoes.DiasContrato > 0 && data > GetDataTerminoProrrogacaoContrato(informacoes)) return TipoContrato.PorTempoIndeterminado;
+			return informacoes.TipoContrato;
+		}
+
+		/// <summary>O último dia do prazo do contrato (contado da admissão); MinValue sem prazo.</summary>
+		public DateTime GetDataTerminoContrato(FuncionarioFolhaInformacaoAdicional informacoes)
+		{
+			if (informacoes.DiasContrato == 0) return DateTime.MinValue;
+			return informacoes.Funcionario.DataAdmissao.AddDays(informacoes.DiasContrato - 1);
+		}
+
+		/// <summary>O último dia da prorrogação do contrato; sem prorrogação, o do prazo.</summary>
+		public DateTime GetDataTerminoProrrogacaoContrato(FuncionarioFolhaInformacaoAdicional informacoes)
+		{
+			DateTime termino = GetDataTerminoContrato(informacoes);
+			return termino == DateTime.MinValue ? termino : termino.AddDays(informacoes.DiasProrrogacaoContrato);
+		}
+
 		/// <summary>O repositório XML não deixa nada aberto: não há o que liberar.</summary>
 		public void Dispose()
 		{

@@ -1,0 +1,20 @@
+using WK.Radar.Folha.Objetos;
+using WK.Windows.Forms;
+
+namespace WK.Radar.Folha.Windows
+{
+	/// <summary>A lista dos tratamentos das verbas sem informação no termo de rescisão; começa no primeiro.</summary>
+	public class TipoTratamentoVerbaRescisoriaValorZeradoComboBox : BaseEnumComboBox
+	{
+		public TipoTratamentoVerbaRescisoriaValorZeradoComboBox()
+		{
+			EnumType = typeof(TipoTratamentoVerbaRescisoriaValorZerado);
+			SelectedIndex = 0;
+		}
+
+		public TipoTratamentoVerbaRescisoriaValorZerado TipoTratamentoSelecionado
+		{
+			get { return SelectedEnumValue == null ? TipoTratamentoVerbaRescisoriaValorZerado.ATRIBUIR_VALOR_ZERADO_E_MANTER : (TipoTratamentoVerbaRescisoriaValorZerado)SelectedEnumValue; }
+		}
+	}
+}

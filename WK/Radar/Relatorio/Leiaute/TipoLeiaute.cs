@@ -1,0 +1,24 @@
+namespace WK.Radar.Relatorio.Leiaute
+{
+	/// <summary>Um tipo de leiaute (documento) de um módulo: a função que o identifica, o editor e o título.</summary>
+	public class TipoLeiaute
+	{
+		public TipoLeiaute(Modulo modulo, string funcao, TipoModelador tipoModelador, string titulo)
+		{
+			Modulo = modulo;
+			Funcao = funcao;
+			TipoModelador = tipoModelador;
+			Titulo = titulo;
+		}
+
+		public Modulo Modulo { get; private set; }
+		public string Funcao { get; private set; }
+		public TipoModelador TipoModelador { get; private set; }
+		public string Titulo { get; private set; }
+
+		public override string ToString()
+		{
+			return Titulo;
+		}
+	}
+}
