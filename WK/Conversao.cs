@@ -32,6 +32,12 @@ namespace WK
 			return ushort.TryParse(texto, NumberStyles.Integer, CultureInfo.CurrentCulture, out valor) ? valor : (ushort)0;
 		}
 
+		public static uint ParaUint(string texto)
+		{
+			uint valor;
+			return uint.TryParse(texto, NumberStyles.Integer, CultureInfo.CurrentCulture, out valor) ? valor : 0;
+		}
+
 		/// <summary>"MM/yyyy"; MesAno.MinValue se o texto não é um mês.</summary>
 		public static MesAno ParaMesAno(string texto)
 		{

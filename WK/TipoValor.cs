@@ -11,9 +11,12 @@ namespace WK
 		Valor = Moeda,
 		[Description("%")]
 		Percentual,
+		Porcentagem = Percentual,
 		/// <summary>Em parcelas (o desconto de um empréstimo).</summary>
 		[Description("Parcelas")]
 		MesAno,
-		Quantidade = MesAno
+		Quantidade = MesAno,
+		/// <summary>O valor de um benefício (alimentação, plano de saúde, seguro).</summary>
+		Beneficio
 	}
 }

@@ -16,6 +16,18 @@ namespace WK.Radar.Windows
 		bool selecaoMultipla;
 		ArrayList selecionados = new ArrayList();
 
+		public Label DescricaoLabel { get; set; }
+
+		/// <summary>O gênero do registro no aviso de código não encontrado.</summary>
+		public bool GeneroMasculino { get; set; } = true;
+
+		/// <summary>O código digitado; zero deixa o campo em branco.</summary>
+		public ushort IdDepartamento
+		{
+			get { return Conversao.ParaUshort(Text.Trim()); }
+			set { Text = value == 0 ? string.Empty : value.ToString(); }
+		}
+
 		public DepartamentoBiz DepartamentoBiz
 		{
 			get { return new DepartamentoBiz(RadarInstance.EmpresaAtual); }
@@ -55,6 +67,11 @@ namespace WK.Radar.Windows
 				Departamento departamento = ushort.TryParse(codigo, out id) ? DepartamentoBiz.Le(id) : null;
 				if (departamento != null) selecionados.Add(departamento);
 				if (!selecaoMultipla) break;
+			}
+			if (DescricaoLabel != null)
+			{
+				DescricaoLabel.Text = DepartamentoSelecionado != null ? DepartamentoSelecionado.Descricao
+					: Text.Trim().Length == 0 ? string.Empty : Text.Trim() + (GeneroMasculino ? " não encontrado" : " não encontrada");
 			}
 			base.OnTextChanged(e);
 		}

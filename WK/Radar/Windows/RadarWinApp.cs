@@ -3,6 +3,7 @@ using System.Globalization;
 using System.Threading;
 using System.Windows.Forms;
 using WK.Radar.Data;
+using WK.Windows;
 
 namespace WK.Radar.Windows
 {
@@ -10,18 +11,16 @@ namespace WK.Radar.Windows
 	/// O programa: abre a empresa, cria a tela principal, avisa os editores da empresa aberta e
 	/// roda a tela.
 	/// </summary>
-	public class RadarWinApp
+	public class RadarWinApp : WinApp
 	{
 		public RadarWinApp()
 		{
 			Current = this;
 		}
 
-		public static RadarWinApp Current { get; private set; }
+		public static new RadarWinApp Current { get; private set; }
 
 		public string Titulo { get; set; }
-
-		public string Nome { get; set; }
 
 		public Form MainForm { get; private set; }
 

@@ -87,6 +87,12 @@ namespace WK.Windows.Forms
 			}
 		}
 
+		/// <summary>Se o valor entra na lista (um valor que só serve aos filtros, por exemplo, não entra).</summary>
+		protected virtual bool Exibe(Enum valor)
+		{
+			return true;
+		}
+
 		// Refaz a lista, mantendo o valor escolhido se ele continua nela.
 		void Preenche()
 		{
@@ -95,7 +101,7 @@ namespace WK.Windows.Forms
 			pendente = null;
 			IEnumerable<Item> itens = Enum.GetValues(enumType).Cast<Enum>().Distinct()
 				.Select(v => new Item { Valor = v, Descricao = v.GetDescricao() })
-				.Where(i => filtro == null || !filtro.Contains(i.Descricao));
+				.Where(i => Exibe((Enum)i.Valor) && (filtro == null || !filtro.Contains(i.Descricao)));
 			if (ordenacaoAlfabetica) itens = itens.OrderBy(i => i.Descricao, StringComparer.CurrentCulture);
 			BeginUpdate();
 			Items.Clear();

@@ -1,0 +1,8 @@
+namespace WK.Objetos
+{
+	public enum TipoSexo
+	{
+		Feminino,
+		Masculino
+	}
+}

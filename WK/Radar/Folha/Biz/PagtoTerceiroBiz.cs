@@ -1,0 +1,16 @@
+using WK.Radar.Biz;
+using WK.Radar.Folha.Objetos;
+
+namespace WK.Radar.Folha.Biz
+{
+	/// <summary>Os pagamentos efetuados aos terceiros da empresa.</summary>
+	public class PagtoTerceiroBiz : RadarBiz
+	{
+		public PagtoTerceiroBiz(AbreEmpresaResult empresa) : base(empresa) { }
+
+		public PagtoTerceiro[] Busca(PagtoTerceiroFiltro filtro)
+		{
+			return Repositorio<PagtoTerceiro>().Busca(p => filtro.IdTerceiro == 0 || p.IdTerceiro == filtro.IdTerceiro).ToArray();
+		}
+	}
+}

@@ -1,0 +1,21 @@
+using System.Collections.Generic;
+using WK.Radar.Objetos;
+
+namespace WK.Radar.Folha.Objetos
+{
+	/// <summary>Instituição de ensino ou agente de integração do estágio.</summary>
+	public class InformacoesEstagio : Terceiro
+	{
+		public TipoInformacoesEstagio TipoInformacoesEstagio { get; set; }
+
+		public override TipoTerceiro GetTipoTerceiro()
+		{
+			return TipoTerceiro.InstituicaoEstagio;
+		}
+
+		public override IEnumerable<TipoInscricao> GetTiposInscricoes()
+		{
+			return new TipoInscricao[] { TipoInscricao.Nenhum, TipoInscricao.PJ };
+		}
+	}
+}

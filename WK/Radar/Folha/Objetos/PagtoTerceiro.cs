@@ -1,0 +1,13 @@
+using System;
+
+namespace WK.Radar.Folha.Objetos
+{
+	/// <summary>Pagamento efetuado a um terceiro.</summary>
+	public class PagtoTerceiro
+	{
+		public uint Id { get; set; }
+		public uint IdTerceiro { get; set; }
+		public DateTime Data { get; set; }
+		public decimal Valor { get; set; }
+	}
+}

@@ -1,0 +1,8 @@
+namespace WK.Radar.Folha.Objetos
+{
+	public enum TipoInformacoesEstagio
+	{
+		InstituicaoEnsino,
+		AgenteIntegracao
+	}
+}

@@ -1,0 +1,25 @@
+using WK.Radar.Data;
+using WK.Radar.Objetos;
+
+namespace WK.Radar.Windows
+{
+	/// <summary>Campo do código do cargo da empresa.</summary>
+	public class CargoTextBox : RegistroTextBox
+	{
+		public ushort IdCargo
+		{
+			get { return (ushort)IdRegistroSelecionado; }
+			set { IdRegistroSelecionado = value; }
+		}
+
+		protected override object Le(uint codigo)
+		{
+			return new Repositorio<Cargo>(RadarInstance.EmpresaAtual).Le(c => c.Id == codigo);
+		}
+
+		protected override string Descricao(object registro)
+		{
+			return ((Cargo)registro).Descricao;
+		}
+	}
+}

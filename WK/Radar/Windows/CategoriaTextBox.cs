@@ -1,0 +1,28 @@
+using WK.Radar.Data;
+using WK.Radar.Objetos;
+
+namespace WK.Radar.Windows
+{
+	/// <summary>Campo do código da categoria SEFIP do trabalhador.</summary>
+	public class CategoriaTextBox : RegistroTextBox
+	{
+		public bool ConsideraTratamentoDomestico { get; set; }
+
+		public bool SomenteDomestico { get; set; }
+
+		public CategoriaSefip CategoriaSelecionada
+		{
+			get { return (CategoriaSefip)RegistroSelecionado; }
+		}
+
+		protected override object Le(uint codigo)
+		{
+			return new Repositorio<CategoriaSefip>(Dados.Raiz, "CategoriaSefip").Le(c => c.Codigo == codigo);
+		}
+
+		protected override string Descricao(object registro)
+		{
+			return ((CategoriaSefip)registro).Descricao;
+		}
+	}
+}

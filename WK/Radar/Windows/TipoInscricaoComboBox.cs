@@ -1,0 +1,20 @@
+using WK.Radar.Objetos;
+using WK.Windows.Forms;
+
+namespace WK.Radar.Windows
+{
+	public class TipoInscricaoComboBox : BaseEnumComboBox
+	{
+		public TipoInscricaoComboBox()
+		{
+			EnumType = typeof(TipoInscricao);
+		}
+
+		/// <summary>O tipo escolhido; Nenhum se não há.</summary>
+		public TipoInscricao TipoInscricaoSelecionada
+		{
+			get { return SelectedEnumValue == null ? TipoInscricao.Nenhum : (TipoInscricao)SelectedEnumValue; }
+			set { SelectedEnumValue = value; }
+		}
+	}
+}

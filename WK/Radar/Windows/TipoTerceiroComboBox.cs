@@ -1,0 +1,25 @@
+using System;
+using WK.Radar.Folha.Objetos;
+using WK.Windows.Forms;
+
+namespace WK.Radar.Windows
+{
+	/// <summary>As características do terceiro (sem a que só serve aos filtros, e_terceiro).</summary>
+	public class TipoTerceiroComboBox : BaseEnumComboBox
+	{
+		public TipoTerceiroComboBox()
+		{
+			EnumType = typeof(TipoTerceiro);
+		}
+
+		public TipoTerceiro TipoTerceiroSelecionado
+		{
+			get { return SelectedEnumValue == null ? TipoTerceiro.Nulo : (TipoTerceiro)SelectedEnumValue; }
+		}
+
+		protected override bool Exibe(Enum valor)
+		{
+			return (TipoTerceiro)valor != TipoTerceiro.e_terceiro;
+		}
+	}
+}
