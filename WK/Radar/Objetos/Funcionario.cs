@@ -19,6 +19,11 @@ namespace WK.Radar.Objetos
 			get { return "empregados"; }
 		}
 
+		public static string DescricaoTelaUpper
+		{
+			get { return "Empregado"; }
+		}
+
 		decimal salario;
 
 		/// <summary>
