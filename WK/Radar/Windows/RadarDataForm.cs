@@ -8,5 +8,22 @@ namespace WK.Radar.Windows
 		public virtual void ExibeFiltro()
 		{
 		}
+
+		/// <summary>Se o usuário pode abrir a tela (o programa confere ao iniciar).</summary>
+		public virtual bool PossuiPermissao()
+		{
+			return true;
+		}
+
+		/// <summary>Se o usuário pode incluir registros na tela.</summary>
+		public virtual bool PodeIncluirRegistros()
+		{
+			return true;
+		}
+
+		protected void HabilitaControle(System.Windows.Forms.Control controle, bool habilita)
+		{
+			controle.Enabled = habilita;
+		}
 	}
 }

@@ -44,7 +44,14 @@ namespace WK.Radar.Windows
 			RadarInstance.DefineEmpresa(empresa);
 
 			MainForm = (Form)Activator.CreateInstance(tipoMainForm);
+			if (MainForm is RadarDataForm && !((RadarDataForm)MainForm).PossuiPermissao())
+			{
+				MessageBox.Show("O usuário não tem permissão para abrir " + (Titulo ?? Nome) + ".", Titulo ?? Nome, MessageBoxButtons.OK, MessageBoxIcon.Stop);
+				return;
+			}
 			MainForm.Text = (Titulo ?? Nome) + " - " + empresa;
+			// O erro de uma regra que interrompe uma ação da tela é mostrado, e a tela segue.
+			Application.ThreadException += (s, e) => MessageBox.Show(MainForm, e.Exception.Message, Titulo ?? Nome, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 			RadarInstance.InicializaEmpresa();
 			Application.Run(MainForm);
 		}

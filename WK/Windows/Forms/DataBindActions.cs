@@ -1,10 +1,18 @@
+using System;
+
 namespace WK.Windows.Forms
 {
-	/// <summary>O que o FormDataBinder faz com o campo: nada, ou mostrar e ler a propriedade.</summary>
+	/// <summary>
+	/// O que o FormDataBinder faz com o campo: nada, ou mostrar e ler a propriedade (Read | Write,
+	/// o mesmo que GetSet).
+	/// </summary>
+	[Flags]
 	public enum DataBindActions
 	{
 		None,
-		GetSet,
+		Read = 1,
+		Write = 2,
+		GetSet = Read | Write,
 		OnDataChanged = GetSet,
 		All = GetSet
 	}

@@ -5,6 +5,9 @@ namespace WK.Windows.Forms
 	/// </summary>
 	public class Registro
 	{
+		/// <summary>O registro, com uma cópia dele para a tela alterar.</summary>
+		public Registro(object registro) : this(registro, RegistroEditor.Copia(registro)) { }
+
 		public Registro(object inicial, object editado)
 		{
 			Inicial = inicial;
@@ -13,6 +16,6 @@ namespace WK.Windows.Forms
 
 		public object Inicial { get; private set; }
 
-		public object Editado { get; private set; }
+		public object Editado { get; set; }
 	}
 }

@@ -61,6 +61,17 @@ namespace WK.Windows.Forms
 			Mostra(new object[] { novo });
 		}
 
+		public void EditaRegistros(object registro)
+		{
+			EditaRegistros(new object[] { registro });
+		}
+
+		/// <summary>Mostra para alteração os registros (os iniciais) da coleção.</summary>
+		public void EditaRegistros(RegistroCollection registros, bool limpaCampos)
+		{
+			EditaRegistros(registros.GetIniciais(), limpaCampos);
+		}
+
 		public void EditaRegistros(object[] registros)
 		{
 			EmInclusao = false;
@@ -98,7 +109,13 @@ namespace WK.Windows.Forms
 		/// </summary>
 		public virtual bool Grava()
 		{
-			RegistroEventArgs e = new RegistroEventArgs(Selecionados);
+			return Grava(null);
+		}
+
+		/// <summary>Grava como Grava(); os tratadores recebem o tag em RegistroEventArgs.Tag.</summary>
+		public bool Grava(object tag)
+		{
+			RegistroEventArgs e = new RegistroEventArgs(Selecionados) { Tag = tag };
 			if (GravaRegistros != null) GravaRegistros(this, e);
 			if (RegistrosGravados != null) RegistrosGravados(this, e);
 			EmInclusao = false;

@@ -12,5 +12,8 @@ namespace WK.Windows.Forms
 		}
 
 		public RegistroCollection Registros { get; private set; }
+
+		/// <summary>O que quem grava passa aos tratadores (Grava(tag)).</summary>
+		public object Tag { get; set; }
 	}
 }

@@ -1,0 +1,14 @@
+using WK.Radar.Windows;
+
+namespace WK.Radar.Objetos
+{
+	/// <summary>O valor de um campo extra num registro do cadastro.</summary>
+	public class ValorCampoExtra
+	{
+		public uint Id { get; set; }
+		public ProcessoIEx Processo { get; set; }
+		public uint IdRegistro { get; set; }
+		public string Nome { get; set; }
+		public string Valor { get; set; }
+	}
+}
