@@ -66,5 +66,23 @@ namespace WK
 				qtd++;
 			return qtd;
 		}
+
+		/// <summary>Só os dígitos do texto ("(11) 3456-7890" dá "1134567890").</summary>
+		public static string OnlyNumbers(string texto)
+		{
+			return new string((texto ?? string.Empty).Where(char.IsDigit).ToArray());
+		}
+
+		/// <summary>Onde o texto fica quando FormatString o completa até o tamanho.</summary>
+		public enum Alignment
+		{
+			Right
+		}
+
+		/// <summary>O texto completado com o caractere até o tamanho, alinhado como dito.</summary>
+		public static string FormatString(string texto, int tamanho, Alignment alinhamento, char caractere)
+		{
+			return (texto ?? string.Empty).PadLeft(tamanho, caractere);
+		}
 	}
 }

@@ -4,17 +4,13 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Resources;
 using System.Windows.Forms;
-using WK.Data;
 using WK.Radar.Folha.Windows;
 using WK.Radar.Folha.Windows.FuncionarioUserControl;
 using WK.Radar.Windows;
 using WK.Windows.Forms;
 using WK.Windows.Forms.Validators;
-using WK.Radar.Windows.TerceiroForms;
-using WK.Windows.Forms.DataRetrievers;
 using WK.Radar.Folha.Biz;
 using WK.Radar.Folha.Objetos;
-using WK.Data.Search;
 
 namespace FPTerc
 {

@@ -4,17 +4,13 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using WK;
-using WK.Biz;
 using Conversao = WK.Conversao;
 using WK.Objetos;
 using WK.Radar;
 using WK.Radar.Folha.Biz;
-using WK.Radar.Folha.Biz.BuscasAvancadas;
 using WK.Radar.Folha.Objetos;
 using WK.Radar.Objetos;
-using WK.Radar.Tools;
 using WK.Radar.Windows;
-using WK.Resources;
 using WK.Windows;
 using WK.Windows.Forms;
 

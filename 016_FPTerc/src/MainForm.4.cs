@@ -11,7 +11,6 @@ using WK.Radar.Objetos;
 using WK.Radar.Windows;
 using WK.Radar.Folha;
 using WK.Radar.Folha.Objetos;
-using WK.Radar.Folha.Windows.Eventos;
 
 namespace FPTerc
 {

@@ -2,15 +2,12 @@ using System;
 using System.Windows.Forms;
 using WK.Windows.Forms;
 using WK.Windows.Forms.Validators;
-using WK.Windows.Forms.DataGrids;
 using WK.Radar;
 using WK.Radar.Windows;
 using WK.Radar.Folha.Windows;
 using WK.Radar.Objetos;
 using WK.Radar.Folha.Biz;
 using WK.Radar.Folha.Objetos;
-using WK.Windows.Forms.Services;
-using WK.Core.DataControl;
 
 namespace FPTerc
 {

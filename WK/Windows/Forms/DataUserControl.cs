@@ -7,6 +7,12 @@ namespace WK.Windows.Forms
 	/// </summary>
 	public class DataUserControl : UserControl
 	{
+		/// <summary>A tela de registros que contém a parte.</summary>
+		public DataForm DataForm
+		{
+			get { return FindForm() as DataForm; }
+		}
+
 		public virtual void OnMostraRegistros(RegistroEventArgs e)
 		{
 		}
