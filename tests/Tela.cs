@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using WK.Radar;
@@ -55,15 +56,13 @@ namespace Tests
 			Timer timer = new Timer { Interval = 50 };
 			timer.Tick += (s, e) =>
 			{
-				foreach (Form aberta in Application.OpenForms)
+				// A caixa é a última tela modal aberta (ela pode abrir sobre um diálogo).
+				Form aberta = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
+				if (aberta != null)
 				{
-					if (aberta.Modal)
-					{
-						timer.Stop();
-						texto = Textos(aberta);
-						aberta.DialogResult = resposta;
-						return;
-					}
+					timer.Stop();
+					texto = Textos(aberta);
+					aberta.DialogResult = resposta;
 				}
 			};
 			timer.Start();

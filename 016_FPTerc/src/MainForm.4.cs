@@ -166,8 +166,8 @@ namespace FPTerc
                     break;
             }
 
-            // Only Alimentacao, PlanoSaude and Seguradora build a control, so only they get the
-            // value tab (TemTabValor follows controle != null).
+            // Alimentacao, PlanoSaude, Seguradora and CooperativaTrabalho build a control, so only
+            // they get the value tab (TemTabValor follows controle != null).
             Control controle = null;
             switch (tipo)
             {
@@ -200,6 +200,8 @@ namespace FPTerc
                     break;
 
                 case TipoTerceiro.CooperativaTrabalho:
+                    valorTabPage.Text = "Valores";
+                    controle = new CooperativaTrabalhoControl();
                     Editor.RegistroType = typeof(CooperativaTrabalho);
                     break;
 
@@ -499,6 +501,9 @@ namespace FPTerc
                     wkGrid.Reload();
 
                     Editor.OnInclusao();
+                    // The editor's list and the tree are read again, so they show the new
+                    // classifications too.
+                    WK.Radar.Windows.RadarWinApp.Current.Atualiza();
                 }
                 // The access settings are reloaded after any OK with an open company, so the
                 // classification mask and code box follow the new properties.

@@ -7,16 +7,19 @@ namespace WK.Extensions
 	public static class ExtendsEnum
 	{
 		/// <summary>
-		/// O texto do [Description] do valor (entre os nomes que o valor tem), senão o nome.
+		/// O texto do [Description] do valor (entre os nomes que o valor tem), senão o primeiro desses nomes.
 		/// </summary>
 		public static string GetDescricao(this Enum valor)
 		{
+			string nome = null;
 			foreach (FieldInfo campo in valor.GetType().GetFields(BindingFlags.Public | BindingFlags.Static))
 			{
+				if (!Equals(campo.GetValue(null), valor)) continue;
 				DescriptionAttribute descricao = (DescriptionAttribute)Attribute.GetCustomAttribute(campo, typeof(DescriptionAttribute));
-				if (descricao != null && Equals(campo.GetValue(null), valor)) return descricao.Description;
+				if (descricao != null) return descricao.Description;
+				if (nome == null) nome = campo.Name;
 			}
-			return valor.ToString();
+			return nome ?? valor.ToString();
 		}
 	}
 }

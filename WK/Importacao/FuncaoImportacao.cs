@@ -15,6 +15,33 @@ namespace WK.Importacao
 	{
 		static readonly FuncaoImportacao[] funcoes =
 		{
+			// 016 Terceiros: cada característica importa e exporta os registros da sua classe.
+			new FuncaoImportacao("ContribuinteIndividualImp", "WK.Radar.Folha.Objetos.ContribuinteIndividual", "WK.Radar.Folha.Biz.TerceiroBiz"),
+			new FuncaoImportacao("ContribuinteIndividualExp", "WK.Radar.Folha.Objetos.ContribuinteIndividual", null, "WK.Radar.Importacao.TerceiroExportacaoReflection"),
+			new FuncaoImportacao("TerceiroGrupoImp", "WK.Radar.Folha.Objetos.TerceiroGrupo", "WK.Radar.Folha.Biz.TerceiroBiz"),
+			new FuncaoImportacao("TerceiroGrupoExp", "WK.Radar.Folha.Objetos.TerceiroGrupo", null, "WK.Radar.Importacao.TerceiroExportacaoReflection"),
+			new FuncaoImportacao("TerceiroTransporteImp", "WK.Radar.Folha.Objetos.Transporte", "WK.Radar.Folha.Biz.TerceiroBiz"),
+			new FuncaoImportacao("TerceiroTransporteExp", "WK.Radar.Folha.Objetos.Transporte", null, "WK.Radar.Importacao.TerceiroExportacaoReflection"),
+			new FuncaoImportacao("TerceiroAlimentacaoImp", "WK.Radar.Folha.Objetos.Alimentacao", "WK.Radar.Folha.Biz.TerceiroBiz"),
+			new FuncaoImportacao("TerceiroAlimentacaoExp", "WK.Radar.Folha.Objetos.Alimentacao", null, "WK.Radar.Importacao.TerceiroExportacaoReflection"),
+			new FuncaoImportacao("TerceiroPlanoSaudeImp", "WK.Radar.Folha.Objetos.PlanoSaude", "WK.Radar.Folha.Biz.TerceiroBiz"),
+			new FuncaoImportacao("TerceiroPlanoSaudeExp", "WK.Radar.Folha.Objetos.PlanoSaude", null, "WK.Radar.Importacao.TerceiroExportacaoReflection"),
+			new FuncaoImportacao("TerceiroSeguroImp", "WK.Radar.Folha.Objetos.Seguro", "WK.Radar.Folha.Biz.TerceiroBiz"),
+			new FuncaoImportacao("TerceiroSeguroExp", "WK.Radar.Folha.Objetos.Seguro", null, "WK.Radar.Importacao.TerceiroExportacaoReflection"),
+			new FuncaoImportacao("TerceiroGeralImp", "WK.Radar.Folha.Objetos.PrestadorServico", "WK.Radar.Folha.Biz.TerceiroBiz"),
+			new FuncaoImportacao("TerceiroGeralExp", "WK.Radar.Folha.Objetos.PrestadorServico", null, "WK.Radar.Importacao.TerceiroExportacaoReflection"),
+			new FuncaoImportacao("TerceiroCooperativaTrabalhoImp", "WK.Radar.Folha.Objetos.CooperativaTrabalho", "WK.Radar.Folha.Biz.TerceiroBiz"),
+			new FuncaoImportacao("TerceiroCooperativaTrabalhoExp", "WK.Radar.Folha.Objetos.CooperativaTrabalho", null, "WK.Radar.Importacao.TerceiroExportacaoReflection"),
+			new FuncaoImportacao("TerceiroCooperativaTrabalhoMedicoImp", "WK.Radar.Folha.Objetos.CooperativaTrabalhoMedico", "WK.Radar.Folha.Biz.TerceiroBiz"),
+			new FuncaoImportacao("TerceiroCooperativaTrabalhoMedicoExp", "WK.Radar.Folha.Objetos.CooperativaTrabalhoMedico", null, "WK.Radar.Importacao.TerceiroExportacaoReflection"),
+			new FuncaoImportacao("TerceiroCooperativaTrabalhoOdontologicaImp", "WK.Radar.Folha.Objetos.CooperativaTrabalhoOdontologica", "WK.Radar.Folha.Biz.TerceiroBiz"),
+			new FuncaoImportacao("TerceiroCooperativaTrabalhoOdontologicaExp", "WK.Radar.Folha.Objetos.CooperativaTrabalhoOdontologica", null, "WK.Radar.Importacao.TerceiroExportacaoReflection"),
+			new FuncaoImportacao("TerceiroProdutorRuralImp", "WK.Radar.Folha.Objetos.ProdutorRural", "WK.Radar.Folha.Biz.TerceiroBiz"),
+			new FuncaoImportacao("TerceiroProdutorRuralExp", "WK.Radar.Folha.Objetos.ProdutorRural", null, "WK.Radar.Importacao.TerceiroExportacaoReflection"),
+			new FuncaoImportacao("TerceiroInfoEstagioImp", "WK.Radar.Folha.Objetos.InformacoesEstagio", "WK.Radar.Folha.Biz.TerceiroBiz"),
+			new FuncaoImportacao("TerceiroInfoEstagioExp", "WK.Radar.Folha.Objetos.InformacoesEstagio", null, "WK.Radar.Importacao.TerceiroExportacaoReflection"),
+			new FuncaoImportacao("RecursoPatrocinioImp", "WK.Radar.Folha.Objetos.RecursosPatrocinio", "WK.Radar.Folha.Biz.TerceiroBiz"),
+			new FuncaoImportacao("RecursoPatrocinioExp", "WK.Radar.Folha.Objetos.RecursosPatrocinio", null, "WK.Radar.Importacao.TerceiroExportacaoReflection"),
 		};
 
 		FuncaoImportacao(string funcao, string tipoObjeto, string tipoBiz, string tipoClasse = null)

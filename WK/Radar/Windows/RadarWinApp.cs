@@ -50,10 +50,16 @@ namespace WK.Radar.Windows
 				return;
 			}
 			MainForm.Text = (Titulo ?? Nome) + " - " + empresa;
-			// O erro de uma regra que interrompe uma ação da tela é mostrado, e a tela segue.
-			Application.ThreadException += (s, e) => MessageBox.Show(MainForm, e.Exception.Message, Titulo ?? Nome, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+			Application.ThreadException -= MostraErro;
+			Application.ThreadException += MostraErro;
 			RadarInstance.InicializaEmpresa();
 			Application.Run(MainForm);
+		}
+
+		// O erro de uma regra que interrompe uma ação da tela é mostrado, e a tela segue.
+		static void MostraErro(object sender, ThreadExceptionEventArgs e)
+		{
+			MessageBox.Show(Current.MainForm, e.Exception.Message, Current.Titulo ?? Current.Nome, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 		}
 
 		/// <summary>Abre outra empresa (o nome da pasta) e avisa os editores, como na partida.</summary>
