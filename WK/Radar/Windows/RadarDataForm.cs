@@ -15,12 +15,6 @@ namespace WK.Radar.Windows
 			return true;
 		}
 
-		/// <summary>Se o usuário pode incluir registros na tela.</summary>
-		public virtual bool PodeIncluirRegistros()
-		{
-			return true;
-		}
-
 		protected void HabilitaControle(System.Windows.Forms.Control controle, bool habilita)
 		{
 			controle.Enabled = habilita;

@@ -17,7 +17,7 @@ namespace WK.Radar.Windows
 			get { return SelectedEnumValue == null ? TipoTerceiro.Nulo : (TipoTerceiro)SelectedEnumValue; }
 		}
 
-		protected override bool Exibe(Enum valor)
+		protected override bool ExibeValor(Enum valor)
 		{
 			return (TipoTerceiro)valor != TipoTerceiro.e_terceiro;
 		}

@@ -13,7 +13,7 @@ namespace WK.Windows.Forms
 
 		public RegistroCollection Registros { get; private set; }
 
-		/// <summary>O que quem grava passa aos tratadores (Grava(tag)).</summary>
+		/// <summary>O que a tela passou a Grava(tag), para os tratadores da gravação.</summary>
 		public object Tag { get; set; }
 	}
 }
