@@ -1,14 +1,21 @@
+using System;
+
 namespace WK.Windows.Forms
 {
-	/// <summary>O que o FormDataBinder faz com o campo: nada, ou mostrar e ler a propriedade.</summary>
+	/// <summary>
+	/// O que o FormDataBinder faz com o campo: nada, ou mostrar e ler a propriedade (Read | Write,
+	/// o mesmo que GetSet). As telas antigas marcam só Read, e o campo também é lido de volta.
+	/// </summary>
+	[Flags]
 	public enum DataBindActions
 	{
 		None,
-		GetSet,
+		Read = 1,
+		Write = 2,
+		GetSet = Read | Write,
 		OnDataChanged = GetSet,
 		All = GetSet,
-		/// <summary>Nas telas antigas, ler e inserir também mostram e leem a propriedade.</summary>
-		Read = GetSet,
-		Insert = GetSet
+		/// <summary>Também na inclusão.</summary>
+		Insert = 4
 	}
 }
