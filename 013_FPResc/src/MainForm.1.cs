@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using WK.Radar;
 using WK.Radar.Folha.Objetos;
+using WK.Radar.Objetos;
 using WK.Radar.Windows;
 using WK.Windows.Forms;
 
@@ -172,6 +173,7 @@ namespace FPResc
 			// below find it.
 			base.Editor = new RescisaoRegistroEditor();
 			InitializeComponent();
+			empregadoTabPage.Text = Funcionario.DescricaoTelaUpper;
 			WKInitializeForm();
 		}
 
