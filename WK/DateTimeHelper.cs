@@ -7,6 +7,12 @@ namespace WK
 	/// </summary>
 	public static class DateTimeHelper
 	{
+		/// <summary>A data e a hora de agora.</summary>
+		public static DateTime Now
+		{
+			get { return DateTime.Now; }
+		}
+
 		/// <summary>A data de hoje, sem hora.</summary>
 		public static DateTime Today
 		{

@@ -15,6 +15,8 @@ namespace WK.Importacao
 	{
 		static readonly FuncaoImportacao[] funcoes =
 		{
+			new FuncaoImportacao("ReajusteSalarialImp", "FPReaSal.ReajusteSalarialImportacao, FPReaSal", null, "FPReaSal.ImportacaoReajusteSalarial, FPReaSal"),
+			new FuncaoImportacao("ReajusteSalarialExp", "FPReaSal.ReajusteSalarialImportacao, FPReaSal", null, "FPReaSal.ExportacaoReajusteSalarial, FPReaSal"),
 		};
 
 		FuncaoImportacao(string funcao, string tipoObjeto, string tipoBiz, string tipoClasse = null)

@@ -1,5 +1,7 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
+using WK.Radar.Objetos;
 using WK.Windows.Forms;
 
 namespace WK.Radar.Windows
@@ -23,6 +25,22 @@ namespace WK.Radar.Windows
 		public bool MostrarData { get; set; }
 
 		public TipoOrdenacao Ordenacao { get; set; }
+
+		PeriodosEmpresarial periodosEmpresarial;
+
+		/// <summary>Os períodos do sistema empresarial: os meses já integrados à contabilidade ficam em cinza.</summary>
+		public PeriodosEmpresarial PeriodosEmpresarial
+		{
+			get { return periodosEmpresarial; }
+			set
+			{
+				periodosEmpresarial = value;
+				if (Nodes.Count == 0) return;
+				foreach (TreeNode ano in Nodes[0].Nodes)
+					foreach (TreeNode mes in ano.Nodes)
+						mes.ForeColor = value != null && (MesAno)mes.Tag <= value.MesAnoBloqueioIntegracao ? SystemColors.GrayText : SystemColors.WindowText;
+			}
+		}
 
 		public event TreeViewEventHandler SelecionouElementoRaiz;
 		public event DataTreeViewAnoEventHandler SelecionouAno;

@@ -4,6 +4,8 @@ namespace WK.Windows.Forms
 	public enum OpcoesValorTextBox
 	{
 		Nenhuma,
+		/// <summary>Só o número, com as casas decimais.</summary>
+		Decimais = Nenhuma,
 		/// <summary>O botão que troca o valor entre reais e percentual (TipoValor).</summary>
 		TipoValor,
 		/// <summary>Um valor total ou o percentual de uma base: também troca entre reais e percentual.</summary>

@@ -35,6 +35,12 @@ namespace WK.Windows.Forms
 		/// <summary>Pedir o estilo (LoadCellStyle) de toda célula: a grade já o pede sempre.</summary>
 		public bool ForcarLoadCellStyle { get; set; }
 
+		/// <summary>Lê de novo a lista da grade e refaz as linhas.</summary>
+		public void Reload()
+		{
+			grid.Reload();
+		}
+
 		/// <summary>Suspende o desenho da grade até EndUpdate.</summary>
 		public void BeginUpdate()
 		{

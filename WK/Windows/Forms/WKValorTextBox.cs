@@ -53,6 +53,9 @@ namespace WK.Windows.Forms
 
 		public bool SomenteInteiros { get; set; }
 
+		/// <summary>O maior valor aceito (ao sair do campo, um valor acima vira este); 0: sem limite.</summary>
+		public decimal ValorMaximo { get; set; }
+
 		public decimal Valor
 		{
 			get { return SomenteInteiros ? decimal.Truncate(Conversao.ParaDecimal(Text, 0)) : Conversao.ParaDecimal(Text, 0); }
@@ -72,7 +75,7 @@ namespace WK.Windows.Forms
 
 		protected override void OnLeave(EventArgs e)
 		{
-			Valor = Valor;
+			Valor = ValorMaximo > 0 && Valor > ValorMaximo ? ValorMaximo : Valor;
 			base.OnLeave(e);
 		}
 	}

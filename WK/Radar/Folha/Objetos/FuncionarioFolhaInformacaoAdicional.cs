@@ -58,10 +58,13 @@ namespace WK.Radar.Folha.Objetos
 			return Salarios.ToArray();
 		}
 
-		/// <summary>Põe o salário no histórico, que continua pela data de alteração.</summary>
+		/// <summary>
+		/// Põe no histórico uma cópia do salário (só os dados de Salario, também de um tipo derivado);
+		/// o histórico continua pela data de alteração.
+		/// </summary>
 		public void AdicionaSalario(int indice, Salario salario)
 		{
-			Salarios.Insert(Math.Max(0, Math.Min(indice, Salarios.Count)), salario);
+			Salarios.Insert(Math.Max(0, Math.Min(indice, Salarios.Count)), new Salario(salario));
 			Salarios = Salarios.OrderBy(s => s.DataAlteracao).ToList();
 		}
 
