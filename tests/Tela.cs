@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using WK.Radar;
@@ -58,12 +60,36 @@ namespace Tests
 			Timer timer = new Timer { Interval = 50 };
 			timer.Tick += (s, e) =>
 			{
+				// A caixa é a última tela modal aberta (ela pode abrir sobre um diálogo).
+				Form aberta = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
+				if (aberta != null)
+				{
+					timer.Stop();
+					texto = Textos(aberta);
+					aberta.DialogResult = resposta;
+				}
+			};
+			timer.Start();
+			try { acao(); }
+			finally { timer.Stop(); timer.Dispose(); Application.DoEvents(); }
+			return texto;
+		}
+
+		/// <summary>
+		/// Roda acao respondendo com resposta a todas as telas modais que ela abrir (mensagens, barra
+		/// de progresso, ocorrências); devolve os textos delas, na ordem.
+		/// </summary>
+		public static List<string> RespondeMensagens(Action acao, DialogResult resposta = DialogResult.OK)
+		{
+			List<string> textos = new List<string>();
+			Timer timer = new Timer { Interval = 50 };
+			timer.Tick += (s, e) =>
+			{
 				foreach (Form aberta in Application.OpenForms)
 				{
-					if (aberta.Modal)
+					if (aberta.Modal && aberta.DialogResult == DialogResult.None)
 					{
-						timer.Stop();
-						texto = Textos(aberta);
+						textos.Add(Textos(aberta));
 						aberta.DialogResult = resposta;
 						return;
 					}
@@ -72,7 +98,7 @@ namespace Tests
 			timer.Start();
 			try { acao(); }
 			finally { timer.Stop(); timer.Dispose(); Application.DoEvents(); }
-			return texto;
+			return textos;
 		}
 
 		// O texto da caixa: no Mono, um campo da MessageBoxForm, que o desenha sem Label.
