@@ -19,6 +19,7 @@ namespace Tests
 		public static T Abre<T>() where T : Form, new()
 		{
 			System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("pt-BR");
+			if (WK.Radar.Windows.RadarWinApp.Current == null) new WK.Radar.Windows.RadarWinApp();
 			RadarInstance.DefineEmpresa(Dados.AbreEmpresa(null));
 			T form = new T();
 			RadarInstance.InicializaEmpresa();

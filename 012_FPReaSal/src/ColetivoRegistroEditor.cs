@@ -197,14 +197,14 @@ namespace FPReaSal
 
         public override bool Exclui()
         {
-            // The lock check reads the first selected record. A change date before the lock
+            // The lock check reads the first selected record. A change date on or before the lock
             // period's final date ends the deletion before confirmation is asked.
             if (RadarFolhaAppSettings.CriticarPeriodoLancamentos)
             {
                 PeriodoMovimentacaoBloqueio pmb = ReajusteSalarialBiz.LePeriodoMovimentacaoBloqueio();
                 ReajusteSalarial reaSalarial = (ReajusteSalarial)Selecionados[0].Editado;
 
-                if (reaSalarial.Alteracao.Date < pmb.BloquearAte.DataFinal)
+                if (reaSalarial.Alteracao.Date <= pmb.BloquearAte.DataFinal)
                 {
                     String message = string.Format("Não é permitido excluir reajustes salariais com competência menor ou igual ao mês/ano de bloqueio de lançamentos definido nas propriedades gerais ({0}).", pmb.BloquearAte.ToString());
 

@@ -26,7 +26,7 @@ namespace FPReaSal
 		private TabControl reajustesTabControl;
 		private TabPage coletivoTabPage;
 		private ColetivoUserControl coletivoUserControl;
-		private WKStatusBar statusBar;
+		private RadarStatusBar statusBar;
 		private ReajusteSalarialUserControl parte;
 		private FiltroHelper<ReajusteSalarial> filtroHelper;
 		private Form filtroForm;
@@ -53,7 +53,7 @@ namespace FPReaSal
 			this.reajustesTabControl = new TabControl();
 			this.coletivoTabPage = new TabPage();
 			this.coletivoUserControl = new ColetivoUserControl();
-			this.statusBar = new WKStatusBar();
+			this.statusBar = new RadarStatusBar();
 			// 
 			// botoesPanel
 			// 

@@ -122,16 +122,17 @@ namespace WK.Radar.Windows
 			Mostra();
 		}
 
-		/// <summary>Validação (CustomValidator): nenhum marcado pode estar numa filial inativa.</summary>
+		/// <summary>
+		/// Validação (CustomValidator): nenhum marcado pode estar numa filial inativa; a mensagem lista os
+		/// que estão.
+		/// </summary>
 		public void ValidaFuncionariosEmFiliaisInativas(object sender, CustomValidationEventArgs e)
 		{
 			Repositorio<Filial> filiais = new Repositorio<Filial>(RadarInstance.EmpresaAtual);
 			string[] inativos = FuncionariosSelecionados.Where(f => filiais.Le(fi => fi.Id == f.IdFilial && fi.Inativa) != null)
 				.Select(f => f.Codigo + " - " + f.Nome).ToArray();
 			e.IsValid = inativos.Length == 0;
-			if (!e.IsValid)
-				MessageBox.Show(FindForm(), "Os " + Funcionario.DescricaoTelaPlural + " abaixo estão em filiais inativas:\n" + string.Join("\n", inativos),
-					FindForm() == null ? null : FindForm().Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+			if (!e.IsValid) e.ErrorMessage = "Os " + Funcionario.DescricaoTelaPlural + " abaixo estão em filiais inativas:\n" + string.Join("\n", inativos);
 		}
 
 		public void BeginUpdate()
