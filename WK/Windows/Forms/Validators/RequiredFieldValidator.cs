@@ -12,6 +12,8 @@ namespace WK.Windows.Forms.Validators
 			// Numa seleção de funcionários, ao menos um marcado.
 			if (ControlToValidate is WK.Radar.Windows.SelecaoFuncionariosControl)
 				return ((WK.Radar.Windows.SelecaoFuncionariosControl)ControlToValidate).Selecionados.Length > 0;
+			// Num campo de valor, zero é não informado.
+			if (ControlToValidate is WKValorTextBox) return ((WKValorTextBox)ControlToValidate).Valor != 0;
 			return data != null ? !data.Vazio : ControlToValidate.Text.Trim().Length > 0;
 		}
 	}
