@@ -7,16 +7,16 @@ namespace WK
 	/// </summary>
 	public static class DateTimeHelper
 	{
+		/// <summary>A data e a hora de agora.</summary>
+		public static DateTime Now
+		{
+			get { return DateTime.Now; }
+		}
+
 		/// <summary>A data de hoje, sem hora.</summary>
 		public static DateTime Today
 		{
 			get { return DateTime.Today; }
-		}
-
-		/// <summary>Agora, com a hora.</summary>
-		public static DateTime Now
-		{
-			get { return DateTime.Now; }
 		}
 
 		public static DateTime MenorData(DateTime a, DateTime b)

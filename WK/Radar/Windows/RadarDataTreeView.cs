@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 using WK.Radar.Objetos;
 using WK.Windows.Forms;
@@ -25,8 +26,21 @@ namespace WK.Radar.Windows
 
 		public TipoOrdenacao Ordenacao { get; set; }
 
-		/// <summary>Os períodos do sistema empresarial (o mês já integrado à contabilidade).</summary>
-		public PeriodosEmpresarial PeriodosEmpresarial { get; set; }
+		PeriodosEmpresarial periodosEmpresarial;
+
+		/// <summary>Os períodos do sistema empresarial: os meses já integrados à contabilidade ficam em cinza.</summary>
+		public PeriodosEmpresarial PeriodosEmpresarial
+		{
+			get { return periodosEmpresarial; }
+			set
+			{
+				periodosEmpresarial = value;
+				if (Nodes.Count == 0) return;
+				foreach (TreeNode ano in Nodes[0].Nodes)
+					foreach (TreeNode mes in ano.Nodes)
+						mes.ForeColor = value != null && (MesAno)mes.Tag <= value.MesAnoBloqueioIntegracao ? SystemColors.GrayText : SystemColors.WindowText;
+			}
+		}
 
 		public event TreeViewEventHandler SelecionouElementoRaiz;
 		public event DataTreeViewAnoEventHandler SelecionouAno;

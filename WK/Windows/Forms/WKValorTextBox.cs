@@ -55,6 +55,9 @@ namespace WK.Windows.Forms
 		/// <summary>Sem ele, um valor negativo vale zero.</summary>
 		public bool PermiteValoresNegativos { get; set; } = true;
 
+		/// <summary>O maior valor aceito (ao sair do campo, um valor acima vira este); 0: sem limite.</summary>
+		public decimal ValorMaximo { get; set; }
+
 		public decimal Valor
 		{
 			get
@@ -105,7 +108,7 @@ namespace WK.Windows.Forms
 
 		protected override void OnLeave(EventArgs e)
 		{
-			Valor = Valor;
+			Valor = ValorMaximo > 0 && Valor > ValorMaximo ? ValorMaximo : Valor;
 			base.OnLeave(e);
 		}
 	}
