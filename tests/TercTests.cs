@@ -98,7 +98,7 @@ namespace Tests
 				Assert.Equal(new[] { "Terceiros", "01 - Benefícios", "01.01 - Transporte", "01.01.001 - Vitória Transportes Ltda" }, arvore.Take(4));
 				Assert.Equal("02.02.003 - Wagner Pires", arvore.Last());
 				Assert.Equal(14, grade.Length);
-				Assert.Equal(new[] { "1601 01", "1602 01.01", "1603 01.01.001" }, grade.Take(3));
+				Assert.Equal(new[] { "161 01", "162 01.01", "163 01.01.001" }, grade.Take(3));
 			}
 		}
 
@@ -244,7 +244,7 @@ namespace Tests
 					Texto(form, "classificacaoTextBox", "05.01");
 					grupo = Ok(form);
 					Escolhe(form, "Wagner Pires");
-					Texto(form, "novoCodigoTextBox", "1603");
+					Texto(form, "novoCodigoTextBox", "163");
 					codigo = Ok(form);
 					Escolhe(form, "Xangri-lá Transportes Urbanos Ltda");
 					Caracteristica(form, TipoTerceiro.CooperativaTrabalho);
@@ -270,12 +270,13 @@ namespace Tests
 				{
 					MenuItem abrir = Tela.Campo<MenuItem>(form, "arquivoAbrirEmpresaMenuItem");
 					Action<string> abre = empresa => Dialogo<Form>(() => Executa(abrir), d => { d.Controls.OfType<ListBox>().Single().SelectedItem = empresa; d.DialogResult = DialogResult.OK; });
+					Tela.Campo<TreeView>(form, "treeView").SelectedNode = Tela.Campo<TreeView>(form, "treeView").Nodes[0].Nodes[0];
 					abre("Outra");
-					outra = Arvore(Tela.Campo<TreeView>(form, "treeView").Nodes).Concat(new[] { form.Text }).ToArray();
+					outra = Arvore(Tela.Campo<TreeView>(form, "treeView").Nodes).Concat(new[] { form.Text, Tela.Campo<WKGrid>(form, "wkGrid").RowCount.ToString() }).ToArray();
 					abre("Exemplo");
 					exemplo = Arvore(Tela.Campo<TreeView>(form, "treeView").Nodes);
 				});
-				Assert.Equal(new[] { "Terceiros", "Terceiros - 2 - Outra Empresa Ltda" }, outra);
+				Assert.Equal(new[] { "Terceiros", "Terceiros - 2 - Outra Empresa Ltda", "0" }, outra);
 				Assert.Equal(15, exemplo.Length);
 			}
 		}
@@ -304,7 +305,7 @@ namespace Tests
 				Assert.Equal("2 registro(s) importado(s).", importou);
 				Assert.Equal(new[] { "Terceiros", "01.01.001 - Vitória Transportes Ltda", "01.01.002 - Xangri-lá Transportes Urbanos Ltda" }, arvore);
 				Transporte transporte = (Transporte)Gravado("Vitória Transportes Ltda");
-				Assert.Equal(1603, transporte.Codigo);
+				Assert.Equal(163, transporte.Codigo);
 				Assert.Equal("11.222.333/0001-81", transporte.NumeroInscricao);
 			}
 		}

@@ -617,6 +617,8 @@ namespace FPTerc
 
             // Dependent editing follows the permission to add records.
             dependentesUserControl.HabilitarItensEditors(this.PodeIncluirRegistros());
+            // The grid lists the company just opened, not the rows left from the previous one.
+            this.wkGrid.DataSource = Editor.DataSource;
             this.wkGrid.Reload();
         }
         #endregion

@@ -6,6 +6,7 @@ namespace WK.Radar.Objetos
 		public uint Id { get; set; }
 		public string Nome { get; set; }
 		public TipoConta TipoConta { get; set; }
-		public TipoCaracteristicaConta Caracteristica { get; set; }
+		/// <summary>As características da conta (os bits de TipoCaracteristicaConta).</summary>
+		public uint Caracteristica { get; set; }
 	}
 }

@@ -9,7 +9,7 @@ namespace WK.Radar.Objetos
 		public bool Atende(Conta conta)
 		{
 			return (TipoConta == null || conta.TipoConta == TipoConta)
-				&& (CaracteristicaConta == 0 || (conta.Caracteristica & CaracteristicaConta) != 0);
+				&& (CaracteristicaConta == 0 || (conta.Caracteristica & (uint)CaracteristicaConta) != 0);
 		}
 	}
 }
