@@ -33,7 +33,11 @@ namespace WK.Radar.Windows
 			AlteracaoConsultaCommand = Novo(null);
 			IncluirCommand = Novo(o => { if (Editor != null) Editor.OnInclusao(); });
 			IncluirCommand.EnabledPadrao = () => Editor != null;
-			ExcluirCommand = Novo(o => { if (Editor != null) Editor.Exclui(); });
+			ExcluirCommand = Novo(o =>
+			{
+				if (Editor != null && MessageBox.Show(Form, "Confirma a exclusão do registro?", "Excluir", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+					Editor.Exclui();
+			});
 			ExcluirCommand.EnabledPadrao = () => Editor != null && !Editor.EmInclusao && Editor.Selecionados.Count > 0;
 			LimparCommand = Novo(o => { if (Editor != null) Editor.OnInclusao(); });
 			FiltroCommand = Novo(o => { RadarDataForm form = Form as RadarDataForm; if (form != null) form.ExibeFiltro(); });

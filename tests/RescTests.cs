@@ -1,0 +1,290 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using FPResc;
+using WK.Radar;
+using WK.Radar.Data;
+using WK.Radar.Folha.Objetos;
+using WK.Radar.Objetos;
+using WK.Radar.Windows;
+using WK.Windows.Forms;
+using Xunit;
+
+namespace Tests
+{
+	public class RescTests
+	{
+		// O campo recebe o texto e perde o foco, como quando o usuário digita e sai dele.
+		static void Digita(object tela, string campo, string texto)
+		{
+			Control controle = Tela.Campo<Control>(tela, campo);
+			controle.Text = texto;
+			typeof(Control).GetMethod("OnValidated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(controle, new object[] { EventArgs.Empty });
+			Application.DoEvents();
+		}
+
+		// Carla Dias (3, admitida em 01/03/2021, R$ 4.500,00, com exame demissional), demitida sem justa causa.
+		static void Preenche(MainForm tela, string empregado = "3", string motivo = "1", string demissao = "31/08/2026")
+		{
+			Digita(tela, "funcionarioTextBox", empregado);
+			Digita(tela, "motivoRescisaoTextBox", motivo);
+			Digita(tela, "dataDemissaoTextBox", demissao);
+			if (Tela.Campo<Control>(tela, "dataAvisoPrevioTextBox").Enabled) Digita(tela, "dataAvisoPrevioTextBox", demissao);
+			Tela.Campo<WKValorTextBox>(tela, "valorAcumuladoTextBox").Valor = 12000;
+		}
+
+		static List<string> Grava(MainForm tela, string botao = "okButton")
+		{
+			return Tela.RespondeMensagens(() => Tela.Clica(tela, botao));
+		}
+
+		static List<Rescisao> Rescisoes()
+		{
+			return new Repositorio<Rescisao>(RadarInstance.EmpresaAtual).Busca();
+		}
+
+		static Dictionary<string, decimal> Valores(Rescisao rescisao)
+		{
+			return new Repositorio<FolhaFuncionario>(RadarInstance.EmpresaAtual).Le(f => f.IdCalculo == rescisao.IdCalculo).Eventos.ToDictionary(e => e.Descricao, e => e.Valor);
+		}
+
+		static void Seleciona(MainForm tela, string arvore, string texto)
+		{
+			TreeView tree = Tela.Campo<TreeView>(tela, arvore);
+			tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == texto);
+			Application.DoEvents();
+		}
+
+		[Fact]
+		public void OK_CalculaPeloSalarioEDatasEGrava()
+		{
+			using (new Ambiente())
+			using (MainForm tela = Tela.Abre<MainForm>())
+			{
+				Preenche(tela);
+				Assert.Equal("01/03/2021", Tela.Campo<Control>(tela, "dataAdmissaoTextBox").Text);
+				Assert.Equal("09/09/2026", Tela.Campo<Control>(tela, "dataPagamentoTextBox").Text);
+				Assert.Equal("45", Tela.Campo<Control>(tela, "qtdDiasAvisoPrevioTextBox").Text);
+				Tela.Campo<CheckBox>(tela, "fgtsMesAnteriorCheckBox").Checked = true;
+				Assert.Equal(382m, Tela.Campo<WKValorTextBox>(tela, "depositoTextBox").Valor);
+				List<string> telas = Grava(tela);
+
+				Rescisao rescisao = Rescisoes().Single();
+				Assert.Equal(TipoRescisao.Normal, rescisao.TipoRescisao);
+				Assert.Equal(new Dictionary<string, decimal> { { "Saldo de Salário", 4500m }, { "Aviso Prévio Indenizado", 6750m },
+					{ "13º Salário Proporcional", 3750m }, { "Férias Proporcionais", 3000m }, { "1/3 Férias Proporcionais", 1000m } }, Valores(rescisao));
+				Assert.Contains("Cálculo Rescisão", telas);
+				Funcionario carla = new Repositorio<Funcionario>(RadarInstance.EmpresaAtual).Le(f => f.Id == 3);
+				Assert.Equal(new DateTime(2026, 8, 31), carla.DataDemissao);
+				Assert.Equal("Dispensa sem justa causa", carla.DescricaoMotivoDemissao);
+			}
+		}
+
+		[Fact]
+		public void Lista_PorDataEPorEmpregado_AposReabrir()
+		{
+			using (new Ambiente())
+			{
+				using (MainForm tela = Tela.Abre<MainForm>())
+				{
+					Preenche(tela);
+					Grava(tela);
+				}
+				using (MainForm tela = Tela.Abre<MainForm>())
+				{
+					WKGrid grade = Tela.Campo<WKGrid>(tela, "wkGrid");
+					Seleciona(tela, "dataTreeView", "2026");
+					Assert.Equal(new[] { "3", "Carla Dias", "01/03/2021", "31/08/2026", "09/09/2026", "Normal", "Não", "Matriz" },
+						Enumerable.Range(0, 8).Select(c => Tela.Celula(grade, 0, c)).ToArray());
+					Seleciona(tela, "dataTreeView", "2025");
+					Assert.Equal(0, grade.RowCount);
+					Tela.Campo<TabControl>(tela, "treeTabControl").SelectedIndex = 1;
+					Seleciona(tela, "empregadoTreeView", "3 - Carla Dias");
+					Assert.Equal(1, grade.RowCount);
+				}
+			}
+		}
+
+		[Fact]
+		public void SemExameDemissional_PedeOExameENaoGrava()
+		{
+			using (new Ambiente())
+			using (MainForm tela = Tela.Abre<MainForm>())
+			{
+				Preenche(tela, "10");
+				List<string> mensagens = Tela.RespondeMensagens(() => Tela.Clica(tela, "okButton"), DialogResult.Yes);
+				Assert.Contains("Demissional", mensagens[0]);
+				Assert.Contains("DFFunc.exe", mensagens[1]);
+				Assert.Empty(Rescisoes());
+			}
+		}
+
+		[Fact]
+		public void Simular_GravaSimulada_EOKNelaGravaNormal()
+		{
+			using (new Ambiente())
+			using (MainForm tela = Tela.Abre<MainForm>())
+			{
+				Preenche(tela);
+				Grava(tela, "simularButton");
+				Assert.Equal(TipoRescisao.Simulada, Rescisoes().Single().TipoRescisao);
+				Assert.Equal(DateTime.MinValue, new Repositorio<Funcionario>(RadarInstance.EmpresaAtual).Le(f => f.Id == 3).DataDemissao);
+
+				Digita(tela, "funcionarioTextBox", "3");
+				Assert.Equal("Simulada", Tela.Campo<Control>(tela, "rescisaoTextBox").Text);
+				Grava(tela);
+				Assert.Equal(TipoRescisao.Normal, Rescisoes().Single().TipoRescisao);
+			}
+		}
+
+		[Fact]
+		public void RescisaoComplementar_FeitaDaGravada()
+		{
+			using (new Ambiente())
+			using (MainForm tela = Tela.Abre<MainForm>())
+			{
+				Preenche(tela);
+				Grava(tela);
+				Rescisao normal = Rescisoes().Single();
+				Digita(tela, "funcionarioTextBox", "3");
+				Tela.Clica(tela, "rescisaoComplementarButton");
+				Assert.Equal("Complementar", Tela.Campo<Control>(tela, "rescisaoTextBox").Text);
+				Tela.Campo<TipoMotivoComplementarComboBox>(tela, "tipoMotivoComplementarComboBox").TipoMotivoComplementarSelecionado = TipoMotivoComplementar.COMPLEMENTO_NORMAL;
+				Digita(tela, "dataComplemTextBox", "15/10/2026");
+				Digita(tela, "dataPagamentoTextBox", "20/10/2026");
+				Grava(tela);
+				Rescisao complementar = Rescisoes().Single(r => r.Id != normal.Id);
+				Assert.Equal(TipoRescisao.Complementar, complementar.TipoRescisao);
+				Assert.Equal(normal.Id, complementar.IdRescisaoAnterior);
+				Assert.Equal(new[] { new DateTime(2026, 10, 15) }, new Repositorio<Funcionario>(RadarInstance.EmpresaAtual).Le(f => f.Id == 3).DatasRescisaoComplementar);
+			}
+		}
+
+		[Fact]
+		public void Composicao_GravaDemissaoNoMesBloqueado()
+		{
+			using (new Ambiente())
+			using (MainForm tela = Tela.Abre<MainForm>())
+			{
+				Preenche(tela, demissao: "14/02/2025");
+				Assert.Contains("bloqueio", Grava(tela)[0]);
+				RadarCommandList comandos = Tela.Campo<RadarCommandList>(tela, "radarCommandList");
+				Tela.Campo<Command>(tela, "composicaoCommand").Execute(Tela.Campo<ToolBarButton>(tela, "composicaoToolBarButton"));
+				Preenche(tela, demissao: "14/02/2025");
+				Assert.True(Tela.Campo<MenuItem>(tela, "arquivoImportarMenuItem").Enabled);
+				Grava(tela);
+				Assert.Equal(TipoRescisao.Composicao, Rescisoes().Single().TipoRescisao);
+			}
+		}
+
+		[Fact]
+		public void InformacoesAdicionais_GravaOsCampos()
+		{
+			using (new Ambiente())
+			using (MainForm tela = Tela.Abre<MainForm>())
+			{
+				Preenche(tela);
+				Grava(tela);
+				Digita(tela, "funcionarioTextBox", "3");
+				Timer timer = new Timer { Interval = 50 };
+				timer.Tick += (s, e) =>
+				{
+					InformacoesAdicionaisForm dialogo = Application.OpenForms.OfType<InformacoesAdicionaisForm>().FirstOrDefault();
+					if (dialogo == null) return;
+					timer.Stop();
+					Tela.Campo<Control>(dialogo, "numeroTRCTTextBox").Text = "123";
+					dialogo.DialogResult = DialogResult.OK;
+				};
+				timer.Start();
+				Tela.Clica(tela, "infAdicButton");
+				timer.Dispose();
+				Assert.Equal("123", Rescisoes().Single().InformacaoAdicional.NumeroTRCT);
+				Assert.Equal(6, Tela.Campo<WKGrid>(tela, "wkGrid").Columns.IndexOf(Tela.Campo<WKGridColumn>(tela, "infAdicGridColumn")));
+			}
+		}
+
+		[Fact]
+		public void Excluir_SimulacaoPerguntaEExclui_NormalRecusadaPelaLicenca()
+		{
+			using (new Ambiente())
+			using (MainForm tela = Tela.Abre<MainForm>())
+			{
+				RadarCommandList comandos = Tela.Campo<RadarCommandList>(tela, "radarCommandList");
+				MenuItem excluir = Tela.Campo<MenuItem>(tela, "editarExcluirMenuItem");
+				Preenche(tela);
+				Grava(tela, "simularButton");
+				Digita(tela, "funcionarioTextBox", "3");
+				List<string> mensagens = Tela.RespondeMensagens(() => comandos.ExcluirCommand.Execute(excluir), DialogResult.Yes);
+				Assert.Equal(new[] { "Confirma a exclusão do registro?" }, mensagens);
+				Assert.Empty(Rescisoes());
+
+				Preenche(tela);
+				Grava(tela);
+				Digita(tela, "funcionarioTextBox", "3");
+				mensagens = Tela.RespondeMensagens(() => comandos.ExcluirCommand.Execute(excluir), DialogResult.Yes);
+				Assert.Contains("excede o limite permitido", mensagens[1]);
+				Assert.Single(Rescisoes());
+			}
+		}
+
+		[Fact]
+		public void SemMotivoOuDemissao_MostraAMensagemDoValidador()
+		{
+			using (new Ambiente())
+			using (MainForm tela = Tela.Abre<MainForm>())
+			{
+				Digita(tela, "funcionarioTextBox", "3");
+				Assert.Equal("O motivo deve ser informado.", Tela.RespondeMensagem(() => Tela.Clica(tela, "okButton")));
+				Digita(tela, "motivoRescisaoTextBox", "1");
+				Assert.Equal("A data de demissão deve ser informada.", Tela.RespondeMensagem(() => Tela.Clica(tela, "okButton")));
+				Assert.Empty(Rescisoes());
+			}
+		}
+
+		[Fact]
+		public void FiltroF9_FiltraAListaPeloTipo()
+		{
+			using (new Ambiente())
+			using (MainForm tela = Tela.Abre<MainForm>())
+			{
+				Preenche(tela);
+				Grava(tela, "simularButton");
+				Preenche(tela, "10", "16");
+				Grava(tela);
+				Seleciona(tela, "dataTreeView", "2026");
+				WKGrid grade = Tela.Campo<WKGrid>(tela, "wkGrid");
+				Assert.Equal(2, grade.RowCount);
+				Timer timer = new Timer { Interval = 50 };
+				timer.Tick += (s, e) =>
+				{
+					Form filtro = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Filtro de Rescisões");
+					if (filtro == null) return;
+					timer.Stop();
+					CheckedListBox tipos = (CheckedListBox)filtro.Controls.Find("resc_tp", true).Single();
+					tipos.SetItemChecked(tipos.Items.Cast<object>().ToList().FindIndex(i => i.ToString() == "Simulada"), true);
+					filtro.AcceptButton.PerformClick();
+				};
+				timer.Start();
+				Tela.Campo<RadarCommandList>(tela, "radarCommandList").FiltroCommand.Execute(Tela.Campo<MenuItem>(tela, "exibirFiltroMenuItem"));
+				timer.Dispose();
+				Assert.Equal(1, grade.RowCount);
+				Assert.Equal("Simulada", Tela.Celula(grade, 0, 5));
+				Assert.True(Tela.Campo<RadarStatusBar>(tela, "radarStatusBar").ExibirFiltro);
+			}
+		}
+
+		[Fact]
+		public void Cancelar_FechaOPrograma()
+		{
+			using (new Ambiente())
+			using (MainForm tela = Tela.Abre<MainForm>())
+			{
+				Tela.Clica(tela, "cancelarButton");
+				Assert.True(tela.IsDisposed);
+				Assert.Equal(0, Application.OpenForms.Count);
+			}
+		}
+	}
+}
