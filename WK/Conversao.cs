@@ -58,6 +58,18 @@ namespace WK
 			return valor ? "Sim" : "Não";
 		}
 
+		/// <summary>O número na cultura do programa, sem casas decimais a mais ("1.234,5").</summary>
+		public static string ParaString(decimal valor)
+		{
+			return valor.ToString("#,##0.##", CultureInfo.CurrentCulture);
+		}
+
+		/// <summary>O número com as casas decimais ("1.234,50" com duas).</summary>
+		public static string ParaString(decimal valor, int casas)
+		{
+			return valor.ToString("N" + casas, CultureInfo.CurrentCulture);
+		}
+
 		/// <summary>A data na forma curta da cultura, como DateTime.ToShortDateString.</summary>
 		public static string ParaString(DateTime data)
 		{

@@ -14,7 +14,7 @@ namespace WK
 		}
 
 		/// <summary>A data não informada (DateTime.MinValue).</summary>
-		public static bool EhDataZerada(DateTime data)
+		public static bool EhDataZerada(this DateTime data)
 		{
 			return data == DateTime.MinValue;
 		}
@@ -41,10 +41,32 @@ namespace WK
 			return inicio <= fim2 && inicio2 <= fim;
 		}
 
-		/// <summary>Dias de inicio até fim (negativo se fim é anterior).</summary>
-		public static int DiasDiferenca(DateTime inicio, DateTime fim)
+		/// <summary>
+		/// Dias de inicio a fim, os dois contados (de 01 a 30 são 30 dias); com hora, a diferença
+		/// exata (de 01 às 0h a 11 às 12h são 10,5 dias).
+		/// </summary>
+		public static double DiasDiferenca(DateTime inicio, DateTime fim)
 		{
-			return (int)(fim.Date - inicio.Date).TotalDays;
+			if (inicio.TimeOfDay == TimeSpan.Zero && fim.TimeOfDay == TimeSpan.Zero) return (fim - inicio).TotalDays + 1;
+			return (fim - inicio).TotalDays;
+		}
+
+		public static DateTime MenorData(DateTime a, DateTime b)
+		{
+			return a < b ? a : b;
+		}
+
+		/// <summary>A data e hora está entre inicio e fim, incluídos.</summary>
+		public static bool DataHoraNoPeriodo(DateTime data, DateTime inicio, DateTime fim)
+		{
+			return data >= inicio && data <= fim;
+		}
+
+		/// <summary>A idade, em anos completos, de quem nasceu em nascimento, na data.</summary>
+		public static int GetIdade(this DateTime nascimento, DateTime data)
+		{
+			int idade = data.Year - nascimento.Year;
+			return data < nascimento.AddYears(idade) ? idade - 1 : idade;
 		}
 	}
 }

@@ -47,9 +47,16 @@ namespace WK
 		}
 
 		/// <summary>A data como dd/MM/aaaa; DateTime.MinValue (não informada) dá o texto vazio.</summary>
-		public static string FormatDateTimeToString(DateTime data)
+		public static string FormatDateTimeToString(this DateTime data)
 		{
 			return data == DateTime.MinValue ? "" : data.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
+		}
+
+		/// <summary>O valor como o usuário lê: "Sim" ou "Não" para o lógico.</summary>
+		public static string FormatObjectToString(object valor)
+		{
+			if (valor is bool) return Conversao.ParaString((bool)valor);
+			return Convert.ToString(valor, CultureInfo.CurrentCulture);
 		}
 
 		/// <summary>O texto sem o caractere.</summary>

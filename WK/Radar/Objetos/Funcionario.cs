@@ -24,6 +24,13 @@ namespace WK.Radar.Objetos
 			get { return "Empregado"; }
 		}
 
+		public static string DescricaoTelaPluralUpper
+		{
+			get { return "Empregados"; }
+		}
+
+		public DateTime DataNascimento { get; set; }
+
 		decimal salario;
 
 		/// <summary>
@@ -61,6 +68,15 @@ namespace WK.Radar.Objetos
 		public string CarteiraEstrangeira { get; set; }
 		public DateTime DataChegadaPais { get; set; }
 		public DateTime DataValidadeCarteiraEstrangeira { get; set; }
+
+		/// <summary>
+		/// Se a escala de trabalho mudou entre as datas. A empresa não guarda o histórico de escalas
+		/// do empregado: a escala não muda.
+		/// </summary>
+		public bool TrocouEscalaNoPeriodo(DateTime inicio, DateTime fim)
+		{
+			return false;
+		}
 
 		/// <summary>Demitido quando a data de demissão é hoje ou antes.</summary>
 		public bool EstaDemitido()

@@ -75,6 +75,12 @@ namespace WK.Radar.Windows
 			SetFuncionarios(new FuncionarioBiz(RadarInstance.EmpresaAtual).Busca(Filtro).Select(f => new FuncionarioSimplificado(f)).ToArray());
 		}
 
+		/// <summary>Se a lista tem funcionários demitidos.</summary>
+		public bool GridEstaExibindoDemitidos
+		{
+			get { return funcionarios.Any(f => f.DataDemissao != DateTime.MinValue && f.DataDemissao <= DateTime.Today); }
+		}
+
 		/// <summary>Os Ids marcados entre os listados.</summary>
 		public uint[] Selecionados
 		{

@@ -22,6 +22,12 @@ namespace WK.Windows.Forms
 		/// <summary>A linha do item (a partir de 0); -1 na inclusão.</summary>
 		public int ItemIndex { get; private set; }
 
+		/// <summary>O item é novo (não é o de uma linha).</summary>
+		public bool EmInclusao
+		{
+			get { return ItemIndex == -1; }
+		}
+
 		/// <summary>O botão ou a grade que pediu a ação.</summary>
 		public Control ControleOrigem { get; private set; }
 	}

@@ -41,11 +41,14 @@ namespace WK.Windows.Forms
 			set { registroType = value; }
 		}
 
-		/// <summary>A lista que a grade mostra.</summary>
+		/// <summary>A lista que a grade mostra; sem outra, a do editor (List).</summary>
 		public virtual object DataSource
 		{
-			get { return null; }
+			get { return List; }
 		}
+
+		/// <summary>A lista do editor, para os editores que a guardam aqui.</summary>
+		protected System.Collections.ArrayList List { get; } = new System.Collections.ArrayList();
 
 		public RegistroCollection Selecionados { get; private set; }
 

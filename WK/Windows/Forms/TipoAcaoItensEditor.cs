@@ -11,16 +11,19 @@ namespace WK.Windows.Forms
 		Alterando = MostraEdicao,
 		Selecao = MostraEdicao,
 		e_inclusao = MostraEdicao,
+		BeforeShowEditControl = MostraEdicao,
 		/// <summary>Ler os campos para o item.</summary>
 		RecuperaEdicao,
 		Obtendo = RecuperaEdicao,
 		Edicao = RecuperaEdicao,
 		e_alteracao = RecuperaEdicao,
+		GetObjetoSelecionado = RecuperaEdicao,
 		/// <summary>Adicionar o item lido (ItemIndex -1).</summary>
 		Inclui,
 		Adicionando = Inclui,
 		Inclusao = Inclui,
 		e_itemIncluido = Inclui,
+		Incluir = Inclui,
 		/// <summary>Trocar o item da linha ItemIndex pelo lido.</summary>
 		Altera,
 		Alterar = Altera,
@@ -30,6 +33,7 @@ namespace WK.Windows.Forms
 		Exclui,
 		Excluindo = Exclui,
 		Remocao = Exclui,
-		e_itemRemovido = Exclui
+		e_itemRemovido = Exclui,
+		Remover = Exclui
 	}
 }

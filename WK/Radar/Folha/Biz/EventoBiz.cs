@@ -1,3 +1,4 @@
+using System.Linq;
 using WK.Radar.Biz;
 using WK.Radar.Folha.Objetos;
 
@@ -17,6 +18,13 @@ namespace WK.Radar.Folha.Biz
 		public Evento[] Busca(bool sistema)
 		{
 			return sistema ? RepositorioSistema<Evento>().Busca().ToArray() : Repositorio<Evento>().Busca().ToArray();
+		}
+
+		/// <summary>Se a empresa tem um evento de cada evento do sistema (pelo IdPadrao).</summary>
+		public bool TabelaPadraoEstaAtualizada()
+		{
+			Evento[] daEmpresa = Busca(false);
+			return Busca(true).All(padrao => daEmpresa.Any(e => e.IdPadrao == padrao.Id));
 		}
 
 		/// <summary>Um evento da empresa, ativo ou não; null se não existe.</summary>

@@ -28,6 +28,9 @@ namespace WK.Radar.Folha.Objetos
 
 		public TipoContrato TipoContrato { get; set; }
 
+		/// <summary>O início do primeiro período aquisitivo de férias (sem ele, a admissão).</summary>
+		public DateTime InicioPeriodoAquisitivoFerias { get; set; }
+
 		/// <summary>Dias do contrato por prazo (0: sem prazo) e da sua prorrogação.</summary>
 		public ushort DiasContrato { get; set; }
 		public ushort DiasProrrogacaoContrato { get; set; }

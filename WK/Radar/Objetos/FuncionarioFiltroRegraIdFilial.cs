@@ -1,0 +1,18 @@
+namespace WK.Radar.Objetos
+{
+	/// <summary>A regra dos funcionários de uma filial.</summary>
+	public class FuncionarioFiltroRegraIdFilial : IRegraFiltroFuncionario
+	{
+		readonly ushort idFilial;
+
+		public FuncionarioFiltroRegraIdFilial(ushort idFilial)
+		{
+			this.idFilial = idFilial;
+		}
+
+		public bool Atende(Funcionario funcionario)
+		{
+			return funcionario.IdFilial == idFilial;
+		}
+	}
+}

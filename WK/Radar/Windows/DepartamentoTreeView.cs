@@ -1,0 +1,51 @@
+using System.Windows.Forms;
+using WK.Radar.Data;
+using WK.Radar.Objetos;
+using WK.Windows.Forms;
+
+namespace WK.Radar.Windows
+{
+	/// <summary>
+	/// Árvore dos departamentos da empresa aberta: a raiz e um nó por departamento, refeita quando
+	/// a empresa é inicializada. Escolher a raiz ou um departamento dispara o evento do nível.
+	/// </summary>
+	public class DepartamentoTreeView : WKTreeView
+	{
+		public DepartamentoTreeView()
+		{
+			HideSelection = false;
+			RadarInstance.InicializouEmpresa += OnInicializouEmpresa;
+		}
+
+		public event TreeViewEventHandler SelecionouElementoRaiz;
+		public event DepartamentoTreeViewEventHandler SelecionouDepartamento;
+
+		void OnInicializouEmpresa(object sender, EmpresaEventArgs e)
+		{
+			BeginUpdate();
+			Nodes.Clear();
+			TreeNode raiz = Nodes.Add("Departamentos");
+			foreach (Departamento departamento in new Repositorio<Departamento>(e.Empresa).Busca())
+				raiz.Nodes.Add(departamento.Descricao).Tag = departamento;
+			raiz.Expand();
+			EndUpdate();
+		}
+
+		protected override void OnAfterSelect(TreeViewEventArgs e)
+		{
+			base.OnAfterSelect(e);
+			if (e.Node == null) return;
+			if (e.Node.Tag is Departamento)
+			{
+				if (SelecionouDepartamento != null) SelecionouDepartamento(this, new DepartamentoTreeViewEventArgs(new Departamento[] { (Departamento)e.Node.Tag }));
+			}
+			else if (SelecionouElementoRaiz != null) SelecionouElementoRaiz(this, e);
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing) RadarInstance.InicializouEmpresa -= OnInicializouEmpresa;
+			base.Dispose(disposing);
+		}
+	}
+}
