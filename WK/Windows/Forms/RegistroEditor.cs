@@ -123,7 +123,7 @@ namespace WK.Windows.Forms
 			if (RegistrosGravados != null) RegistrosGravados(this, e);
 			EmInclusao = false;
 			Selecionados = new RegistroCollection();
-			foreach (object gravado in e.Registros.GetEditados()) Selecionados.Add(new Registro(gravado, Copia(gravado)));
+			foreach (object gravado in e.Registros.GetEditados()) if (gravado != null) Selecionados.Add(new Registro(gravado, Copia(gravado)));
 			return true;
 		}
 
