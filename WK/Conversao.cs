@@ -45,6 +45,12 @@ namespace WK
 			}
 		}
 
+		/// <summary>O mês da data; DateTime.MinValue dá MesAno.MinValue.</summary>
+		public static MesAno ParaMesAno(DateTime data)
+		{
+			return data == DateTime.MinValue ? MesAno.MinValue : new MesAno(data);
+		}
+
 		/// <summary>A data na forma curta da cultura ("dd/MM/yyyy"); DateTime.MinValue se não é data.</summary>
 		public static DateTime ParaData(string texto)
 		{

@@ -113,6 +113,13 @@ namespace WK
 			return Ano * 13 + Mes;
 		}
 
+		/// <summary>Com mesAbreviado, o nome do mês abreviado ("fev/2027"); senão "MM/yyyy".</summary>
+		public string ToString(bool mesAbreviado)
+		{
+			if (!mesAbreviado || this == MinValue) return ToString();
+			return DataInicial.ToString("MMM", CultureInfo.CurrentCulture) + "/" + Ano.ToString("0000");
+		}
+
 		public override string ToString()
 		{
 			return Mes.ToString("00") + "/" + Ano.ToString("0000");

@@ -14,6 +14,8 @@ namespace WK
 		/// <summary>Em parcelas (o desconto de um empréstimo).</summary>
 		[Description("Parcelas")]
 		MesAno,
-		Quantidade = MesAno
+		Quantidade = MesAno,
+		/// <summary>Um número (dias, avos), sem moeda.</summary>
+		Decimal
 	}
 }

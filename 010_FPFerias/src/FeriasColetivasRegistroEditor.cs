@@ -10,6 +10,7 @@ using WK.Radar.Folha.Biz;
 using WK.Radar.Folha.Objetos;
 using WK.Radar.Integracao.Radar;
 using WK.Radar.Objetos;
+using WK.Radar.Windows;
 using WK.Remoting;
 
 namespace FPFerias

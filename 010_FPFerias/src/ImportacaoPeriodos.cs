@@ -6,6 +6,7 @@ using WK.Radar.Folha.Biz;
 using WK.Radar.Folha.Objetos;
 using WK.Radar.Importacao;
 using WK.Radar.Objetos;
+using WK.Radar.Biz;
 
 namespace FPFerias
 {

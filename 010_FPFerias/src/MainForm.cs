@@ -25,7 +25,7 @@ namespace FPFerias
 		private Button filtroButton;
 		private Button importarButton;
 		private Button exportarButton;
-		private WKStatusBar statusBar;
+		private RadarStatusBar statusBar;
 		private FeriasIndividualUserControl feriasIndividualUserControl;
 		private FeriasColetivasUserControl feriasColetivasUserControl;
 		private FeriasUserControl parte;
@@ -56,7 +56,7 @@ namespace FPFerias
 			this.filtroButton = new Button();
 			this.importarButton = new Button();
 			this.exportarButton = new Button();
-			this.statusBar = new WKStatusBar();
+			this.statusBar = new RadarStatusBar();
 			this.feriasIndividualUserControl = new FeriasIndividualUserControl(this);
 			this.feriasColetivasUserControl = new FeriasColetivasUserControl(this);
 			// 

@@ -28,6 +28,15 @@ namespace WK.Radar
 			EmpresaAtual = empresa;
 		}
 
+		/// <summary>
+		/// Avisa o serviço de baixa automática do sistema que o processo (o código) gravou
+		/// movimento. Esse serviço é de fora do programa e não é reconstruído: o aviso não vai a
+		/// lugar nenhum.
+		/// </summary>
+		public static void GeAutoBaixar(int processo)
+		{
+		}
+
 		public static void InicializaEmpresa()
 		{
 			EmpresaEventArgs e = new EmpresaEventArgs(EmpresaAtual);

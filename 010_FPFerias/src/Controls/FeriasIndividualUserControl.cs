@@ -20,6 +20,7 @@ using WK.Radar.Folha.Objetos;
 using WK.Radar.Folha.Windows;
 using WK.Radar.Objetos;
 using WK.Radar.Windows;
+using WK.Radar.Integracao.Radar;
 
 namespace FPFerias.Controls
 {

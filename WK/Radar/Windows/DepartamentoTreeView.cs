@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using WK.Radar.Data;
 using WK.Radar.Objetos;
@@ -16,6 +18,9 @@ namespace WK.Radar.Windows
 			HideSelection = false;
 			RadarInstance.InicializouEmpresa += OnInicializouEmpresa;
 		}
+
+		/// <summary>Escolher um departamento traz também os dos nós abaixo dele.</summary>
+		public bool IncluirNodosFilhos { get; set; }
 
 		public event TreeViewEventHandler SelecionouElementoRaiz;
 		public event DepartamentoTreeViewEventHandler SelecionouDepartamento;
@@ -37,9 +42,17 @@ namespace WK.Radar.Windows
 			if (e.Node == null) return;
 			if (e.Node.Tag is Departamento)
 			{
-				if (SelecionouDepartamento != null) SelecionouDepartamento(this, new DepartamentoTreeViewEventArgs(new Departamento[] { (Departamento)e.Node.Tag }));
+				if (SelecionouDepartamento != null) SelecionouDepartamento(this, new DepartamentoTreeViewEventArgs(Departamentos(e.Node).ToArray()));
 			}
 			else if (SelecionouElementoRaiz != null) SelecionouElementoRaiz(this, e);
+		}
+
+		IEnumerable<Departamento> Departamentos(TreeNode no)
+		{
+			yield return (Departamento)no.Tag;
+			if (IncluirNodosFilhos)
+				foreach (TreeNode filho in no.Nodes)
+					foreach (Departamento departamento in Departamentos(filho)) yield return departamento;
 		}
 
 		protected override void Dispose(bool disposing)

@@ -18,6 +18,29 @@ namespace WK.Radar.Windows
 
 		public Label DescricaoLabel { get; set; }
 
+		/// <summary>O botão OK da tela do campo (Enter o aciona pela tela).</summary>
+		public Button AcceptButton { get; set; }
+
+		/// <summary>Só aceita dígitos (e, com a seleção múltipla, os separadores).</summary>
+		public bool Numerico { get; set; }
+
+		/// <summary>A filial escolhida mudou.</summary>
+		public event EventHandler RegistroChanged;
+
+		/// <summary>O Id da filial escolhida (0: nenhuma); dado um Id, mostra o código dele.</summary>
+		public ushort IdFilial
+		{
+			get { return FilialSelecionada != null ? FilialSelecionada.Id : (ushort)0; }
+			set { Text = value == 0 ? "" : value.ToString(); }
+		}
+
+		protected override void OnKeyPress(KeyPressEventArgs e)
+		{
+			if (Numerico && !char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && !(selecaoMultipla && (e.KeyChar == ',' || e.KeyChar == ' ')))
+				e.Handled = true;
+			base.OnKeyPress(e);
+		}
+
 		/// <summary>O gênero do registro no aviso de código não encontrado.</summary>
 		public bool GeneroMasculino { get; set; } = true;
 
@@ -52,6 +75,7 @@ namespace WK.Radar.Windows
 		// Lê as filiais dos códigos digitados; sem a seleção múltipla, só o primeiro conta.
 		protected override void OnTextChanged(EventArgs e)
 		{
+			ushort anterior = IdFilial;
 			selecionados = new ArrayList();
 			List<string> descricoes = new List<string>();
 			foreach (string codigo in Text.Split(new char[] { ',', ';', ' ' }, StringSplitOptions.RemoveEmptyEntries))
@@ -64,6 +88,7 @@ namespace WK.Radar.Windows
 			}
 			if (DescricaoLabel != null) DescricaoLabel.Text = string.Join(", ", descricoes);
 			base.OnTextChanged(e);
+			if (IdFilial != anterior && RegistroChanged != null) RegistroChanged(this, EventArgs.Empty);
 		}
 	}
 }

@@ -1,4 +1,6 @@
 using System;
+using System.Linq;
+using WK.Radar.Objetos;
 using System.Windows.Forms;
 using WK.Windows.Forms;
 
@@ -23,6 +25,21 @@ namespace WK.Radar.Windows
 		public bool MostrarData { get; set; }
 
 		public TipoOrdenacao Ordenacao { get; set; }
+
+		PeriodosEmpresarial periodosEmpresarial;
+
+		/// <summary>Os meses até o bloqueio da integração (já integrados) ficam em cinza.</summary>
+		public PeriodosEmpresarial PeriodosEmpresarial
+		{
+			get { return periodosEmpresarial; }
+			set
+			{
+				periodosEmpresarial = value;
+				foreach (TreeNode noAno in Nodes.Count == 0 ? new TreeNode[0] : Nodes[0].Nodes.Cast<TreeNode>().ToArray())
+					foreach (TreeNode noMes in noAno.Nodes)
+						noMes.ForeColor = value != null && noMes.Tag is MesAno && (MesAno)noMes.Tag <= value.MesAnoBloqueioIntegracao ? System.Drawing.Color.Gray : System.Drawing.Color.Empty;
+			}
+		}
 
 		public event TreeViewEventHandler SelecionouElementoRaiz;
 		public event DataTreeViewAnoEventHandler SelecionouAno;

@@ -8,6 +8,7 @@ namespace WK.Windows.Forms
 		/// <summary>O valor como texto.</summary>
 		Texto,
 		Text = Texto,
-		Normal = None
+		Normal = None,
+		NoFormat = None
 	}
 }

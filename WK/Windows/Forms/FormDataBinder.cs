@@ -63,7 +63,7 @@ namespace WK.Windows.Forms
 			foreach (KeyValuePair<Control, Ligacao> l in ligacoes)
 			{
 				object dono = registro;
-				PropertyInfo propriedade = Propriedade(ref dono, l.Value);
+				PropertyInfo propriedade = Propriedade(ref dono, l.Value, DataBindActions.Get);
 				if (propriedade == null) continue;
 				object valor = propriedade.GetValue(dono, null);
 				PropertyInfo selecionado = Selecionado(l.Key, propriedade.PropertyType);
@@ -84,7 +84,7 @@ namespace WK.Windows.Forms
 			foreach (KeyValuePair<Control, Ligacao> l in ligacoes)
 			{
 				object dono = registro;
-				PropertyInfo propriedade = Propriedade(ref dono, l.Value);
+				PropertyInfo propriedade = Propriedade(ref dono, l.Value, DataBindActions.Set);
 				if (propriedade == null) continue;
 				Type tipo = propriedade.PropertyType;
 				PropertyInfo selecionado = Selecionado(l.Key, tipo);
@@ -102,9 +102,9 @@ namespace WK.Windows.Forms
 		}
 
 		// A propriedade do caminho ("Codigo.IdFuncionario"); dono passa a ser o objeto que a tem.
-		static PropertyInfo Propriedade(ref object dono, Ligacao ligacao)
+		static PropertyInfo Propriedade(ref object dono, Ligacao ligacao, DataBindActions acao)
 		{
-			if (ligacao.Acoes != DataBindActions.GetSet || string.IsNullOrEmpty(ligacao.Propriedade)) return null;
+			if (ligacao.Acoes != DataBindActions.GetSet && ligacao.Acoes != acao || string.IsNullOrEmpty(ligacao.Propriedade)) return null;
 			string[] partes = ligacao.Propriedade.Split('.');
 			for (int i = 0; i < partes.Length - 1 && dono != null; i++) dono = dono.GetType().GetProperty(partes[i]).GetValue(dono, null);
 			return dono == null ? null : dono.GetType().GetProperty(partes[partes.Length - 1]);

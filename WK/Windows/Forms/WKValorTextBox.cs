@@ -52,9 +52,16 @@ namespace WK.Windows.Forms
 
 		public bool SomenteInteiros { get; set; }
 
+		/// <summary>Sem ele, um valor negativo digitado vale zero.</summary>
+		public bool PermiteValoresNegativos { get; set; } = true;
+
 		public decimal Valor
 		{
-			get { return SomenteInteiros ? decimal.Truncate(Conversao.ParaDecimal(Text, 0)) : Conversao.ParaDecimal(Text, 0); }
+			get
+			{
+				decimal valor = SomenteInteiros ? decimal.Truncate(Conversao.ParaDecimal(Text, 0)) : Conversao.ParaDecimal(Text, 0);
+				return valor < 0 && !PermiteValoresNegativos ? 0 : valor;
+			}
 			set { Text = value.ToString("N" + (SomenteInteiros ? 0 : CasasDecimais)); }
 		}
 

@@ -233,6 +233,13 @@ namespace WK.Radar.Folha.Biz
 			infoCalculos = info;
 		}
 
+		/// <summary>Calcula de novo os valores do gozo já calculado, no mesmo cálculo.</summary>
+		public ResultadoCalculo RefazCalculo(Ferias periodo, CalculoFerias calculo)
+		{
+			FolhaFuncionario folha = Calcula(new FuncionarioBiz(Empresa).Le(periodo.IdFuncionario), calculo, calculo.IdCalculo);
+			return new ResultadoCalculo(folha.IdCalculo, folha.Eventos.Count > 0 ? new[] { folha } : new FolhaFuncionario[0]);
+		}
+
 		/// <summary>
 		/// Calcula as férias do empregado no cálculo (0: num novo, da competência do início) e grava a
 		/// sua folha no lugar da anterior; a folha sem salário fica sem valores e não é gravada.

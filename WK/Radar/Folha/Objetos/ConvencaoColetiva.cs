@@ -12,6 +12,9 @@ namespace WK.Radar.Folha.Objetos
 
 		public List<ClausulaPisoSalarial> PisosSalariais { get; set; } = new List<ClausulaPisoSalarial>();
 
+		/// <summary>Cláusula do adiantamento do 13º salário por ocasião das férias.</summary>
+		public bool AdiantamentoDecimoTerceiroFerias { get; set; }
+
 		/// <summary>
 		/// O piso salarial do empregado na convenção: o do cargo dele, senão o geral (cargo 0); null se
 		/// não há.

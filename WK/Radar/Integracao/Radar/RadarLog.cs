@@ -13,7 +13,9 @@ namespace WK.Radar.Integracao.Radar
 			INSSTabelaFiscal,
 			IRRFTabelaFiscal,
 			Outros,
-			Emprestimo
+			Emprestimo,
+			Ferias,
+			FeriasColetivas
 		}
 
 		public uint Id { get; set; }
