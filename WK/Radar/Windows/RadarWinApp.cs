@@ -3,6 +3,7 @@ using System.Globalization;
 using System.Threading;
 using System.Windows.Forms;
 using WK.Radar.Data;
+using WK.Windows;
 
 namespace WK.Radar.Windows
 {
@@ -10,18 +11,16 @@ namespace WK.Radar.Windows
 	/// O programa: abre a empresa, cria a tela principal, avisa os editores da empresa aberta e
 	/// roda a tela.
 	/// </summary>
-	public class RadarWinApp
+	public class RadarWinApp : WinApp
 	{
 		public RadarWinApp()
 		{
 			Current = this;
 		}
 
-		public static RadarWinApp Current { get; private set; }
+		public static new RadarWinApp Current { get; private set; }
 
 		public string Titulo { get; set; }
-
-		public string Nome { get; set; }
 
 		public Form MainForm { get; private set; }
 
@@ -45,9 +44,22 @@ namespace WK.Radar.Windows
 			RadarInstance.DefineEmpresa(empresa);
 
 			MainForm = (Form)Activator.CreateInstance(tipoMainForm);
+			if (MainForm is RadarDataForm && !((RadarDataForm)MainForm).PossuiPermissao())
+			{
+				MessageBox.Show("O usuário não tem permissão para abrir " + (Titulo ?? Nome) + ".", Titulo ?? Nome, MessageBoxButtons.OK, MessageBoxIcon.Stop);
+				return;
+			}
 			MainForm.Text = (Titulo ?? Nome) + " - " + empresa;
+			Application.ThreadException -= MostraErro;
+			Application.ThreadException += MostraErro;
 			RadarInstance.InicializaEmpresa();
 			Application.Run(MainForm);
+		}
+
+		// O erro de uma regra que interrompe uma ação da tela é mostrado, e a tela segue.
+		static void MostraErro(object sender, ThreadExceptionEventArgs e)
+		{
+			MessageBox.Show(Current.MainForm, e.Exception.Message, Current.Titulo ?? Current.Nome, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 		}
 
 		/// <summary>Abre outra empresa (o nome da pasta) e avisa os editores, como na partida.</summary>

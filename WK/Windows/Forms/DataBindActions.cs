@@ -1,17 +1,23 @@
+using System;
+
 namespace WK.Windows.Forms
 {
-	/// <summary>O que o FormDataBinder faz com o campo: nada, ou mostrar e ler a propriedade, ou só uma das duas.</summary>
+	/// <summary>
+	/// O que o FormDataBinder faz com o campo: nada, ou mostrar e ler a propriedade (Read | Write,
+	/// o mesmo que GetSet), ou só mostrar (Read) ou só ler (Write).
+	/// </summary>
+	[Flags]
 	public enum DataBindActions
 	{
 		None,
-		GetSet,
+		Read = 1,
+		Write = 2,
+		GetSet = Read | Write,
 		OnDataChanged = GetSet,
 		All = GetSet,
 		RecuperaMostra = GetSet,
-		/// <summary>Só mostra a propriedade no campo.</summary>
-		Get,
-		/// <summary>Só lê o campo para a propriedade.</summary>
-		Set,
-		Recupera = Set
+		Get = Read,
+		Set = Write,
+		Recupera = Write
 	}
 }

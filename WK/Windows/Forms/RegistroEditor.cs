@@ -64,6 +64,12 @@ namespace WK.Windows.Forms
 			Mostra(new object[] { novo });
 		}
 
+		/// <summary>Mostra para alteração os registros (os iniciais) da coleção.</summary>
+		public void EditaRegistros(RegistroCollection registros, bool limpaCampos)
+		{
+			EditaRegistros(registros.GetIniciais(), limpaCampos);
+		}
+
 		public void EditaRegistros(params object[] registros)
 		{
 			EmInclusao = false;
