@@ -65,10 +65,10 @@ namespace FPFerias
 			this.individuaisRadioButton.Location = new System.Drawing.Point(8, 8);
 			this.individuaisRadioButton.Name = "individuaisRadioButton";
 			this.individuaisRadioButton.Text = "Férias Individuais";
-			this.individuaisRadioButton.Width = 120;
+			this.individuaisRadioButton.Width = 125;
 			this.individuaisRadioButton.Checked = true;
 			this.individuaisRadioButton.CheckedChanged += new EventHandler(this.parteRadioButton_CheckedChanged);
-			this.coletivasRadioButton.Location = new System.Drawing.Point(130, 8);
+			this.coletivasRadioButton.Location = new System.Drawing.Point(135, 8);
 			this.coletivasRadioButton.Name = "coletivasRadioButton";
 			this.coletivasRadioButton.Text = "Férias Coletivas";
 			this.coletivasRadioButton.Width = 120;

@@ -40,7 +40,7 @@ namespace WK.Importacao
 			return registros.Cast<object>().ToArray();
 		}
 
-		/// <summary>O tipo de que vêm os campos, quando o leiaute não os escolhe.</summary>
+		/// <summary>O tipo de que vêm os campos, quando o leiaute não os escolhe e não há registros (que os dão).</summary>
 		protected virtual Type BuscaTipoObjeto()
 		{
 			return Type.GetType(tipoObjeto, true);
@@ -49,8 +49,8 @@ namespace WK.Importacao
 		/// <summary>Grava o arquivo; devolve quantos registros exportou.</summary>
 		public int Exporta(string arquivo, FormatoImportacao formato)
 		{
-			CampoDisponivelReflection[] campos = camposDisponiveis ?? CampoDisponivelReflection.Campos(BuscaTipoObjeto());
 			object[] registros = BuscaRegistros();
+			CampoDisponivelReflection[] campos = camposDisponiveis ?? CampoDisponivelReflection.Campos(registros.Length > 0 ? registros[0].GetType() : BuscaTipoObjeto());
 			List<string> linhas = new List<string>();
 			if (formato.GetItensEscolhidos() == null) linhas.Add(formato.Junta(campos.Select(c => c.Nome)));
 			foreach (object registro in registros)

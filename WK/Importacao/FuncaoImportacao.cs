@@ -15,6 +15,9 @@ namespace WK.Importacao
 	{
 		static readonly FuncaoImportacao[] funcoes =
 		{
+			// 010 Férias: a exportação junta os períodos de cada empregado numa linha, que a importação lê de volta.
+			new FuncaoImportacao("FeriasExp", "WK.Radar.Folha.Objetos.Ferias", null, "FPFerias.ExportacaoFerias, FPFerias"),
+			new FuncaoImportacao("FeriasImp", "FPFerias.PeriodosImportacao, FPFerias", "WK.Radar.Folha.Biz.FeriasBiz", "FPFerias.ImportacaoPeriodos, FPFerias"),
 			// 016 Terceiros: cada característica importa e exporta os registros da sua classe.
 			new FuncaoImportacao("ContribuinteIndividualImp", "WK.Radar.Folha.Objetos.ContribuinteIndividual", "WK.Radar.Folha.Biz.TerceiroBiz"),
 			new FuncaoImportacao("ContribuinteIndividualExp", "WK.Radar.Folha.Objetos.ContribuinteIndividual", null, "WK.Radar.Importacao.TerceiroExportacaoReflection"),

@@ -59,7 +59,7 @@ namespace FPFerias.Controls
         private bool exibirAbono = true;
         private bool exibirSimulado = true;
         private System.Windows.Forms.CheckBox simuladoCheckBox;
-        private WK.Windows.Forms.TipoAcaoItensEditor acaoAtual;
+        private WK.Windows.Forms.TipoAcaoItensEditor acaoAtual = WK.Windows.Forms.TipoAcaoItensEditor.Inclusao;
         private System.Windows.Forms.CheckBox proporcionalizarDescIRRFcheckBox;
         private DateTime terminoConcessao;
         private Dictionary<ushort, RadarFolha.Objetos.FilialFolha> filiais;

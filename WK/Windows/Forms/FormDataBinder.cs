@@ -8,8 +8,8 @@ using WK.Radar.Folha.Windows;
 namespace WK.Windows.Forms
 {
 	/// <summary>
-	/// Liga campos da tela a propriedades do registro: Mostra escreve nos campos com GetSet o valor
-	/// da sua propriedade, Recupera o lê de volta (a competência de um CompetenciaTextBox, a marca de
+	/// Liga campos da tela a propriedades do registro: Mostra escreve nos campos com Read o valor
+	/// da sua propriedade, Recupera o lê de volta dos com Write (a competência de um CompetenciaTextBox, a marca de
 	/// um CheckBox, a data ou o mês de um DataTextBox, o Valor de um WKValorTextBox, o texto dos
 	/// demais, convertido ao tipo da propriedade; o código zero de um TerceiroTextBox fica em branco).
 	/// </summary>
