@@ -1,7 +1,7 @@
 using System;
-using System.Linq;
-using WK.Radar.Objetos;
+using System.Drawing;
 using System.Windows.Forms;
+using WK.Radar.Objetos;
 using WK.Windows.Forms;
 
 namespace WK.Radar.Windows
@@ -28,16 +28,17 @@ namespace WK.Radar.Windows
 
 		PeriodosEmpresarial periodosEmpresarial;
 
-		/// <summary>Os meses até o bloqueio da integração (já integrados) ficam em cinza.</summary>
+		/// <summary>Os períodos do sistema empresarial: os meses já integrados à contabilidade ficam em cinza.</summary>
 		public PeriodosEmpresarial PeriodosEmpresarial
 		{
 			get { return periodosEmpresarial; }
 			set
 			{
 				periodosEmpresarial = value;
-				foreach (TreeNode noAno in Nodes.Count == 0 ? new TreeNode[0] : Nodes[0].Nodes.Cast<TreeNode>().ToArray())
-					foreach (TreeNode noMes in noAno.Nodes)
-						noMes.ForeColor = value != null && noMes.Tag is MesAno && (MesAno)noMes.Tag <= value.MesAnoBloqueioIntegracao ? System.Drawing.Color.Gray : System.Drawing.Color.Empty;
+				if (Nodes.Count == 0) return;
+				foreach (TreeNode ano in Nodes[0].Nodes)
+					foreach (TreeNode mes in ano.Nodes)
+						mes.ForeColor = value != null && (MesAno)mes.Tag <= value.MesAnoBloqueioIntegracao ? SystemColors.GrayText : SystemColors.WindowText;
 			}
 		}
 

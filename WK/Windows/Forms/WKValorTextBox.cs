@@ -52,6 +52,9 @@ namespace WK.Windows.Forms
 
 		public bool SomenteInteiros { get; set; }
 
+		/// <summary>O maior valor aceito (ao sair do campo, um valor acima vira este); 0: sem limite.</summary>
+		public decimal ValorMaximo { get; set; }
+
 		/// <summary>Sem ele, um valor negativo digitado vale zero.</summary>
 		public bool PermiteValoresNegativos { get; set; } = true;
 
@@ -105,7 +108,7 @@ namespace WK.Windows.Forms
 
 		protected override void OnLeave(EventArgs e)
 		{
-			Valor = Valor;
+			Valor = ValorMaximo > 0 && Valor > ValorMaximo ? ValorMaximo : Valor;
 			base.OnLeave(e);
 		}
 	}
