@@ -25,12 +25,6 @@ namespace WK.Windows.Forms
 			return linha >= 1 && linha <= itens.Count ? itens[linha - 1] : null;
 		}
 
-		/// <summary>Refaz as linhas da grade.</summary>
-		public void Reload()
-		{
-			grid.Reload();
-		}
-
 		/// <summary>Rola a grade até a célula, se ela não está à vista.</summary>
 		public void ScrollCellInView(int linha, int coluna)
 		{
