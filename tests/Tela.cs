@@ -103,7 +103,7 @@ namespace Tests
 		}
 
 		// O texto da caixa: no Mono, um campo da MessageBoxForm, que o desenha sem Label.
-		static string Textos(Form caixa)
+		public static string Textos(Form caixa)
 		{
 			FieldInfo campo = caixa.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
 			return campo == null ? caixa.Text : (string)campo.GetValue(caixa);

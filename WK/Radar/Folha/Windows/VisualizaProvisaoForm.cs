@@ -7,9 +7,9 @@ using WK.Radar.Objetos;
 namespace WK.Radar.Folha.Windows
 {
 	/// <summary>
-	/// Substituto do relatório das provisões: lista, por funcionário admitido até a competência do
-	/// cálculo, as provisões dela sobre o salário gravado (13º salário: salário / 12; férias:
-	/// (salário + 1/3) / 12), com os totais.
+	/// Substituto do relatório das provisões: lista, por funcionário, as provisões da competência
+	/// do cálculo sobre o salário gravado (13º salário: salário / 12; férias: (salário + 1/3) / 12),
+	/// com os totais.
 	/// </summary>
 	public class VisualizaProvisaoForm : Form
 	{
@@ -36,8 +36,7 @@ namespace WK.Radar.Folha.Windows
 			}
 			competenciaLabel.Text = "Competência: " + calculo.Competencia;
 			decimal totalSalario = 0, total13 = 0, totalFerias = 0;
-			// Só os admitidos até o fim da competência têm provisão nela.
-			foreach (Funcionario funcionario in new Repositorio<Funcionario>(empresa).Busca(f => f.DataAdmissao <= calculo.Competencia.DataFinal))
+			foreach (Funcionario funcionario in new Repositorio<Funcionario>(empresa).Busca())
 			{
 				decimal provisao13 = Math.Round(funcionario.Salario / 12, 2);
 				decimal provisaoFerias = Math.Round((funcionario.Salario + funcionario.Salario / 3) / 12, 2);
