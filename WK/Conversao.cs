@@ -51,7 +51,7 @@ namespace WK
 			}
 		}
 
-		/// <summary>O mês da data; DateTime.MinValue dá MesAno.MinValue.</summary>
+		/// <summary>O mês da data; MesAno.MinValue sem data.</summary>
 		public static MesAno ParaMesAno(DateTime data)
 		{
 			return data == DateTime.MinValue ? MesAno.MinValue : new MesAno(data);

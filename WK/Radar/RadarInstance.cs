@@ -29,9 +29,8 @@ namespace WK.Radar
 		}
 
 		/// <summary>
-		/// Avisa o serviço de baixa automática do sistema que o processo (o código) gravou
-		/// movimento. Esse serviço é de fora do programa e não é reconstruído: o aviso não vai a
-		/// lugar nenhum.
+		/// Substituto: pede ao sistema financeiro a baixa automática dos lançamentos do processo
+		/// (o código do processo). O sistema financeiro não faz parte do programa: não há o que baixar.
 		/// </summary>
 		public static void GeAutoBaixar(int processo)
 		{

@@ -4,7 +4,7 @@ namespace WK.Windows.Forms
 {
 	/// <summary>
 	/// O que o FormDataBinder faz com o campo: nada, ou mostrar e ler a propriedade (Read | Write,
-	/// o mesmo que GetSet), ou só mostrar (Read) ou só ler (Write).
+	/// o mesmo que GetSet). As telas antigas marcam só Read, e o campo também é lido de volta.
 	/// </summary>
 	[Flags]
 	public enum DataBindActions
@@ -18,6 +18,8 @@ namespace WK.Windows.Forms
 		RecuperaMostra = GetSet,
 		Get = Read,
 		Set = Write,
-		Recupera = Write
+		Recupera = Write,
+		/// <summary>Também na inclusão.</summary>
+		Insert = 4
 	}
 }

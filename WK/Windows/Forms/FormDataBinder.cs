@@ -104,7 +104,7 @@ namespace WK.Windows.Forms
 		// A propriedade do caminho ("Codigo.IdFuncionario"); dono passa a ser o objeto que a tem.
 		static PropertyInfo Propriedade(ref object dono, Ligacao ligacao, DataBindActions acao)
 		{
-			if ((ligacao.Acoes & acao) == 0 || string.IsNullOrEmpty(ligacao.Propriedade)) return null;
+			if ((ligacao.Acoes & DataBindActions.GetSet) == 0 || string.IsNullOrEmpty(ligacao.Propriedade)) return null;
 			string[] partes = ligacao.Propriedade.Split('.');
 			for (int i = 0; i < partes.Length - 1 && dono != null; i++) dono = dono.GetType().GetProperty(partes[i]).GetValue(dono, null);
 			return dono == null ? null : dono.GetType().GetProperty(partes[partes.Length - 1]);

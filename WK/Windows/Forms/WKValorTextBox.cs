@@ -52,18 +52,18 @@ namespace WK.Windows.Forms
 
 		public bool SomenteInteiros { get; set; }
 
+		/// <summary>Sem ele, um valor negativo vale zero.</summary>
+		public bool PermiteValoresNegativos { get; set; } = true;
+
 		/// <summary>O maior valor aceito (ao sair do campo, um valor acima vira este); 0: sem limite.</summary>
 		public decimal ValorMaximo { get; set; }
-
-		/// <summary>Sem ele, um valor negativo digitado vale zero.</summary>
-		public bool PermiteValoresNegativos { get; set; } = true;
 
 		public decimal Valor
 		{
 			get
 			{
 				decimal valor = SomenteInteiros ? decimal.Truncate(Conversao.ParaDecimal(Text, 0)) : Conversao.ParaDecimal(Text, 0);
-				return valor < 0 && !PermiteValoresNegativos ? 0 : valor;
+				return PermiteValoresNegativos ? valor : Math.Max(valor, 0);
 			}
 			set { Text = value.ToString("N" + (SomenteInteiros ? 0 : CasasDecimais)); }
 		}

@@ -14,6 +14,8 @@ namespace WK.Radar.Integracao.Radar
 			IRRFTabelaFiscal,
 			Outros,
 			Emprestimo,
+			Rescisao,
+			Funcionario,
 			Ferias,
 			FeriasColetivas
 		}
