@@ -27,11 +27,11 @@ namespace WK
 		/// <summary>Os meses inteiros (de diasMes dias) de inicio até fim.</summary>
 		public static int GetMesesDiferenca(DateTime fim, DateTime inicio, int diasMes)
 		{
-			return Math.Max(DiasDiferenca(inicio, fim), 0) / diasMes;
+			return (int)Math.Max((fim.Date - inicio.Date).TotalDays, 0) / diasMes;
 		}
 
 		/// <summary>Os anos completos de nascimento (ou admissão) até a data.</summary>
-		public static int GetIdade(DateTime nascimento, DateTime data)
+		public static int GetIdade(this DateTime nascimento, DateTime data)
 		{
 			int anos = data.Year - nascimento.Year;
 			return nascimento.AddYears(anos) > data ? anos - 1 : anos;
@@ -75,22 +75,10 @@ namespace WK
 			return (fim - inicio).TotalDays;
 		}
 
-		public static DateTime MenorData(DateTime a, DateTime b)
-		{
-			return a < b ? a : b;
-		}
-
 		/// <summary>A data e hora está entre inicio e fim, incluídos.</summary>
 		public static bool DataHoraNoPeriodo(DateTime data, DateTime inicio, DateTime fim)
 		{
 			return data >= inicio && data <= fim;
-		}
-
-		/// <summary>A idade, em anos completos, de quem nasceu em nascimento, na data.</summary>
-		public static int GetIdade(this DateTime nascimento, DateTime data)
-		{
-			int idade = data.Year - nascimento.Year;
-			return data < nascimento.AddYears(idade) ? idade - 1 : idade;
 		}
 	}
 }

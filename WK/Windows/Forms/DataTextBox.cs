@@ -64,15 +64,6 @@ namespace WK.Windows.Forms
 		}
 
 		/// <summary>O rótulo que mostra o dia da semana da data.</summary>
-		public Label DescricaoLabel { get; set; }
-
-		protected override void OnTextChanged(EventArgs e)
-		{
-			if (DescricaoLabel != null)
-				DescricaoLabel.Text = tipo == TipoDataTextBox.Data && Data != DateTime.MinValue ? Data.ToString("dddd") : "";
-			base.OnTextChanged(e);
-		}
-
 		/// <summary>Sem data: em branco ou a máscara zerada.</summary>
 		internal bool Vazio
 		{
