@@ -249,7 +249,8 @@ namespace WK.Radar.Folha.Biz
 			Calculo calculo = Repositorio<Calculo>().Le(c => c.Id == idCalculo) ?? new Calculo
 			{
 				CompetenciaCalculo = new Competencia(Inicio(ferias)),
-				Situacao = TipoSituacaoCalculo.e_concluido
+				Situacao = TipoSituacaoCalculo.e_concluido,
+				TipoFolha = TipoFolha.Ferias
 			};
 			if (!calculo.Funcionarios.Contains(funcionario.Id)) calculo.Funcionarios.Add(funcionario.Id);
 			Repositorio<Calculo>().Grava(calculo);
