@@ -120,6 +120,21 @@ namespace Tests
 		}
 
 		[Fact]
+		public void ManterPisoSalarial_ONovoSalarioNaoFicaAbaixoDoPisoDoSindicato()
+		{
+			using (new Ambiente())
+			{
+				RadarInstance.DefineEmpresa(WK.Radar.Data.Dados.AbreEmpresa(null));
+				ReajusteSalarial reajuste = new ReajusteSalarial { Alteracao = new DateTime(2026, 3, 1), TipoReajuste = TipoValor.Monetario, ValorReajuste = -100, ManterPisoSalarial = true };
+				reajuste.AdicionaFuncionario(new uint[] { 4, 5 });
+				WK.Radar.OcorrenciaCollection ocorrencias = new WK.Radar.OcorrenciaCollection();
+				new ReajusteSalarialBiz().Grava(ref reajuste, ref ocorrencias);
+				Assert.Equal("01/03/2026 1800.00", Salarios(4).Last());
+				Assert.Equal("01/03/2026 2000.00", Salarios(5).Last());
+			}
+		}
+
+		[Fact]
 		public void ComissionadoMarcado_ApareceNaListaDosExcluidosEFicaForaDoReajuste()
 		{
 			using (new Ambiente())

@@ -44,7 +44,8 @@ namespace WK.Radar.Windows
 			FuncionarioSimplificado funcionario = e.DataSource as FuncionarioSimplificado;
 			if (funcionario == null || !RadarInstance.TemEmpresaAberta) return;
 			AbreEmpresaResult empresa = RadarInstance.EmpresaAtual;
-			if (e.Column == demissao && funcionario.DataDemissao == DateTime.MinValue) e.Style.Text = "";
+			if (e.Column == admissao && funcionario.DataAdmissao == DateTime.MinValue) e.Style.Text = "";
+			else if (e.Column == demissao && funcionario.DataDemissao == DateTime.MinValue) e.Style.Text = "";
 			else if (e.Column == cargo) e.Style.Text = Descricao(new Repositorio<Cargo>(empresa).Le(c => c.Id == funcionario.IdCargo), c => c.Descricao);
 			else if (e.Column == departamento) e.Style.Text = Descricao(new Repositorio<Departamento>(empresa).Le(d => d.Id == funcionario.IdDepartamento), d => d.Descricao);
 			else if (e.Column == filial) e.Style.Text = Descricao(new Repositorio<Filial>(empresa).Le(f => f.Id == funcionario.IdFilial), f => f.Nome);

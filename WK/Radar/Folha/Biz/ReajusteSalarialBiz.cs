@@ -66,11 +66,16 @@ namespace WK.Radar.Folha.Biz
 			Repositorio<ReajusteSalarial>().Grava(r);
 		}
 
-		// O salário em vigor na véspera (sem histórico, o informado no funcionário) com o reajuste.
-		static Salario NovoSalario(ReajusteSalarial reajuste, Funcionario funcionario, Salario anterior)
+		// O salário em vigor na véspera (sem histórico, o informado no funcionário) com o reajuste;
+		// mantendo o piso salarial, não fica abaixo do piso da convenção do sindicato na data.
+		Salario NovoSalario(ReajusteSalarial reajuste, Funcionario funcionario, Salario anterior)
 		{
 			decimal valor = anterior != null ? anterior.ValorSalario : funcionario.Salario;
 			valor = reajuste.TipoReajuste == TipoValor.Percentual ? valor * (1 + reajuste.ValorReajuste / 100) : valor + reajuste.ValorReajuste;
+			SindicatoEmpregados sindicato = reajuste.ManterPisoSalarial ? new SindicatoBiz(Empresa).Le(funcionario.GetSindicato(reajuste.Alteracao)) as SindicatoEmpregados : null;
+			ConvencaoColetiva convencao = sindicato == null ? null : sindicato.GetConvencaoColetiva(reajuste.Alteracao);
+			ClausulaPisoSalarial piso = convencao == null ? null : convencao.GetClausulaPisoSalarial(Empresa, funcionario, reajuste.Alteracao, reajuste.Alteracao, TipoValorBase.Nenhum);
+			if (piso != null) valor = Math.Max(valor, piso.ValorPiso);
 			return new Salario
 			{
 				DataAlteracao = reajuste.Alteracao,
