@@ -4,7 +4,7 @@ namespace WK.Windows.Forms
 {
 	/// <summary>
 	/// O que o FormDataBinder faz com o campo: nada, ou mostrar e ler a propriedade (Read | Write,
-	/// o mesmo que GetSet).
+	/// o mesmo que GetSet). As telas antigas marcam só Read, e o campo também é lido de volta.
 	/// </summary>
 	[Flags]
 	public enum DataBindActions
@@ -14,6 +14,8 @@ namespace WK.Windows.Forms
 		Write = 2,
 		GetSet = Read | Write,
 		OnDataChanged = GetSet,
-		All = GetSet
+		All = GetSet,
+		/// <summary>Também na inclusão.</summary>
+		Insert = 4
 	}
 }
