@@ -486,7 +486,7 @@ namespace FPTerc
                 // mask. Only records whose value actually changes are saved.
                 if (mascara != formulario.Mascara)
                 {
-                    TrocaClassificacaoTree(treeView.TopNode, formulario.Mascara);
+                    TrocaClassificacaoTree(treeView.Nodes[0], formulario.Mascara);
 
                     System.Collections.IList terceiros = new System.Collections.ArrayList();
                     if (treeView.SelectedNode != null)

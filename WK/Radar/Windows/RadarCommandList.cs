@@ -159,6 +159,9 @@ namespace WK.Radar.Windows
 				Dictionary<Command, bool> estados = new Dictionary<Command, bool>();
 				foreach (KeyValuePair<object, Command> l in ligacoes.ToArray())
 				{
+					// O item de mostrar a barra fica marcado enquanto ela aparece (com a tela já à vista).
+					if (l.Key is MenuItem && l.Value == ExibirBarraStatusCommand && StatusBar != null) ((MenuItem)l.Key).Checked = StatusBar.Visible;
+					if (l.Key is MenuItem && l.Value == ExibirBarraFerramentasCommand && ToolBar != null) ((MenuItem)l.Key).Checked = ToolBar.Visible;
 					if (!l.Value.TemAtualizacao) continue;
 					bool habilitado;
 					if (!estados.TryGetValue(l.Value, out habilitado)) estados[l.Value] = habilitado = l.Value.GetEnabled();
