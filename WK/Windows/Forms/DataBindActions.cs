@@ -15,6 +15,10 @@ namespace WK.Windows.Forms
 		GetSet = Read | Write,
 		OnDataChanged = GetSet,
 		All = GetSet,
+		RecuperaMostra = GetSet,
+		Get = Read,
+		Set = Write,
+		Recupera = Write,
 		/// <summary>Também na inclusão.</summary>
 		Insert = 4
 	}

@@ -8,8 +8,8 @@ using WK.Radar.Folha.Windows;
 namespace WK.Windows.Forms
 {
 	/// <summary>
-	/// Liga campos da tela a propriedades do registro: Mostra escreve nos campos com GetSet o valor
-	/// da sua propriedade, Recupera o lê de volta (a competência de um CompetenciaTextBox, a marca de
+	/// Liga campos da tela a propriedades do registro: Mostra escreve nos campos com Read o valor
+	/// da sua propriedade, Recupera o lê de volta dos com Write (a competência de um CompetenciaTextBox, a marca de
 	/// um CheckBox, a data ou o mês de um DataTextBox, o Valor de um WKValorTextBox, o texto dos
 	/// demais, convertido ao tipo da propriedade; o código zero de um TerceiroTextBox fica em branco).
 	/// </summary>
@@ -63,7 +63,7 @@ namespace WK.Windows.Forms
 			foreach (KeyValuePair<Control, Ligacao> l in ligacoes)
 			{
 				object dono = registro;
-				PropertyInfo propriedade = Propriedade(ref dono, l.Value);
+				PropertyInfo propriedade = Propriedade(ref dono, l.Value, DataBindActions.Read);
 				if (propriedade == null) continue;
 				object valor = propriedade.GetValue(dono, null);
 				PropertyInfo selecionado = Selecionado(l.Key, propriedade.PropertyType);
@@ -84,7 +84,7 @@ namespace WK.Windows.Forms
 			foreach (KeyValuePair<Control, Ligacao> l in ligacoes)
 			{
 				object dono = registro;
-				PropertyInfo propriedade = Propriedade(ref dono, l.Value);
+				PropertyInfo propriedade = Propriedade(ref dono, l.Value, DataBindActions.Write);
 				if (propriedade == null) continue;
 				Type tipo = propriedade.PropertyType;
 				PropertyInfo selecionado = Selecionado(l.Key, tipo);
@@ -102,7 +102,7 @@ namespace WK.Windows.Forms
 		}
 
 		// A propriedade do caminho ("Codigo.IdFuncionario"); dono passa a ser o objeto que a tem.
-		static PropertyInfo Propriedade(ref object dono, Ligacao ligacao)
+		static PropertyInfo Propriedade(ref object dono, Ligacao ligacao, DataBindActions acao)
 		{
 			if ((ligacao.Acoes & DataBindActions.GetSet) == 0 || string.IsNullOrEmpty(ligacao.Propriedade)) return null;
 			string[] partes = ligacao.Propriedade.Split('.');

@@ -46,6 +46,9 @@ namespace WK.Radar.Folha.Objetos
 
 		public TipoContrato TipoContrato { get; set; }
 
+		/// <summary>O início do primeiro período aquisitivo de férias (sem ele, a admissão).</summary>
+		public DateTime InicioPeriodoAquisitivoFerias { get; set; }
+
 		/// <summary>Recebe o adiantamento salarial (a folha de adiantamento).</summary>
 		public bool RecebeAdiantamento { get; set; }
 
