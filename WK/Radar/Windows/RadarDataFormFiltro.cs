@@ -62,6 +62,12 @@ namespace WK.Radar.Windows
 			}
 		}
 
+		protected override void OnLoad(EventArgs e)
+		{
+			LigaEditor();
+			base.OnLoad(e);
+		}
+
 		void LigaEditor()
 		{
 			if (editorLigado == Editor || ChaveAlteracaoFiltro == null) return;

@@ -70,9 +70,11 @@ namespace WK.Windows.Forms
 			get { return Text.Trim().Length == 0 || Text == "00/0000" || Text == "00/00/0000"; }
 		}
 
+		// Entrando com o mouse, o clique desfaria a seleção: ela é feita depois dele.
 		protected override void OnEnter(EventArgs e)
 		{
 			SelectAll();
+			if (IsHandleCreated) BeginInvoke((MethodInvoker)SelectAll);
 			base.OnEnter(e);
 		}
 

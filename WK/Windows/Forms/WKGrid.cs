@@ -69,6 +69,8 @@ namespace WK.Windows.Forms
 				editor = value;
 				editor.RegistrosGravados += (s, e) => Reload();
 				editor.RegistrosExcluidos += (s, e) => Reload();
+				// Voltando à inclusão, a lista do editor pode ter mudado (um registro gravado à parte).
+				editor.MostraRegistros += (s, e) => { if (editor.EmInclusao) Reload(); };
 			}
 		}
 
