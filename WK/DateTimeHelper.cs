@@ -27,11 +27,11 @@ namespace WK
 		/// <summary>Os meses inteiros (de diasMes dias) de inicio até fim.</summary>
 		public static int GetMesesDiferenca(DateTime fim, DateTime inicio, int diasMes)
 		{
-			return Math.Max(DiasDiferenca(inicio, fim), 0) / diasMes;
+			return (int)Math.Max((fim.Date - inicio.Date).TotalDays, 0) / diasMes;
 		}
 
 		/// <summary>Os anos completos de nascimento (ou admissão) até a data.</summary>
-		public static int GetIdade(DateTime nascimento, DateTime data)
+		public static int GetIdade(this DateTime nascimento, DateTime data)
 		{
 			int anos = data.Year - nascimento.Year;
 			return nascimento.AddYears(anos) > data ? anos - 1 : anos;
@@ -65,10 +65,20 @@ namespace WK
 			return inicio <= fim2 && inicio2 <= fim;
 		}
 
-		/// <summary>Dias de inicio até fim (negativo se fim é anterior).</summary>
-		public static int DiasDiferenca(DateTime inicio, DateTime fim)
+		/// <summary>
+		/// Dias de inicio a fim, os dois contados (de 01 a 30 são 30 dias); com hora, a diferença
+		/// exata (de 01 às 0h a 11 às 12h são 10,5 dias).
+		/// </summary>
+		public static double DiasDiferenca(DateTime inicio, DateTime fim)
 		{
-			return (int)(fim.Date - inicio.Date).TotalDays;
+			if (inicio.TimeOfDay == TimeSpan.Zero && fim.TimeOfDay == TimeSpan.Zero) return (fim - inicio).TotalDays + 1;
+			return (fim - inicio).TotalDays;
+		}
+
+		/// <summary>A data e hora está entre inicio e fim, incluídos.</summary>
+		public static bool DataHoraNoPeriodo(DateTime data, DateTime inicio, DateTime fim)
+		{
+			return data >= inicio && data <= fim;
 		}
 	}
 }

@@ -52,6 +52,13 @@ namespace WK
 			return data == DateTime.MinValue ? "" : data.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
 		}
 
+		/// <summary>O valor como o usuário lê: "Sim" ou "Não" para o lógico.</summary>
+		public static string FormatObjectToString(object valor)
+		{
+			if (valor is bool) return Conversao.ParaString((bool)valor);
+			return Convert.ToString(valor, CultureInfo.CurrentCulture);
+		}
+
 		/// <summary>O texto sem o caractere.</summary>
 		public static string RemoveChar(string texto, char caractere)
 		{

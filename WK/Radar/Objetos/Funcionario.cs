@@ -25,6 +25,13 @@ namespace WK.Radar.Objetos
 			get { return "empregados"; }
 		}
 
+		public static string DescricaoTelaPluralUpper
+		{
+			get { return "Empregados"; }
+		}
+
+		public DateTime DataNascimento { get; set; }
+
 		decimal salario;
 
 		/// <summary>
@@ -104,6 +111,15 @@ namespace WK.Radar.Objetos
 		public string CarteiraEstrangeira { get; set; }
 		public DateTime DataChegadaPais { get; set; }
 		public DateTime DataValidadeCarteiraEstrangeira { get; set; }
+
+		/// <summary>
+		/// Se a escala de trabalho mudou entre as datas. A empresa não guarda o histórico de escalas
+		/// do empregado: a escala não muda.
+		/// </summary>
+		public bool TrocouEscalaNoPeriodo(DateTime inicio, DateTime fim)
+		{
+			return false;
+		}
 
 		/// <summary>Demitido quando a data de demissão é hoje ou antes.</summary>
 		public bool EstaDemitido()

@@ -15,7 +15,9 @@ namespace WK.Radar.Integracao.Radar
 			Outros,
 			Emprestimo,
 			Rescisao,
-			Funcionario
+			Funcionario,
+			Ferias,
+			FeriasColetivas
 		}
 
 		public uint Id { get; set; }
