@@ -42,7 +42,8 @@ namespace Tests
 
 		static List<Rescisao> Rescisoes()
 		{
-			return new Repositorio<Rescisao>(RadarInstance.EmpresaAtual).Busca();
+			// Sem as de exemplo (Ana, não calculada, e Bruno, cancelada).
+			return new Repositorio<Rescisao>(RadarInstance.EmpresaAtual).Busca(r => r.IdFuncionario > 2);
 		}
 
 		static Dictionary<string, decimal> Valores(Rescisao rescisao)
@@ -98,7 +99,7 @@ namespace Tests
 					Seleciona(tela, "dataTreeView", "2026");
 					Assert.Equal(new[] { "3", "Carla Dias", "01/03/2021", "31/08/2026", "09/09/2026", "Normal", "Não", "Matriz" },
 						Enumerable.Range(0, 8).Select(c => Tela.Celula(grade, 0, c)).ToArray());
-					Seleciona(tela, "dataTreeView", "2025");
+					Seleciona(tela, "dataTreeView", "2027");
 					Assert.Equal(0, grade.RowCount);
 					Tela.Campo<TabControl>(tela, "treeTabControl").SelectedIndex = 1;
 					Seleciona(tela, "empregadoTreeView", "3 - Carla Dias");
@@ -284,6 +285,174 @@ namespace Tests
 				Tela.Clica(tela, "cancelarButton");
 				Assert.True(tela.IsDisposed);
 				Assert.Equal(0, Application.OpenForms.Count);
+			}
+		}
+
+		// Roda acao e trata as telas modais que ela abre (a última aberta primeiro), na ordem dos passos.
+		static void Responde(Action acao, params Action<Form>[] passos)
+		{
+			int passo = 0;
+			Timer timer = new Timer { Interval = 50 };
+			timer.Tick += (s, e) =>
+			{
+				Form aberta = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.DialogResult == DialogResult.None);
+				if (aberta != null && passo < passos.Length) passos[passo++](aberta);
+			};
+			timer.Start();
+			try { acao(); }
+			finally { timer.Stop(); timer.Dispose(); Application.DoEvents(); }
+		}
+
+		static string Documento(Form documento)
+		{
+			string texto = documento.Controls.Find("documentoTextBox", true)[0].Text;
+			documento.DialogResult = DialogResult.OK;
+			return texto;
+		}
+
+		// O menu do botão direito na linha (a partir de 0) da lista.
+		static Menu.MenuItemCollection Menu(MainForm tela, int linha)
+		{
+			RescisaoGrid grade = Tela.Campo<RescisaoGrid>(tela, "wkGrid");
+			Tela.ClicaLinha(grade, linha);
+			ContextMenu menu = new ContextMenu();
+			typeof(RescisaoGrid).GetMethod("OnContextMenu", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grade, new object[] { menu });
+			return menu.MenuItems;
+		}
+
+		static MenuItem Item(MainForm tela, int linha, string texto)
+		{
+			return Menu(tela, linha).Cast<MenuItem>().Single(m => m.Text == texto);
+		}
+
+		static string[] Itens(MainForm tela, int linha)
+		{
+			return Menu(tela, linha).Cast<MenuItem>().Select(m => m.Text).ToArray();
+		}
+
+		[Fact]
+		public void VisualizarCalculo_MostraEAlteraOsValores_NAUTeCANSoComOQueOCodigoPermite()
+		{
+			using (new Ambiente())
+			using (MainForm tela = Tela.Abre<MainForm>())
+			{
+				Preenche(tela);
+				Grava(tela);
+				Seleciona(tela, "dataTreeView", "2026");
+				Assert.Equal(new[] { "Visualizar Cálculo...", "Relatórios...", "Relatórios de Médias...", "GRRF Eletrônica...", "Copiar", "Copiar Tudo" }, Itens(tela, 0));
+				string saldo = null;
+				Responde(() => Item(tela, 0, "Visualizar Cálculo...").PerformClick(), calculo =>
+				{
+					WKGrid valores = (WKGrid)calculo.Controls.Find("valoresGrid", true)[0];
+					saldo = Tela.Celula(valores, 0, 3);
+					Tela.ClicaLinha(valores, 1);
+					((WKValorTextBox)calculo.Controls.Find("valorTextBox", true)[0]).Valor = 7000;
+					((Button)calculo.Controls.Find("alterarButton", true)[0]).PerformClick();
+					calculo.DialogResult = DialogResult.OK;
+				});
+				Assert.Equal("4.500,00", saldo);
+				Rescisao rescisao = Rescisoes().Single();
+				Assert.Equal(7000m, Valores(rescisao)["Aviso Prévio Indenizado"]);
+				Assert.True(new Repositorio<Calculo>(RadarInstance.EmpresaAtual).Le(c => c.Id == rescisao.IdCalculo).TemFolhasAlteradas);
+				// As de exemplo: Bruno, cancelada, e Ana, não calculada.
+				Seleciona(tela, "dataTreeView", "2025");
+				Assert.Equal(new[] { "Visualizar Cálculo...", "Relatórios...", "Copiar", "Copiar Tudo" }, Itens(tela, 0));
+				Assert.Equal(new[] { "Copiar", "Copiar Tudo" }, Itens(tela, 1));
+			}
+		}
+
+		[Fact]
+		public void Relatorios_DoisLeiautesDaoOsSeusDocumentos_EAsMediasDasVerbasVariaveis()
+		{
+			using (new Ambiente())
+			{
+				List<string> documentos = new List<string>();
+				Ambiente.Executa(FPResc.EntryPoint.Main, f =>
+				{
+					MainForm tela = (MainForm)f;
+					Preenche(tela);
+					Grava(tela);
+					Seleciona(tela, "dataTreeView", "2026");
+					foreach (string leiaute in new[] { "Leiautes de Termo de Rescisão Portaria MTE nº 1.621", "Leiautes Comunicado de Dispensa" })
+						Responde(() => Item(tela, 0, "Relatórios...").PerformClick(), selecao =>
+						{
+							ListBox tipos = (ListBox)selecao.Controls.Find("tiposListBox", true)[0];
+							tipos.SelectedIndex = tipos.Items.Cast<object>().ToList().FindIndex(t => t.ToString() == leiaute);
+							selecao.DialogResult = DialogResult.OK;
+						}, documento => documentos.Add(Documento(documento)));
+					Responde(() => Item(tela, 0, "Relatórios de Médias...").PerformClick(),
+						pergunta => pergunta.DialogResult = DialogResult.OK, documento => documentos.Add(Documento(documento)));
+				});
+				Assert.Contains("Aviso Prévio Indenizado                       6.750,00", documentos[0]);
+				Assert.Contains("Valor líquido:              19.000,00", documentos[0]);
+				Assert.Contains("COMUNICADO DE DISPENSA", documentos[1]);
+				Assert.Contains("31/08/2026 (45 dias)", documentos[1]);
+				Assert.Contains("Período: 08/2025 a 07/2026", documentos[2]);
+				Assert.Contains("Horas Extras                          1.005,00           83,75", documentos[2]);
+			}
+		}
+
+		[Fact]
+		public void GRRF_MostraOFGTSEGravaOArquivo()
+		{
+			using (Ambiente ambiente = new Ambiente())
+			using (MainForm tela = Tela.Abre<MainForm>())
+			{
+				Preenche(tela);
+				Grava(tela);
+				Seleciona(tela, "dataTreeView", "2026");
+				string arquivo = System.IO.Path.Combine(ambiente.Raiz, "grrf.txt");
+				string total = null;
+				Responde(() => Item(tela, 0, "GRRF Eletrônica...").PerformClick(), grrf =>
+				{
+					total = Tela.Celula((WKGrid)grrf.Controls.Find("grrfGrid", true)[0], 0, 4);
+					grrf.Controls.Find("arquivoTextBox", true)[0].Text = arquivo;
+					// Depois do passo: o relógio do Mono não bate de novo enquanto um passo roda.
+					grrf.BeginInvoke((MethodInvoker)((Button)grrf.Controls.Find("gerarButton", true)[0]).PerformClick);
+				}, mensagem => mensagem.DialogResult = DialogResult.OK, grrf => grrf.DialogResult = DialogResult.Cancel);
+				// Multa de 40 % sobre o saldo para fins rescisórios (12.000,00) e o FGTS da rescisão (8 % de 15.000,00).
+				Assert.Equal("6.480,00", total);
+				Assert.Equal("3;Carla Dias;31/08/2026;1200,00;0,00;5280,00;6480,00", System.IO.File.ReadAllLines(arquivo)[1]);
+			}
+		}
+
+		[Fact]
+		public void ExportaEImportaEmOutraEmpresa_AvisaOEmpregadoQueNaoExiste()
+		{
+			using (Ambiente ambiente = new Ambiente())
+			using (MainForm tela = Tela.Abre<MainForm>())
+			{
+				Preenche(tela);
+				Grava(tela);
+				string arquivo = System.IO.Path.Combine(ambiente.Raiz, "rescisoes.txt");
+				Action<Form> executa = form =>
+				{
+					form.Controls.Find("arquivoTextBox", true)[0].Text = arquivo;
+					form.BeginInvoke((MethodInvoker)((Button)form.Controls.Find("executarButton", true)[0]).PerformClick);
+				};
+				string resultado = null;
+				Action<Form> fecha = form => form.DialogResult = DialogResult.Cancel;
+				Responde(() => Tela.Campo<Command>(tela, "exportacaoCommand").Execute(null), executa, mensagem => mensagem.DialogResult = DialogResult.OK, fecha);
+				RadarWinApp.Current.AbreEmpresa("Outra");
+				Responde(() => Tela.Campo<Command>(tela, "importacaoCommand").Execute(null), executa,
+					mensagem => { resultado = (string)mensagem.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(mensagem); mensagem.DialogResult = DialogResult.OK; }, fecha);
+				Assert.Equal("2 registro(s) importado(s).\nLinha 2: O empregado de id 1 não existe.", resultado);
+				Assert.Equal(new uint[] { 2, 3 }, new Repositorio<Rescisao>(RadarInstance.EmpresaAtual).Busca().Select(r => r.IdFuncionario).ToArray());
+			}
+		}
+
+		[Fact]
+		public void ConfigurarLista_EscondeAColuna()
+		{
+			using (new Ambiente())
+			using (MainForm tela = Tela.Abre<MainForm>())
+			{
+				MenuItem configurar = Tela.Campo<MenuItem>(tela, "exibirConfigurarListaMenuItem");
+				configurar.PerformSelect();
+				configurar.MenuItems.Cast<MenuItem>().Single(m => m.Text == "Tipo").PerformClick();
+				DataGridView grade = (DataGridView)Tela.Campo<WKGrid>(tela, "wkGrid").Controls[0];
+				Assert.False(grade.Columns[5].Visible);
+				Assert.True(grade.Columns[4].Visible);
 			}
 		}
 	}

@@ -15,6 +15,9 @@ namespace WK.Importacao
 	{
 		static readonly FuncaoImportacao[] funcoes =
 		{
+			// 013 Rescisões: a rescisão importada vem sem o cálculo da outra empresa.
+			new FuncaoImportacao("RescisaoImp", "WK.Radar.Folha.Objetos.Rescisao", "WK.Radar.Folha.Biz.RescisaoBiz"),
+			new FuncaoImportacao("RescisaoExp", "WK.Radar.Folha.Objetos.Rescisao", null),
 			// 010 Férias: a exportação junta os períodos de cada empregado numa linha, que a importação lê de volta.
 			new FuncaoImportacao("FeriasExp", "WK.Radar.Folha.Objetos.Ferias", null, "FPFerias.ExportacaoFerias, FPFerias"),
 			new FuncaoImportacao("FeriasImp", "FPFerias.PeriodosImportacao, FPFerias", "WK.Radar.Folha.Biz.FeriasBiz", "FPFerias.ImportacaoPeriodos, FPFerias"),

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using WK.Importacao;
 using WK.Radar.Biz;
 using WK.Radar.Biz.Ocorrencias;
 using WK.Radar.Folha.Objetos;
@@ -16,7 +17,7 @@ namespace WK.Radar.Folha.Biz
 	/// (Calculo, tipo de folha Rescisão) e a folha do empregado (FolhaFuncionario) ficam gravados;
 	/// a demissão passa ao cadastro do empregado, a não ser numa simulação.
 	/// </summary>
-	public class RescisaoBiz : RadarBiz
+	public class RescisaoBiz : RadarBiz, ISupportImportacao
 	{
 		public RescisaoBiz(AbreEmpresaResult empresa) : base(empresa) { }
 
@@ -52,6 +53,21 @@ namespace WK.Radar.Folha.Biz
 			return Repositorio<Rescisao>().Busca(r => r.IdFuncionario == idFuncionario && r.TipoRescisao != TipoRescisao.Complementar
 				&& (incluirSimulada || r.TipoRescisao != TipoRescisao.Simulada))
 				.OrderBy(r => r.DataDemissao).ThenBy(r => r.Id).LastOrDefault();
+		}
+
+		/// <summary>
+		/// Grava a rescisão importada de outra empresa, como rescisão nova e sem o cálculo de lá; o
+		/// empregado deve existir nesta empresa.
+		/// </summary>
+		public void Grava(object registro)
+		{
+			Rescisao rescisao = (Rescisao)registro;
+			if (Repositorio<Funcionario>().Le(f => f.Id == rescisao.IdFuncionario) == null)
+				throw new WKConsistenciaException(string.Format("O {0} de id {1} não existe.", Funcionario.DescricaoTela, rescisao.IdFuncionario));
+			rescisao.Id = 0;
+			rescisao.IdCalculo = 0;
+			rescisao.IdRescisaoAnterior = 0;
+			GravaSimplificado(ref rescisao);
 		}
 
 		/// <summary>Grava a rescisão sem calculá-la (as informações adicionais, por exemplo).</summary>

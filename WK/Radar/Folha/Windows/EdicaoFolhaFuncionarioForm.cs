@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using WK.Radar.Biz;
+using WK.Radar.Data;
 using WK.Radar.Folha.Biz;
 using WK.Radar.Folha.Objetos;
 using WK.Radar.Objetos;
@@ -11,10 +12,15 @@ namespace WK.Radar.Folha.Windows
 {
 	/// <summary>
 	/// Substituto da edição da folha calculada do empregado: lista, por empregado, os valores
-	/// calculados (evento, referência e valor) e o total de cada um.
+	/// calculados (evento, referência e valor) e o total de cada um. Podendo editar, o valor do
+	/// evento escolhido se altera, e OK grava a folha, marcada como alterada à mão.
 	/// </summary>
 	public class EdicaoFolhaFuncionarioForm : Form
 	{
+		readonly List<FolhaFuncionario> folhas;
+		readonly WKGrid grade;
+		bool alterada;
+
 		internal EdicaoFolhaFuncionarioForm(string titulo, IEnumerable<FolhaFuncionario> folhas)
 		{
 			Text = titulo;
@@ -22,6 +28,21 @@ namespace WK.Radar.Folha.Windows
 			ShowInTaskbar = false;
 			MinimizeBox = false;
 			ClientSize = new System.Drawing.Size(560, 320);
+			this.folhas = folhas.ToList();
+			grade = new WKGrid { Dock = DockStyle.Fill, Name = "valoresGrid" };
+			grade.Columns.Add(new WKGridColumn(StringHelper.FirstCharToUpper(Funcionario.DescricaoTela), 200, "Empregado"));
+			grade.Columns.Add(new WKGridColumn("Evento", 170, "Descricao"));
+			grade.Columns.Add(new WKGridColumn("Referência", 80, "Referencia") { HorizontalAlignment = Syncfusion.Windows.Forms.Grid.GridHorizontalAlignment.Right });
+			grade.Columns.Add(new WKGridColumn("Valor", 90, "Valor") { HorizontalAlignment = Syncfusion.Windows.Forms.Grid.GridHorizontalAlignment.Right });
+			Button ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
+			Controls.Add(grade);
+			Controls.Add(ok);
+			AcceptButton = ok;
+			Mostra();
+		}
+
+		void Mostra()
+		{
 			FuncionarioBiz bizFuncionario = new FuncionarioBiz(RadarInstance.EmpresaAtual);
 			List<object> linhas = new List<object>();
 			foreach (FolhaFuncionario folha in folhas)
@@ -32,25 +53,50 @@ namespace WK.Radar.Folha.Windows
 					linhas.Add(new { Empregado = empregado, evento.Descricao, evento.Referencia, evento.Valor });
 				linhas.Add(new { Empregado = empregado, Descricao = "Total", Referencia = (decimal?)null, Valor = folha.Eventos.Sum(e => e.Valor) });
 			}
-			WKGrid grade = new WKGrid { Dock = DockStyle.Fill, Name = "valoresGrid", DataSource = linhas };
-			grade.Columns.Add(new WKGridColumn(StringHelper.FirstCharToUpper(Funcionario.DescricaoTela), 200, "Empregado"));
-			grade.Columns.Add(new WKGridColumn("Evento", 170, "Descricao"));
-			grade.Columns.Add(new WKGridColumn("Referência", 80, "Referencia") { HorizontalAlignment = Syncfusion.Windows.Forms.Grid.GridHorizontalAlignment.Right });
-			grade.Columns.Add(new WKGridColumn("Valor", 90, "Valor") { HorizontalAlignment = Syncfusion.Windows.Forms.Grid.GridHorizontalAlignment.Right });
-			Button ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
-			Controls.Add(grade);
-			Controls.Add(ok);
-			AcceptButton = ok;
+			grade.DataSource = linhas;
 			grade.Reload();
 		}
 
-		/// <summary>Mostra a folha do empregado no cálculo (a lista fica vazia se não há).</summary>
+		/// <summary>O campo e o botão que alteram o valor do evento escolhido na folha (uma só).</summary>
+		void PermiteAlterar()
+		{
+			FolhaFuncionario folha = folhas.Single();
+			WKValorTextBox valorTextBox = new WKValorTextBox { Name = "valorTextBox", Width = 100 };
+			Button alterar = new Button { Name = "alterarButton", Text = "&Alterar Valor", AutoSize = true };
+			int linha = -1;
+			grade.RowSelectionChanged += (s, e) =>
+			{
+				linha = e.SelectedRows[0] - 1;
+				if (linha < folha.Eventos.Count) valorTextBox.Valor = folha.Eventos[linha].Valor;
+			};
+			alterar.Click += (s, e) =>
+			{
+				if (linha < 0 || linha >= folha.Eventos.Count) return;
+				folha.Eventos[linha].Valor = valorTextBox.Valor;
+				alterada = true;
+				Mostra();
+			};
+			FlowLayoutPanel painel = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 32 };
+			painel.Controls.AddRange(new Control[] { new Label { Text = "Valor:", AutoSize = true, Margin = new Padding(3, 8, 3, 3) }, valorTextBox, alterar });
+			Controls.Add(painel);
+		}
+
+		/// <summary>
+		/// Mostra a folha do empregado no cálculo (a lista fica vazia se não há). Com podeEditar, os
+		/// valores alterados são gravados ao sair com OK, e o cálculo fica com folhas alteradas.
+		/// </summary>
 		public static void ExibeCalculoFuncionario(Form owner, string titulo, uint idCalculo, uint idFuncionario, bool podeEditar)
 		{
 			FolhaFuncionario folha = new FolhaFuncionarioBiz(RadarInstance.EmpresaAtual).Busca(new Calculo { Id = idCalculo }).GetFolhaFuncionario(idFuncionario);
 			using (EdicaoFolhaFuncionarioForm form = new EdicaoFolhaFuncionarioForm(titulo, folha == null ? new FolhaFuncionario[0] : new[] { folha }))
 			{
-				form.ShowDialog(owner);
+				if (podeEditar && folha != null) form.PermiteAlterar();
+				if (form.ShowDialog(owner) != DialogResult.OK || !form.alterada) return;
+				new Repositorio<FolhaFuncionario>(RadarInstance.EmpresaAtual).Grava(folha);
+				Repositorio<Calculo> calculos = new Repositorio<Calculo>(RadarInstance.EmpresaAtual);
+				Calculo calculo = calculos.Le(c => c.Id == idCalculo);
+				calculo.TemFolhasAlteradas = true;
+				calculos.Grava(calculo);
 			}
 		}
 	}

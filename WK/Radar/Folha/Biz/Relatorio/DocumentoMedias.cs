@@ -11,7 +11,7 @@ namespace WK.Radar.Folha.Biz.Relatorio
 {
 	/// <summary>
 	/// O relatório de médias: por empregado, a média de cada verba variável (as que não são o
-	/// salário) das folhas dos doze meses antes da competência do cálculo, dividida pelos meses do
+	/// salário) das folhas mensais dos doze meses antes da competência do cálculo, dividida pelos meses do
 	/// período (menos, se o empregado foi admitido depois do início).
 	/// </summary>
 	public class DocumentoMedias
@@ -30,7 +30,7 @@ namespace WK.Radar.Folha.Biz.Relatorio
 			MesAno fim = filtro.CompetenciaCalculo.ParaMesAno().Adiciona(-1);
 			MesAno inicio = fim.Adiciona(1 - Meses);
 			Dictionary<uint, Calculo> calculos = new Repositorio<Calculo>(empresa)
-				.Busca(c => c.TipoFolha != TipoFolha.Rescisao && c.CompetenciaCalculo.ParaMesAno() >= inicio && c.CompetenciaCalculo.ParaMesAno() <= fim)
+				.Busca(c => (c.TipoFolha & TipoFolha.Salario) != 0 && c.CompetenciaCalculo.ParaMesAno() >= inicio && c.CompetenciaCalculo.ParaMesAno() <= fim)
 				.ToDictionary(c => c.Id);
 			FuncionarioBiz funcionarioBiz = new FuncionarioBiz(empresa);
 			StringBuilder texto = new StringBuilder();
