@@ -1277,7 +1277,8 @@ namespace FPFerias.Controls
 
         /// <summary>
         /// Guards against re-entry. EditaRegistros below fires RegistroChanged again, and that
-        /// second call must not clear the screen it just filled; the flag is reset on that call.
+        /// second call must not clear the screen it just filled; the flag is reset on that call, or
+        /// right after EditaRegistros when the employee shown did not change and no call comes.
         /// </summary>
         bool estouMostrandoRegistro = false;
         private void funcionarioTextBox_RegistroChanged(object sender, System.EventArgs e)
@@ -1311,6 +1312,7 @@ namespace FPFerias.Controls
 					AtualizaGridPeriodos();
                     estouMostrandoRegistro = true;
 					Editor.EditaRegistros(new object[] { funcionarioAtual });
+					estouMostrandoRegistro = false;
                 }
                 // No employee, or a dismissed one, makes the calculation editor read-only.
                 this.calculoItensEditor.ReadOnly = funcionarioAtual == null ||

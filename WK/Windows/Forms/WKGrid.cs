@@ -163,6 +163,12 @@ namespace WK.Windows.Forms
 		void Seleciona(int indice)
 		{
 			if (indice < 0 || indice >= itens.Count) return;
+			// A linha escolhida fica selecionada antes do aviso (no Mono o clique avisa antes de selecioná-la).
+			if (!grade.Rows[indice].Selected)
+			{
+				grade.ClearSelection();
+				grade.Rows[indice].Selected = true;
+			}
 			if (RowSelectionChanged != null) RowSelectionChanged(this, new RowSelectionChangedEventArgs(new int[] { indice + 1 }));
 			if (editor != null) editor.EditaRegistros(new object[] { GetRegistroParaEdicao(itens[indice]) });
 		}
