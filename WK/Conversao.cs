@@ -45,11 +45,14 @@ namespace WK
 			}
 		}
 
-		/// <summary>A data na forma curta da cultura ("dd/MM/yyyy"); DateTime.MinValue se não é data.</summary>
+		/// <summary>
+		/// A data como no Brasil ("dd/MM/yyyy"), também fora das telas (linha de comando, sem a cultura
+		/// que RadarWinApp.Run põe); DateTime.MinValue se não é data.
+		/// </summary>
 		public static DateTime ParaData(string texto)
 		{
 			DateTime data;
-			return DateTime.TryParse(texto, CultureInfo.CurrentCulture, DateTimeStyles.None, out data) ? data : DateTime.MinValue;
+			return DateTime.TryParse(texto, CultureInfo.GetCultureInfo("pt-BR"), DateTimeStyles.None, out data) ? data : DateTime.MinValue;
 		}
 
 		/// <summary>A data na forma curta da cultura, como DateTime.ToShortDateString.</summary>
