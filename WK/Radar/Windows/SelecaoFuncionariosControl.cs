@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using WK.Radar.Biz;
 using WK.Radar.Data;
 using WK.Radar.Objetos;
+using WK.Windows.Forms;
 using WK.Windows.Forms.Validators;
 
 namespace WK.Radar.Windows
