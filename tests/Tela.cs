@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using WK.Radar;
@@ -40,6 +42,9 @@ namespace Tests
 		public static void ClicaLinha(WKGrid grid, int linha)
 		{
 			DataGridView grade = (DataGridView)grid.Controls[0];
+			// Como o mouse, o clique seleciona a linha.
+			grade.ClearSelection();
+			grade.Rows[linha].Selected = true;
 			typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.Instance | BindingFlags.NonPublic)
 				.Invoke(grade, new object[] { new DataGridViewCellEventArgs(0, linha) });
 			Application.DoEvents();
@@ -55,12 +60,36 @@ namespace Tests
 			Timer timer = new Timer { Interval = 50 };
 			timer.Tick += (s, e) =>
 			{
+				// A caixa é a última tela modal aberta (ela pode abrir sobre um diálogo).
+				Form aberta = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
+				if (aberta != null)
+				{
+					timer.Stop();
+					texto = Textos(aberta);
+					aberta.DialogResult = resposta;
+				}
+			};
+			timer.Start();
+			try { acao(); }
+			finally { timer.Stop(); timer.Dispose(); Application.DoEvents(); }
+			return texto;
+		}
+
+		/// <summary>
+		/// Roda acao respondendo com resposta a todas as telas modais que ela abrir (mensagens, barra
+		/// de progresso, ocorrências); devolve os textos delas, na ordem.
+		/// </summary>
+		public static List<string> RespondeMensagens(Action acao, DialogResult resposta = DialogResult.OK)
+		{
+			List<string> textos = new List<string>();
+			Timer timer = new Timer { Interval = 50 };
+			timer.Tick += (s, e) =>
+			{
 				foreach (Form aberta in Application.OpenForms)
 				{
-					if (aberta.Modal)
+					if (aberta.Modal && aberta.DialogResult == DialogResult.None)
 					{
-						timer.Stop();
-						texto = Textos(aberta);
+						textos.Add(Textos(aberta));
 						aberta.DialogResult = resposta;
 						return;
 					}
@@ -69,7 +98,7 @@ namespace Tests
 			timer.Start();
 			try { acao(); }
 			finally { timer.Stop(); timer.Dispose(); Application.DoEvents(); }
-			return texto;
+			return textos;
 		}
 
 		// O texto da caixa: no Mono, um campo da MessageBoxForm, que o desenha sem Label.
