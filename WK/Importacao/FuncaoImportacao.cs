@@ -42,6 +42,9 @@ namespace WK.Importacao
 			new FuncaoImportacao("TerceiroInfoEstagioExp", "WK.Radar.Folha.Objetos.InformacoesEstagio", null, "WK.Radar.Importacao.TerceiroExportacaoReflection"),
 			new FuncaoImportacao("RecursoPatrocinioImp", "WK.Radar.Folha.Objetos.RecursosPatrocinio", "WK.Radar.Folha.Biz.TerceiroBiz"),
 			new FuncaoImportacao("RecursoPatrocinioExp", "WK.Radar.Folha.Objetos.RecursosPatrocinio", null, "WK.Radar.Importacao.TerceiroExportacaoReflection"),
+			// 012 Reajustes Salariais: o histórico de salários dos empregados.
+			new FuncaoImportacao("ReajusteSalarialImp", "FPReaSal.ReajusteSalarialImportacao, FPReaSal", null, "FPReaSal.ImportacaoReajusteSalarial, FPReaSal"),
+			new FuncaoImportacao("ReajusteSalarialExp", "FPReaSal.ReajusteSalarialImportacao, FPReaSal", null, "FPReaSal.ExportacaoReajusteSalarial, FPReaSal"),
 		};
 
 		FuncaoImportacao(string funcao, string tipoObjeto, string tipoBiz, string tipoClasse = null)
