@@ -51,6 +51,12 @@ namespace WK
 			}
 		}
 
+		/// <summary>O mês da data; MesAno.MinValue sem data.</summary>
+		public static MesAno ParaMesAno(DateTime data)
+		{
+			return data == DateTime.MinValue ? MesAno.MinValue : new MesAno(data);
+		}
+
 		/// <summary>
 		/// A data como no Brasil ("dd/MM/yyyy"), também fora das telas (linha de comando, sem a cultura
 		/// que RadarWinApp.Run põe); DateTime.MinValue se não é data.
@@ -65,6 +71,18 @@ namespace WK
 		public static string ParaString(bool valor)
 		{
 			return valor ? "Sim" : "Não";
+		}
+
+		/// <summary>O número na cultura do programa, sem casas decimais a mais ("1.234,5").</summary>
+		public static string ParaString(decimal valor)
+		{
+			return valor.ToString("#,##0.##", CultureInfo.CurrentCulture);
+		}
+
+		/// <summary>O número com as casas decimais ("1.234,50" com duas).</summary>
+		public static string ParaString(decimal valor, int casas)
+		{
+			return valor.ToString("N" + casas, CultureInfo.CurrentCulture);
 		}
 
 		/// <summary>A data na forma curta da cultura, como DateTime.ToShortDateString.</summary>

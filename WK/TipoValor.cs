@@ -17,6 +17,8 @@ namespace WK
 		MesAno,
 		Quantidade = MesAno,
 		/// <summary>O valor de um benefício (alimentação, plano de saúde, seguro).</summary>
-		Beneficio
+		Beneficio,
+		/// <summary>Um número (dias, avos), sem moeda.</summary>
+		Decimal
 	}
 }

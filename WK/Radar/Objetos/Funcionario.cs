@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using WK.Radar.Folha.Objetos;
 
 namespace WK.Radar.Objetos
@@ -24,6 +25,13 @@ namespace WK.Radar.Objetos
 			get { return "empregados"; }
 		}
 
+		public static string DescricaoTelaPluralUpper
+		{
+			get { return "Empregados"; }
+		}
+
+		public DateTime DataNascimento { get; set; }
+
 		decimal salario;
 
 		/// <summary>
@@ -37,6 +45,19 @@ namespace WK.Radar.Objetos
 				return vigente != null ? vigente.ValorSalario : salario;
 			}
 			set { salario = value; }
+		}
+
+		public Funcionario()
+		{
+			DatasRescisaoComplementar = new DateTime[0];
+		}
+
+		/// <summary>Uma cópia do funcionário (as informações da folha são as mesmas).</summary>
+		public Funcionario(Funcionario funcionario)
+		{
+			foreach (PropertyInfo p in typeof(Funcionario).GetProperties())
+				if (p.CanRead && p.CanWrite && p.GetIndexParameters().Length == 0) p.SetValue(this, p.GetValue(funcionario, null), null);
+			salario = funcionario.salario;
 		}
 
 		public FuncionarioFolhaInformacaoAdicional InformacaoFolha { get; set; }
@@ -68,8 +89,15 @@ namespace WK.Radar.Objetos
 		/// </summary>
 		public object GetInformacaoAdicional(Modulo modulo)
 		{
+			if (InformacaoFolha != null) InformacaoFolha.Funcionario = this;
 			return InformacaoFolha;
 		}
+
+		/// <summary>A categoria do trabalhador (6: diretor não empregado, sem FGTS obrigatório).</summary>
+		public ushort CodigoCategoria { get; set; }
+
+		/// <summary>As datas das rescisões complementares do empregado.</summary>
+		public DateTime[] DatasRescisaoComplementar { get; set; }
 
 		public void SetInformacaoAdicional(Modulo modulo, object informacao)
 		{
@@ -83,6 +111,15 @@ namespace WK.Radar.Objetos
 		public string CarteiraEstrangeira { get; set; }
 		public DateTime DataChegadaPais { get; set; }
 		public DateTime DataValidadeCarteiraEstrangeira { get; set; }
+
+		/// <summary>
+		/// Se a escala de trabalho mudou entre as datas. A empresa não guarda o histórico de escalas
+		/// do empregado: a escala não muda.
+		/// </summary>
+		public bool TrocouEscalaNoPeriodo(DateTime inicio, DateTime fim)
+		{
+			return false;
+		}
 
 		/// <summary>Demitido quando a data de demissão é hoje ou antes.</summary>
 		public bool EstaDemitido()

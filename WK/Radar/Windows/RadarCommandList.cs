@@ -33,7 +33,11 @@ namespace WK.Radar.Windows
 			AlteracaoConsultaCommand = Novo(null);
 			IncluirCommand = Novo(o => { if (Editor != null) Editor.OnInclusao(); });
 			IncluirCommand.EnabledPadrao = () => Editor != null;
-			ExcluirCommand = Novo(o => { if (Editor != null) Editor.Exclui(); });
+			ExcluirCommand = Novo(o =>
+			{
+				if (Editor != null && MessageBox.Show(Form, "Confirma a exclusão do registro?", "Excluir", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+					Editor.Exclui();
+			});
 			ExcluirCommand.EnabledPadrao = () => Editor != null && !Editor.EmInclusao && Editor.Selecionados.Count > 0;
 			LimparCommand = Novo(o => { if (Editor != null) Editor.OnInclusao(); });
 			FiltroCommand = Novo(o => { RadarDataForm form = Form as RadarDataForm; if (form != null) form.ExibeFiltro(); });
@@ -159,6 +163,9 @@ namespace WK.Radar.Windows
 				Dictionary<Command, bool> estados = new Dictionary<Command, bool>();
 				foreach (KeyValuePair<object, Command> l in ligacoes.ToArray())
 				{
+					// O item de mostrar a barra fica marcado enquanto ela aparece (com a tela já à vista).
+					if (l.Key is MenuItem && l.Value == ExibirBarraStatusCommand && StatusBar != null) ((MenuItem)l.Key).Checked = StatusBar.Visible;
+					if (l.Key is MenuItem && l.Value == ExibirBarraFerramentasCommand && ToolBar != null) ((MenuItem)l.Key).Checked = ToolBar.Visible;
 					if (!l.Value.TemAtualizacao) continue;
 					bool habilitado;
 					if (!estados.TryGetValue(l.Value, out habilitado)) estados[l.Value] = habilitado = l.Value.GetEnabled();

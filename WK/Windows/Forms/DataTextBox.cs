@@ -11,6 +11,7 @@ namespace WK.Windows.Forms
 	public class DataTextBox : TextBox
 	{
 		TipoDataTextBox tipo;
+		DateTime anterior;
 
 		public DataTextBox()
 		{
@@ -40,20 +41,40 @@ namespace WK.Windows.Forms
 			set { Text = value.ToString(); }
 		}
 
+		/// <summary>O rótulo que mostra o dia da semana da data.</summary>
+		public Label DescricaoLabel { get; set; }
+
+		/// <summary>A data do campo mudou.</summary>
+		public event EventHandler DataChanged;
+
+		protected override void OnTextChanged(EventArgs e)
+		{
+			base.OnTextChanged(e);
+			DateTime data = Data;
+			if (DescricaoLabel != null)
+				DescricaoLabel.Text = tipo == TipoDataTextBox.Data && data != DateTime.MinValue ? data.ToString("dddd") : string.Empty;
+			if (data == anterior) return;
+			anterior = data;
+			if (DataChanged != null) DataChanged(this, EventArgs.Empty);
+		}
+
 		string Mascara
 		{
 			get { return tipo == TipoDataTextBox.MesAno ? "00/0000" : "00/00/0000"; }
 		}
 
+		/// <summary>O rótulo que mostra o dia da semana da data.</summary>
 		/// <summary>Sem data: em branco ou a máscara zerada.</summary>
 		internal bool Vazio
 		{
 			get { return Text.Trim().Length == 0 || Text == "00/0000" || Text == "00/00/0000"; }
 		}
 
+		// Entrando com o mouse, o clique desfaria a seleção: ela é feita depois dele.
 		protected override void OnEnter(EventArgs e)
 		{
 			SelectAll();
+			if (IsHandleCreated) BeginInvoke((MethodInvoker)SelectAll);
 			base.OnEnter(e);
 		}
 

@@ -4,6 +4,8 @@ namespace WK.Windows.Forms
 	public enum OpcoesValorTextBox
 	{
 		Nenhuma,
+		/// <summary>Só o número, com a vírgula decimal.</summary>
+		NumerosComVirgula = Nenhuma,
 		/// <summary>Só o número, com as casas decimais.</summary>
 		Decimais = Nenhuma,
 		/// <summary>O botão que troca o valor entre reais e percentual (TipoValor).</summary>

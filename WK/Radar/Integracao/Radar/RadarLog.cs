@@ -13,7 +13,11 @@ namespace WK.Radar.Integracao.Radar
 			INSSTabelaFiscal,
 			IRRFTabelaFiscal,
 			Outros,
-			Emprestimo
+			Emprestimo,
+			Rescisao,
+			Funcionario,
+			Ferias,
+			FeriasColetivas
 		}
 
 		public uint Id { get; set; }
