@@ -24,7 +24,7 @@ namespace Tests
 			using (Ambiente ambiente = new Ambiente())
 			{
 				int saida;
-				string[] linhas = ResumoTributos(ambiente, out saida, "-E1", "-U1", "-L0", "-F0", "-C10/2026");
+				string[] linhas = ResumoTributos(ambiente, out saida, "-E2", "-U1", "-L0", "-F0", "-C10/2026");
 				Assert.Equal(0, saida);
 				Assert.Equal(new[]
 				{
@@ -42,11 +42,11 @@ namespace Tests
 			using (Ambiente ambiente = new Ambiente())
 			{
 				int saida;
-				string[] linhas = ResumoTributos(ambiente, out saida, "-E1", "-U1", "-L0", "-F0", "-C10/2026", "-V19/11/2026");
+				string[] linhas = ResumoTributos(ambiente, out saida, "-E2", "-U1", "-L0", "-F0", "-C10/2026", "-V19/11/2026");
 				Assert.Equal(new[] { "IRRF_QTD=2", "IRRF_VENCIMENTO=19/11/2026", "IRRF_VALOR=1634,56" }, linhas.Take(3));
-				linhas = ResumoTributos(ambiente, out saida, "-E1", "-U1", "-L0", "-F0", "-C10/2026", "-V", "-I1");
+				linhas = ResumoTributos(ambiente, out saida, "-E2", "-U1", "-L0", "-F0", "-C10/2026", "-V", "-I1");
 				Assert.Equal(new[] { "IRRF_QTD=1", "IRRF_VENCIMENTO=18/12/2026", "IRRF_VALOR=1500,00", "INSS_QTD=2" }, linhas.Take(4));
-				linhas = ResumoTributos(ambiente, out saida, "-E1", "-U1", "-L0", "-F2", "-C10/2026");
+				linhas = ResumoTributos(ambiente, out saida, "-E2", "-U1", "-L0", "-F2", "-C10/2026");
 				Assert.Equal(new[] { "IRRF_QTD=1", "IRRF_VENCIMENTO=19/11/2026", "IRRF_VALOR=400,00", "INSS_QTD=1" }, linhas.Take(4));
 				Assert.Equal("INSS_DEDUCOES_FPAS=1000,00", linhas[8]);
 			}
@@ -58,9 +58,9 @@ namespace Tests
 			using (Ambiente ambiente = new Ambiente())
 			{
 				int saida;
-				Assert.Null(ResumoTributos(ambiente, out saida, "-E1", "-U1", "-X0", "-F0", "-C10/2026"));
+				Assert.Null(ResumoTributos(ambiente, out saida, "-E2", "-U1", "-X0", "-F0", "-C10/2026"));
 				Assert.Equal(-1, saida);
-				Assert.Null(ResumoTributos(ambiente, out saida, "-E1", "-U1", "-L0", "-F0"));
+				Assert.Null(ResumoTributos(ambiente, out saida, "-E2", "-U1", "-L0", "-F0"));
 				Assert.Equal(-1, saida);
 				Assert.Null(ResumoTributos(ambiente, out saida, "-E9", "-U1", "-L0", "-F0", "-C10/2026"));
 				Assert.Equal(-1, saida);

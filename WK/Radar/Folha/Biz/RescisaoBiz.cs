@@ -54,6 +54,14 @@ namespace WK.Radar.Folha.Biz
 				.OrderBy(r => r.DataDemissao).ThenBy(r => r.Id).LastOrDefault();
 		}
 
+		/// <summary>As verbas do motivo da rescisão em vigor na demissão do empregado; null se não há.</summary>
+		public VerbaRescisoria BuscaVerbaRescisoria(Funcionario funcionario, Rescisao rescisao)
+		{
+			VerbaRescisoriaFiltro filtro = new VerbaRescisoriaFiltro { CodigoMotivo = rescisao.CodigoMotivo, DataDemissao = rescisao.DataDemissao.Date, DataAdmissao = funcionario.DataAdmissao };
+			if (funcionario.InformacaoFolha != null) filtro.TipoContrato = funcionario.InformacaoFolha.TipoContrato;
+			return new MotivoRescisaoBiz().BuscaVerbaRescisoria(filtro);
+		}
+
 		/// <summary>Grava a rescisão sem calculá-la (as informações adicionais, por exemplo).</summary>
 		public void GravaSimplificado(ref Rescisao rescisao)
 		{

@@ -21,6 +21,16 @@ namespace WK.Radar.Folha.Objetos
 			funcionarios.AddRange(ids);
 		}
 
+		public void AdicionaFuncionario(uint id)
+		{
+			funcionarios.Add(id);
+		}
+
+		public void LimpaFuncionarios()
+		{
+			funcionarios.Clear();
+		}
+
 		public uint[] GetFuncionarios()
 		{
 			return funcionarios.ToArray();

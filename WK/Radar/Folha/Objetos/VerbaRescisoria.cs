@@ -20,5 +20,11 @@ namespace WK.Radar.Folha.Objetos
 		public bool DecimoTerceiroProporcional { get; set; }
 		public bool FeriasProporcionais { get; set; }
 		public decimal PercentualMultaFGTS { get; set; }
+
+		/// <summary>O código de movimentação da GFIP (I1 a I4 e L: o FGTS vai pela GRRF).</summary>
+		public string CodigoGFIP { get; set; }
+
+		/// <summary>Se a GRRF leva também o FGTS do mês da demissão, que então não entra no do mês.</summary>
+		public bool FGTSMesAnterior { get; set; }
 	}
 }
