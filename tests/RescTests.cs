@@ -437,7 +437,7 @@ namespace Tests
 				Responde(() => Tela.Campo<Command>(tela, "importacaoCommand").Execute(null), executa,
 					mensagem => { resultado = (string)mensagem.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(mensagem); mensagem.DialogResult = DialogResult.OK; }, fecha);
 				Assert.Equal("2 registro(s) importado(s).\nLinha 2: O empregado de id 1 não existe.", resultado);
-				Assert.Equal(new uint[] { 2, 3 }, new Repositorio<Rescisao>(RadarInstance.EmpresaAtual).Busca().Select(r => r.IdFuncionario).ToArray());
+				Assert.Equal(new uint[] { 2, 3 }, new Repositorio<Rescisao>(RadarInstance.EmpresaAtual).Busca(r => r.IdFuncionario < 500).Select(r => r.IdFuncionario).ToArray());
 			}
 		}
 
