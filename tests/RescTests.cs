@@ -422,7 +422,7 @@ namespace Tests
 			using (Ambiente ambiente = new Ambiente())
 			using (MainForm tela = Tela.Abre<MainForm>())
 			{
-				Preenche(tela);
+				Preenche(tela, "10", "16");
 				Grava(tela);
 				string arquivo = System.IO.Path.Combine(ambiente.Raiz, "rescisoes.txt");
 				Action<Form> executa = form =>
@@ -436,8 +436,9 @@ namespace Tests
 				RadarWinApp.Current.AbreEmpresa("Outra");
 				Responde(() => Tela.Campo<Command>(tela, "importacaoCommand").Execute(null), executa,
 					mensagem => { resultado = (string)mensagem.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(mensagem); mensagem.DialogResult = DialogResult.OK; }, fecha);
-				Assert.Equal("2 registro(s) importado(s).\nLinha 2: O empregado de id 1 não existe.", resultado);
-				Assert.Equal(new uint[] { 2, 3 }, new Repositorio<Rescisao>(RadarInstance.EmpresaAtual).Busca(r => r.IdFuncionario < 500).Select(r => r.IdFuncionario).ToArray());
+				// Ana e Bruno, de exemplo, também estão em Outra; Igor não.
+				Assert.Equal("2 registro(s) importado(s).\nLinha 4: O empregado de id 10 não existe.", resultado);
+				Assert.Equal(new uint[] { 1, 2 }, new Repositorio<Rescisao>(RadarInstance.EmpresaAtual).Busca(r => r.IdFuncionario < 500).Select(r => r.IdFuncionario).ToArray());
 			}
 		}
 
