@@ -262,10 +262,12 @@ namespace Tests
 				arvore.SelectedNode = arvore.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "Administrativo");
 				Tela.ClicaLinha(tela.Grid, Enumerable.Range(0, tela.Grid.RowCount).Single(l => Tela.Celula(tela.Grid, l, 1) == "Carla Dias"));
 				WKGrid periodos = Tela.Campo<WKGrid>(tela, "periodoGrid");
-				Assert.Equal(new[] { "12 30,00 15,00 15,00 Gozo parcial", "12 30,00 0,00 30,00 Aguardando indicação", "8 20,00 0,00 20,00 Em aquisição" },
-					Linhas(periodos, 2, 5, 6, 8, 9));
+				// Os períodos já adquiridos; os avos do que está em aquisição vão até hoje (a regra tem o seu teste).
+				Assert.Equal(new[] { "12 30,00 15,00 15,00 Gozo parcial", "12 30,00 0,00 30,00 Aguardando indicação" },
+					Linhas(periodos, 2, 5, 6, 8, 9).Take(2));
+				Assert.Equal("01/04/2026 - 31/03/2027", Tela.Celula(periodos, 2, 0));
 				Tela.Campo<Control>(tela, "funcionarioTextBox").Text = "2";
-				Assert.Equal(new[] { "01/06/2025 - 31/05/2026", "01/06/2026 - 31/05/2027" }, Linhas(periodos, 0));
+				Assert.Equal(new[] { "01/06/2025 - 31/05/2026", "01/06/2026 - 31/05/2027" }, Linhas(periodos, 0).Take(2));
 			}
 		}
 
