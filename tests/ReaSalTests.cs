@@ -143,18 +143,11 @@ namespace Tests
 				Preenche(Coletivo(form), new uint[] { 4, 8 }, "01/06/2026", TipoSalario.Mensal, 2);
 				// A lista dos excluídos é lida enquanto está aberta, e então fechada com OK.
 				string listado = null;
-				Timer timer = new Timer { Interval = 50 };
-				timer.Tick += (s, e) =>
+				Tela.Responde(() => Tela.Clica(Coletivo(form), "okButton"), lista =>
 				{
-					ListaEmpregadosForm lista = Application.OpenForms.OfType<ListaEmpregadosForm>().FirstOrDefault();
-					if (lista == null) return;
-					timer.Stop();
-					listado = Tela.Celula(Tela.Campo<FuncionarioSimplificadoGrid>(lista, "funcionarioSimplificadoGrid"), 0, 1);
+					listado = Tela.Celula(Tela.Campo<FuncionarioSimplificadoGrid>((ListaEmpregadosForm)lista, "funcionarioSimplificadoGrid"), 0, 1);
 					lista.DialogResult = DialogResult.OK;
-				};
-				timer.Start();
-				Tela.Clica(Coletivo(form), "okButton");
-				timer.Dispose();
+				});
 				Assert.Equal("Gabriel Santos", listado);
 				Assert.Equal(new uint[] { 4 }, Reajuste("0626-001202").GetFuncionarios());
 				Assert.Equal(new[] { "01/01/2024 1950.00" }, Salarios(8));

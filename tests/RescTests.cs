@@ -171,7 +171,6 @@ namespace Tests
 			{
 				Preenche(tela, demissao: "14/02/2025");
 				Assert.Contains("bloqueio", Grava(tela)[0]);
-				RadarCommandList comandos = Tela.Campo<RadarCommandList>(tela, "radarCommandList");
 				Tela.Campo<Command>(tela, "composicaoCommand").Execute(Tela.Campo<ToolBarButton>(tela, "composicaoToolBarButton"));
 				Preenche(tela, demissao: "14/02/2025");
 				Assert.True(Tela.Campo<MenuItem>(tela, "arquivoImportarMenuItem").Enabled);
@@ -189,18 +188,11 @@ namespace Tests
 				Preenche(tela);
 				Grava(tela);
 				Digita(tela, "funcionarioTextBox", "3");
-				Timer timer = new Timer { Interval = 50 };
-				timer.Tick += (s, e) =>
+				Tela.Responde(() => Tela.Clica(tela, "infAdicButton"), dialogo =>
 				{
-					InformacoesAdicionaisForm dialogo = Application.OpenForms.OfType<InformacoesAdicionaisForm>().FirstOrDefault();
-					if (dialogo == null) return;
-					timer.Stop();
 					Tela.Campo<Control>(dialogo, "numeroTRCTTextBox").Text = "123";
 					dialogo.DialogResult = DialogResult.OK;
-				};
-				timer.Start();
-				Tela.Clica(tela, "infAdicButton");
-				timer.Dispose();
+				});
 				Assert.Equal("123", Rescisoes().Single().InformacaoAdicional.NumeroTRCT);
 				Assert.Equal(6, Tela.Campo<WKGrid>(tela, "wkGrid").Columns.IndexOf(Tela.Campo<WKGridColumn>(tela, "infAdicGridColumn")));
 			}
@@ -257,19 +249,12 @@ namespace Tests
 				Seleciona(tela, "dataTreeView", "2026");
 				WKGrid grade = Tela.Campo<WKGrid>(tela, "wkGrid");
 				Assert.Equal(2, grade.RowCount);
-				Timer timer = new Timer { Interval = 50 };
-				timer.Tick += (s, e) =>
+				Tela.Responde(() => Tela.Campo<RadarCommandList>(tela, "radarCommandList").FiltroCommand.Execute(Tela.Campo<MenuItem>(tela, "exibirFiltroMenuItem")), filtro =>
 				{
-					Form filtro = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Filtro de Rescisões");
-					if (filtro == null) return;
-					timer.Stop();
 					CheckedListBox tipos = (CheckedListBox)filtro.Controls.Find("resc_tp", true).Single();
 					tipos.SetItemChecked(tipos.Items.Cast<object>().ToList().FindIndex(i => i.ToString() == "Simulada"), true);
 					filtro.AcceptButton.PerformClick();
-				};
-				timer.Start();
-				Tela.Campo<RadarCommandList>(tela, "radarCommandList").FiltroCommand.Execute(Tela.Campo<MenuItem>(tela, "exibirFiltroMenuItem"));
-				timer.Dispose();
+				});
 				Assert.Equal(1, grade.RowCount);
 				Assert.Equal("Simulada", Tela.Celula(grade, 0, 5));
 				Assert.True(Tela.Campo<RadarStatusBar>(tela, "radarStatusBar").ExibirFiltro);
@@ -286,21 +271,6 @@ namespace Tests
 				Assert.True(tela.IsDisposed);
 				Assert.Equal(0, Application.OpenForms.Count);
 			}
-		}
-
-		// Roda acao e trata as telas modais que ela abre (a última aberta primeiro), na ordem dos passos.
-		static void Responde(Action acao, params Action<Form>[] passos)
-		{
-			int passo = 0;
-			Timer timer = new Timer { Interval = 50 };
-			timer.Tick += (s, e) =>
-			{
-				Form aberta = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.DialogResult == DialogResult.None);
-				if (aberta != null && passo < passos.Length) passos[passo++](aberta);
-			};
-			timer.Start();
-			try { acao(); }
-			finally { timer.Stop(); timer.Dispose(); Application.DoEvents(); }
 		}
 
 		static string Documento(Form documento)
@@ -341,7 +311,7 @@ namespace Tests
 				Seleciona(tela, "dataTreeView", "2026");
 				Assert.Equal(new[] { "Visualizar Cálculo...", "Relatórios...", "Relatórios de Médias...", "GRRF Eletrônica...", "Copiar", "Copiar Tudo" }, Itens(tela, 0));
 				string saldo = null;
-				Responde(() => Item(tela, 0, "Visualizar Cálculo...").PerformClick(), calculo =>
+				Tela.Responde(() => Item(tela, 0, "Visualizar Cálculo...").PerformClick(), calculo =>
 				{
 					WKGrid valores = (WKGrid)calculo.Controls.Find("valoresGrid", true)[0];
 					saldo = Tela.Celula(valores, 0, 3);
@@ -374,13 +344,13 @@ namespace Tests
 					Grava(tela);
 					Seleciona(tela, "dataTreeView", "2026");
 					foreach (string leiaute in new[] { "Leiautes de Termo de Rescisão Portaria MTE nº 1.621", "Leiautes Comunicado de Dispensa" })
-						Responde(() => Item(tela, 0, "Relatórios...").PerformClick(), selecao =>
+						Tela.Responde(() => Item(tela, 0, "Relatórios...").PerformClick(), selecao =>
 						{
 							ListBox tipos = (ListBox)selecao.Controls.Find("tiposListBox", true)[0];
 							tipos.SelectedIndex = tipos.Items.Cast<object>().ToList().FindIndex(t => t.ToString() == leiaute);
 							selecao.DialogResult = DialogResult.OK;
 						}, documento => documentos.Add(Documento(documento)));
-					Responde(() => Item(tela, 0, "Relatórios de Médias...").PerformClick(),
+					Tela.Responde(() => Item(tela, 0, "Relatórios de Médias...").PerformClick(),
 						pergunta => pergunta.DialogResult = DialogResult.OK, documento => documentos.Add(Documento(documento)));
 				});
 				Assert.Contains("Aviso Prévio Indenizado                       6.750,00", documentos[0]);
@@ -403,7 +373,7 @@ namespace Tests
 				Seleciona(tela, "dataTreeView", "2026");
 				string arquivo = System.IO.Path.Combine(ambiente.Raiz, "grrf.txt");
 				string total = null;
-				Responde(() => Item(tela, 0, "GRRF Eletrônica...").PerformClick(), grrf =>
+				Tela.Responde(() => Item(tela, 0, "GRRF Eletrônica...").PerformClick(), grrf =>
 				{
 					total = Tela.Celula((WKGrid)grrf.Controls.Find("grrfGrid", true)[0], 0, 4);
 					grrf.Controls.Find("arquivoTextBox", true)[0].Text = arquivo;
@@ -432,10 +402,10 @@ namespace Tests
 				};
 				string resultado = null;
 				Action<Form> fecha = form => form.DialogResult = DialogResult.Cancel;
-				Responde(() => Tela.Campo<Command>(tela, "exportacaoCommand").Execute(null), executa, mensagem => mensagem.DialogResult = DialogResult.OK, fecha);
+				Tela.Responde(() => Tela.Campo<Command>(tela, "exportacaoCommand").Execute(null), executa, mensagem => mensagem.DialogResult = DialogResult.OK, fecha);
 				RadarWinApp.Current.AbreEmpresa("Outra");
-				Responde(() => Tela.Campo<Command>(tela, "importacaoCommand").Execute(null), executa,
-					mensagem => { resultado = (string)mensagem.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(mensagem); mensagem.DialogResult = DialogResult.OK; }, fecha);
+				Tela.Responde(() => Tela.Campo<Command>(tela, "importacaoCommand").Execute(null), executa,
+					mensagem => { resultado = Tela.Textos(mensagem); mensagem.DialogResult = DialogResult.OK; }, fecha);
 				// Ana e Bruno, de exemplo, também estão em Outra; Igor não.
 				Assert.Equal("2 registro(s) importado(s).\nLinha 4: O empregado de id 10 não existe.", resultado);
 				Assert.Equal(new uint[] { 1, 2 }, new Repositorio<Rescisao>(RadarInstance.EmpresaAtual).Busca(r => r.IdFuncionario < 500).Select(r => r.IdFuncionario).ToArray());

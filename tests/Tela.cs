@@ -57,22 +57,13 @@ namespace Tests
 		/// </summary>
 		public static string RespondeMensagem(Action acao, DialogResult resposta = DialogResult.OK)
 		{
+			// A caixa é a última tela modal aberta (ela pode abrir sobre um diálogo).
 			string texto = null;
-			Timer timer = new Timer { Interval = 50 };
-			timer.Tick += (s, e) =>
+			Responde(acao, caixa =>
 			{
-				// A caixa é a última tela modal aberta (ela pode abrir sobre um diálogo).
-				Form aberta = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
-				if (aberta != null)
-				{
-					timer.Stop();
-					texto = Textos(aberta);
-					aberta.DialogResult = resposta;
-				}
-			};
-			timer.Start();
-			try { acao(); }
-			finally { timer.Stop(); timer.Dispose(); Application.DoEvents(); }
+				texto = Textos(caixa);
+				caixa.DialogResult = resposta;
+			});
 			return texto;
 		}
 
@@ -100,6 +91,24 @@ namespace Tests
 			try { acao(); }
 			finally { timer.Stop(); timer.Dispose(); Application.DoEvents(); }
 			return textos;
+		}
+
+		/// <summary>
+		/// Roda acao e trata as telas modais que ela abre (a última aberta primeiro), cada uma pelo
+		/// passo seguinte, na ordem.
+		/// </summary>
+		public static void Responde(Action acao, params Action<Form>[] passos)
+		{
+			int passo = 0;
+			Timer timer = new Timer { Interval = 50 };
+			timer.Tick += (s, e) =>
+			{
+				Form aberta = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.DialogResult == DialogResult.None);
+				if (aberta != null && passo < passos.Length) passos[passo++](aberta);
+			};
+			timer.Start();
+			try { acao(); }
+			finally { timer.Stop(); timer.Dispose(); Application.DoEvents(); }
 		}
 
 		// O texto da caixa: no Mono, um campo da MessageBoxForm, que o desenha sem Label.

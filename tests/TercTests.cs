@@ -59,18 +59,11 @@ namespace Tests
 		static string Dialogo<T>(Action abre, Action<T> opera) where T : Form
 		{
 			string mensagem = null;
-			Timer timer = new Timer { Interval = 50 };
-			timer.Tick += (s, e) =>
+			Tela.Responde(abre, dialogo =>
 			{
-				T dialogo = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f.Modal);
-				if (dialogo == null) return;
-				timer.Stop();
-				mensagem = Tela.RespondeMensagem(() => opera(dialogo));
+				mensagem = Tela.RespondeMensagem(() => opera((T)dialogo));
 				dialogo.Close();
-			};
-			timer.Start();
-			try { abre(); }
-			finally { timer.Stop(); timer.Dispose(); }
+			});
 			return mensagem;
 		}
 
