@@ -63,7 +63,6 @@ namespace WK.Windows.Forms
 			get { return tipo == TipoDataTextBox.MesAno ? "00/0000" : "00/00/0000"; }
 		}
 
-		/// <summary>O rótulo que mostra o dia da semana da data.</summary>
 		/// <summary>Sem data: em branco ou a máscara zerada.</summary>
 		internal bool Vazio
 		{

@@ -240,7 +240,7 @@ namespace WK.Windows.Forms
 		/// </summary>
 		public void AdicionaMenuConfiguracao(MenuItem menu)
 		{
-			if (grade.Columns.Count != Columns.Count) CriaColunas();
+			CriaColunas();
 			foreach (DataGridViewColumn coluna in grade.Columns)
 			{
 				DataGridViewColumn c = coluna;
