@@ -1,4 +1,5 @@
 using System;
+using WK.Extensions;
 
 namespace WK
 {
@@ -46,7 +47,7 @@ namespace WK
 		/// <summary>A data (sem a hora) está entre inicio e fim, incluídos.</summary>
 		public static bool DataNoPeriodo(DateTime data, DateTime inicio, DateTime fim)
 		{
-			return data.Date >= inicio.Date && data.Date <= fim.Date;
+			return data.Date.EstaEntre(inicio.Date, fim.Date);
 		}
 
 		public static DateTime MaiorData(DateTime a, DateTime b)
@@ -78,7 +79,7 @@ namespace WK
 		/// <summary>A data e hora está entre inicio e fim, incluídos.</summary>
 		public static bool DataHoraNoPeriodo(DateTime data, DateTime inicio, DateTime fim)
 		{
-			return data >= inicio && data <= fim;
+			return data.EstaEntre(inicio, fim);
 		}
 	}
 }
