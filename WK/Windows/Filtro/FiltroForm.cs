@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Linq;
 using System.Windows.Forms;
 using WK.Windows.Filtro.Enums;
 
@@ -69,13 +68,7 @@ namespace WK.Windows.Filtro
 		void Limpa()
 		{
 			foreach (Control controle in tabela.Controls)
-			{
-				if (controle is Label) continue;
-				if (controle is ComboBox) ((ComboBox)controle).SelectedIndex = ((ComboBox)controle).Items.Count > 0 ? 0 : -1;
-				else if (controle is CheckedListBox) foreach (int i in ((CheckedListBox)controle).CheckedIndices.Cast<int>().ToArray()) ((CheckedListBox)controle).SetItemChecked(i, false);
-				else if (controle is WK.Windows.Forms.DataTextBox) ((WK.Windows.Forms.DataTextBox)controle).Data = DateTime.MinValue;
-				else controle.Text = "";
-			}
+				if (!(controle is Label)) WK.Windows.Forms.ControlHelper.LimpaControle(controle);
 		}
 	}
 }
