@@ -21,17 +21,15 @@ namespace WK.Remoting
 
 		public bool PodeAbortar { get; set; }
 
-		public object Empresa { get; private set; }
-
 		public int TotalElementos { get; private set; }
 
 		public int ElementoAtual { get; private set; }
 
 		public bool Finalizado { get; private set; }
 
+		/// <summary>Recomeça o processo da empresa: nenhum elemento feito.</summary>
 		public void InternalInicializa(object empresa)
 		{
-			Empresa = empresa;
 			ElementoAtual = 0;
 			Finalizado = false;
 		}

@@ -5,17 +5,14 @@ namespace Syncfusion.Windows.Forms.Grid
 {
 	public delegate void GridCellClickEventHandler(object sender, GridCellClickEventArgs e);
 
-	/// <summary>Um clique numa célula: a linha e a coluna, contadas a partir de 1 (a 0 é o cabeçalho).</summary>
+	/// <summary>Um clique numa célula: a linha, contada a partir de 1 (a 0 é o cabeçalho).</summary>
 	public class GridCellClickEventArgs : EventArgs
 	{
-		public GridCellClickEventArgs(int rowIndex, int colIndex)
+		public GridCellClickEventArgs(int rowIndex)
 		{
 			RowIndex = rowIndex;
-			ColIndex = colIndex;
 		}
 
 		public int RowIndex { get; private set; }
-
-		public int ColIndex { get; private set; }
 	}
 }

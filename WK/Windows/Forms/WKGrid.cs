@@ -38,14 +38,14 @@ namespace WK.Windows.Forms
 			grade.MouseUp += grade_MouseUp;
 			grade.CellDoubleClick += (s, e) =>
 			{
-				if (CellDoubleClick != null) CellDoubleClick(this, new Syncfusion.Windows.Forms.Grid.GridCellClickEventArgs(e.RowIndex + 1, e.ColumnIndex + 1));
+				if (CellDoubleClick != null) CellDoubleClick(this, new GridCellClickEventArgs(e.RowIndex + 1));
 			};
 			Controls.Add(grade);
 		}
 
 		public WKGridColumnCollection Columns { get; private set; }
 
-		internal event Syncfusion.Windows.Forms.Grid.GridCellClickEventHandler CellDoubleClick;
+		internal event GridCellClickEventHandler CellDoubleClick;
 
 		public event LoadCellStyleEventHandler LoadCellStyle;
 

@@ -52,7 +52,7 @@ namespace WK.Windows.Forms
 			grade.ResumeLayout();
 		}
 
-		/// <summary>Clique duplo numa célula (linha e coluna a partir de 1; a linha 0 é o cabeçalho).</summary>
+		/// <summary>Clique duplo numa célula (a linha a partir de 1; a 0 é o cabeçalho).</summary>
 		public event Syncfusion.Windows.Forms.Grid.GridCellClickEventHandler CellDoubleClick
 		{
 			add { grid.CellDoubleClick += value; }
