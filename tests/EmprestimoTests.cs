@@ -275,6 +275,20 @@ namespace Tests
 		}
 
 		[Fact]
+		public void Atualizar_LeDeNovoOsEmprestimosGravados()
+		{
+			using (new Ambiente())
+			using (MainForm form = Tela.Abre<MainForm>())
+			{
+				EmprestimoIndividualUserControl tela = Individual(form);
+				Biz().Exclui(new ChaveCompostaFuncionario(new MesAno(4, 2026), 2, 102));
+				Assert.Contains("0426-000102", Linhas(tela, 0));
+				Tela.Clica(form, "atualizarButton");
+				Assert.DoesNotContain("0426-000102", Linhas(tela, 0));
+			}
+		}
+
+		[Fact]
 		public void Cancelar_FechaOPrograma()
 		{
 			using (new Ambiente())

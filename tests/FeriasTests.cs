@@ -252,6 +252,40 @@ namespace Tests
 		}
 
 		[Fact]
+		public void Filtro_PeloInicioDoGozo_EstreitaALista()
+		{
+			using (new Ambiente())
+			using (MainForm form = Tela.Abre<MainForm>())
+			{
+				FeriasColetivasUserControl tela = Coletivas(form);
+				Preenche(tela, "20", "01/02/2027", 2);
+				Dialogos(() => Tela.Clica(tela, "okFeriasColetivasButton"));
+				TreeView arvore = Tela.Campo<TreeView>(tela, "dataTreeView");
+				arvore.SelectedNode = arvore.Nodes[0];
+				Assert.Equal(1, tela.Grid.RowCount);
+				Form filtro = Tela.Campo<Form>(form, "filtroForm");
+				filtro.Show();
+				Todos(filtro).OfType<DataTextBox>().First().Text = "01/03/2027";
+				((Button)filtro.AcceptButton).PerformClick();
+				filtro.Hide();
+				Assert.Equal(0, tela.Grid.RowCount);
+				Assert.True(Tela.Campo<RadarStatusBar>(form, "statusBar").ExibirFiltro);
+			}
+		}
+
+		[Fact]
+		public void Cancelar_FechaOPrograma()
+		{
+			using (new Ambiente())
+			using (MainForm form = Tela.Abre<MainForm>())
+			{
+				Tela.Clica(Individuais(form), "cancelarButton");
+				Assert.True(form.IsDisposed);
+				Assert.Equal(0, Application.OpenForms.Count);
+			}
+		}
+
+		[Fact]
 		public void EscolheEmpregadoPelaArvoreEPeloCodigo_ListaOsPeriodos()
 		{
 			using (new Ambiente())

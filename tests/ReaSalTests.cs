@@ -250,6 +250,18 @@ namespace Tests
 		}
 
 		[Fact]
+		public void Cancelar_FechaOPrograma()
+		{
+			using (new Ambiente())
+			using (MainForm form = Tela.Abre<MainForm>())
+			{
+				Tela.Clica(Coletivo(form), "cancelarButton");
+				Assert.True(form.IsDisposed);
+				Assert.Equal(0, Application.OpenForms.Count);
+			}
+		}
+
+		[Fact]
 		public void ExportaOHistoricoEImportaSalarios_RecusaEmpregadoDesconhecidoEDataRepetida()
 		{
 			using (Ambiente ambiente = new Ambiente())

@@ -172,6 +172,64 @@ namespace Tests
 		}
 
 		[Fact]
+		public void AlteraOsValoresDoPlanoDeSaude()
+		{
+			using (new Ambiente())
+			{
+				Ambiente.Executa(EntryPoint.Main, form =>
+				{
+					Escolhe(form, "Vida Plena Operadora de Planos de Saúde");
+					Control valores = Tela.Campo<TabPage>(form, "valorTabPage").Controls[0];
+					Tela.Campo<WKValorTextBox>(valores, "valorPlanoTextBox").Valor = 410m;
+					Tela.Campo<Control>(valores, "coberturaTextBox").Text = "Regional";
+					Tela.Campo<ParticipacaoControl>(valores, "participacaoControl").Empregado = 25;
+					Assert.Null(Ok(form));
+				});
+				PlanoSaude plano = (PlanoSaude)Gravado("Vida Plena Operadora de Planos de Saúde");
+				Assert.Equal(410m, plano.ValorPlano);
+				Assert.Equal("Regional", plano.Cobertura);
+				Assert.Equal(new[] { 75m, 25m }, new[] { plano.ValorEmpresa, plano.ValorEmpregado });
+				Assert.Equal("312345", plano.RegistroANS);
+			}
+		}
+
+		[Fact]
+		public void CampoExtraDoTransporte_GravadoEMostradoDepoisDeReabrir()
+		{
+			using (new Ambiente())
+			{
+				Func<Form, Control> campo = form => Tela.Campo<TabControl>(form, "tabControl").TabPages["camposExtrasTabPage"].Controls["campoExtra1"];
+				string mostrado = null;
+				Ambiente.Executa(EntryPoint.Main, form =>
+				{
+					Escolhe(form, "Vitória Transportes Ltda");
+					campo(form).Text = "Linhas 10 e 20";
+					Assert.Null(Ok(form));
+				});
+				Ambiente.Executa(EntryPoint.Main, form =>
+				{
+					Escolhe(form, "Vitória Transportes Ltda");
+					mostrado = campo(form).Text;
+				});
+				Assert.Equal("Linhas 10 e 20", mostrado);
+				ValorCampoExtra gravado = new WK.Radar.Data.Repositorio<ValorCampoExtra>(RadarInstance.EmpresaAtual).Busca().Single();
+				Assert.Equal(new object[] { Gravado("Vitória Transportes Ltda").Id, "Linhas atendidas" }, new object[] { gravado.IdRegistro, gravado.Nome });
+			}
+		}
+
+		[Fact]
+		public void Cancelar_FechaOPrograma()
+		{
+			using (new Ambiente())
+			using (MainForm form = Tela.Abre<MainForm>())
+			{
+				Tela.Clica(form, "cancelarButton");
+				Assert.True(form.IsDisposed);
+				Assert.Equal(0, Application.OpenForms.Count);
+			}
+		}
+
+		[Fact]
 		public void AlteraAsAliquotasDaCooperativaDeTrabalho()
 		{
 			using (new Ambiente())
