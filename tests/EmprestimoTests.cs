@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using FPEmprestimo;
 using WK;
@@ -35,14 +34,6 @@ namespace Tests
 			return new EmprestimoBiz(RadarInstance.EmpresaAtual);
 		}
 
-		/// <summary>Digita no campo e sai dele (Validated), como o usuário.</summary>
-		static void Digita(object tela, string campo, string texto)
-		{
-			Control controle = Tela.Campo<Control>(tela, campo);
-			controle.Text = texto;
-			typeof(Control).GetMethod("OnValidated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(controle, new object[] { EventArgs.Empty });
-		}
-
 		static string Texto(object tela, string campo)
 		{
 			return Tela.Campo<Control>(tela, campo).Text;
@@ -56,12 +47,12 @@ namespace Tests
 		/// <summary>Preenche o empréstimo individual em reais, em parcelas.</summary>
 		static void Preenche(EmprestimoIndividualUserControl tela, string empregado, string pagamento, string valor, string parcelas, string inicio, string limite)
 		{
-			Digita(tela, "funcionarioTextBox", empregado);
-			Digita(tela, "pagamentoTextBox", pagamento);
-			Digita(tela, "valorTextBox", valor);
-			Digita(tela, "parcelasValorTextBox", parcelas);
-			Digita(tela, "inicioDescontoTextBox", inicio);
-			Digita(tela, "limiteDescontoRescisaoTextBox", limite);
+			Tela.Digita(tela, "funcionarioTextBox", empregado);
+			Tela.Digita(tela, "pagamentoTextBox", pagamento);
+			Tela.Digita(tela, "valorTextBox", valor);
+			Tela.Digita(tela, "parcelasValorTextBox", parcelas);
+			Tela.Digita(tela, "inicioDescontoTextBox", inicio);
+			Tela.Digita(tela, "limiteDescontoRescisaoTextBox", limite);
 		}
 
 		[Fact]
@@ -119,11 +110,11 @@ namespace Tests
 			using (MainForm form = Tela.Abre<MainForm>())
 			{
 				EmprestimoIndividualUserControl tela = Individual(form);
-				Digita(tela, "pagamentoTextBox", "10/06/2026");
+				Tela.Digita(tela, "pagamentoTextBox", "10/06/2026");
 				Tela.Campo<WKValorTextBox>(tela, "valorTextBox").TipoValor = TipoValor.Percentual;
 				Tela.Campo<TipoValorBaseComboBox>(tela, "baseCalculoComboBox").TipoValorBaseSelecionado = TipoValorBase.SalarioMensal;
-				Digita(tela, "valorTextBox", "10,00");
-				Digita(tela, "funcionarioTextBox", "2");
+				Tela.Digita(tela, "valorTextBox", "10,00");
+				Tela.Digita(tela, "funcionarioTextBox", "2");
 				Assert.Equal("240,00", Texto(tela, "valorTotalLabel"));
 				Tela.Campo<TipoValorBaseComboBox>(tela, "baseCalculoComboBox").TipoValorBaseSelecionado = TipoValorBase.PisoOuSalarioMinimo;
 				Assert.Equal("180,00", Texto(tela, "valorTotalLabel"));
@@ -139,15 +130,15 @@ namespace Tests
 				EmprestimoIndividualUserControl tela = Individual(form);
 				Preenche(tela, "1", "10/06/2026", "1.200,00", "4", "07/2026", "30,00");
 				DescontosEmprestimosUserControl descontos = Tela.Campo<DescontosEmprestimosUserControl>(tela, "descontosUserControl");
-				Digita(descontos, "competenciaTextBox", "08/2026");
-				Digita(descontos, "valorDescontoTextBox", "300,00");
-				Digita(descontos, "pagamentoTextBox", "10/08/2026");
+				Tela.Digita(descontos, "competenciaTextBox", "08/2026");
+				Tela.Digita(descontos, "valorDescontoTextBox", "300,00");
+				Tela.Digita(descontos, "pagamentoTextBox", "10/08/2026");
 				Tela.Clica(descontos, "adicionarDescontoButton");
 				Assert.Equal(new[] { "300,00", "900,00", "300,00" }, new[] { Texto(descontos, "valorPagoTextBox"), Texto(descontos, "saldoTextBox"), Texto(tela, "valorDescontoTextBox") });
 
 				WKGrid grade = Tela.Campo<WKGrid>(descontos, "descontosGrid");
 				Tela.ClicaLinha(grade, 0);
-				Digita(descontos, "valorDescontoTextBox", "250,00");
+				Tela.Digita(descontos, "valorDescontoTextBox", "250,00");
 				Tela.Clica(descontos, "alterarDescontoButton");
 				Assert.Equal(new[] { "250,00", "950,00" }, new[] { Texto(descontos, "valorPagoTextBox"), Texto(descontos, "saldoTextBox") });
 
@@ -207,11 +198,11 @@ namespace Tests
 			{
 				EmprestimoColetivoUserControl tela = Coletivo(form);
 				Tela.Campo<TipoPeriodoPagamentoComboBox>(tela, "tipoPeriodoPagamentoComboBox").TipoPeriodoPagamentoSelecionado = TipoPeriodoPagamento.Mensal;
-				Digita(tela, "pagamentoTextBox", "05/07/2026");
-				Digita(tela, "valorTextBox", "900,00");
-				Digita(tela, "parcelasValorTextBox", "3");
-				Digita(tela, "inicioDescontoTextBox", "08/2026");
-				Digita(tela, "limiteDescontoRescisaoTextBox", "10,00");
+				Tela.Digita(tela, "pagamentoTextBox", "05/07/2026");
+				Tela.Digita(tela, "valorTextBox", "900,00");
+				Tela.Digita(tela, "parcelasValorTextBox", "3");
+				Tela.Digita(tela, "inicioDescontoTextBox", "08/2026");
+				Tela.Digita(tela, "limiteDescontoRescisaoTextBox", "10,00");
 				SelecaoFuncionariosControl selecao = Tela.Campo<SelecaoFuncionariosControl>(tela, "selecaoFuncionariosControl");
 				selecao.Selecionados = new uint[] { 1, 2, 3 };
 				Tela.RespondeMensagens(() => Tela.Clica(tela, "okButton"));

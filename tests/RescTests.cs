@@ -16,22 +16,13 @@ namespace Tests
 {
 	public class RescTests
 	{
-		// O campo recebe o texto e perde o foco, como quando o usuário digita e sai dele.
-		static void Digita(object tela, string campo, string texto)
-		{
-			Control controle = Tela.Campo<Control>(tela, campo);
-			controle.Text = texto;
-			typeof(Control).GetMethod("OnValidated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(controle, new object[] { EventArgs.Empty });
-			Application.DoEvents();
-		}
-
 		// Carla Dias (3, admitida em 01/03/2021, R$ 4.500,00, com exame demissional), demitida sem justa causa.
 		static void Preenche(MainForm tela, string empregado = "3", string motivo = "1", string demissao = "31/08/2026")
 		{
-			Digita(tela, "funcionarioTextBox", empregado);
-			Digita(tela, "motivoRescisaoTextBox", motivo);
-			Digita(tela, "dataDemissaoTextBox", demissao);
-			if (Tela.Campo<Control>(tela, "dataAvisoPrevioTextBox").Enabled) Digita(tela, "dataAvisoPrevioTextBox", demissao);
+			Tela.Digita(tela, "funcionarioTextBox", empregado);
+			Tela.Digita(tela, "motivoRescisaoTextBox", motivo);
+			Tela.Digita(tela, "dataDemissaoTextBox", demissao);
+			if (Tela.Campo<Control>(tela, "dataAvisoPrevioTextBox").Enabled) Tela.Digita(tela, "dataAvisoPrevioTextBox", demissao);
 			Tela.Campo<WKValorTextBox>(tela, "valorAcumuladoTextBox").Valor = 12000;
 		}
 
@@ -133,7 +124,7 @@ namespace Tests
 				Assert.Equal(TipoRescisao.Simulada, Rescisoes().Single().TipoRescisao);
 				Assert.Equal(DateTime.MinValue, new Repositorio<Funcionario>(RadarInstance.EmpresaAtual).Le(f => f.Id == 3).DataDemissao);
 
-				Digita(tela, "funcionarioTextBox", "3");
+				Tela.Digita(tela, "funcionarioTextBox", "3");
 				Assert.Equal("Simulada", Tela.Campo<Control>(tela, "rescisaoTextBox").Text);
 				Grava(tela);
 				Assert.Equal(TipoRescisao.Normal, Rescisoes().Single().TipoRescisao);
@@ -149,12 +140,12 @@ namespace Tests
 				Preenche(tela);
 				Grava(tela);
 				Rescisao normal = Rescisoes().Single();
-				Digita(tela, "funcionarioTextBox", "3");
+				Tela.Digita(tela, "funcionarioTextBox", "3");
 				Tela.Clica(tela, "rescisaoComplementarButton");
 				Assert.Equal("Complementar", Tela.Campo<Control>(tela, "rescisaoTextBox").Text);
 				Tela.Campo<TipoMotivoComplementarComboBox>(tela, "tipoMotivoComplementarComboBox").TipoMotivoComplementarSelecionado = TipoMotivoComplementar.COMPLEMENTO_NORMAL;
-				Digita(tela, "dataComplemTextBox", "15/10/2026");
-				Digita(tela, "dataPagamentoTextBox", "20/10/2026");
+				Tela.Digita(tela, "dataComplemTextBox", "15/10/2026");
+				Tela.Digita(tela, "dataPagamentoTextBox", "20/10/2026");
 				Grava(tela);
 				Rescisao complementar = Rescisoes().Single(r => r.Id != normal.Id);
 				Assert.Equal(TipoRescisao.Complementar, complementar.TipoRescisao);
@@ -187,7 +178,7 @@ namespace Tests
 			{
 				Preenche(tela);
 				Grava(tela);
-				Digita(tela, "funcionarioTextBox", "3");
+				Tela.Digita(tela, "funcionarioTextBox", "3");
 				Tela.Responde(() => Tela.Clica(tela, "infAdicButton"), dialogo =>
 				{
 					Tela.Campo<Control>(dialogo, "numeroTRCTTextBox").Text = "123";
@@ -208,14 +199,14 @@ namespace Tests
 				MenuItem excluir = Tela.Campo<MenuItem>(tela, "editarExcluirMenuItem");
 				Preenche(tela);
 				Grava(tela, "simularButton");
-				Digita(tela, "funcionarioTextBox", "3");
+				Tela.Digita(tela, "funcionarioTextBox", "3");
 				List<string> mensagens = Tela.RespondeMensagens(() => comandos.ExcluirCommand.Execute(excluir), DialogResult.Yes);
 				Assert.Equal(new[] { "Confirma a exclusão do registro?" }, mensagens);
 				Assert.Empty(Rescisoes());
 
 				Preenche(tela);
 				Grava(tela);
-				Digita(tela, "funcionarioTextBox", "3");
+				Tela.Digita(tela, "funcionarioTextBox", "3");
 				mensagens = Tela.RespondeMensagens(() => comandos.ExcluirCommand.Execute(excluir), DialogResult.Yes);
 				Assert.Contains("excede o limite permitido", mensagens[1]);
 				Assert.Single(Rescisoes());
@@ -228,9 +219,9 @@ namespace Tests
 			using (new Ambiente())
 			using (MainForm tela = Tela.Abre<MainForm>())
 			{
-				Digita(tela, "funcionarioTextBox", "3");
+				Tela.Digita(tela, "funcionarioTextBox", "3");
 				Assert.Equal("O motivo deve ser informado.", Tela.RespondeMensagem(() => Tela.Clica(tela, "okButton")));
-				Digita(tela, "motivoRescisaoTextBox", "1");
+				Tela.Digita(tela, "motivoRescisaoTextBox", "1");
 				Assert.Equal("A data de demissão deve ser informada.", Tela.RespondeMensagem(() => Tela.Clica(tela, "okButton")));
 				Assert.Empty(Rescisoes());
 			}

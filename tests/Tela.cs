@@ -39,6 +39,15 @@ namespace Tests
 			Application.DoEvents();
 		}
 
+		/// <summary>Digita no campo e sai dele (Validated), como o usuário.</summary>
+		public static void Digita(object tela, string campo, string texto)
+		{
+			Control controle = Campo<Control>(tela, campo);
+			controle.Text = texto;
+			typeof(Control).GetMethod("OnValidated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(controle, new object[] { EventArgs.Empty });
+			Application.DoEvents();
+		}
+
 		/// <summary>Clica na linha (a partir de 0) da grade.</summary>
 		public static void ClicaLinha(WKGrid grid, int linha)
 		{
