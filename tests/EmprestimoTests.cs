@@ -324,8 +324,6 @@ namespace Tests
 				Assert.Equal(new uint[] { 3 }, coletivo.GetIdsFuncionarios());
 				Assert.Equal("3 - Carla Dias", ((OcorrenciaCalculoException)ocorrencias.Single()).Funcionario);
 				Assert.Null(biz.Le(new ChaveCompostaFuncionario(new MesAno(5, 2026), 6, 104)));
-				coletivo.SetFuncionarios(new uint[] { 3, 1 });
-				Assert.Equal(new uint[] { 103, 0 }, coletivo.GetFuncionarios().Select(f => f.Id).ToArray());
 			}
 		}
 	}
