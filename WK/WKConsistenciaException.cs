@@ -9,12 +9,7 @@ namespace WK
 	{
 		public WKConsistenciaException(string message) : base(message) { }
 
-		/// <summary>O erro de uma ocorrência do processo, que segue junto.</summary>
-		public WKConsistenciaException(string message, object ocorrencia) : base(message)
-		{
-			Ocorrencia = ocorrencia;
-		}
-
-		public object Ocorrencia { get; private set; }
+		/// <summary>O erro de uma ocorrência do processo (a mensagem é a dela).</summary>
+		public WKConsistenciaException(string message, object ocorrencia) : base(message) { }
 	}
 }
