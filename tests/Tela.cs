@@ -52,9 +52,6 @@ namespace Tests
 		public static void ClicaLinha(WKGrid grid, int linha)
 		{
 			DataGridView grade = (DataGridView)grid.Controls[0];
-			// Como o mouse, o clique seleciona a linha.
-			grade.ClearSelection();
-			grade.Rows[linha].Selected = true;
 			typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.Instance | BindingFlags.NonPublic)
 				.Invoke(grade, new object[] { new DataGridViewCellEventArgs(0, linha) });
 			Application.DoEvents();
