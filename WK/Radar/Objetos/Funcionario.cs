@@ -47,6 +47,16 @@ namespace WK.Radar.Objetos
 			set { salario = value; }
 		}
 
+		/// <summary>
+		/// O salário em vigor na data, pelo histórico de salários da folha; sem salário no histórico
+		/// até ela, o de hoje (Salario).
+		/// </summary>
+		public decimal GetSalario(DateTime data)
+		{
+			Salario vigente = InformacaoFolha == null ? null : InformacaoFolha.GetSalarioData(data);
+			return vigente != null ? vigente.ValorSalario : Salario;
+		}
+
 		public Funcionario()
 		{
 			DatasRescisaoComplementar = new DateTime[0];

@@ -256,9 +256,7 @@ namespace WK.Radar.Folha.Biz
 			Repositorio<Calculo>().Grava(calculo);
 
 			FolhaFuncionario folha = new FolhaFuncionario { IdCalculo = calculo.Id, IdFuncionario = funcionario.Id };
-			FuncionarioFolhaInformacaoAdicional info = funcionario.InformacaoFolha;
-			Salario salario = info == null ? null : info.GetSalarioData(Inicio(ferias));
-			decimal valorDia = (salario != null ? salario.ValorSalario : funcionario.Salario) / 30;
+			decimal valorDia = funcionario.GetSalario(Inicio(ferias)) / 30;
 			AdicionaEventos(folha, "Férias", ferias.DiasGozo, valorDia);
 			AdicionaEventos(folha, "Abono Pecuniário", ferias.DiasAbonoPecuniario, valorDia);
 			folha.Totalizadores.Add(new Totalizador { TipoAcumulador = TipoAcumulador.Proventos, ValorCalculado = folha.Eventos.Sum(e => e.Valor) });

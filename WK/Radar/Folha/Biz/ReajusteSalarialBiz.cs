@@ -70,7 +70,7 @@ namespace WK.Radar.Folha.Biz
 		// mantendo o piso salarial, não fica abaixo do piso da convenção do sindicato na data.
 		Salario NovoSalario(ReajusteSalarial reajuste, Funcionario funcionario, Salario anterior)
 		{
-			decimal valor = anterior != null ? anterior.ValorSalario : funcionario.Salario;
+			decimal valor = funcionario.GetSalario(reajuste.Alteracao.AddDays(-1));
 			valor = reajuste.TipoReajuste == TipoValor.Percentual ? valor * (1 + reajuste.ValorReajuste / 100) : valor + reajuste.ValorReajuste;
 			SindicatoEmpregados sindicato = reajuste.ManterPisoSalarial ? new SindicatoBiz(Empresa).Le(funcionario.GetSindicato(reajuste.Alteracao)) as SindicatoEmpregados : null;
 			ConvencaoColetiva convencao = sindicato == null ? null : sindicato.GetConvencaoColetiva(reajuste.Alteracao);

@@ -166,8 +166,7 @@ namespace WK.Radar.Folha.Biz
 		FolhaFuncionario Calcula(Funcionario funcionario, Rescisao rescisao, MotivoRescisao motivo)
 		{
 			DateTime demissao = rescisao.DataDemissao.Date;
-			Salario vigente = funcionario.InformacaoFolha == null ? null : funcionario.InformacaoFolha.GetSalarioData(demissao);
-			decimal salario = vigente != null ? vigente.ValorSalario : funcionario.Salario;
+			decimal salario = funcionario.GetSalario(demissao);
 			if (salario <= 0) return null;
 
 			VerbaRescisoriaFiltro filtroVerba = new VerbaRescisoriaFiltro { CodigoMotivo = motivo.Codigo, DataDemissao = demissao, DataAdmissao = funcionario.DataAdmissao };
