@@ -108,7 +108,7 @@ namespace WK.Radar.Folha.Biz
 				FolhaFuncionario folha = Repositorio<FolhaFuncionario>().Le(f => f.IdCalculo == idCalculo && calculo.Id != 0);
 				if (!manterValores || folha == null)
 				{
-					folha = Calcula(funcionario, rescisao, motivo);
+					folha = Calcula(funcionario, rescisao);
 					if (folha == null)
 					{
 						resultado = new ResultadoCalculo(0, new FolhaFuncionario[0]);
@@ -163,15 +163,13 @@ namespace WK.Radar.Folha.Biz
 		/// A folha da rescisão; numa complementar, só as diferenças para a rescisão que ela complementa.
 		/// Null se o empregado não tem salário.
 		/// </summary>
-		FolhaFuncionario Calcula(Funcionario funcionario, Rescisao rescisao, MotivoRescisao motivo)
+		FolhaFuncionario Calcula(Funcionario funcionario, Rescisao rescisao)
 		{
 			DateTime demissao = rescisao.DataDemissao.Date;
 			decimal salario = funcionario.GetSalario(demissao);
 			if (salario <= 0) return null;
 
-			VerbaRescisoriaFiltro filtroVerba = new VerbaRescisoriaFiltro { CodigoMotivo = motivo.Codigo, DataDemissao = demissao, DataAdmissao = funcionario.DataAdmissao };
-			if (funcionario.InformacaoFolha != null) filtroVerba.TipoContrato = funcionario.InformacaoFolha.TipoContrato;
-			VerbaRescisoria verba = new MotivoRescisaoBiz().BuscaVerbaRescisoria(filtroVerba) ?? new VerbaRescisoria();
+			VerbaRescisoria verba = BuscaVerbaRescisoria(funcionario, rescisao) ?? new VerbaRescisoria();
 
 			decimal diario = salario / 30;
 			FolhaFuncionario folha = new FolhaFuncionario { IdFuncionario = funcionario.Id };
