@@ -1,18 +1,17 @@
 using System;
+using WK.Radar.Biz.Helpers;
 using WK.Radar.Folha.Objetos;
 using WK.Radar.Objetos;
 
 namespace WK.Radar.Folha.Biz.Helpers
 {
-	/// <summary>Consultas às informações da folha do funcionário.</summary>
-	public class FuncionarioFolhaHelper : IDisposable
+	/// <summary>
+	/// Consultas às informações da folha do funcionário; as datas do contrato são as de
+	/// FuncionarioHelper, pelo funcionário das informações.
+	/// </summary>
+	public class FuncionarioFolhaHelper : FuncionarioHelper
 	{
-		public FuncionarioFolhaHelper(AbreEmpresaResult empresa)
-		{
-			Empresa = empresa;
-		}
-
-		public AbreEmpresaResult Empresa { get; set; }
+		public FuncionarioFolhaHelper(AbreEmpresaResult empresa) : base(empresa) { }
 
 		/// <summary>O salário em vigor na data, pelo histórico de salários; null se não há.</summary>
 		public Salario GetSalarioData(FuncionarioFolhaInformacaoAdicional informacoes, DateTime data)
@@ -30,20 +29,14 @@ namespace WK.Radar.Folha.Biz.Helpers
 		/// <summary>O último dia do prazo do contrato (contado da admissão); MinValue sem prazo.</summary>
 		public DateTime GetDataTerminoContrato(FuncionarioFolhaInformacaoAdicional informacoes)
 		{
-			if (informacoes.DiasContrato == 0) return DateTime.MinValue;
-			return informacoes.Funcionario.DataAdmissao.AddDays(informacoes.DiasContrato - 1);
+			return GetDataTerminoContrato(informacoes.Funcionario);
 		}
 
 		/// <summary>O último dia da prorrogação do contrato; sem prorrogação, o do prazo.</summary>
 		public DateTime GetDataTerminoProrrogacaoContrato(FuncionarioFolhaInformacaoAdicional informacoes)
 		{
-			DateTime termino = GetDataTerminoContrato(informacoes);
-			return termino == DateTime.MinValue ? termino : termino.AddDays(informacoes.DiasProrrogacaoContrato);
-		}
-
-		/// <summary>O repositório XML não deixa nada aberto: não há o que liberar.</summary>
-		public void Dispose()
-		{
+			DateTime termino = GetDataTerminoProrrogacaoContrato(informacoes.Funcionario);
+			return termino != DateTime.MinValue ? termino : GetDataTerminoContrato(informacoes.Funcionario);
 		}
 	}
 }
