@@ -4,6 +4,7 @@ using System.Linq;
 using WK.Importacao;
 using WK.Radar.Biz;
 using WK.Radar.Core;
+using WK.Radar.Folha.Data;
 using WK.Radar.Folha.Objetos;
 using WK.Radar.Objetos;
 using WK.Remoting;
@@ -36,7 +37,7 @@ namespace WK.Radar.Folha.Biz
 		/// </summary>
 		public Ferias[] Busca(FeriasFiltro filtro)
 		{
-			List<Ferias> gravados = Repositorio<Ferias>().Busca(f => filtro.Funcionarios.Contains(f.IdFuncionario));
+			List<Ferias> gravados = new FeriasDataService().Busca(Empresa, filtro).ToList();
 			if (!filtro.AtualizarPeriodosFerias) return gravados.ToArray();
 			List<Ferias> periodos = new List<Ferias>();
 			FuncionarioBiz bizFuncionario = new FuncionarioBiz(Empresa);
