@@ -1,16 +1,13 @@
 namespace WK.Radar
 {
-	/// <summary>Uma permissão de um módulo.</summary>
+	/// <summary>
+	/// Uma permissão de um módulo. O acesso não é reconstruído (RadarPermissao): o módulo e a
+	/// permissão pedidos não mudam a resposta.
+	/// </summary>
 	public class PermissaoAcesso
 	{
 		public PermissaoAcesso(Modulo modulo, TipoPermissaoFolha permissao)
 		{
-			Modulo = modulo;
-			Permissao = permissao;
 		}
-
-		public Modulo Modulo { get; private set; }
-
-		public TipoPermissaoFolha Permissao { get; private set; }
 	}
 }

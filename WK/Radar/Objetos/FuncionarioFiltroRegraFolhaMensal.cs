@@ -4,7 +4,8 @@ namespace WK.Radar.Objetos
 {
 	/// <summary>
 	/// Os funcionários da folha no período: admitidos até o fim dele, com o período de pagamento
-	/// pedido; os demitidos antes do início só com incluirDemitidos.
+	/// pedido; os demitidos antes do início só com incluirDemitidos. O tipo da regra (a seleção numa
+	/// lista) não muda quem entra.
 	/// </summary>
 	public class FuncionarioFiltroRegraFolhaMensal : IRegraFiltroFuncionario
 	{
@@ -18,10 +19,7 @@ namespace WK.Radar.Objetos
 			this.fim = fim;
 			this.periodoPagamento = periodoPagamento;
 			this.incluirDemitidos = incluirDemitidos;
-			TipoRegra = tipoRegra;
 		}
-
-		public TipoRegraFiltroFuncionario TipoRegra { get; private set; }
 
 		public bool Atende(Funcionario funcionario)
 		{
