@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Reflection;
 using System.Windows.Forms;
-using WK.Radar.Folha.Windows;
 
 namespace WK.Windows.Forms
 {
@@ -11,7 +10,7 @@ namespace WK.Windows.Forms
 	/// Liga campos da tela a propriedades do registro: Mostra escreve nos campos com Read o valor
 	/// da sua propriedade, Recupera o lê de volta dos com Write (a competência de um CompetenciaTextBox, a marca de
 	/// um CheckBox, a data ou o mês de um DataTextBox, o Valor de um WKValorTextBox, o texto dos
-	/// demais, convertido ao tipo da propriedade; o código zero de um TerceiroTextBox fica em branco).
+	/// demais, convertido ao tipo da propriedade).
 	/// </summary>
 	public class FormDataBinder
 	{
@@ -70,7 +69,6 @@ namespace WK.Windows.Forms
 				if (selecionado != null) selecionado.SetValue(l.Key, valor, null);
 				else if (l.Key is CompetenciaTextBox) ((CompetenciaTextBox)l.Key).Competencia = (Competencia)valor;
 				else if (l.Key is CheckBox) ((CheckBox)l.Key).Checked = (bool)valor;
-				else if (l.Key is TerceiroTextBox) l.Key.Text = (uint)valor == 0 ? string.Empty : valor.ToString();
 				else if (l.Key is DataTextBox && valor is MesAno) ((DataTextBox)l.Key).MesAno = (MesAno)valor;
 				else if (l.Key is DataTextBox) ((DataTextBox)l.Key).Data = (DateTime)valor;
 				else if (l.Key is WKValorTextBox) ((WKValorTextBox)l.Key).Valor = Convert.ToDecimal(valor);
