@@ -1,8 +1,4 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
 using System.Linq;
-using System.Windows.Forms;
 using WK.Radar.Biz;
 using WK.Radar.Objetos;
 
@@ -14,40 +10,16 @@ namespace WK.Radar.Windows
 	/// só os da filial escolhida nela. Com a seleção múltipla ativa, aceita vários códigos separados
 	/// por vírgula (ObjetosSelecionados).
 	/// </summary>
-	public class FuncionarioTextBox : TextBox
+	public class FuncionarioTextBox : SelecaoRegistrosTextBox
 	{
-		bool selecaoMultipla;
-		List<Funcionario> selecionados = new List<Funcionario>();
-
-		public Label DescricaoLabel { get; set; }
-
 		public bool ExibirDemitidos { get; set; }
 
 		public FilialTextBox FilialTextBox { get; set; }
 
-		/// <summary>O gênero do registro no aviso de código não encontrado.</summary>
-		public bool GeneroMasculino { get; set; } = true;
-
-		/// <summary>Só aceita dígitos (e, na seleção múltipla, os separadores).</summary>
-		public bool Numerico { get; set; }
-
-		public event EventHandler RegistroChanged;
-
-		public void AtivaSelecaoMultipla()
-		{
-			selecaoMultipla = true;
-		}
-
-		/// <summary>Os empregados escolhidos; sem nenhum, a lista vazia.</summary>
-		public IList ObjetosSelecionados
-		{
-			get { return selecionados; }
-		}
-
 		/// <summary>O empregado, quando um só está escolhido.</summary>
 		public Funcionario FuncionarioSelecionado
 		{
-			get { return selecionados.Count == 1 ? selecionados[0] : null; }
+			get { return (Funcionario)RegistroSelecionado; }
 		}
 
 		public FuncionarioSimplificado FuncionarioSimplificadoSelecionado
@@ -66,32 +38,21 @@ namespace WK.Radar.Windows
 			}
 		}
 
-		protected override void OnKeyPress(KeyPressEventArgs e)
+		protected override object Le(string codigo)
 		{
-			if (Numerico && !char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && !(selecaoMultipla && (e.KeyChar == ',' || e.KeyChar == ' ')))
-				e.Handled = true;
-			base.OnKeyPress(e);
+			return new FuncionarioBiz(RadarInstance.EmpresaAtual).Busca((IRegraFiltroFuncionario)null).FirstOrDefault(f => f.Codigo.ToString() == codigo.TrimStart('0')
+				&& (ExibirDemitidos || !f.EstaDemitido())
+				&& (FilialTextBox == null || FilialTextBox.FilialSelecionada == null || f.IdFilial == FilialTextBox.FilialSelecionada.Id));
 		}
 
-		// Lê os empregados dos códigos digitados; sem a seleção múltipla, só o primeiro conta.
-		protected override void OnTextChanged(EventArgs e)
+		protected override string Descricao(object registro)
 		{
-			uint anterior = IdFuncionario;
-			selecionados = new List<Funcionario>();
-			List<string> descricoes = new List<string>();
-			Funcionario[] funcionarios = RadarInstance.TemEmpresaAberta ? new FuncionarioBiz(RadarInstance.EmpresaAtual).Busca((IRegraFiltroFuncionario)null) : new Funcionario[0];
-			foreach (string codigo in Text.Split(new char[] { ',', ';', ' ' }, StringSplitOptions.RemoveEmptyEntries))
-			{
-				Funcionario funcionario = funcionarios.FirstOrDefault(f => f.Codigo.ToString() == codigo.TrimStart('0')
-					&& (ExibirDemitidos || !f.EstaDemitido())
-					&& (FilialTextBox == null || FilialTextBox.FilialSelecionada == null || f.IdFilial == FilialTextBox.FilialSelecionada.Id));
-				if (funcionario != null) selecionados.Add(funcionario);
-				descricoes.Add(funcionario != null ? funcionario.Nome : codigo + (GeneroMasculino ? " não encontrado" : " não encontrada"));
-				if (!selecaoMultipla) break;
-			}
-			if (DescricaoLabel != null) DescricaoLabel.Text = string.Join(", ", descricoes);
-			base.OnTextChanged(e);
-			if (IdFuncionario != anterior && RegistroChanged != null) RegistroChanged(this, EventArgs.Empty);
+			return ((Funcionario)registro).Nome;
+		}
+
+		protected override string Codigo(object registro)
+		{
+			return ((Funcionario)registro).Codigo.ToString();
 		}
 	}
 }
