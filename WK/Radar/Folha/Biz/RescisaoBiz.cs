@@ -112,7 +112,7 @@ namespace WK.Radar.Folha.Biz
 					if (folha == null)
 					{
 						resultado = new ResultadoCalculo(0, new FolhaFuncionario[0]);
-						resultado.Ocorrencias.Add(new OcorrenciaCalculoException(Empresa, funcionario, string.Format("O {0} não tem salário na data da demissão.", Funcionario.DescricaoTela)));
+						resultado.Ocorrencias.Add(new OcorrenciaCalculoException(Empresa.Empresa, funcionario, string.Format("O {0} não tem salário na data da demissão.", Funcionario.DescricaoTela)));
 						return;
 					}
 					calculo.TemFolhasAlteradas = false;
