@@ -130,17 +130,5 @@ namespace WK.Radar.Objetos
 		{
 			return false;
 		}
-
-		/// <summary>Demitido quando a data de demissão é hoje ou antes.</summary>
-		public bool EstaDemitido()
-		{
-			return EstaDemitido(DateTime.Today);
-		}
-
-		/// <summary>Demitido quando a data de demissão é a data indicada ou antes.</summary>
-		public bool EstaDemitido(DateTime data)
-		{
-			return DataDemissao != DateTime.MinValue && DataDemissao <= data;
-		}
 	}
 }

@@ -32,10 +32,22 @@ namespace WK.Radar.Objetos
 		public DateTime DataAdmissao { get; set; }
 		public DateTime DataDemissao { get; set; }
 
+		/// <summary>Demitido quando a data de demissão é hoje ou antes.</summary>
+		public bool EstaDemitido()
+		{
+			return EstaDemitido(DateTime.Today);
+		}
+
+		/// <summary>Demitido quando a data de demissão é a data indicada ou antes.</summary>
+		public bool EstaDemitido(DateTime data)
+		{
+			return DataDemissao != DateTime.MinValue && DataDemissao <= data;
+		}
+
 		/// <summary>Se já tinha saído da empresa (demitido ou transferido) na data.</summary>
 		public bool FoiTransferido(DateTime data)
 		{
-			return DataDemissao != DateTime.MinValue && DataDemissao <= data;
+			return EstaDemitido(data);
 		}
 	}
 }

@@ -78,7 +78,7 @@ namespace WK.Radar.Windows
 		/// <summary>Se a lista tem funcionários demitidos.</summary>
 		public bool GridEstaExibindoDemitidos
 		{
-			get { return funcionarios.Any(f => f.DataDemissao != DateTime.MinValue && f.DataDemissao <= DateTime.Today); }
+			get { return funcionarios.Any(f => f.EstaDemitido()); }
 		}
 
 		/// <summary>Os Ids marcados entre os listados.</summary>
