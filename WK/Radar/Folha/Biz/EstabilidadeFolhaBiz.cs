@@ -3,7 +3,11 @@ using WK.Radar.Folha.Objetos;
 
 namespace WK.Radar.Folha.Biz
 {
-	/// <summary>A estabilidade dos empregados na folha.</summary>
+	/// <summary>
+	/// A estabilidade dos empregados na folha. Os tipos de estabilidade são os da EstabilidadeBiz; a
+	/// que vem dos afastamentos é um substituto: o cadastro de empregados, que os lança, é outro
+	/// programa, e não há estabilidade vinda deles.
+	/// </summary>
 	public class EstabilidadeFolhaBiz : EstabilidadeBiz
 	{
 		public EstabilidadeFolhaBiz(AbreEmpresaResult empresa) : base(empresa) { }
