@@ -47,6 +47,16 @@ namespace WK.Radar.Objetos
 			set { salario = value; }
 		}
 
+		/// <summary>
+		/// O salário em vigor na data, pelo histórico de salários da folha; sem salário no histórico
+		/// até ela, o de hoje (Salario).
+		/// </summary>
+		public decimal GetSalario(DateTime data)
+		{
+			Salario vigente = InformacaoFolha == null ? null : InformacaoFolha.GetSalarioData(data);
+			return vigente != null ? vigente.ValorSalario : Salario;
+		}
+
 		public Funcionario()
 		{
 			DatasRescisaoComplementar = new DateTime[0];
@@ -119,18 +129,6 @@ namespace WK.Radar.Objetos
 		public bool TrocouEscalaNoPeriodo(DateTime inicio, DateTime fim)
 		{
 			return false;
-		}
-
-		/// <summary>Demitido quando a data de demissão é hoje ou antes.</summary>
-		public bool EstaDemitido()
-		{
-			return EstaDemitido(DateTime.Today);
-		}
-
-		/// <summary>Demitido quando a data de demissão é a data indicada ou antes.</summary>
-		public bool EstaDemitido(DateTime data)
-		{
-			return DataDemissao != DateTime.MinValue && DataDemissao <= data;
 		}
 	}
 }

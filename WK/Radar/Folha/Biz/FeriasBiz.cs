@@ -4,6 +4,7 @@ using System.Linq;
 using WK.Importacao;
 using WK.Radar.Biz;
 using WK.Radar.Core;
+using WK.Radar.Folha.Data;
 using WK.Radar.Folha.Objetos;
 using WK.Radar.Objetos;
 using WK.Remoting;
@@ -36,7 +37,7 @@ namespace WK.Radar.Folha.Biz
 		/// </summary>
 		public Ferias[] Busca(FeriasFiltro filtro)
 		{
-			List<Ferias> gravados = Repositorio<Ferias>().Busca(f => filtro.Funcionarios.Contains(f.IdFuncionario));
+			List<Ferias> gravados = new FeriasDataService().Busca(Empresa, filtro).ToList();
 			if (!filtro.AtualizarPeriodosFerias) return gravados.ToArray();
 			List<Ferias> periodos = new List<Ferias>();
 			FuncionarioBiz bizFuncionario = new FuncionarioBiz(Empresa);
@@ -256,9 +257,7 @@ namespace WK.Radar.Folha.Biz
 			Repositorio<Calculo>().Grava(calculo);
 
 			FolhaFuncionario folha = new FolhaFuncionario { IdCalculo = calculo.Id, IdFuncionario = funcionario.Id };
-			FuncionarioFolhaInformacaoAdicional info = funcionario.InformacaoFolha;
-			Salario salario = info == null ? null : info.GetSalarioData(Inicio(ferias));
-			decimal valorDia = (salario != null ? salario.ValorSalario : funcionario.Salario) / 30;
+			decimal valorDia = funcionario.GetSalario(Inicio(ferias)) / 30;
 			AdicionaEventos(folha, "Férias", ferias.DiasGozo, valorDia);
 			AdicionaEventos(folha, "Abono Pecuniário", ferias.DiasAbonoPecuniario, valorDia);
 			folha.Totalizadores.Add(new Totalizador { TipoAcumulador = TipoAcumulador.Proventos, ValorCalculado = folha.Eventos.Sum(e => e.Valor) });
