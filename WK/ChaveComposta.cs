@@ -4,8 +4,8 @@ using System.Globalization;
 namespace WK
 {
 	/// <summary>
-	/// Código de um registro do mês: o mês e o ano (MMaa) e a posição, escrito "MMaa-PPPPPP"
-	/// (máscara "####-######"). "0000-000000" é o código vazio.
+	/// The code of a record of the month: the month and year (MMyy) and the position, written
+	/// "MMyy-PPPPPP" (mask "####-######"). "0000-000000" is the empty code.
 	/// </summary>
 	public class ChaveComposta
 	{
@@ -23,7 +23,7 @@ namespace WK
 
 		public uint Posicao { get; set; }
 
-		/// <summary>Lê "MMaa-PPPPPP"; outro texto, ou um mês acima de 12, dá FormatException.</summary>
+		/// <summary>Reads "MMyy-PPPPPP"; other text, or a month above 12, throws FormatException.</summary>
 		public static ChaveComposta Parse(string texto)
 		{
 			ChaveComposta chave;
@@ -61,7 +61,7 @@ namespace WK
 			return MesAno.GetHashCode() * 31 + (int)Posicao;
 		}
 
-		/// <summary>Dois códigos são iguais quando têm o mesmo valor (Equals).</summary>
+		/// <summary>Two codes are equal when they have the same value (Equals), not the same object.</summary>
 		public static bool operator ==(ChaveComposta a, ChaveComposta b)
 		{
 			return ReferenceEquals(a, null) ? ReferenceEquals(b, null) : a.Equals(b);

@@ -4,12 +4,12 @@ using System.Linq;
 namespace WK
 {
 	/// <summary>
-	/// Classificações em níveis separados por ponto ("01.02.003"), cada nível com a largura do
-	/// nível da máscara ("##.##.###").
+	/// Classifications in levels separated by dots ("01.02.003"), each level as wide as the
+	/// matching level of the mask ("##.##.###").
 	/// </summary>
 	public static class ClassificacaoHelper
 	{
-		/// <summary>A máscara com '#' no lugar de cada dígito ("99.99" e "##.##" dão "##.##").</summary>
+		/// <summary>The mask with '#' for each digit ("99.99" and "##.##" both give "##.##").</summary>
 		public static string FormataMascara(string mascara)
 		{
 			if (mascara == null) return string.Empty;
@@ -17,8 +17,8 @@ namespace WK
 		}
 
 		/// <summary>
-		/// Reescreve a classificação na máscara: cada nível com a largura do nível da máscara (zeros
-		/// à esquerda). Um nível que não é número, ou níveis a mais que a máscara, ficam como estão.
+		/// Each level is padded with leading zeros to the width of its mask level. A level that is
+		/// not a number, and levels beyond those of the mask, are left as they are.
 		/// </summary>
 		public static void TrocaClassificacao(string mascara, ref string classificacao)
 		{
@@ -33,7 +33,7 @@ namespace WK
 			classificacao = string.Join(".", niveis);
 		}
 
-		/// <summary>Verdadeiro quando a classificação cabe na máscara (níveis e larguras).</summary>
+		/// <summary>True when the classification fits the mask (levels and widths).</summary>
 		public static bool CabeNaMascara(string mascara, string classificacao)
 		{
 			string[] niveisMascara = FormataMascara(mascara).Split('.');

@@ -4,22 +4,21 @@ using System.Linq;
 
 namespace WK
 {
-	/// <summary>Funções de listas.</summary>
 	public static class CollectionHelper
 	{
-		/// <summary>A lista protegida para uso por mais de uma thread; é a mesma lista por baixo.</summary>
+		/// <summary>A thread-safe wrapper; the same list lies underneath.</summary>
 		public static ArrayList GetSynchronizedList(this ArrayList lista)
 		{
 			return ArrayList.Synchronized(lista);
 		}
 
-		/// <summary>Uma lista nova com os mesmos itens.</summary>
+		/// <summary>A new list holding the same items (not copies of them).</summary>
 		public static List<T> CloneGenericList<T>(this List<T> lista)
 		{
 			return new List<T>(lista);
 		}
 
-		/// <summary>Verdadeiro quando as duas listas têm algum item em comum.</summary>
+		/// <summary>True when the two lists have at least one item in common.</summary>
 		public static bool ContemGeneric<T>(IEnumerable<T> lista, params T[] itens)
 		{
 			return lista.Intersect(itens).Any();

@@ -3,8 +3,8 @@ using System;
 namespace WK
 {
 	/// <summary>
-	/// Competência: o mês e o ano a que um cálculo se refere. MinValue (mês e ano zero, o valor
-	/// padrão) é a competência não informada, mostrada como "00/0000".
+	/// The month and year a calculation refers to. MinValue (month and year zero, the default
+	/// value) is the unset competence, shown as "00/0000".
 	/// </summary>
 	public struct Competencia
 	{
@@ -18,20 +18,20 @@ namespace WK
 
 		public Competencia(MesAno mesAno) : this(mesAno.Mes, mesAno.Ano) { }
 
-		/// <summary>O mês da data; DateTime.MinValue dá MinValue.</summary>
+		/// <summary>The date's month; DateTime.MinValue gives MinValue.</summary>
 		public Competencia(DateTime data) : this(data == DateTime.MinValue ? 0 : data.Month, data == DateTime.MinValue ? 0 : data.Year) { }
 
 		public int Mes { get; set; }
 
 		public int Ano { get; set; }
 
-		/// <summary>O primeiro dia do mês; DateTime.MinValue para MinValue.</summary>
+		/// <summary>The first day of the month; DateTime.MinValue for MinValue.</summary>
 		public DateTime DataInicial
 		{
 			get { return ParaMesAno().DataInicial; }
 		}
 
-		/// <summary>O último dia do mês; DateTime.MinValue para MinValue.</summary>
+		/// <summary>The last day of the month; DateTime.MinValue for MinValue.</summary>
 		public DateTime DataFinal
 		{
 			get { return ParaMesAno().DataFinal; }

@@ -4,8 +4,8 @@ using System.Globalization;
 namespace WK
 {
 	/// <summary>
-	/// Conversões do texto dos campos, na cultura do programa (pt-BR); um texto que não se converte
-	/// dá o valor padrão.
+	/// Converts the text of fields in the program's culture (pt-BR); text that does not convert
+	/// gives the default value.
 	/// </summary>
 	public static class Conversao
 	{
@@ -38,7 +38,7 @@ namespace WK
 			return uint.TryParse(texto, NumberStyles.Integer, CultureInfo.CurrentCulture, out valor) ? valor : 0;
 		}
 
-		/// <summary>"MM/yyyy"; MesAno.MinValue se o texto não é um mês.</summary>
+		/// <summary>"MM/yyyy"; MesAno.MinValue if the text is not a month.</summary>
 		public static MesAno ParaMesAno(string texto)
 		{
 			try
@@ -51,15 +51,15 @@ namespace WK
 			}
 		}
 
-		/// <summary>O mês da data; MesAno.MinValue sem data.</summary>
+		/// <summary>The date's month; MesAno.MinValue when there is no date.</summary>
 		public static MesAno ParaMesAno(DateTime data)
 		{
 			return data == DateTime.MinValue ? MesAno.MinValue : new MesAno(data);
 		}
 
 		/// <summary>
-		/// A data como no Brasil ("dd/MM/yyyy"), também fora das telas (linha de comando, sem a cultura
-		/// que RadarWinApp.Run põe); DateTime.MinValue se não é data.
+		/// The date as written in Brazil ("dd/MM/yyyy"), also outside the screens (command line,
+		/// without the culture that RadarWinApp.Run sets); DateTime.MinValue if it is not a date.
 		/// </summary>
 		public static DateTime ParaData(string texto)
 		{
@@ -67,25 +67,25 @@ namespace WK
 			return DateTime.TryParse(texto, CultureInfo.GetCultureInfo("pt-BR"), DateTimeStyles.None, out data) ? data : DateTime.MinValue;
 		}
 
-		/// <summary>"Sim" ou "Não".</summary>
+		/// <summary>"Sim" or "Não".</summary>
 		public static string ParaString(bool valor)
 		{
 			return valor ? "Sim" : "Não";
 		}
 
-		/// <summary>O número na cultura do programa, sem casas decimais a mais ("1.234,5").</summary>
+		/// <summary>The number in the program's culture, with no extra decimals ("1.234,5").</summary>
 		public static string ParaString(decimal valor)
 		{
 			return valor.ToString("#,##0.##", CultureInfo.CurrentCulture);
 		}
 
-		/// <summary>O número com as casas decimais ("1.234,50" com duas).</summary>
+		/// <summary>The number with the given decimal places ("1.234,50" with two).</summary>
 		public static string ParaString(decimal valor, int casas)
 		{
 			return valor.ToString("N" + casas, CultureInfo.CurrentCulture);
 		}
 
-		/// <summary>A data na forma curta da cultura, como DateTime.ToShortDateString.</summary>
+		/// <summary>The date in the culture's short form, as DateTime.ToShortDateString.</summary>
 		public static string ParaString(DateTime data)
 		{
 			return data.ToShortDateString();

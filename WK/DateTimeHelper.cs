@@ -3,18 +3,13 @@ using WK.Extensions;
 
 namespace WK
 {
-	/// <summary>
-	/// Funções de data.
-	/// </summary>
 	public static class DateTimeHelper
 	{
-		/// <summary>A data e a hora de agora.</summary>
 		public static DateTime Now
 		{
 			get { return DateTime.Now; }
 		}
 
-		/// <summary>A data de hoje, sem hora.</summary>
 		public static DateTime Today
 		{
 			get { return DateTime.Today; }
@@ -25,26 +20,26 @@ namespace WK
 			return a < b ? a : b;
 		}
 
-		/// <summary>Os meses inteiros (de diasMes dias) de inicio até fim.</summary>
+		/// <summary>The whole months (of diasMes days each) from inicio to fim.</summary>
 		public static int GetMesesDiferenca(DateTime fim, DateTime inicio, int diasMes)
 		{
 			return (int)Math.Max((fim.Date - inicio.Date).TotalDays, 0) / diasMes;
 		}
 
-		/// <summary>Os anos completos de nascimento (ou admissão) até a data.</summary>
+		/// <summary>The full years from birth (or hiring) to the date.</summary>
 		public static int GetIdade(this DateTime nascimento, DateTime data)
 		{
 			int anos = data.Year - nascimento.Year;
 			return nascimento.AddYears(anos) > data ? anos - 1 : anos;
 		}
 
-		/// <summary>A data não informada (DateTime.MinValue).</summary>
+		/// <summary>True for the unset date (DateTime.MinValue).</summary>
 		public static bool EhDataZerada(this DateTime data)
 		{
 			return data == DateTime.MinValue;
 		}
 
-		/// <summary>A data (sem a hora) está entre inicio e fim, incluídos.</summary>
+		/// <summary>The date (without the time) lies between inicio and fim, both included.</summary>
 		public static bool DataNoPeriodo(DateTime data, DateTime inicio, DateTime fim)
 		{
 			return data.Date.EstaEntre(inicio.Date, fim.Date);
@@ -60,15 +55,15 @@ namespace WK
 			return a.Month == b.Month && a.Year == b.Year;
 		}
 
-		/// <summary>O período de inicio a fim tem algum dia em comum com o de inicio2 a fim2.</summary>
+		/// <summary>The periods inicio to fim and inicio2 to fim2 have at least one day in common.</summary>
 		public static bool TemInterseccaoPeriodo(this DateTime inicio, DateTime fim, DateTime inicio2, DateTime fim2)
 		{
 			return inicio <= fim2 && inicio2 <= fim;
 		}
 
 		/// <summary>
-		/// Dias de inicio a fim, os dois contados (de 01 a 30 são 30 dias); com hora, a diferença
-		/// exata (de 01 às 0h a 11 às 12h são 10,5 dias).
+		/// Days from inicio to fim, both counted (01 to 30 is 30 days); with a time of day, the
+		/// exact difference (01 at 0h to 11 at 12h is 10.5 days).
 		/// </summary>
 		public static double DiasDiferenca(DateTime inicio, DateTime fim)
 		{
@@ -76,7 +71,7 @@ namespace WK
 			return (fim - inicio).TotalDays;
 		}
 
-		/// <summary>A data e hora está entre inicio e fim, incluídos.</summary>
+		/// <summary>The date and time lies between inicio and fim, both included.</summary>
 		public static bool DataHoraNoPeriodo(DateTime data, DateTime inicio, DateTime fim)
 		{
 			return data.EstaEntre(inicio, fim);

@@ -2,7 +2,7 @@ using System.ComponentModel;
 
 namespace WK
 {
-	/// <summary>Se o código roda no programa (Nao: fora do designer do Visual Studio).</summary>
+	/// <summary>Whether the code runs in the program (Nao: outside the Visual Studio designer).</summary>
 	public static class DesignModeHelper
 	{
 		public static bool Nao

@@ -3,10 +3,9 @@ using WK.Extensions;
 
 namespace WK
 {
-	/// <summary>Funções dos enums.</summary>
 	public static class EnumHelper
 	{
-		/// <summary>O texto do [Description] do valor, senão o nome.</summary>
+		/// <summary>The value's [Description] text, otherwise its name.</summary>
 		public static string GetDescricao<T>(this T valor) where T : struct, Enum
 		{
 			return ExtendsEnum.GetDescricao(valor);

@@ -1,6 +1,6 @@
 namespace WK
 {
-	/// <summary>As funções do sistema, como o log de processo as grava.</summary>
+	/// <summary>The functions of the system, numbered as the process log records them.</summary>
 	public enum Funcao : byte
 	{
 		Ferias = 43

@@ -4,8 +4,8 @@ using System.Globalization;
 namespace WK
 {
 	/// <summary>
-	/// Um mês de um ano (a competência), escrito "MM/yyyy". MinValue (00/0000) é o mês não
-	/// informado.
+	/// A month of a year (the competence), written "MM/yyyy". MinValue (00/0000) is the unset
+	/// month.
 	/// </summary>
 	public struct MesAno : IComparable
 	{
@@ -17,7 +17,6 @@ namespace WK
 			Ano = (ushort)ano;
 		}
 
-		/// <summary>O mês da data.</summary>
 		public MesAno(DateTime data) : this(data.Month, data.Year) { }
 
 		public byte Mes { get; set; }
@@ -25,8 +24,8 @@ namespace WK
 		public ushort Ano { get; set; }
 
 		/// <summary>
-		/// Lê "MM/yyyy"; o mês 00 é aceito (e dá um mês inválido), um mês acima de 12 ou outro
-		/// texto dão FormatException.
+		/// Reads "MM/yyyy"; month 00 is accepted (and gives an invalid month), a month above 12 or
+		/// any other text throws FormatException.
 		/// </summary>
 		public static MesAno Parse(string texto)
 		{
@@ -38,19 +37,19 @@ namespace WK
 			return new MesAno(mes, ano);
 		}
 
-		/// <summary>O primeiro dia do mês; DateTime.MinValue para MinValue.</summary>
+		/// <summary>The first day of the month; DateTime.MinValue for MinValue.</summary>
 		public DateTime DataInicial
 		{
 			get { return this == MinValue ? DateTime.MinValue : new DateTime(Ano, Mes, 1); }
 		}
 
-		/// <summary>O último dia do mês; DateTime.MinValue para MinValue.</summary>
+		/// <summary>The last day of the month; DateTime.MinValue for MinValue.</summary>
 		public DateTime DataFinal
 		{
 			get { return this == MinValue ? DateTime.MinValue : new DateTime(Ano, Mes, DateTime.DaysInMonth(Ano, Mes)); }
 		}
 
-		/// <summary>O mês meses depois (antes, se negativo).</summary>
+		/// <summary>The month that many months later (earlier, if negative).</summary>
 		public MesAno Adiciona(int meses)
 		{
 			int total = Ano * 12 + Mes - 1 + meses;
@@ -113,7 +112,7 @@ namespace WK
 			return Ano * 13 + Mes;
 		}
 
-		/// <summary>Com mesAbreviado, o nome do mês abreviado ("fev/2027"); senão "MM/yyyy".</summary>
+		/// <summary>With mesAbreviado, the short month name ("fev/2027"); otherwise "MM/yyyy".</summary>
 		public string ToString(bool mesAbreviado)
 		{
 			if (!mesAbreviado || this == MinValue) return ToString();

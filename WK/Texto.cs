@@ -1,10 +1,11 @@
 namespace WK
 {
-	/// <summary>Funções de texto dos lançamentos.</summary>
+	/// <summary>Text helpers for entries (lançamentos).</summary>
 	public static class Texto
 	{
 		/// <summary>
-		/// O texto do histórico com o complemento no lugar do '*'; sem '*', o complemento vai ao fim.
+		/// The description text with the complement in place of the '*'; without a '*', the
+		/// complement goes at the end.
 		/// </summary>
 		public static string MontaComplemento(string mascara, string complemento)
 		{

@@ -1,9 +1,9 @@
 namespace WK
 {
-	/// <summary>Como o DateValidator compara a data do campo com a outra.</summary>
+	/// <summary>How the DateValidator compares the field's date with the other one.</summary>
 	public enum TipoComparacao
 	{
-		/// <summary>A data do campo deve ser maior ou igual à outra.</summary>
+		/// <summary>The field's date must be later than or equal to the other.</summary>
 		MaiorDataEIgual,
 		DataMaiorOuIgual = MaiorDataEIgual
 	}

@@ -1,6 +1,6 @@
 namespace WK
 {
-	/// <summary>A ordem de uma lista; os nomes escritos de outro modo são apelidos.</summary>
+	/// <summary>The order of a list; the names spelled another way are aliases.</summary>
 	public enum TipoOrdenacao
 	{
 		Crescente,

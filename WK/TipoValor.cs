@@ -2,7 +2,7 @@ using System.ComponentModel;
 
 namespace WK
 {
-	/// <summary>Como um valor é dado: em dinheiro ou em percentual (e, num desconto, em parcelas).</summary>
+	/// <summary>How a value is given: money or percentage (and, for a deduction, instalments).</summary>
 	public enum TipoValor
 	{
 		[Description("R$")]
@@ -12,13 +12,13 @@ namespace WK
 		[Description("%")]
 		Percentual,
 		Porcentagem = Percentual,
-		/// <summary>Em parcelas (o desconto de um empréstimo).</summary>
+		/// <summary>In instalments (the deduction of a loan).</summary>
 		[Description("Parcelas")]
 		MesAno,
 		Quantidade = MesAno,
-		/// <summary>O valor de um benefício (alimentação, plano de saúde, seguro).</summary>
+		/// <summary>The value of a benefit (meals, health plan, insurance).</summary>
 		Beneficio,
-		/// <summary>Um número (dias, avos), sem moeda.</summary>
+		/// <summary>A plain number (days, twelfths), without currency.</summary>
 		Decimal
 	}
 }

@@ -3,7 +3,7 @@ using System;
 namespace WK
 {
 	/// <summary>
-	/// Erro de uma regra de negócio: a mensagem é para o usuário.
+	/// A broken business rule: the message is meant for the user.
 	/// </summary>
 	public class WKBizException : WKException
 	{

@@ -3,13 +3,13 @@ using System;
 namespace WK
 {
 	/// <summary>
-	/// Erro de consistência: a mensagem é para o usuário.
+	/// A consistency error: the message is meant for the user.
 	/// </summary>
 	public class WKConsistenciaException : WKException
 	{
 		public WKConsistenciaException(string message) : base(message) { }
 
-		/// <summary>O erro de uma ocorrência do processo (a mensagem é a dela).</summary>
+		/// <summary>The error of one occurrence of the process (the message is that occurrence's).</summary>
 		public WKConsistenciaException(string message, object ocorrencia) : base(message) { }
 	}
 }

@@ -2,7 +2,9 @@ using System;
 
 namespace WK
 {
-	/// <summary>Erro do sistema com mensagem para o usuário (base dos erros de negócio e de consistência).</summary>
+	/// <summary>
+	/// A system error with a message for the user (base of the business and consistency errors).
+	/// </summary>
 	public class WKException : Exception
 	{
 		public WKException(string message) : base(message) { }

@@ -11,8 +11,8 @@ using Xunit;
 namespace Tests
 {
 	/// <summary>
-	/// Cópia de dados/ numa pasta temporária, apontada por FOLHA_DADOS, e a partida de um
-	/// programa pelo RadarWinApp.Run numa thread STA.
+	/// A copy of dados/ in a temporary folder, pointed to by FOLHA_DADOS, and the start of a
+	/// program through RadarWinApp.Run on an STA thread.
 	/// </summary>
 	public sealed class Ambiente : IDisposable
 	{
@@ -45,8 +45,8 @@ namespace Tests
 		}
 
 		/// <summary>
-		/// Roda o programa como EntryPoint.Main o roda; quando a tela aparece, chama acao com ela
-		/// e fecha a tela.
+		/// Runs the program as EntryPoint.Main runs it; when the form appears, calls acao with it
+		/// and closes the form.
 		/// </summary>
 		public static void Executa(Action main, Action<Form> acao)
 		{

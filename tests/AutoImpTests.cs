@@ -10,7 +10,10 @@ namespace Tests
 {
 	public class AutoImpTests
 	{
-		/// <summary>Roda "FPAutoImp -RT arquivo" com os argumentos; devolve o código de saída e as linhas gravadas (null: nenhum arquivo).</summary>
+		/// <summary>
+		/// Runs "FPAutoImp -RT arquivo" with the arguments; returns the exit code and the lines written
+		/// (null: no file).
+		/// </summary>
 		static string[] ResumoTributos(Ambiente ambiente, out int saida, params string[] argumentos)
 		{
 			string arquivo = Path.Combine(ambiente.Raiz, "resumo.txt");
@@ -68,7 +71,7 @@ namespace Tests
 			}
 		}
 
-		/// <summary>Importa o arquivo pela tela, com o leiaute de exemplo; devolve o resultado mostrado.</summary>
+		/// <summary>Imports the file through the form, with the sample layout; returns the result shown.</summary>
 		static string[] ImportaPelaTela(string arquivo)
 		{
 			using (MainForm form = Tela.Abre<MainForm>())

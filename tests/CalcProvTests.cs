@@ -8,7 +8,7 @@ namespace Tests
 {
 	public class CalcProvTests
 	{
-		/// <summary>O menu que o botão direito abre sobre a linha (a partir de 0), com ela selecionada.</summary>
+		/// <summary>The menu a right click opens on the row (from 0), with the row selected.</summary>
 		static ContextMenu MenuDaLinha(CalculoGrid grid, int linha)
 		{
 			DataGridView grade = (DataGridView)grid.Controls[0];

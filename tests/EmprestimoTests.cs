@@ -44,7 +44,7 @@ namespace Tests
 			return Enumerable.Range(0, tela.Grid.RowCount).Select(i => Tela.Celula(tela.Grid, i, coluna)).ToArray();
 		}
 
-		/// <summary>Preenche o empréstimo individual em reais, em parcelas.</summary>
+		/// <summary>Fills in the individual loan in reais, in instalments.</summary>
 		static void Preenche(EmprestimoIndividualUserControl tela, string empregado, string pagamento, string valor, string parcelas, string inicio, string limite)
 		{
 			Tela.Digita(tela, "funcionarioTextBox", empregado);
@@ -226,7 +226,7 @@ namespace Tests
 			}
 		}
 
-		/// <summary>Preenche os campos da tela de filtro e clica em Filtrar.</summary>
+		/// <summary>Fills in the filter form's fields and clicks Filtrar.</summary>
 		static void Filtra(EmprestimoUserControl tela, params string[] camposEValores)
 		{
 			Form filtro = tela.FiltroForm;

@@ -25,7 +25,7 @@ namespace Tests
 			return Tela.Campo<FeriasColetivasUserControl>(form, "feriasColetivasUserControl");
 		}
 
-		/// <summary>Digita no campo e sai dele (Validating), como o usuário.</summary>
+		/// <summary>Types into the field and leaves it (Validating), as the user does.</summary>
 		static void Digita(object tela, string campo, string texto)
 		{
 			Control controle = Tela.Campo<Control>(tela, campo);
@@ -33,7 +33,7 @@ namespace Tests
 			typeof(Control).GetMethod("OnValidating", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(controle, new object[] { new CancelEventArgs() });
 		}
 
-		/// <summary>A filial, os dias de gozo a partir do início e os empregados marcados.</summary>
+		/// <summary>The branch, the days taken from the start and the ticked employees.</summary>
 		static void Preenche(FeriasColetivasUserControl tela, string dias, string inicio, params uint[] empregados)
 		{
 			Tela.Campo<Control>(tela, "filialTextBox").Text = "1";
@@ -44,9 +44,9 @@ namespace Tests
 		}
 
 		/// <summary>
-		/// Roda acao; cada tela modal que ela abre é lida (a mensagem, as linhas da grade ou da lista)
-		/// e fechada: pelo seu botão OK, se tem, senão com resposta. A barra de progresso fecha sozinha.
-		/// Antes, opera pode mexer na tela; se devolve true, a tela fica aberta.
+		/// Runs acao; each modal form it opens is read (the message, the rows of the grid or list)
+		/// and closed: by its OK button if it has one, else with resposta. The progress bar closes by
+		/// itself. Before that, opera may work the form; if it returns true, the form stays open.
 		/// </summary>
 		static List<string> Dialogos(Action acao, DialogResult resposta = DialogResult.OK, Func<Form, bool> opera = null)
 		{
@@ -86,7 +86,10 @@ namespace Tests
 			return Tela.Campo<FeriasIndividualUserControl>(form, "feriasIndividualUserControl");
 		}
 
-		/// <summary>Digita o código do empregado e escolhe o período da linha (a partir de 0); com calculo, vai à aba Cálculo.</summary>
+		/// <summary>
+		/// Types the employee's code and picks the period on the row (from 0); with calculo, goes to
+		/// the Cálculo tab.
+		/// </summary>
 		static void Escolhe(FeriasIndividualUserControl tela, string empregado, int periodo, bool calculo = false)
 		{
 			Tela.Campo<Control>(tela, "funcionarioTextBox").Text = empregado;
@@ -100,7 +103,7 @@ namespace Tests
 			return Enumerable.Range(0, grid.RowCount).Select(l => string.Join(" ", colunas.Select(c => Tela.Celula(grid, l, c)))).ToArray();
 		}
 
-		/// <summary>Os dias de gozo e de abono a partir dos inícios, e Adicionar; devolve as mensagens.</summary>
+		/// <summary>The days taken and sold from their starts, then Adicionar; returns the messages.</summary>
 		static List<string> Adiciona(FeriasIndividualUserControl tela, string dias, string inicio, string abono = "0", DialogResult resposta = DialogResult.Yes)
 		{
 			PeriodoCalculoUserControl periodo = Tela.Campo<PeriodoCalculoUserControl>(tela, "periodoCalculoUserControl");
@@ -296,7 +299,7 @@ namespace Tests
 				arvore.SelectedNode = arvore.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "Administrativo");
 				Tela.ClicaLinha(tela.Grid, Enumerable.Range(0, tela.Grid.RowCount).Single(l => Tela.Celula(tela.Grid, l, 1) == "Carla Dias"));
 				WKGrid periodos = Tela.Campo<WKGrid>(tela, "periodoGrid");
-				// Os períodos já adquiridos; os avos do que está em aquisição vão até hoje (a regra tem o seu teste).
+				// The periods already vested; the twelfths of the one in progress run to today (the rule has its own test).
 				Assert.Equal(new[] { "12 30,00 15,00 15,00 Gozo parcial", "12 30,00 0,00 30,00 Aguardando indicação" },
 					Linhas(periodos, 2, 5, 6, 8, 9).Take(2));
 				Assert.Equal("01/04/2026 - 31/03/2027", Tela.Celula(periodos, 2, 0));
@@ -424,7 +427,7 @@ namespace Tests
 			}
 		}
 
-		/// <summary>Na tela de importação ou exportação que o botão abre, o arquivo e o botão que executa.</summary>
+		/// <summary>In the import or export form the button opens, the file and the button that runs it.</summary>
 		static List<string> ImportaOuExporta(MainForm form, string botao, string arquivo)
 		{
 			HashSet<Form> executadas = new HashSet<Form>();

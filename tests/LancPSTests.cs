@@ -22,7 +22,7 @@ namespace Tests
 			return Tela.Campo<ValorDependenteUserControl>(form, "valorDependenteUserControl");
 		}
 
-		/// <summary>Escolhe o dependente, digita o valor e clica no botão; devolve a mensagem que abriu.</summary>
+		/// <summary>Picks the dependent, types the value and clicks the button; returns the message that opened.</summary>
 		static string Dependente(MainForm form, string nome, string valor, string botao = "adicionarButton")
 		{
 			ValorDependenteUserControl dependentes = Dependentes(form);

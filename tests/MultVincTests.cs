@@ -13,7 +13,7 @@ namespace Tests
 {
 	public class MultVincTests
 	{
-		/// <summary>Escolhe o vínculo (0: o CLT, 1: o autônomo) e a aba do tipo de recolhimento.</summary>
+		/// <summary>Picks the link (0: the CLT one, 1: the self-employed one) and the collection type's tab.</summary>
 		static RecolhimentoUserControl Vinculo(MainForm form, int linha, bool autonomo)
 		{
 			Tela.ClicaLinha(Tela.Campo<WKGrid>(form, "wkGrid"), linha);
@@ -27,7 +27,7 @@ namespace Tests
 			Tela.Campo<TextBox>(recolhimentos, campo).Text = texto;
 		}
 
-		/// <summary>Preenche o recolhimento e clica no botão; devolve a mensagem que abriu.</summary>
+		/// <summary>Fills in the collection and clicks the button; returns the message that opened.</summary>
 		static string Recolhimento(RecolhimentoUserControl recolhimentos, string inicial, string final, string empresa, string remuneracao, string botao = "adicionarButton")
 		{
 			Digita(recolhimentos, "compInicialTextBox", inicial);
@@ -103,7 +103,7 @@ namespace Tests
 					typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(remuneracao, new object[] { EventArgs.Empty });
 					Assert.Equal("11,00", Tela.Campo<TextBox>(recolhimentos, "aliquotaTextbox").Text);
 				}
-				// 11% do limite da última faixa da tabela vigente (8.157,41).
+				// 11% of the ceiling of the last bracket of the table in force (8.157,41).
 				Assert.Equal("897,32", Tela.Campo<TextBox>(recolhimentos, "valorTextBox").Text);
 			}
 		}

@@ -13,12 +13,12 @@ using Xunit;
 namespace Tests
 {
 	/// <summary>
-	/// O FPService.exe rodado como o usuário o roda, sobre a cópia de dados/ com as datas de
-	/// exemplo trazidas para hoje, e um servidor SMTP local.
+	/// FPService.exe run as the user runs it, on the copy of dados/ with the sample dates brought
+	/// to today, and a local SMTP server.
 	/// </summary>
 	public class ServicoTests
 	{
-		/// <summary>O dia para o qual as datas de dados/Exemplo foram escritas.</summary>
+		/// <summary>The day the dates in dados/Exemplo were written for.</summary>
 		static readonly DateTime DiaDoExemplo = new DateTime(2026, 12, 14);
 
 		static void Prepara(Ambiente ambiente, int porta)

@@ -11,8 +11,8 @@ using System.Threading;
 namespace Tests
 {
 	/// <summary>
-	/// Um servidor SMTP mínimo em 127.0.0.1, numa porta livre: aceita tudo e guarda cada
-	/// mensagem (destinatário, assunto e corpo já decodificados).
+	/// A minimal SMTP server on 127.0.0.1, on a free port: it accepts everything and keeps each
+	/// message (recipient, subject and body already decoded).
 	/// </summary>
 	public sealed class SmtpLocal : IDisposable
 	{

@@ -11,8 +11,8 @@ using WK.Windows.Forms;
 namespace Tests
 {
 	/// <summary>
-	/// Abre uma tela como RadarWinApp.Run a abre (empresa aberta, tela criada, eventos da empresa)
-	/// e a opera pelos seus controles.
+	/// Opens a form as RadarWinApp.Run opens it (company open, form created, company events) and
+	/// works it through its controls.
 	/// </summary>
 	public static class Tela
 	{
@@ -39,7 +39,7 @@ namespace Tests
 			Application.DoEvents();
 		}
 
-		/// <summary>Digita no campo e sai dele (Validated), como o usuário.</summary>
+		/// <summary>Types into the field and leaves it (Validated), as the user does.</summary>
 		public static void Digita(object tela, string campo, string texto)
 		{
 			Control controle = Campo<Control>(tela, campo);
@@ -48,7 +48,7 @@ namespace Tests
 			Application.DoEvents();
 		}
 
-		/// <summary>Clica na linha (a partir de 0) da grade.</summary>
+		/// <summary>Clicks the grid's row (from 0).</summary>
 		public static void ClicaLinha(WKGrid grid, int linha)
 		{
 			DataGridView grade = (DataGridView)grid.Controls[0];
@@ -58,12 +58,12 @@ namespace Tests
 		}
 
 		/// <summary>
-		/// Roda acao respondendo com resposta à caixa de mensagem que ela abrir; devolve o texto da
-		/// caixa (null se nenhuma abriu).
+		/// Runs acao answering with resposta the message box it opens; returns the box's text (null
+		/// if none opened).
 		/// </summary>
 		public static string RespondeMensagem(Action acao, DialogResult resposta = DialogResult.OK)
 		{
-			// A caixa é a última tela modal aberta (ela pode abrir sobre um diálogo).
+			// The box is the last modal form opened (it may open over a dialog).
 			string texto = null;
 			Responde(acao, caixa =>
 			{
@@ -74,8 +74,8 @@ namespace Tests
 		}
 
 		/// <summary>
-		/// Roda acao respondendo com resposta a todas as telas modais que ela abrir (mensagens, barra
-		/// de progresso, ocorrências); devolve os textos delas, na ordem.
+		/// Runs acao answering with resposta every modal form it opens (messages, progress bar,
+		/// occurrences); returns their texts, in order.
 		/// </summary>
 		public static List<string> RespondeMensagens(Action acao, DialogResult resposta = DialogResult.OK)
 		{
@@ -100,8 +100,8 @@ namespace Tests
 		}
 
 		/// <summary>
-		/// Roda acao e trata as telas modais que ela abre (a última aberta primeiro), cada uma pelo
-		/// passo seguinte, na ordem.
+		/// Runs acao and handles the modal forms it opens (the last opened first), each by the next
+		/// step, in order.
 		/// </summary>
 		public static void Responde(Action acao, params Action<Form>[] passos)
 		{
@@ -117,7 +117,7 @@ namespace Tests
 			finally { timer.Stop(); timer.Dispose(); Application.DoEvents(); }
 		}
 
-		// O texto da caixa: no Mono, um campo da MessageBoxForm, que o desenha sem Label.
+		// On Mono the box's text is a field of MessageBoxForm, which draws it without a Label.
 		public static string Textos(Form caixa)
 		{
 			FieldInfo campo = caixa.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);

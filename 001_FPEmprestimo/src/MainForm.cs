@@ -8,9 +8,9 @@ using WK.Windows.Forms;
 namespace FPEmprestimo
 {
 	/// <summary>
-	/// Empréstimos: as telas do empréstimo individual e do coletivo, uma de cada vez. A tela mostrada
-	/// entrega à edição de registros o seu editor, o rótulo da ação, os botões OK e Cancelar e o
-	/// painel dos campos; os botões de cima incluem, excluem, filtram e leem de novo a lista dela.
+	/// Loans: the individual and the collective loan screens, one at a time. The screen shown hands
+	/// its editor, action label, OK and Cancel buttons and field panel to the record editing; the
+	/// buttons at the top add, delete, filter and reload its list.
 	/// </summary>
 	public class MainForm : RadarDataForm
 	{
@@ -31,8 +31,8 @@ namespace FPEmprestimo
 			InitializeComponent();
 			this.individualUserControl.Editor.StatusBar = this.statusBar;
 			this.coletivoUserControl.Editor.StatusBar = this.statusBar;
-			// Depois dos editores, que relêem todos os empréstimos ao abrir a empresa: a lista de cada
-			// tela volta a ser a da janela de visualização.
+			// Subscribed after the editors, which reread all loans when the company opens, so each
+			// screen's list goes back to the loans of the viewing period.
 			RadarInstance.AbriuEmpresa += this.OnAbriuEmpresa;
 			MostraParte(this.individualUserControl);
 		}
@@ -96,7 +96,7 @@ namespace FPEmprestimo
 			this.botoesPanel.Dock = DockStyle.Top;
 			this.botoesPanel.Height = 34;
 			// 
-			// telas
+			// screens
 			// 
 			this.individualUserControl.Dock = DockStyle.Fill;
 			this.coletivoUserControl.Dock = DockStyle.Fill;
@@ -128,7 +128,7 @@ namespace FPEmprestimo
 			AtualizaLista(this.coletivoUserControl);
 		}
 
-		// A lista da tela volta a ser a da janela de visualização, com o filtro aplicado.
+		// The screen's list goes back to the loans of the viewing period, with the filter applied.
 		private static void AtualizaLista(EmprestimoUserControl parte)
 		{
 			parte.AtualizaGridEmprestimos();

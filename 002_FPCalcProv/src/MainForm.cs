@@ -7,8 +7,8 @@ using WK.Windows.Forms;
 namespace FPCalcProv
 {
 	/// <summary>
-	/// Os cálculos de provisão da empresa, um por competência; o botão direito sobre um deles
-	/// oferece visualizá-lo.
+	/// The company's provision calculations, one per competence; a right click on one offers to
+	/// view it.
 	/// </summary>
 	public class MainForm : Form
 	{

@@ -13,9 +13,9 @@ using WK.Windows.Forms;
 namespace FPMultVinc
 {
     /// <summary>
-    /// Múltiplos Vínculos: a grade dos vínculos (empregados e autônomos) e, para o escolhido, o INSS
-    /// recolhido por outras empresas, numa aba por tipo de recolhimento. OK grava os recolhimentos
-    /// das abas no vínculo.
+    /// Multiple employments: the grid of employments (employees and self-employed) and, for the one
+    /// chosen, the INSS paid by other companies, in one tab per kind of payment. OK saves the
+    /// payments of the tabs in the employment.
     /// </summary>
     public class MainForm : RadarDataForm
     {
@@ -45,7 +45,7 @@ namespace FPMultVinc
             editor.MostraRegistros += OnMostraRegistros;
             editor.RecuperaRegistros += OnRecuperaRegistros;
             editor.GravaRegistros += OnGravaRegistros;
-            // O tipo de recolhimento vem antes de CarregaValores, que o usa para escolher os recolhimentos.
+            // The payment kind is set before CarregaValores, which uses it to pick the payments.
             empregadoUserControl.SetTipoRecolhimento(TipoRecolhimento.e_empregado);
             autonomoUserControl.SetTipoRecolhimento(TipoRecolhimento.e_autonomo);
             RadarInstance.InicializouEmpresa += OnInicializouEmpresa;
@@ -127,7 +127,7 @@ namespace FPMultVinc
             funcionarios = FuncionarioDataService.Instance.Busca(e.Empresa, null).ToList();
             terceiroBiz = new TerceiroBiz(e.Empresa);
             CarregaVinculos();
-            // Sem vínculo escolhido, não há recolhimentos a editar.
+            // With no employment chosen there are no payments to edit.
             foreach (RecolhimentoUserControl recolhimentos in new[] { empregadoUserControl, autonomoUserControl })
             {
                 recolhimentos.LimpaValores();
@@ -143,7 +143,7 @@ namespace FPMultVinc
             wkGrid.Reload();
         }
 
-        /// <summary>O nome do empregado (CLT) ou do terceiro (autônomo) do vínculo.</summary>
+        /// <summary>Name of the employment's employee (CLT) or third party (self-employed).</summary>
         private string Nome(MultiplosVinculos vinculo)
         {
             if (vinculo.TipoVinculo == TipoVinculo.e_clt)

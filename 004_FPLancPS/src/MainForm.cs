@@ -15,8 +15,8 @@ using WK.Windows.Forms.Validators;
 namespace FPLancPS
 {
   /// <summary>
-  /// Lançamentos do plano de saúde: a grade dos lançamentos por ano e empregado e, ao lado, o
-  /// lançamento em edição com a parte de cada dependente no valor do empregado.
+  /// Health plan entries: the grid of entries by year and employee and, beside it, the entry being
+  /// edited with each dependant's share of the employee's value.
   /// </summary>
   public class MainForm : RadarDataForm
   {
@@ -45,10 +45,10 @@ namespace FPLancPS
     private List<Funcionario> funcionarios = new List<Funcionario>();
     private List<Terceiro> operadoras = new List<Terceiro>();
 
-    /// <summary>O lançamento em edição; a lista dos dependentes é a que o controle edita.</summary>
+    /// <summary>The entry being edited; the control edits its own list of dependants.</summary>
     private LancamentoPlanoSaude lancamento;
 
-    /// <summary>Verdadeiro enquanto a tela mostra um lançamento (não é o usuário quem muda os campos).</summary>
+    /// <summary>True while the screen shows an entry (the user is not changing the fields).</summary>
     private bool mostrando;
 
     public MainForm()
@@ -202,7 +202,7 @@ namespace FPLancPS
       editor.OnInclusao();
     }
 
-    /// <summary>Os lançamentos da empresa, por ano e nome do empregado.</summary>
+    /// <summary>The company's entries, ordered by year and employee name.</summary>
     private void CarregaLancamentos()
     {
       wkGrid.DataSource = editor.LancamentoPlanoSaudeBiz.Busca()
@@ -239,7 +239,7 @@ namespace FPLancPS
       operadoraComboBox.SelectedItem = operadoras.Find(t => t.Id == lancamento.IdTerceiro);
       valorTextBox.Valor = lancamento.Valor;
       mostrando = false;
-      // O controle edita a própria lista do lançamento.
+      // The control edits the entry's own list.
       valorDependenteUserControl.SetValores(lancamento.Valor, lancamento.ValoresDependentes);
       valorDependenteUserControl.OnMostraRegistros(e);
       MostraTotal();
@@ -261,7 +261,7 @@ namespace FPLancPS
       {
         valorDependenteUserControl.SetFuncionario(funcionario);
       }
-      // Os dependentes de outro empregado não valem para este.
+      // Another employee's dependants do not apply to this one.
       if (!mostrando)
       {
         valorDependenteUserControl.LimpaValores();
@@ -271,7 +271,7 @@ namespace FPLancPS
 
     private void valorTextBox_TextChanged(object sender, EventArgs e)
     {
-      // O valor do empregado é o limite da soma dos dependentes.
+      // The employee's value caps the sum of the dependants.
       if (!mostrando && lancamento != null)
       {
         valorDependenteUserControl.SetValores(valorTextBox.Valor, lancamento.ValoresDependentes);

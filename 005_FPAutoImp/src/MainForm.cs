@@ -10,10 +10,10 @@ using WK.Windows.Forms;
 namespace FPAutoImp
 {
 	/// <summary>
-	/// Importação de um arquivo com linhas de várias empresas (a primeira coluna é o código da
-	/// empresa): para cada empresa da raiz de dados, as suas linhas vão para um arquivo só dela, que
-	/// a importação do leiaute grava nessa empresa. O resultado diz, por empresa, o que foi
-	/// importado ou que nenhuma linha era dela.
+	/// Imports a file with lines of several companies (the first column is the company code): for
+	/// each company of the data root, its lines go to a file of its own, which the layout import
+	/// saves in that company. The result tells, per company, what was imported or that no line was
+	/// its own.
 	/// </summary>
 	public class MainForm : BaseForm
 	{

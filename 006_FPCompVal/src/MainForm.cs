@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace FPCompVal
 {
     /// <summary>
-    /// Tela principal: RadarWinApp.Run a abre com o título do programa e a empresa aberta.
+    /// Main screen: RadarWinApp.Run opens it with the program's title and the open company.
     /// </summary>
     public class MainForm : Form
     {

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 namespace FPAtestados
 {
 	/// <summary>
-	/// Tela principal: RadarWinApp.Run a abre com o nome do programa e a empresa aberta.
+	/// Main screen: RadarWinApp.Run opens it with the program's name and the open company.
 	/// </summary>
 	public class MainForm : Form
 	{

@@ -3,20 +3,20 @@ using System.Windows.Forms;
 namespace FPCalc
 {
 	/// <summary>
-	/// Base dos painéis de exceção de pagamento: a tela os conduz pelo tipo, pelos ids escolhidos
-	/// e pela validação.
+	/// Base of the payment exception panels: the screen drives them through the type, the chosen
+	/// ids and the validation.
 	/// </summary>
 	public abstract class ExcecaoBaseUserControl : UserControl
 	{
 		public abstract TipoExcecaoPagamento GetTipoExcecao();
 
-		/// <summary>Mostra escolhidos os registros destes ids.</summary>
+		/// <summary>Shows the records with these ids as chosen.</summary>
 		public abstract void AdicionaIds(ushort[] ids);
 
-		/// <summary>Os ids dos registros escolhidos.</summary>
+		/// <summary>The ids of the chosen records.</summary>
 		public abstract ushort[] GetIds();
 
-		/// <summary>Falso, preenchendo o validador, quando a escolha não vale.</summary>
+		/// <summary>False, with the validator filled in, when the choice is not valid.</summary>
 		public abstract bool ValidaCampos(ExcecaoValidator validador);
 	}
 }

@@ -3,8 +3,8 @@ using System.Windows.Forms;
 namespace FPCalc
 {
 	/// <summary>
-	/// Resultado da validação de uma exceção: se vale e, quando não, a mensagem e o controle a
-	/// focar.
+	/// Result of validating an exception: whether it is valid and, when not, the message and the
+	/// control to focus.
 	/// </summary>
 	public class ExcecaoValidator
 	{

@@ -6,8 +6,9 @@ using WK.Radar.Windows;
 namespace FPCalc
 {
 	/// <summary>
-	/// Exceções de pagamento do cálculo: escolhido o tipo, o painel dele pede as filiais ou os
-	/// departamentos; OK valida e guarda os escolhidos, que voltam quando o tipo é escolhido de novo.
+	/// Payment exceptions of the calculation: once the type is chosen, its panel asks for the
+	/// branches or departments; OK validates and keeps the chosen ones, which come back when the
+	/// type is chosen again.
 	/// </summary>
 	public class MainForm : RadarDataForm
 	{
@@ -16,7 +17,7 @@ namespace FPCalc
 		private Button okButton;
 		private ExcecaoBaseUserControl excecaoUserControl;
 
-		/// <summary>Os ids guardados de cada tipo de exceção.</summary>
+		/// <summary>The ids kept for each exception type.</summary>
 		private Dictionary<TipoExcecaoPagamento, ushort[]> excecoes = new Dictionary<TipoExcecaoPagamento, ushort[]>();
 
 		public MainForm()
@@ -31,7 +32,7 @@ namespace FPCalc
 			this.excecaoPanel = new Panel();
 			this.okButton = new Button();
 			// 
-			// tipoExcecaoComboBox: os itens na ordem de TipoExcecaoPagamento
+			// tipoExcecaoComboBox: the items in the order of TipoExcecaoPagamento
 			// 
 			this.tipoExcecaoComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
 			this.tipoExcecaoComboBox.Items.AddRange(new object[] { "Filial", "Departamento" });
@@ -63,7 +64,7 @@ namespace FPCalc
 			this.Name = "MainForm";
 		}
 
-		/// <summary>Mostra o painel do tipo escolhido, com os ids já guardados dele.</summary>
+		/// <summary>Shows the chosen type's panel, with the ids already kept for it.</summary>
 		private void tipoExcecaoComboBox_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			TipoExcecaoPagamento tipo = (TipoExcecaoPagamento)tipoExcecaoComboBox.SelectedIndex;

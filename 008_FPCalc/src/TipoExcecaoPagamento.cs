@@ -1,7 +1,7 @@
 namespace FPCalc
 {
 	/// <summary>
-	/// A que se limita uma exceção de pagamento.
+	/// What a payment exception is limited to.
 	/// </summary>
 	public enum TipoExcecaoPagamento
 	{

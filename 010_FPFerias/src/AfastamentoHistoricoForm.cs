@@ -6,7 +6,7 @@ using WK.Windows.Forms;
 
 namespace FPFerias
 {
-	/// <summary>Os afastamentos que caíram no período aquisitivo: início, término, dias e motivo.</summary>
+	/// <summary>The leaves that fell in the accrual period: start, end, days and reason.</summary>
 	public class AfastamentoHistoricoForm : Form
 	{
 		private WKGrid afastamentosGrid;

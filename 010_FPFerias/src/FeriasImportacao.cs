@@ -4,8 +4,8 @@ using System.Collections.Generic;
 namespace FPFerias
 {
 	/// <summary>
-	/// As férias de um empregado como a exportação as escreve, numa linha: o empregado, o início do
-	/// primeiro período aquisitivo e os períodos (ArrayFerias).
+	/// An employee's vacation as the export writes it, on one line: the employee, the start of the
+	/// first accrual period and the periods (ArrayFerias).
 	/// </summary>
 	public class FeriasImportacao
 	{

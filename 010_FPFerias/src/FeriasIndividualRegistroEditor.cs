@@ -8,8 +8,8 @@ using WK.Windows.Forms;
 namespace FPFerias
 {
 	/// <summary>
-	/// Editor das férias individuais: o registro é o empregado escolhido; a lista é a dos empregados
-	/// do departamento, e o dia trabalhado segue os feriados da filial do empregado.
+	/// Editor of the individual vacations: the record is the chosen employee; the list holds the
+	/// department's employees, and the worked day follows the holidays of the employee's branch.
 	/// </summary>
 	[RegistroType(typeof(Funcionario))]
 	public class FeriasIndividualRegistroEditor : FeriasRegistroEditor
@@ -30,7 +30,7 @@ namespace FPFerias
 			List.Clear();
 		}
 
-		/// <summary>Lista os empregados dos departamentos (null: todos), pelo código.</summary>
+		/// <summary>Lists the employees of the departments (null: all), by code.</summary>
 		public void MostraFuncionariosDepartamento(Departamento[] departamentos)
 		{
 			List.Clear();
@@ -39,7 +39,7 @@ namespace FPFerias
 					List.Add(new FuncionarioSimplificado(funcionario));
 		}
 
-		/// <summary>Sem empregado escolhido não há feriados: o dia seguinte (ou o anterior).</summary>
+		/// <summary>No employee chosen means no holidays: the next day (or the one before).</summary>
 		public override DateTime LocalizaDiaTrabalhado(DateTime dataRef, bool anterior)
 		{
 			if (FuncionarioSelecionado != null)

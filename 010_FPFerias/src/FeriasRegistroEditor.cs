@@ -10,8 +10,8 @@ using WK.Windows.Forms;
 namespace FPFerias
 {
 	/// <summary>
-	/// Base dos editores das telas de férias: as Biz da empresa aberta, a lista da grade e o dia
-	/// trabalhado que o assistente de períodos (PeriodoCalculoUserControl) procura.
+	/// Base of the vacation screens' editors: the Biz objects of the open company, the grid's list
+	/// and the worked day that the period assistant (PeriodoCalculoUserControl) looks for.
 	/// </summary>
 	public class FeriasRegistroEditor : RadarRegistroEditor
 	{
@@ -58,13 +58,13 @@ namespace FPFerias
 			get { return tabelaEventoBiz ?? (tabelaEventoBiz = new EventoBiz(RadarInstance.EmpresaAtual)); }
 		}
 
-		/// <summary>A lista da grade.</summary>
+		/// <summary>The grid's list.</summary>
 		public new IEnumerable DataSource
 		{
 			get { return List; }
 		}
 
-		// As Biz passam à empresa aberta antes de o editor da tela tratar a empresa.
+		// The Biz objects move to the open company before the screen's editor handles it.
 		private void OnInicializouEmpresaBase(object sender, EmpresaEventArgs e)
 		{
 			if (bizFerias != null) bizFerias.Empresa = e.Empresa;
@@ -86,7 +86,7 @@ namespace FPFerias
 		{
 		}
 
-		/// <summary>O dia trabalhado seguinte (ou, com anterior, o anterior) à data.</summary>
+		/// <summary>The worked day after the date (or, with anterior, the one before it).</summary>
 		public virtual DateTime LocalizaDiaTrabalhado(DateTime dataRef, bool anterior)
 		{
 			return dataRef.AddDays(anterior ? -1 : 1);
@@ -97,7 +97,9 @@ namespace FPFerias
 			return true;
 		}
 
-		/// <summary>O que a gravação leva e traz: o tratador do andamento e o resultado do cálculo.</summary>
+		/// <summary>
+		/// What the save carries in and out: the progress handler and the calculation result.
+		/// </summary>
 		public class Tag
 		{
 			public Tag(WK.Remoting.RemoteEventHandler remoteEventHandler)

@@ -4,8 +4,8 @@ using WK.Radar.Folha.Objetos;
 namespace FPFerias
 {
 	/// <summary>
-	/// Um período de férias na exportação: as datas, as faltas e os dias já tirados (gozo e abono),
-	/// que a importação grava como dias gozados à mão.
+	/// A vacation period in the export: the dates, the absences and the days already used (gozo
+	/// and abono), which the import saves as manually entered days taken.
 	/// </summary>
 	public class FeriasRegistros
 	{

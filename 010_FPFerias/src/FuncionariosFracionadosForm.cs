@@ -9,8 +9,8 @@ using WK.Radar.Objetos;
 namespace FPFerias
 {
 	/// <summary>
-	/// Os empregados que não podem ter as férias fracionadas (menores de 18 e maiores de 50 anos):
-	/// OK calcula as férias dos marcados (IdsSelecionados); Cancelar não muda nada (null).
+	/// The employees who cannot have their vacation split (under 18 and over 50 years old): OK
+	/// calculates the vacation of the ticked ones (IdsSelecionados); Cancelar changes nothing (null).
 	/// </summary>
 	public class FuncionariosFracionadosForm : Form
 	{
@@ -30,7 +30,7 @@ namespace FPFerias
 				this.funcionariosListBox.Items.Add(funcionario.Codigo + " - " + funcionario.Nome, true);
 		}
 
-		/// <summary>Os marcados, depois de OK; null se a tela foi cancelada.</summary>
+		/// <summary>The ticked ones, after OK; null if the screen was cancelled.</summary>
 		public uint[] IdsSelecionados { get; private set; }
 
 		private void InitializeComponent()

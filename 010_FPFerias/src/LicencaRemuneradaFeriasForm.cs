@@ -8,8 +8,8 @@ using WK.Radar.Objetos;
 namespace FPFerias
 {
 	/// <summary>
-	/// Avisa que há licença remunerada nos dias das férias (cada dia acrescenta um às férias) e
-	/// pergunta se a gravação continua: Sim (Yes) ou Não (No).
+	/// Warns that there is paid leave on the vacation days (each day adds one to the vacation) and
+	/// asks whether the save goes on: Sim (Yes) or Não (No).
 	/// </summary>
 	public class LicencaRemuneradaFeriasForm : Form
 	{
@@ -19,13 +19,13 @@ namespace FPFerias
 		private Button simButton;
 		private Button naoButton;
 
-		/// <summary>Os códigos dos empregados com licença e os dias dela.</summary>
+		/// <summary>The codes of the employees on leave and the days of the leave.</summary>
 		public LicencaRemuneradaFeriasForm(uint[] codigos, DateTime[] datas)
 			: this(null, codigos, datas)
 		{
 		}
 
-		/// <summary>O empregado ("código - nome"), quando é um só.</summary>
+		/// <summary>The employee ("código - nome"), when there is only one.</summary>
 		public LicencaRemuneradaFeriasForm(string funcionario, uint[] codigos, DateTime[] datas)
 		{
 			InitializeComponent();

@@ -12,9 +12,9 @@ using WK.Windows.Forms;
 namespace FPFerias
 {
 	/// <summary>
-	/// Férias: a tela das férias individuais e a das coletivas, uma de cada vez. A tela mostrada
-	/// entrega à edição de registros o seu editor, o rótulo da ação e os botões OK e Cancelar; os
-	/// botões de cima excluem e filtram as férias coletivas e importam e exportam as férias.
+	/// Vacations: the individual and the collective vacation screens, one at a time. The screen
+	/// shown hands its editor, action label and OK and Cancel buttons to the record editing; the
+	/// buttons at the top delete and filter the collective vacations and import and export vacations.
 	/// </summary>
 	public class MainForm : RadarDataForm
 	{
@@ -97,7 +97,7 @@ namespace FPFerias
 			this.botoesPanel.Dock = DockStyle.Top;
 			this.botoesPanel.Height = 34;
 			// 
-			// telas
+			// screens
 			// 
 			this.feriasIndividualUserControl.Dock = DockStyle.Fill;
 			this.feriasColetivasUserControl.Dock = DockStyle.Fill;

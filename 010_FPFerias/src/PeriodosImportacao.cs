@@ -6,8 +6,8 @@ using WK.Radar.Folha.Objetos;
 namespace FPFerias
 {
 	/// <summary>
-	/// As férias de um empregado lidas de uma linha da importação, com os mesmos campos que a
-	/// exportação escreve (FeriasImportacao): o início aquisitivo e os períodos.
+	/// An employee's vacation read from one import line, with the same fields the export writes
+	/// (FeriasImportacao): the accrual start and the periods.
 	/// </summary>
 	public class PeriodosImportacao : FeriasImportacao
 	{

@@ -8,8 +8,8 @@ using WK.Windows.Forms;
 namespace FPGrupoEvtos
 {
 	/// <summary>
-	/// Grupos de rubricas: a grade dos grupos do tipo escolhido e, ao lado, o grupo em edição com
-	/// as suas rubricas. Com "-s" na linha de comando, os grupos do sistema.
+	/// Pay item groups: the grid of the groups of the chosen type and, beside it, the group being
+	/// edited with its pay items. With "-s" on the command line, the system groups.
 	/// </summary>
 	public class MainForm : RadarDataForm
 	{
@@ -32,7 +32,7 @@ namespace FPGrupoEvtos
 		private Button excluirButton;
 		private Button cancelarButton;
 
-		/// <summary>Os ids das rubricas do grupo em edição, na ordem da lista.</summary>
+		/// <summary>The ids of the pay items of the group being edited, in list order.</summary>
 		private List<ushort> eventos = new List<ushort>();
 
 		public MainForm()
@@ -167,7 +167,7 @@ namespace FPGrupoEvtos
 
 		private void OnInicializouEmpresa(object sender, WK.Radar.EmpresaEventArgs e)
 		{
-			// As rubricas que se podem adicionar: as do sistema nos grupos do sistema.
+			// The pay items that can be added: the system ones in the system groups.
 			eventoComboBox.Items.Clear();
 			foreach (Evento evento in editor.EditarGruposSistema ? editor.EventoBiz.Busca(true) : editor.EventoBiz.Busca())
 			{
@@ -210,9 +210,9 @@ namespace FPGrupoEvtos
 		}
 
 		/// <summary>
-		/// Código e descrição da rubrica: do sistema nos grupos do sistema; nos da empresa, a
-		/// rubrica da empresa, senão a que vem da rubrica padrão de mesmo código; as inativas
-		/// marcadas.
+		/// Code and description of the pay item: the system one in the system groups; in the company
+		/// groups, the company's item, otherwise the one made from the standard item with the same
+		/// code; inactive ones are marked.
 		/// </summary>
 		private string DescreveEvento(ushort id)
 		{
@@ -269,7 +269,7 @@ namespace FPGrupoEvtos
 				editor.EditaRegistros(editor.Selecionados.GetIniciais());
 		}
 
-		/// <summary>Uma rubrica na lista das que se podem adicionar.</summary>
+		/// <summary>A pay item in the list of those that can be added.</summary>
 		private class ItemEvento
 		{
 			public ItemEvento(ushort id, string texto)

@@ -10,10 +10,10 @@ using WK.Windows.Forms;
 namespace FPReaSal
 {
 	/// <summary>
-	/// Reajustes Salariais: a aba "Reajuste Salarial Coletivo". A aba entrega à edição de registros
-	/// da tela o seu editor, o rótulo da ação, os botões OK e Cancelar e o painel dos campos; os
-	/// botões de cima incluem, excluem (quando a aba permite), filtram a lista e importam ou exportam
-	/// os salários dos empregados.
+	/// Salary adjustments: the "Reajuste Salarial Coletivo" tab. The tab hands its editor, action
+	/// label, OK and Cancel buttons and field panel to the screen's record editing; the buttons at
+	/// the top add, delete (when the tab allows it), filter the list and import or export the
+	/// employees' salaries.
 	/// </summary>
 	public class MainForm : RadarDataForm
 	{
@@ -114,7 +114,7 @@ namespace FPReaSal
 			this.excluirButton.Enabled = parte.PodeExcluir;
 		}
 
-		/// <summary>O filtro da lista de reajustes da empresa, que a aba passa a usar.</summary>
+		/// <summary>The filter of the company's adjustment list, which the tab then uses.</summary>
 		private void CriaFiltro(AbreEmpresaResult empresa)
 		{
 			this.filtroHelper = new FiltroHelper<ReajusteSalarial>("FiltroReajusteSalarial", empresa);

@@ -10,8 +10,8 @@ using WK.Windows.Forms;
 namespace FPResc
 {
 	/// <summary>
-	/// Rescisões: a lista por data ou por empregado, à esquerda; abaixo da lista, a rescisão em
-	/// edição, que OK calcula e grava (Simular grava como simulação).
+	/// Terminations: the list by date or by employee, on the left; below the list, the termination
+	/// being edited, which OK calculates and saves (Simular saves it as a simulation).
 	/// </summary>
 	public partial class MainForm : RadarDataFormFiltro<Rescisao>
 	{
@@ -194,7 +194,7 @@ namespace FPResc
 			radarCommandList.ExcluirCommand.CommandUpdate += new CommandUpdateEventHandler(OnExcluir);
 			radarCommandList.AtualizarCommand.CommandUpdate += new CommandUpdateEventHandler(OnAtualizar);
 
-			//Menus e botões
+			// Menus and buttons
 			radarCommandList.SetCommand(arquivoAbrirEmpresaMenuItem, radarCommandList.AbreEmpresaCommand);
 			radarCommandList.SetCommand(arquivoFecharEmpresaMenuItem, radarCommandList.FechaEmpresaCommand);
 			radarCommandList.SetCommand(arquivoImprimirMenuItem, radarCommandList.ImprimirCommand);

@@ -7,8 +7,8 @@ using WK.Windows.Forms;
 namespace FPTabGov
 {
 	/// <summary>
-	/// As faixas de uma tabela do IR (a do imposto ou a da participação nos lucros): a grade das
-	/// faixas, em ordem do valor limite, e os campos para adicionar, alterar e remover uma faixa.
+	/// The brackets of an IR table (the tax one or the profit-sharing one): the grid of brackets, in
+	/// order of limit value, and the fields to add, change and remove a bracket.
 	/// </summary>
 	public class AliquotasIRUserControl : UserControl
 	{

@@ -171,7 +171,7 @@ namespace FPTabGov
 			this.okINSSButton = new Button { Text = "OK", Location = new Point(641, 620) };
 			this.cancelarINSSButton = new Button { Text = "Cancelar", Location = new Point(721, 620), CausesValidation = false, DialogResult = DialogResult.Cancel };
 			// 
-			// competência, vigência, valores e vencimentos
+			// competence, validity, values and due dates
 			// 
 			Poe(this.panelINSS, new Label { Text = "Competência:" }, 16, 35, 80);
 			Poe(this.panelINSS, this.competenciaTextBox, 100, 32, 68);
@@ -208,7 +208,7 @@ namespace FPTabGov
 				Valida(this.salario13INSSTextBox, this.customValidatorDia_CustomValidation),
 				Valida(this.carneINSSTextBox, this.customValidatorDia_CustomValidation) });
 			// 
-			// faixas de contribuição e de salário-família
+			// contribution and family allowance (salário-família) brackets
 			// 
 			GroupBox faixas = Poe(this.panelINSS, new GroupBox { Text = "Faixas de Contribuição", Height = 200 }, 16, 185, 380);
 			this.salariosBaseINSSGrid.Columns.AddRange(new WKGridColumn[] { this.valorLimiteINSSGridColumn, new WKGridColumn { Text = "Alíquota %", MappingName = "Percentual" } });
@@ -229,7 +229,7 @@ namespace FPTabGov
 				Valida(this.tetoSalarialINSSTextBox, this.customValidatorValor_CustomValidation),
 				Valida(this.valorCotaFilhoINSSTextBox, this.customValidatorValor_CustomValidation) });
 			// 
-			// interstícios do contribuinte individual
+			// intervals (interstícios) of the individual contributor
 			// 
 			GroupBox individual = Poe(this.panelINSS, new GroupBox { Text = "Contribuinte Individual", Height = 220 }, 16, 390, 768);
 			this.contribIndGrid.Columns.AddRange(new WKGridColumn[] { this.classeGridColumn, this.salarioBaseGridColumn, new WKGridColumn { Text = "Alíquota %", MappingName = "Percentual" }, this.contribuicaoGridColumn });
@@ -262,7 +262,7 @@ namespace FPTabGov
 				Valida(this.salarioBaseInicialContribIndTextBox, this.customValidatorSalarioBaseInicial_CustomValidation),
 				Valida(this.salarioBaseFinalContribIndTextBox, this.customValidatorSalarioBaseInicial_CustomValidation) });
 			// 
-			// botões e INSSUserControl
+			// buttons and INSSUserControl
 			// 
 			this.okINSSButton.Click += new EventHandler(this.okINSSButton_Click);
 			this.cancelarINSSButton.Click += new EventHandler(this.cancelarINSSButton_Click);
@@ -300,7 +300,7 @@ namespace FPTabGov
 			return validator;
 		}
 
-		// O dia de vencimento e, abaixo, a escolha de antecipar ou postergar (um par por painel).
+		// The due day and, below it, the choice to bring forward or postpone (one pair per panel).
 		private static void Vencimento(GroupBox grupo, string rotulo, WKTextBox dia, RadioButton antecipar, RadioButton postergar, int x)
 		{
 			Poe(grupo, new Label { Text = rotulo }, x, 21, 70);
@@ -310,7 +310,7 @@ namespace FPTabGov
 			Poe(opcoes, postergar, 100, 2, 90);
 		}
 
-		// A grade dos itens, os campos (quando dados) e os botões Adicionar, Alterar e Remover.
+		// The item grid, the fields (when given) and the Adicionar, Alterar and Remover buttons.
 		private static ItensEditor Itens(GroupBox grupo, Type tipo, WKGrid grade, string rotulo1, WKValorTextBox campo1, string rotulo2, WKValorTextBox campo2)
 		{
 			int y = 160;

@@ -5,8 +5,8 @@ using WK.Radar.Windows;
 namespace FPTabGov
 {
 	/// <summary>
-	/// Tabelas do Governo: as abas do INSS e do IRRF. A aba mostrada entrega à edição de registros
-	/// da tela o seu editor, o rótulo da ação, os botões OK e Cancelar e o painel dos campos.
+	/// Government tables: the INSS and IRRF tabs. The tab shown hands its editor, action label, OK
+	/// and Cancel buttons and field panel to the screen's record editing.
 	/// </summary>
 	public class MainForm : RadarDataForm
 	{

@@ -4,7 +4,7 @@ using System.Reflection;
 
 namespace WK.Comparers
 {
-	/// <summary>Ordena objetos do tipo pelo valor de uma das suas propriedades.</summary>
+	/// <summary>Sorts objects of the type by the value of one of its properties.</summary>
 	public class ReflectionComparer : IComparer
 	{
 		readonly PropertyInfo propriedade;

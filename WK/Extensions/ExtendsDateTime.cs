@@ -4,19 +4,19 @@ namespace WK.Extensions
 {
 	public static class ExtendsDateTime
 	{
-		/// <summary>Verdadeiro quando a data está entre inicio e fim, incluídos os dois.</summary>
+		/// <summary>True when the date lies between inicio and fim, both included.</summary>
 		public static bool EstaEntre(this DateTime data, DateTime inicio, DateTime fim)
 		{
 			return data >= inicio && data <= fim;
 		}
 
-		/// <summary>A data menos os dias; não passa de DateTime.MinValue (data não informada).</summary>
+		/// <summary>The date minus the days, stopping at DateTime.MinValue (the unset date).</summary>
 		public static DateTime SubtractDays(this DateTime data, int dias)
 		{
 			return (data - DateTime.MinValue).TotalDays <= dias ? DateTime.MinValue : data.AddDays(-dias);
 		}
 
-		/// <summary>A data como dd/MM/aaaa.</summary>
+		/// <summary>The date as dd/MM/yyyy.</summary>
 		public static string ToShortString(this DateTime data)
 		{
 			return data.ToString("dd/MM/yyyy");

@@ -2,7 +2,7 @@ namespace WK.Extensions
 {
 	public static class ExtendsDecimal
 	{
-		/// <summary>O valor com duas casas, como no Brasil (1.234,50).</summary>
+		/// <summary>The value with two decimal places, as written in Brazil (1.234,50).</summary>
 		public static string FormatDecimalToString(this decimal valor)
 		{
 			return StringHelper.FormatDecimalToString(valor);

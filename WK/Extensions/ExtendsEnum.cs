@@ -7,7 +7,8 @@ namespace WK.Extensions
 	public static class ExtendsEnum
 	{
 		/// <summary>
-		/// O texto do [Description] do valor (entre os nomes que o valor tem), senão o primeiro desses nomes.
+		/// The value's [Description] text (from any of the names the value has), otherwise the
+		/// first of those names.
 		/// </summary>
 		public static string GetDescricao(this Enum valor)
 		{

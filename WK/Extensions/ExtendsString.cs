@@ -2,7 +2,7 @@ namespace WK.Extensions
 {
 	public static class ExtendsString
 	{
-		/// <summary>string.Format sobre o texto.</summary>
+		/// <summary>string.Format with the text as the format.</summary>
 		public static string F(this string formato, params object[] valores)
 		{
 			return string.Format(formato, valores);

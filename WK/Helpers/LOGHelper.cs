@@ -4,7 +4,7 @@ using System.Diagnostics;
 namespace WK.Helpers
 {
 	/// <summary>
-	/// O registro de eventos: escrito na saída de erros.
+	/// The event log, written to standard error.
 	/// </summary>
 	public static class LOGHelper
 	{

@@ -10,10 +10,10 @@ using WK.Radar.Data;
 namespace WK.Importacao
 {
 	/// <summary>
-	/// Exportação de registros da empresa aberta para um arquivo texto, um registro por linha, os
-	/// campos separados como o leiaute diz: os que ele escolhe; sem eles, todos, com uma primeira
-	/// linha que os nomeia. A parte que exporta outra coisa que os registros gravados do tipo do
-	/// objeto troca BuscaRegistros e BuscaTipoObjeto.
+	/// Exports the open company's records to a text file, one record per line, with the fields
+	/// separated as the layout says: the fields it chooses; without them, all fields, with a first
+	/// line that names them. A part that exports something other than the saved records of the
+	/// object type overrides BuscaRegistros and BuscaTipoObjeto.
 	/// </summary>
 	public class ExportacaoReflection
 	{
@@ -21,9 +21,8 @@ namespace WK.Importacao
 		readonly string tipoObjeto;
 		readonly string tipoBiz;
 
-		/// <param name="camposDisponiveis">Os campos exportados; null: todos os do tipo do objeto.</param>
-		/// <param name="tipoObjeto">O tipo do registro ("Tipo, Assembly" fora do WK).</param>
-		/// <param name="tipoBiz">A Biz do registro.</param>
+		/// <param name="camposDisponiveis">The exported fields; null: all those of the object type.</param>
+		/// <param name="tipoObjeto">The record type ("Tipo, Assembly" outside WK).</param>
 		public ExportacaoReflection(CampoDisponivelReflection[] camposDisponiveis, string tipoObjeto, string tipoBiz)
 		{
 			this.camposDisponiveis = camposDisponiveis;
@@ -31,7 +30,7 @@ namespace WK.Importacao
 			this.tipoBiz = tipoBiz;
 		}
 
-		/// <summary>Os registros do tipo do objeto gravados na empresa aberta.</summary>
+		/// <summary>The records of the object type saved in the open company.</summary>
 		protected virtual object[] BuscaRegistros()
 		{
 			Type repositorio = typeof(Repositorio<>).MakeGenericType(Type.GetType(tipoObjeto, true));
@@ -40,13 +39,16 @@ namespace WK.Importacao
 			return registros.Cast<object>().ToArray();
 		}
 
-		/// <summary>O tipo de que vêm os campos, quando o leiaute não os escolhe e não há registros (que os dão).</summary>
+		/// <summary>
+		/// The type the fields come from when the layout does not choose them and there are no
+		/// records (which would give them).
+		/// </summary>
 		protected virtual Type BuscaTipoObjeto()
 		{
 			return Type.GetType(tipoObjeto, true);
 		}
 
-		/// <summary>Grava o arquivo; devolve quantos registros exportou.</summary>
+		/// <summary>Writes the file; returns how many records it exported.</summary>
 		public int Exporta(string arquivo, FormatoImportacao formato)
 		{
 			object[] registros = BuscaRegistros();

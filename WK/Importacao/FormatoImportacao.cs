@@ -5,9 +5,9 @@ using WK.Radar.Data;
 namespace WK.Importacao
 {
 	/// <summary>
-	/// Leiaute de importação e exportação, gravado na raiz de dados (comum às empresas): a função
-	/// que importa ou exporta, o separador dos campos, o caractere que agrupa cada campo ('\0' =
-	/// nenhum) e os campos escolhidos, na ordem das colunas do arquivo.
+	/// Import and export layout, saved in the data root (shared by all companies): the function
+	/// that imports or exports, the field separator, the character that encloses each field ('\0' =
+	/// none) and the chosen fields, in the order of the file's columns.
 	/// </summary>
 	public class FormatoImportacao
 	{
@@ -25,40 +25,42 @@ namespace WK.Importacao
 		public bool ConsiderarGruposEmUmaLinha { get; set; }
 		public string[] ItensEscolhidos { get; set; }
 
-		/// <summary>Os leiautes gravados.</summary>
+		/// <summary>The saved layouts.</summary>
 		public static List<FormatoImportacao> Busca()
 		{
 			return new Repositorio<FormatoImportacao>(Dados.Raiz, "FormatoImportacao").Busca();
 		}
 
-		/// <summary>Os campos escolhidos; null no leiaute antigo, que não os escolhe.</summary>
+		/// <summary>The chosen fields; null in an old layout, which does not choose them.</summary>
 		public string[] GetItensEscolhidos()
 		{
 			return ItensEscolhidos;
 		}
 
 		/// <summary>
-		/// Quantos campos tem a linha do grupo: os leiautes daqui têm um só grupo, com os campos
-		/// escolhidos.
+		/// How many fields the group's line has: the layouts here have a single group, with the
+		/// chosen fields.
 		/// </summary>
 		public int GetQuantidadeDeCamposPorLinha(string grupo)
 		{
 			return ItensEscolhidos.Length;
 		}
 
-		/// <summary>O que fecha um campo e abre o seguinte: o agrupador e o separador ("\";").</summary>
+		/// <summary>
+		/// What closes a field and opens the next: the encloser and the separator ("\";").
+		/// </summary>
 		public string CaractereAgrupadorComSeparador
 		{
 			get { return (CaractereAgrupador == '\0' ? "" : CaractereAgrupador.ToString()) + CaractereSeparador; }
 		}
 
-		/// <summary>Os campos da linha, sem o agrupador.</summary>
+		/// <summary>The line's fields, without the encloser.</summary>
 		public string[] Separa(string linha)
 		{
 			return linha.Split(CaractereSeparador).Select(c => CaractereAgrupador == '\0' ? c : c.Trim(CaractereAgrupador)).ToArray();
 		}
 
-		/// <summary>A linha dos campos, cada um entre agrupadores.</summary>
+		/// <summary>The line of the fields, each one between enclosers.</summary>
 		public string Junta(IEnumerable<string> campos)
 		{
 			string agrupador = CaractereAgrupador == '\0' ? "" : CaractereAgrupador.ToString();

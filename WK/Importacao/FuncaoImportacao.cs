@@ -6,22 +6,23 @@ using WK.Radar.Importacao;
 namespace WK.Importacao
 {
 	/// <summary>
-	/// O que cada função de importação ou exportação (RadarImportacaoForm.Funcao,
-	/// FormatoImportacao.Funcao) lê ou grava: o tipo do registro, a Biz que o grava
-	/// (ISupportImportacao) e, se a parte tem a sua, a classe que importa (RadarImportacaoReflection)
-	/// ou exporta (ExportacaoReflection). Tipos fora do WK: "Tipo, Assembly".
+	/// What each import or export function (RadarImportacaoForm.Funcao, FormatoImportacao.Funcao)
+	/// reads or writes: the record type, the Biz that saves it (ISupportImportacao) and, if the
+	/// part has its own, the class that imports (RadarImportacaoReflection) or exports
+	/// (ExportacaoReflection). Types outside WK: "Tipo, Assembly".
 	/// </summary>
 	public class FuncaoImportacao
 	{
 		static readonly FuncaoImportacao[] funcoes =
 		{
-			// 013 Rescisões: a rescisão importada vem sem o cálculo da outra empresa.
+			// 013 Rescisões: an imported termination comes without the other company's calculation.
 			new FuncaoImportacao("RescisaoImp", "WK.Radar.Folha.Objetos.Rescisao", "WK.Radar.Folha.Biz.RescisaoBiz"),
 			new FuncaoImportacao("RescisaoExp", "WK.Radar.Folha.Objetos.Rescisao", null),
-			// 010 Férias: a exportação junta os períodos de cada empregado numa linha, que a importação lê de volta.
+			// 010 Férias: the export joins each employee's periods in one line, which the import
+			// reads back.
 			new FuncaoImportacao("FeriasExp", "WK.Radar.Folha.Objetos.Ferias", null, "FPFerias.ExportacaoFerias, FPFerias"),
 			new FuncaoImportacao("FeriasImp", "FPFerias.PeriodosImportacao, FPFerias", "WK.Radar.Folha.Biz.FeriasBiz", "FPFerias.ImportacaoPeriodos, FPFerias"),
-			// 016 Terceiros: cada característica importa e exporta os registros da sua classe.
+			// 016 Terceiros: each characteristic imports and exports the records of its own class.
 			new FuncaoImportacao("ContribuinteIndividualImp", "WK.Radar.Folha.Objetos.ContribuinteIndividual", "WK.Radar.Folha.Biz.TerceiroBiz"),
 			new FuncaoImportacao("ContribuinteIndividualExp", "WK.Radar.Folha.Objetos.ContribuinteIndividual", null, "WK.Radar.Importacao.TerceiroExportacaoReflection"),
 			new FuncaoImportacao("TerceiroGrupoImp", "WK.Radar.Folha.Objetos.TerceiroGrupo", "WK.Radar.Folha.Biz.TerceiroBiz"),
@@ -48,7 +49,7 @@ namespace WK.Importacao
 			new FuncaoImportacao("TerceiroInfoEstagioExp", "WK.Radar.Folha.Objetos.InformacoesEstagio", null, "WK.Radar.Importacao.TerceiroExportacaoReflection"),
 			new FuncaoImportacao("RecursoPatrocinioImp", "WK.Radar.Folha.Objetos.RecursosPatrocinio", "WK.Radar.Folha.Biz.TerceiroBiz"),
 			new FuncaoImportacao("RecursoPatrocinioExp", "WK.Radar.Folha.Objetos.RecursosPatrocinio", null, "WK.Radar.Importacao.TerceiroExportacaoReflection"),
-			// 012 Reajustes Salariais: o histórico de salários dos empregados.
+			// 012 Reajustes Salariais: the employees' salary history.
 			new FuncaoImportacao("ReajusteSalarialImp", "FPReaSal.ReajusteSalarialImportacao, FPReaSal", null, "FPReaSal.ImportacaoReajusteSalarial, FPReaSal"),
 			new FuncaoImportacao("ReajusteSalarialExp", "FPReaSal.ReajusteSalarialImportacao, FPReaSal", null, "FPReaSal.ExportacaoReajusteSalarial, FPReaSal"),
 		};
@@ -85,9 +86,9 @@ namespace WK.Importacao
 		}
 
 		/// <summary>
-		/// Importa o arquivo na empresa aberta; devolve quantos registros gravou (as linhas que
-		/// falharam ficam nas ocorrências). Sem campos escolhidos, a primeira linha do arquivo pode
-		/// nomear quaisquer dos do tipo do registro.
+		/// Imports the file into the open company; returns how many records it saved (the lines
+		/// that failed go to the ocorrencias). Without chosen fields, the file's first line may
+		/// name any of the record type's fields.
 		/// </summary>
 		public int Importa(string arquivo, FormatoImportacao formato, List<string> ocorrencias)
 		{
@@ -95,7 +96,7 @@ namespace WK.Importacao
 			return ((RadarImportacaoReflection)Cria(typeof(RadarImportacaoReflection), campos)).Importa(arquivo, formato, ocorrencias);
 		}
 
-		/// <summary>Exporta os registros da empresa aberta; devolve quantos.</summary>
+		/// <summary>Exports the open company's records; returns how many.</summary>
 		public int Exporta(string arquivo, FormatoImportacao formato)
 		{
 			return ((ExportacaoReflection)Cria(typeof(ExportacaoReflection), Campos(formato))).Exporta(arquivo, formato);

@@ -1,6 +1,6 @@
 namespace WK.Importacao
 {
-	/// <summary>A Biz que grava os registros de uma importação, com as suas regras.</summary>
+	/// <summary>The Biz that saves an import's records, with its own rules.</summary>
 	public interface ISupportImportacao
 	{
 		void Grava(object registro);

@@ -2,7 +2,7 @@ using System;
 
 namespace WK.Importacao
 {
-	/// <summary>Erro de uma linha ou de um arquivo importado: a mensagem é para o usuário.</summary>
+	/// <summary>An error in an imported line or file: the message is meant for the user.</summary>
 	public class ImportacaoException : Exception
 	{
 		public ImportacaoException(string message) : base(message) { }

@@ -6,8 +6,8 @@ using WK.Radar.Objetos;
 namespace WK.Radar
 {
 	/// <summary>
-	/// Uma empresa aberta: a pasta da empresa sob a raiz de dados, com o código e o nome gravados
-	/// nela (DadosEmpresa.xml).
+	/// An open company: the company's folder under the data root, with the code and name saved in it
+	/// (DadosEmpresa.xml).
 	/// </summary>
 	public class AbreEmpresaResult
 	{
@@ -20,8 +20,9 @@ namespace WK.Radar
 		}
 
 		/// <summary>
-		/// Abre sem telas a empresa do código, para o usuário. O acesso não é reconstruído: nem o
-		/// usuário, nem o limite de opções, nem o último argumento restringem o que se abre.
+		/// Opens the company with the code, without screens, for the user. Access control is not
+		/// rebuilt: neither the user, nor the option limit, nor the last argument restricts what is
+		/// opened.
 		/// </summary>
 		public AbreEmpresaResult(string codigo, ushort usuario, int limiteOpcoes, bool exclusivo)
 			: this(PastaDoCodigo(codigo)) { }
@@ -36,27 +37,32 @@ namespace WK.Radar
 			throw new WKConsistenciaException("A empresa de código " + codigo + " não foi encontrada em " + Dados.Raiz + ".");
 		}
 
-		/// <summary>As filiais da empresa que não estão inativas.</summary>
+		/// <summary>The company's branches that are not inactive.</summary>
 		public ushort[] FiliaisAtivas
 		{
 			get { return new Repositorio<Filial>(this).Busca(f => !f.Inativa).Select(f => f.Id).ToArray(); }
 		}
 
-		/// <summary>Pasta da empresa, onde o repositório guarda um arquivo por tipo.</summary>
+		/// <summary>The company's folder, where the repository keeps one file per type.</summary>
 		public string Pasta { get; private set; }
 
 		public ushort Codigo { get; private set; }
 
-		/// <summary>Quem abriu a empresa: o usuário do sistema operacional (o acesso não é reconstruído).</summary>
+		/// <summary>
+		/// Who opened the company: the operating system user (access control is not rebuilt).
+		/// </summary>
 		public RadarUsuario Usuario { get; } = new RadarUsuario { Nome = System.Environment.UserName };
 
-		/// <summary>O número do usuário que abriu a empresa (Usuario): o substituto do acesso, sempre o 1.</summary>
+		/// <summary>
+		/// The number of the user who opened the company (Usuario): the stand-in for access control,
+		/// always 1.
+		/// </summary>
 		public ushort IdUsuario
 		{
 			get { return 1; }
 		}
 
-		/// <summary>Nome da empresa.</summary>
+		/// <summary>The company's name.</summary>
 		public string Empresa { get; private set; }
 
 		public override string ToString()

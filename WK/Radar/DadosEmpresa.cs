@@ -1,6 +1,6 @@
 namespace WK.Radar
 {
-	/// <summary>O código e o nome da empresa, gravados na pasta dela.</summary>
+	/// <summary>The company's code and name, saved in its folder.</summary>
 	public class DadosEmpresa
 	{
 		public ushort Codigo { get; set; }

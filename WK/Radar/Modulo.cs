@@ -1,8 +1,8 @@
 namespace WK.Radar
 {
 	/// <summary>
-	/// Módulos do sistema. Os nomes que as partes escrevem de vários modos para o mesmo módulo
-	/// (a folha de pagamento) são apelidos do mesmo valor.
+	/// System modules. The names the parts write in several ways for the same module (the payroll)
+	/// are aliases of the same value.
 	/// </summary>
 	public enum Modulo
 	{

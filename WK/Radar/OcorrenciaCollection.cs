@@ -3,7 +3,9 @@ using System.Collections.Generic;
 
 namespace WK.Radar
 {
-	/// <summary>As ocorrências de um processo (o que não pôde ser feito, e por quê), para mostrar ao fim.</summary>
+	/// <summary>
+	/// The occurrences of a process (what could not be done, and why), to show at the end.
+	/// </summary>
 	public class OcorrenciaCollection : List<Exception>
 	{
 	}

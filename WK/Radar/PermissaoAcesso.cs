@@ -1,8 +1,8 @@
 namespace WK.Radar
 {
 	/// <summary>
-	/// Uma permissão de um módulo. O acesso não é reconstruído (RadarPermissao): o módulo e a
-	/// permissão pedidos não mudam a resposta.
+	/// A permission of a module. Access control is not rebuilt (RadarPermissao): the requested module
+	/// and permission do not change the answer.
 	/// </summary>
 	public class PermissaoAcesso
 	{

@@ -3,7 +3,9 @@ using System.IO;
 
 namespace WK.Radar
 {
-	/// <summary>A instalação do sistema: onde ficam os arquivos de ajuda (a pasta "Ajuda" do programa).</summary>
+	/// <summary>
+	/// The system installation: where the help files are (the program's "Ajuda" folder).
+	/// </summary>
 	public static class RadarInstalacao
 	{
 		public static string DiretorioAjuda

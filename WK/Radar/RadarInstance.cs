@@ -1,7 +1,7 @@
 namespace WK.Radar
 {
 	/// <summary>
-	/// Estado do programa em execução: o módulo e a empresa aberta.
+	/// State of the running program: the module and the open company.
 	/// </summary>
 	public static class RadarInstance
 	{
@@ -14,14 +14,14 @@ namespace WK.Radar
 			get { return EmpresaAtual != null; }
 		}
 
-		/// <summary>Disparado depois que a empresa é aberta e a tela principal foi criada.</summary>
+		/// <summary>Raised after the company is opened and the main screen has been created.</summary>
 		public static event EmpresaEventHandler InicializouEmpresa;
 
 		public static event EmpresaEventHandler AbriuEmpresa;
 
 		/// <summary>
-		/// Torna a empresa a atual. Os eventos ficam para InicializaEmpresa, para que os editores
-		/// criados com a tela já estejam inscritos.
+		/// Makes the company the current one. The events are left to InicializaEmpresa, so that the
+		/// editors created with the screen are already subscribed.
 		/// </summary>
 		public static void DefineEmpresa(AbreEmpresaResult empresa)
 		{
@@ -29,8 +29,8 @@ namespace WK.Radar
 		}
 
 		/// <summary>
-		/// Substituto: pede ao sistema financeiro a baixa automática dos lançamentos do processo
-		/// (o código do processo). O sistema financeiro não faz parte do programa: não há o que baixar.
+		/// Stand-in: asks the financial system to settle the process's entries automatically (the
+		/// process code). The financial system is not part of the program: there is nothing to settle.
 		/// </summary>
 		public static void GeAutoBaixar(int processo)
 		{

@@ -3,8 +3,9 @@ using WK.Radar.Data;
 namespace WK.Radar
 {
 	/// <summary>
-	/// Acesso às empresas sem tela, para os serviços: cada pasta sob a raiz de dados é uma empresa
-	/// instalada. O acesso (usuário e senha) não é reconstruído: a empresa abre sem conferência.
+	/// Access to the companies without screens, for the services: each folder under the data root is
+	/// an installed company. Access control (user and password) is not rebuilt: the company opens
+	/// without any check.
 	/// </summary>
 	public static class RadarInterop
 	{
@@ -18,14 +19,16 @@ namespace WK.Radar
 			return Dados.AbreEmpresa(empresa);
 		}
 
-		/// <summary>O que o usuário escolheu na configuração de um relatório (se o gera, e o título).</summary>
+		/// <summary>
+		/// What the user chose in a report's settings (whether to generate it, and the title).
+		/// </summary>
 		public class ExibeConfiguradorResult
 		{
 			public bool GerarRelatorio { get; set; }
 			public string Titulo { get; set; }
 		}
 
-		/// <summary>Nada fica aberto além da pasta: não há sessão a encerrar.</summary>
+		/// <summary>Nothing stays open besides the folder: there is no session to close.</summary>
 		public static void FinalizaSessao(AbreEmpresaResult empresa)
 		{
 		}

@@ -1,6 +1,8 @@
 namespace WK.Radar
 {
-	/// <summary>Os módulos pelos nomes dos programas que os abrem; são os valores de Modulo.</summary>
+	/// <summary>
+	/// The modules by the names of the programs that open them; they are values of Modulo.
+	/// </summary>
 	public static class RadarModules
 	{
 		public const Modulo FolhadePagamento = Modulo.Folha;

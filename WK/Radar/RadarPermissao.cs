@@ -1,8 +1,8 @@
 namespace WK.Radar
 {
 	/// <summary>
-	/// As permissões do usuário na empresa. O acesso não é reconstruído (substituto): o usuário tem
-	/// todas as permissões na empresa aberta.
+	/// The user's permissions in the company. Access control is not rebuilt (stand-in): the user has
+	/// every permission in the open company.
 	/// </summary>
 	public static class RadarPermissao
 	{

@@ -1,7 +1,7 @@
 namespace WK.Radar
 {
 	/// <summary>
-	/// Usuário do sistema. O acesso não é reconstruído (substituto): a senha não é conferida.
+	/// System user. Access control is not rebuilt (stand-in): the password is not checked.
 	/// </summary>
 	public class RadarUsuario
 	{

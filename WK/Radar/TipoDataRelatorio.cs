@@ -1,6 +1,6 @@
 namespace WK.Radar
 {
-	/// <summary>A data que o relatório mostra no cabeçalho.</summary>
+	/// <summary>The date the report shows in its header.</summary>
 	public enum TipoDataRelatorio
 	{
 		desconhecida

@@ -1,6 +1,5 @@
 namespace WK.Radar
 {
-	/// <summary>As permissões do módulo da folha.</summary>
 	public enum TipoPermissaoFolha
 	{
 		CadastroDeFuncionarios,

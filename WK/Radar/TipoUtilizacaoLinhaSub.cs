@@ -1,6 +1,6 @@
 namespace WK.Radar
 {
-	/// <summary>Se o relatório usa linhas de subtotal.</summary>
+	/// <summary>Whether the report uses subtotal lines.</summary>
 	public enum TipoUtilizacaoLinhaSub
 	{
 		NaoUt

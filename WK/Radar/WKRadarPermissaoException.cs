@@ -1,6 +1,6 @@
 namespace WK.Radar
 {
-	/// <summary>O usuário não tem permissão para o que pediu.</summary>
+	/// <summary>The user has no permission for what was requested.</summary>
 	public class WKRadarPermissaoException : WKBizException
 	{
 		public WKRadarPermissaoException(string mensagem) : base(mensagem) { }

@@ -4,8 +4,8 @@ using WK.Windows.Forms;
 namespace WK.Remoting
 {
 	/// <summary>
-	/// O andamento de um processo: o total de elementos, o atual e se terminou. O processo o manda
-	/// a cada passo; a barra de progresso (ProgressBarForm) o mostra.
+	/// A process's progress: the total of elements, the current one and whether it finished. The
+	/// process sends it at each step; the progress bar (ProgressBarForm) shows it.
 	/// </summary>
 	public class ProgressEventArgs : EventArgs
 	{
@@ -16,7 +16,7 @@ namespace WK.Remoting
 
 		public ParametrosProgressBar ParametrosProgressBar { get; private set; }
 
-		/// <summary>A barra recomeça do zero com este evento.</summary>
+		/// <summary>The bar restarts from zero with this event.</summary>
 		public bool Reinicializar { get; set; }
 
 		public bool PodeAbortar { get; set; }
@@ -27,7 +27,7 @@ namespace WK.Remoting
 
 		public bool Finalizado { get; private set; }
 
-		/// <summary>Recomeça o processo da empresa: nenhum elemento feito.</summary>
+		/// <summary>Restarts the company's process: no element done yet.</summary>
 		public void InternalInicializa(object empresa)
 		{
 			ElementoAtual = 0;

@@ -4,7 +4,10 @@ using WK.Helpers;
 
 namespace WK.Remoting
 {
-	/// <summary>Manda um evento a quem assinou RemoteEvent; a falha de um não para os outros nem o processo.</summary>
+	/// <summary>
+	/// Sends an event to each subscriber of RemoteEvent; one that fails stops neither the others
+	/// nor the process.
+	/// </summary>
 	public class RemoteEventBroadcaster
 	{
 		public event RemoteEventHandler RemoteEvent;

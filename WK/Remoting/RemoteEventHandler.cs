@@ -2,6 +2,6 @@ using System;
 
 namespace WK.Remoting
 {
-	/// <summary>Um evento de um processo (o andamento de uma gravação, por exemplo).</summary>
+	/// <summary>An event from a process (the progress of a save, for example).</summary>
 	public delegate void RemoteEventHandler(object sender, EventArgs e);
 }

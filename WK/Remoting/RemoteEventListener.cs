@@ -1,8 +1,8 @@
 namespace WK.Remoting
 {
 	/// <summary>
-	/// Recebe os eventos de um processo pelo tratador local (GetLocalRemoteEventHandler) e os repassa
-	/// a quem assinou RemoteEvent. Tudo corre neste processo.
+	/// Receives a process's events through the local handler (GetLocalRemoteEventHandler) and
+	/// passes them on to the subscribers of RemoteEvent. Everything runs in this process.
 	/// </summary>
 	public class RemoteEventListener
 	{

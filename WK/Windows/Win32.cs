@@ -3,8 +3,8 @@ using System.Windows.Forms;
 namespace WK.Windows
 {
 	/// <summary>
-	/// O congelamento do desenho de uma janela enquanto ela é refeita (no Windows, LockWindowUpdate):
-	/// aqui a disposição do controle fica suspensa até UnlockWindowUpdate.
+	/// Freezes a window's drawing while it is rebuilt (LockWindowUpdate on Windows): here the
+	/// control's layout is suspended until UnlockWindowUpdate.
 	/// </summary>
 	public static class Win32
 	{

@@ -1,6 +1,6 @@
 namespace WK.Windows
 {
-	/// <summary>O programa em execução e o seu nome.</summary>
+	/// <summary>The running program and its name.</summary>
 	public class WinApp
 	{
 		public WinApp()

@@ -1,11 +1,11 @@
-// Substituto do tipo da grade comercial que as partes citam (ver README): só os membros usados.
+// Stand-in for the commercial grid's type that the parts name (see README): only the members used.
 using System;
 
 namespace Syncfusion.Windows.Forms.Grid
 {
 	public delegate void GridCellClickEventHandler(object sender, GridCellClickEventArgs e);
 
-	/// <summary>Um clique numa célula: a linha, contada a partir de 1 (a 0 é o cabeçalho).</summary>
+	/// <summary>A click on a cell: the row, counted from 1 (row 0 is the header).</summary>
 	public class GridCellClickEventArgs : EventArgs
 	{
 		public GridCellClickEventArgs(int rowIndex)

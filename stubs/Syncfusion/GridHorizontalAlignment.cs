@@ -1,7 +1,6 @@
-// Substituto do tipo da grade comercial que as partes citam (ver README): só os valores usados.
+// Stand-in for the commercial grid's type that the parts name (see README): only the values used.
 namespace Syncfusion.Windows.Forms.Grid
 {
-	/// <summary>O alinhamento horizontal do texto na célula.</summary>
 	public enum GridHorizontalAlignment
 	{
 		Left,

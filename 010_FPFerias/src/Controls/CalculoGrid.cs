@@ -7,8 +7,9 @@ using WK.Windows.Forms;
 namespace FPFerias.Controls
 {
 	/// <summary>
-	/// A grade dos gozos do período escolhido. O botão direito num gozo já calculado oferece
-	/// "Refazer Cálculo...": calcula de novo os valores dele (com o salário de hoje) e os mostra.
+	/// The grid of the vacation spells of the chosen period. A right click on a spell already
+	/// calculated offers "Refazer Cálculo...": it recalculates its values (with today's salary)
+	/// and shows them.
 	/// </summary>
 	public class CalculoGrid : WKGrid
 	{

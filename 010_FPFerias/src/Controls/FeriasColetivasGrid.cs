@@ -2,7 +2,9 @@ using WK.Windows.Forms;
 
 namespace FPFerias.Controls
 {
-	/// <summary>A grade das férias coletivas: a lista do editor, com as colunas que a tela preenche.</summary>
+	/// <summary>
+	/// The collective vacation grid: the editor's list, with the columns the screen fills.
+	/// </summary>
 	public class FeriasColetivasGrid : WKGrid
 	{
 	}

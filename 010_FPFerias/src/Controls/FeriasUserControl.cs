@@ -13,15 +13,15 @@ using WK.Windows.Forms;
 namespace FPFerias.Controls
 {
 	/// <summary>
-	/// Base das telas de férias: liga os tratadores da tela aos eventos do editor e da empresa e
-	/// tem as regras do adiantamento do 13º salário nas férias que as duas telas perguntam.
+	/// Base of the vacation screens: wires the screen's handlers to the editor and company events,
+	/// and holds the rules of the 13th salary advance in the vacation that both screens ask about.
 	/// </summary>
 	public class FeriasUserControl : DataUserControl
 	{
 		protected System.ComponentModel.IContainer components;
 		private FeriasRegistroEditor editorLigado;
 
-		/// <summary>O editor (o da tela que deriva) já nasce com os tratadores da tela ligados.</summary>
+		/// <summary>The editor (the derived screen's) gets the screen's handlers on construction.</summary>
 		public FeriasUserControl()
 		{
 			editorLigado = Editor;
@@ -107,8 +107,8 @@ namespace FPFerias.Controls
 		}
 
 		/// <summary>
-		/// Se o adiantamento do 13º salário nas férias deve ser perguntado: as férias começam fora
-		/// de janeiro e dezembro e algum sindicato dos empregados o garante na convenção em vigor.
+		/// Whether to ask about the 13th salary advance in the vacation: the vacation starts outside
+		/// January and December and some employees' union grants it in the agreement in force.
 		/// </summary>
 		protected bool DeveVerificarAdt13NoSindicato(DefinicaoPeriodoFerias ferias)
 		{
@@ -118,7 +118,9 @@ namespace FPFerias.Controls
 				.Any(s => GaranteAdiantamento(s, inicio));
 		}
 
-		/// <summary>O sindicato do empregado garante o adiantamento, e ele ainda não foi marcado nas férias.</summary>
+		/// <summary>
+		/// The employee's union grants the advance, and it is not yet ticked in the vacation.
+		/// </summary>
 		protected bool FuncionarioComDireitoAdt13(DefinicaoPeriodoFerias ferias, Funcionario funcionario)
 		{
 			DateTime inicio = Inicio(ferias);

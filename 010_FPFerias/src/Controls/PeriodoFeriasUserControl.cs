@@ -6,8 +6,8 @@ using WK.Radar.Folha.Objetos;
 namespace FPFerias.Controls
 {
 	/// <summary>
-	/// O período aquisitivo escolhido, num quadro com o título (Text): as datas da aquisição e da
-	/// concessão e, com ExibirSaldo, o saldo de dias.
+	/// The chosen accrual period, in a box titled with Text: the accrual and grant dates and, with
+	/// ExibirSaldo, the balance of days.
 	/// </summary>
 	public class PeriodoFeriasUserControl : UserControl
 	{
@@ -40,7 +40,7 @@ namespace FPFerias.Controls
 			set { this.saldoLabel.Visible = value; }
 		}
 
-		/// <summary>O período mostrado; null limpa o quadro.</summary>
+		/// <summary>The period shown; null clears the box.</summary>
 		public Ferias PeriodoSelecionado
 		{
 			get { return this.periodoSelecionado; }

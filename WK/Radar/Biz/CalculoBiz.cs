@@ -2,18 +2,17 @@ using WK.Radar.Objetos;
 
 namespace WK.Radar.Biz
 {
-	/// <summary>Os cálculos da folha da empresa.</summary>
 	public class CalculoBiz : RadarBiz
 	{
 		public CalculoBiz(AbreEmpresaResult empresa) : base(empresa) { }
 
-		/// <summary>O cálculo do id; null se não há.</summary>
+		/// <summary>The calculation with the id; null if there is none.</summary>
 		public Calculo Le(uint id)
 		{
 			return Repositorio<Calculo>().Le(c => c.Id == id);
 		}
 
-		/// <summary>Os cálculos que passam no filtro; nenhum dá a lista vazia.</summary>
+		/// <summary>The calculations that pass the filter; an empty array if none do.</summary>
 		public Calculo[] Busca(CalculoFiltro filtro)
 		{
 			return Repositorio<Calculo>().Busca(filtro.Atende).ToArray();

@@ -6,7 +6,7 @@ namespace WK.Radar.Biz
 	{
 		public DepartamentoBiz(AbreEmpresaResult empresa) : base(empresa) { }
 
-		/// <summary>O departamento do id; null se não há.</summary>
+		/// <summary>The department with the id; null if there is none.</summary>
 		public Departamento Le(ushort id)
 		{
 			return Repositorio<Departamento>().Le(d => d.Id == id);

@@ -2,12 +2,12 @@ using WK.Radar.Objetos;
 
 namespace WK.Radar.Biz
 {
-	/// <summary>Os tipos de estabilidade no emprego, tabela do sistema comum às empresas.</summary>
+	/// <summary>The types of job stability, a system table shared by all companies.</summary>
 	public class EstabilidadeBiz : RadarBiz
 	{
 		public EstabilidadeBiz(AbreEmpresaResult empresa) : base(empresa) { }
 
-		/// <summary>O tipo do código; null se não há.</summary>
+		/// <summary>The type with the code; null if there is none.</summary>
 		public TipoEstabilidade Le(ushort codigo)
 		{
 			return RepositorioSistema<TipoEstabilidade>().Le(t => t.Codigo == codigo);

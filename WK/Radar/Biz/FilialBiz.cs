@@ -6,7 +6,7 @@ namespace WK.Radar.Biz
 	{
 		public FilialBiz(AbreEmpresaResult empresa) : base(empresa) { }
 
-		/// <summary>A filial do id; null se não há.</summary>
+		/// <summary>The branch with the id; null if there is none.</summary>
 		public Filial Le(ushort id)
 		{
 			return Repositorio<Filial>().Le(f => f.Id == id);

@@ -1,8 +1,8 @@
 namespace WK.Radar.Biz
 {
 	/// <summary>
-	/// Substituto da ligação com o sistema financeiro, que baixa (paga) os lançamentos dos cálculos da
-	/// folha. Esse sistema não faz parte do programa: nenhum cálculo tem lançamento baixado.
+	/// Stand-in for the link to the financial system, which settles (pays) the entries of payroll
+	/// calculations. That system is not part of the program: no calculation has a settled entry.
 	/// </summary>
 	public class FinanceiroBiz : RadarBiz
 	{

@@ -3,14 +3,14 @@ using WK.Radar.Objetos;
 
 namespace WK.Radar.Biz
 {
-	/// <summary>Os funcionários da empresa (sem empresa no construtor: a aberta).</summary>
+	/// <summary>The company's employees (with no company in the constructor: the open one).</summary>
 	public class FuncionarioBiz : RadarBiz
 	{
 		public FuncionarioBiz() : base(RadarInstance.EmpresaAtual) { }
 
 		public FuncionarioBiz(AbreEmpresaResult empresa) : base(empresa) { }
 
-		/// <summary>O funcionário do id; null se não há.</summary>
+		/// <summary>The employee with the id; null if there is none.</summary>
 		public Funcionario Le(uint id)
 		{
 			return Repositorio<Funcionario>().Le(f => f.Id == id);
@@ -27,7 +27,7 @@ namespace WK.Radar.Biz
 			return Busca((IRegraFiltroFuncionario)filtro);
 		}
 
-		/// <summary>Os funcionários que atendem a regra (null: todos), pelo código.</summary>
+		/// <summary>The employees that meet the rule (null: all), ordered by code.</summary>
 		public Funcionario[] Busca(IRegraFiltroFuncionario regra)
 		{
 			return Repositorio<Funcionario>().Busca(f => regra == null || regra.Atende(f)).OrderBy(f => f.Codigo).ToArray();
@@ -38,7 +38,9 @@ namespace WK.Radar.Biz
 			Repositorio<Funcionario>().Grava(funcionario);
 		}
 
-		/// <summary>Quantos funcionários a empresa tem; os demitidos só contam com incluirDemitidos.</summary>
+		/// <summary>
+		/// How many employees the company has; dismissed ones count only with incluirDemitidos.
+		/// </summary>
 		public int VerificaQuantidadeFuncionarios(bool incluirDemitidos)
 		{
 			return Repositorio<Funcionario>().Busca(f => incluirDemitidos || !f.EstaDemitido()).Count;

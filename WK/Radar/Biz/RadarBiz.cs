@@ -5,8 +5,8 @@ using WK.Radar.Objetos;
 namespace WK.Radar.Biz
 {
 	/// <summary>
-	/// Base das regras de negócio: trabalham sobre a empresa indicada, que pode ser trocada quando
-	/// outra empresa é aberta.
+	/// Base of the business rules: they work on the given company, which may be swapped when
+	/// another company is opened.
 	/// </summary>
 	public class RadarBiz : IDisposable
 	{
@@ -17,13 +17,15 @@ namespace WK.Radar.Biz
 
 		public AbreEmpresaResult Empresa { get; set; }
 
-		/// <summary>Os períodos de visualização, movimentação e bloqueio das propriedades gerais da empresa.</summary>
+		/// <summary>
+		/// The viewing, movement and lock periods from the company's general properties.
+		/// </summary>
 		public PeriodoMovimentacaoBloqueio LePeriodoMovimentacaoBloqueio()
 		{
 			return Repositorio<PeriodoMovimentacaoBloqueio>().Busca().Find(p => true) ?? new PeriodoMovimentacaoBloqueio();
 		}
 
-		/// <summary>Os períodos da empresa no sistema empresarial (o bloqueio da integração).</summary>
+		/// <summary>The company's periods in the enterprise system (the integration lock).</summary>
 		public PeriodosEmpresarial GetPeriodosEmpresarial()
 		{
 			return Repositorio<PeriodosEmpresarial>().Busca().Find(p => true) ?? new PeriodosEmpresarial();
@@ -34,13 +36,13 @@ namespace WK.Radar.Biz
 			return new Repositorio<T>(Empresa);
 		}
 
-		/// <summary>Os dados do sistema, comuns a todas as empresas, na raiz de dados.</summary>
+		/// <summary>The system data, shared by all companies, in the data root.</summary>
 		protected static Repositorio<T> RepositorioSistema<T>() where T : class
 		{
 			return new Repositorio<T>(Dados.Raiz, typeof(T).Name);
 		}
 
-		/// <summary>O repositório XML não deixa nada aberto: não há o que liberar.</summary>
+		/// <summary>The XML repository keeps nothing open: there is nothing to release.</summary>
 		public void Dispose()
 		{
 		}

@@ -3,7 +3,10 @@ using WK.Radar.Folha.Objetos;
 
 namespace WK.Radar.Core
 {
-	/// <summary>O que a gravação de um período mudou nos gozos: os incluídos, os removidos e os alterados (de, para).</summary>
+	/// <summary>
+	/// What saving a period changed in the vacation periods taken: the ones added, removed and
+	/// changed (from, to).
+	/// </summary>
 	public class InfoCalculos
 	{
 		public List<CalculoFerias> CalculosIncluidos { get; } = new List<CalculoFerias>();

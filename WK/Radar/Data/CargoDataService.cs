@@ -6,7 +6,7 @@ namespace WK.Radar.Data
 	{
 		public static readonly CargoDataService Instance = new CargoDataService();
 
-		/// <summary>O cargo do Id, ou null.</summary>
+		/// <summary>The Cargo with the Id, or null.</summary>
 		public Cargo Le(AbreEmpresaResult empresa, ushort id)
 		{
 			return new Repositorio<Cargo>(empresa).Le(c => c.Id == id);

@@ -5,8 +5,8 @@ using System.Linq;
 namespace WK.Radar.Data
 {
 	/// <summary>
-	/// A raiz de dados: a variável FOLHA_DADOS, senão a pasta "dados" mais próxima acima da pasta
-	/// do programa. Cada empresa é uma pasta sob a raiz.
+	/// The data root: the FOLHA_DADOS variable, otherwise the nearest "dados" folder above the
+	/// program's folder. Each company is a folder under the root.
 	/// </summary>
 	public static class Dados
 	{
@@ -32,7 +32,8 @@ namespace WK.Radar.Data
 		}
 
 		/// <summary>
-		/// Abre a empresa pelo nome da pasta; null abre a de FOLHA_EMPRESA, senão a primeira.
+		/// Opens the company by its folder name; null opens the one in FOLHA_EMPRESA, otherwise the
+		/// first.
 		/// </summary>
 		public static AbreEmpresaResult AbreEmpresa(string nome)
 		{

@@ -5,13 +5,13 @@ using WK.Radar.Objetos;
 namespace WK.Radar.Data
 {
 	/// <summary>
-	/// Os funcionários da empresa, guardados no repositório.
+	/// The company's employees, kept in the repository.
 	/// </summary>
 	public class FuncionarioDataService
 	{
 		public static readonly FuncionarioDataService Instance = new FuncionarioDataService();
 
-		/// <summary>Os funcionários que passam no filtro (null: todos).</summary>
+		/// <summary>The employees that pass the filter (null: all).</summary>
 		public IEnumerable<Funcionario> Busca(AbreEmpresaResult empresa, Predicate<Funcionario> filtro)
 		{
 			return new Repositorio<Funcionario>(empresa).Busca(filtro ?? (f => true));

@@ -7,9 +7,9 @@ using System.Xml.Serialization;
 namespace WK.Radar.Data
 {
 	/// <summary>
-	/// Repositório XML: um arquivo por tipo de entidade por empresa (Pasta\Tipo.xml). Cada leitura
-	/// devolve objetos novos; nada fica só na memória. Na inclusão, um Id numérico zero recebe o
-	/// maior Id gravado mais um.
+	/// XML repository: one file per entity type per company (Pasta\Tipo.xml). Each read returns new
+	/// objects; nothing is kept only in memory. On insert, a numeric Id of zero gets the highest
+	/// saved Id plus one.
 	/// </summary>
 	public class Repositorio<T> where T : class
 	{
@@ -61,7 +61,7 @@ namespace WK.Radar.Data
 		}
 
 		/// <summary>
-		/// Inclui (Id zero: recebe um Id novo) ou substitui o item de mesmo Id.
+		/// Inserts (Id zero: gets a new Id) or replaces the item with the same Id.
 		/// </summary>
 		public void Grava(T item)
 		{

@@ -9,9 +9,9 @@ using WK.Importacao;
 namespace WK.Radar.Importacao
 {
 	/// <summary>
-	/// Importação de um arquivo texto para a empresa aberta: cada linha vira um registro, que a Biz
-	/// grava. Os campos de cada coluna são os escolhidos no leiaute; sem eles, a primeira linha os
-	/// nomeia. A parte que importa de outro modo troca CriaRegistro e GravaRegistro.
+	/// Import of a text file into the open company: each line becomes a record, which the Biz saves.
+	/// The fields of each column are the ones chosen in the layout; without them, the first line
+	/// names them. A part that imports differently overrides CriaRegistro and GravaRegistro.
 	/// </summary>
 	public class RadarImportacaoReflection
 	{
@@ -19,9 +19,10 @@ namespace WK.Radar.Importacao
 		readonly string tipoObjeto;
 		readonly string tipoBiz;
 
-		/// <param name="camposDisponiveis">Os campos que o arquivo pode trazer.</param>
-		/// <param name="tipoObjeto">O tipo do registro ("Tipo, Assembly" fora do WK).</param>
-		/// <param name="tipoBiz">A Biz que grava (ISupportImportacao, criada com a empresa aberta); null: nenhuma.</param>
+		/// <param name="camposDisponiveis">The fields the file may carry.</param>
+		/// <param name="tipoObjeto">The record type ("Tipo, Assembly" outside WK).</param>
+		/// <param name="tipoBiz">The Biz that saves (ISupportImportacao, created with the open
+		/// company); null: none.</param>
 		public RadarImportacaoReflection(CampoDisponivelReflection[] camposDisponiveis, string tipoObjeto, string tipoBiz)
 		{
 			this.camposDisponiveis = camposDisponiveis;
@@ -40,8 +41,8 @@ namespace WK.Radar.Importacao
 		}
 
 		/// <summary>
-		/// Importa o arquivo; devolve quantos registros gravou. Uma linha que falha entra nas
-		/// ocorrências, com o seu número e a mensagem, e as outras seguem.
+		/// Imports the file; returns how many records were saved. A failing line goes into the
+		/// occurrences, with its number and the message, and the other lines carry on.
 		/// </summary>
 		public int Importa(string arquivo, FormatoImportacao formato, List<string> ocorrencias)
 		{

@@ -6,8 +6,8 @@ using WK.Radar.Folha.Objetos;
 namespace WK.Radar.Importacao
 {
 	/// <summary>
-	/// Exportação dos terceiros de uma característica: os registros da empresa aberta que são
-	/// exatamente do tipo do objeto (os terceiros e os grupos ficam juntos no mesmo arquivo).
+	/// Export of the third parties of a characteristic: the open company's records whose type is
+	/// exactly the object's type (third parties and groups are kept together in the same file).
 	/// </summary>
 	public class TerceiroExportacaoReflection : ExportacaoReflection
 	{

@@ -1,6 +1,6 @@
 namespace WK.Radar.Objetos
 {
-	/// <summary>Como o usuário e a senha vão ao servidor de e-mail.</summary>
+	/// <summary>How the user name and password are sent to the e-mail server.</summary>
 	public enum AuthenticationType
 	{
 		Normal,

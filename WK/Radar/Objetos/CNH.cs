@@ -2,7 +2,7 @@ using System;
 
 namespace WK.Radar.Objetos
 {
-	/// <summary>Carteira Nacional de Habilitação do funcionário.</summary>
+	/// <summary>The employee's driving licence (Carteira Nacional de Habilitação).</summary>
 	public class CNH
 	{
 		public string Numero { get; set; }

@@ -2,29 +2,33 @@ using System.Collections.Generic;
 
 namespace WK.Radar.Objetos
 {
-	/// <summary>Cálculo da folha de uma competência, com os empregados calculados e a situação.</summary>
+	/// <summary>
+	/// Payroll calculation for a competence, with the calculated employees and the status.
+	/// </summary>
 	public class Calculo
 	{
 		public uint Id { get; set; }
 		public Competencia CompetenciaCalculo { get; set; }
 		public TipoSituacaoCalculo Situacao { get; set; }
 
-		/// <summary>A folha que o cálculo gera.</summary>
+		/// <summary>The payroll type the calculation produces.</summary>
 		public TipoFolha TipoFolha { get; set; }
 
-		/// <summary>As folhas de quem recebe por quinzena: o adiantamento e a mensal.</summary>
+		/// <summary>The payrolls of those paid fortnightly: the advance and the monthly one.</summary>
 		public static TipoFolha FolhasQuinzenais
 		{
 			get { return TipoFolha.Adiantamento | TipoFolha.Salario; }
 		}
 
-		/// <summary>As folhas de quem recebe por semana.</summary>
+		/// <summary>The payrolls of those paid weekly.</summary>
 		public static TipoFolha FolhasSemanais
 		{
 			get { return TipoFolha.Semanal; }
 		}
 
-		/// <summary>Se alguma rubrica foi incluída, alterada ou removida à mão (Conferência Individual).</summary>
+		/// <summary>
+		/// Whether any payroll item was added, changed or removed by hand (Conferência Individual).
+		/// </summary>
 		public bool TemFolhasAlteradas { get; set; }
 
 		public List<uint> Funcionarios { get; set; } = new List<uint>();

@@ -3,9 +3,9 @@ using System.Collections.Generic;
 namespace WK.Radar.Objetos
 {
 	/// <summary>
-	/// Filtro dos cálculos: competências de CompetenciaInicial a CompetenciaFinal (MinValue: sem
-	/// limite), com algum dos empregados adicionados (nenhum: todos) e na situação indicada (sem ela:
-	/// qualquer uma).
+	/// Calculation filter: competences from CompetenciaInicial to CompetenciaFinal (MinValue: no
+	/// limit), with any of the added employees (none: all) and in the given status (without one:
+	/// any).
 	/// </summary>
 	public class CalculoFiltro
 	{

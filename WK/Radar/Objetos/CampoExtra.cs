@@ -2,7 +2,7 @@ using WK.Radar.Windows;
 
 namespace WK.Radar.Objetos
 {
-	/// <summary>Um campo extra que a empresa criou para um cadastro (CampoExtra.xml).</summary>
+	/// <summary>An extra field the company created for a register (CampoExtra.xml).</summary>
 	public class CampoExtra
 	{
 		public uint Id { get; set; }

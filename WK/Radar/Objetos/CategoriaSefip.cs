@@ -1,11 +1,13 @@
 namespace WK.Radar.Objetos
 {
-	/// <summary>Categoria do trabalhador na SEFIP (tabela do sistema).</summary>
+	/// <summary>Worker category in the SEFIP (system table).</summary>
 	public class CategoriaSefip
 	{
 		public ushort Codigo { get; set; }
 		public string Descricao { get; set; }
-		/// <summary>O transportador autônomo (fretista), que informa o tipo de transportador.</summary>
+		/// <summary>
+		/// The self-employed transporter (fretista), who reports the transporter type.
+		/// </summary>
 		public bool Fretista { get; set; }
 	}
 }

@@ -1,8 +1,8 @@
 namespace WK.Radar.Objetos
 {
 	/// <summary>
-	/// O código de um registro de um empregado no mês: o mês, a posição (o Id do registro) e o
-	/// empregado. O texto é o da ChaveComposta ("MMaa-PPPPPP").
+	/// The code of an employee's record in the month: the month, the position (the record's Id) and
+	/// the employee. The text is that of ChaveComposta ("MMaa-PPPPPP").
 	/// </summary>
 	public class ChaveCompostaFuncionario : ChaveComposta
 	{
@@ -15,7 +15,7 @@ namespace WK.Radar.Objetos
 			IdFuncionario = idFuncionario;
 		}
 
-		/// <summary>O código de um registro ainda não gravado.</summary>
+		/// <summary>The code of a record not saved yet.</summary>
 		public static ChaveCompostaFuncionario MinValue
 		{
 			get { return new ChaveCompostaFuncionario(); }

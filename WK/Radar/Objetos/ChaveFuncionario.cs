@@ -1,8 +1,8 @@
 namespace WK.Radar.Objetos
 {
 	/// <summary>
-	/// Um empregado de um registro coletivo e o Id do registro dele (0: ainda não gravado). Dois são
-	/// o mesmo quando são do mesmo empregado.
+	/// An employee of a collective record and the Id of the employee's record (0: not saved yet). Two
+	/// are equal when they belong to the same employee.
 	/// </summary>
 	public class ChaveFuncionario
 	{

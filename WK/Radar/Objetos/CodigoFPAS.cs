@@ -1,6 +1,6 @@
 namespace WK.Radar.Objetos
 {
-	/// <summary>Código FPAS (tabela do sistema).</summary>
+	/// <summary>FPAS code (system table).</summary>
 	public class CodigoFPAS
 	{
 		public ushort Codigo { get; set; }

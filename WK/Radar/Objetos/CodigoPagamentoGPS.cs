@@ -1,6 +1,6 @@
 namespace WK.Radar.Objetos
 {
-	/// <summary>Código de pagamento da GPS (tabela do sistema).</summary>
+	/// <summary>GPS payment code (system table).</summary>
 	public class CodigoPagamentoGPS
 	{
 		public ushort Codigo { get; set; }

@@ -1,12 +1,12 @@
 namespace WK.Radar.Objetos
 {
-	/// <summary>Conta do plano de contas da empresa.</summary>
+	/// <summary>An account in the company's chart of accounts.</summary>
 	public class Conta
 	{
 		public uint Id { get; set; }
 		public string Nome { get; set; }
 		public TipoConta TipoConta { get; set; }
-		/// <summary>As características da conta (os bits de TipoCaracteristicaConta).</summary>
+		/// <summary>The account's characteristics (the bits of TipoCaracteristicaConta).</summary>
 		public uint Caracteristica { get; set; }
 	}
 }

@@ -1,6 +1,8 @@
 namespace WK.Radar.Objetos
 {
-	/// <summary>As contas aceitas: do tipo, e com alguma das características (nenhuma: todas).</summary>
+	/// <summary>
+	/// The accepted accounts: of the type, and with any of the characteristics (none: all).
+	/// </summary>
 	public class ContaFiltro
 	{
 		public TipoConta? TipoConta { get; set; }

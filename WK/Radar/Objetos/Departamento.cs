@@ -1,6 +1,5 @@
 namespace WK.Radar.Objetos
 {
-	/// <summary>Departamento da empresa.</summary>
 	public class Departamento
 	{
 		public ushort Id { get; set; }

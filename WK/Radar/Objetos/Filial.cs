@@ -1,12 +1,12 @@
 namespace WK.Radar.Objetos
 {
-	/// <summary>Filial (estabelecimento) da empresa.</summary>
+	/// <summary>A branch (establishment) of the company.</summary>
 	public class Filial
 	{
 		public ushort Id { get; set; }
 		public string Nome { get; set; }
 
-		/// <summary>Filial desativada: os seus funcionários não entram em processos coletivos.</summary>
+		/// <summary>A deactivated branch: its employees are left out of collective processes.</summary>
 		public bool Inativa { get; set; }
 	}
 }

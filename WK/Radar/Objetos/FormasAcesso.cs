@@ -1,8 +1,8 @@
 namespace WK.Radar.Objetos
 {
 	/// <summary>
-	/// Como os registros de um cadastro são acessados: pela classificação (na máscara, "##.##.###"),
-	/// pelo código próprio digitado ou pelo código sugerido.
+	/// How the records of a register are accessed: by classification (in the mask, "##.##.###"),
+	/// by a typed own code or by the suggested code.
 	/// </summary>
 	public class FormasAcesso
 	{

@@ -5,11 +5,11 @@ using WK.Radar.Folha.Objetos;
 namespace WK.Radar.Objetos
 {
 	/// <summary>
-	/// Empregado da empresa. As informações da folha ficam junto dele, no mesmo registro.
+	/// Employee of the company. The payroll information is kept with it, in the same record.
 	/// </summary>
 	public class Funcionario : FuncionarioSimplificado
 	{
-		/// <summary>Como a tela chama o funcionário.</summary>
+		/// <summary>What the screens call the employee.</summary>
 		public static string DescricaoTela
 		{
 			get { return "empregado"; }
@@ -35,7 +35,8 @@ namespace WK.Radar.Objetos
 		decimal salario;
 
 		/// <summary>
-		/// O salário em vigor hoje, pelo histórico de salários da folha; sem histórico, o informado.
+		/// The salary in force today, from the payroll salary history; with no history, the one
+		/// entered.
 		/// </summary>
 		public decimal Salario
 		{
@@ -48,8 +49,8 @@ namespace WK.Radar.Objetos
 		}
 
 		/// <summary>
-		/// O salário em vigor na data, pelo histórico de salários da folha; sem salário no histórico
-		/// até ela, o de hoje (Salario).
+		/// The salary in force on the date, from the payroll salary history; with no salary in the
+		/// history up to that date, today's (Salario).
 		/// </summary>
 		public decimal GetSalario(DateTime data)
 		{
@@ -62,7 +63,9 @@ namespace WK.Radar.Objetos
 			DatasRescisaoComplementar = new DateTime[0];
 		}
 
-		/// <summary>Uma cópia do funcionário (as informações da folha são as mesmas).</summary>
+		/// <summary>
+		/// A copy of the employee (the payroll information is the same object, not a copy).
+		/// </summary>
 		public Funcionario(Funcionario funcionario)
 		{
 			foreach (PropertyInfo p in typeof(Funcionario).GetProperties())
@@ -72,30 +75,28 @@ namespace WK.Radar.Objetos
 
 		public FuncionarioFolhaInformacaoAdicional InformacaoFolha { get; set; }
 
-		/// <summary>De quanto em quanto tempo recebe.</summary>
+		/// <summary>How often the employee is paid.</summary>
 		public TipoPeriodoPagamento TipoPeriodoPagamento { get; set; }
 
-		/// <summary>O motivo da demissão, por extenso (vazio se não foi demitido).</summary>
+		/// <summary>The reason for the dismissal, spelled out (empty if not dismissed).</summary>
 		public string DescricaoMotivoDemissao { get; set; }
 
 		public ushort IdSindicato { get; set; }
 
 		public ushort IdEscala { get; set; }
 
-		/// <summary>O sindicato do empregado na data.</summary>
 		public ushort GetSindicato(DateTime data)
 		{
 			return IdSindicato;
 		}
 
-		/// <summary>A escala de trabalho do empregado na data.</summary>
 		public ushort GetEscala(DateTime data)
 		{
 			return IdEscala;
 		}
 
 		/// <summary>
-		/// As informações adicionais do módulo; as da folha servem a todos os módulos da folha.
+		/// The module's additional information; the payroll one serves all payroll modules.
 		/// </summary>
 		public object GetInformacaoAdicional(Modulo modulo)
 		{
@@ -103,10 +104,9 @@ namespace WK.Radar.Objetos
 			return InformacaoFolha;
 		}
 
-		/// <summary>A categoria do trabalhador (6: diretor não empregado, sem FGTS obrigatório).</summary>
+		/// <summary>The worker category (6: non-employee director, FGTS not mandatory).</summary>
 		public ushort CodigoCategoria { get; set; }
 
-		/// <summary>As datas das rescisões complementares do empregado.</summary>
 		public DateTime[] DatasRescisaoComplementar { get; set; }
 
 		public void SetInformacaoAdicional(Modulo modulo, object informacao)
@@ -114,17 +114,17 @@ namespace WK.Radar.Objetos
 			InformacaoFolha = (FuncionarioFolhaInformacaoAdicional)informacao;
 		}
 
-		/// <summary>Carteira de habilitação; null se não tem.</summary>
+		/// <summary>Driving licence; null if there is none.</summary>
 		public CNH CNH { get; set; }
 
-		/// <summary>Carteira de trabalho de estrangeiro; null se não tem.</summary>
+		/// <summary>Foreign worker's work card; null if there is none.</summary>
 		public string CarteiraEstrangeira { get; set; }
 		public DateTime DataChegadaPais { get; set; }
 		public DateTime DataValidadeCarteiraEstrangeira { get; set; }
 
 		/// <summary>
-		/// Se a escala de trabalho mudou entre as datas. A empresa não guarda o histórico de escalas
-		/// do empregado: a escala não muda.
+		/// Whether the work schedule changed between the dates. The company does not keep the
+		/// employee's schedule history: the schedule never changes.
 		/// </summary>
 		public bool TrocouEscalaNoPeriodo(DateTime inicio, DateTime fim)
 		{

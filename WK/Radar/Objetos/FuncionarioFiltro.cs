@@ -4,9 +4,9 @@ using System.Collections.Generic;
 namespace WK.Radar.Objetos
 {
 	/// <summary>
-	/// Filtro de funcionários: os Ids pedidos (nenhum: todos) e os demitidos, que entram quando
-	/// IncluirDemitidos, e então só os demitidos entre DataInicialDemitidos e DataFinalDemitidos
-	/// (quando informadas).
+	/// Employee filter: the requested Ids (none: all) and the dismissed ones, who are included when
+	/// IncluirDemitidos, and then only those dismissed between DataInicialDemitidos and
+	/// DataFinalDemitidos (when given).
 	/// </summary>
 	public class FuncionarioFiltro : IRegraFiltroFuncionario
 	{

@@ -3,9 +3,9 @@ using System;
 namespace WK.Radar.Objetos
 {
 	/// <summary>
-	/// Os funcionários da folha no período: admitidos até o fim dele, com o período de pagamento
-	/// pedido; os demitidos antes do início só com incluirDemitidos. O tipo da regra (a seleção numa
-	/// lista) não muda quem entra.
+	/// The payroll's employees in the period: admitted by its end, with the requested payment period;
+	/// those dismissed before its start only with incluirDemitidos. The rule type (selection in a
+	/// list) does not change who is included.
 	/// </summary>
 	public class FuncionarioFiltroRegraFolhaMensal : IRegraFiltroFuncionario
 	{

@@ -1,6 +1,5 @@
 namespace WK.Radar.Objetos
 {
-	/// <summary>A regra dos funcionários de uma filial.</summary>
 	public class FuncionarioFiltroRegraIdFilial : IRegraFiltroFuncionario
 	{
 		readonly ushort idFilial;

@@ -3,7 +3,7 @@ using System;
 namespace WK.Radar.Objetos
 {
 	/// <summary>
-	/// O que as listas e grades mostram do funcionário; o Funcionario completo deriva dele.
+	/// What lists and grids show of the employee; the full Funcionario derives from it.
 	/// </summary>
 	public class FuncionarioSimplificado
 	{
@@ -32,19 +32,21 @@ namespace WK.Radar.Objetos
 		public DateTime DataAdmissao { get; set; }
 		public DateTime DataDemissao { get; set; }
 
-		/// <summary>Demitido quando a data de demissão é hoje ou antes.</summary>
+		/// <summary>Dismissed when the dismissal date is today or earlier.</summary>
 		public bool EstaDemitido()
 		{
 			return EstaDemitido(DateTime.Today);
 		}
 
-		/// <summary>Demitido quando a data de demissão é a data indicada ou antes.</summary>
+		/// <summary>Dismissed when the dismissal date is the given date or earlier.</summary>
 		public bool EstaDemitido(DateTime data)
 		{
 			return DataDemissao != DateTime.MinValue && DataDemissao <= data;
 		}
 
-		/// <summary>Se já tinha saído da empresa (demitido ou transferido) na data.</summary>
+		/// <summary>
+		/// Whether the employee had already left (dismissed or transferred) by the date.
+		/// </summary>
 		public bool FoiTransferido(DateTime data)
 		{
 			return EstaDemitido(data);

@@ -1,8 +1,8 @@
 namespace WK.Radar.Objetos
 {
 	/// <summary>
-	/// Texto padrão de um lançamento; um '*' na descrição é completado pelo complemento de cada
-	/// lançamento. O código é o número (Id); o módulo é o grupo a que pertence.
+	/// Standard text of an entry; a '*' in the description is filled in with each entry's complement.
+	/// The code is the number (Id); the module is the group it belongs to.
 	/// </summary>
 	public class Historico
 	{

@@ -1,6 +1,8 @@
 namespace WK.Radar.Objetos
 {
-	/// <summary>Uma regra que escolhe funcionários (FuncionarioBiz.Busca, SelecaoFuncionariosControl.Filtro).</summary>
+	/// <summary>
+	/// A rule that picks employees (FuncionarioBiz.Busca, SelecaoFuncionariosControl.Filtro).
+	/// </summary>
 	public interface IRegraFiltroFuncionario
 	{
 		bool Atende(Funcionario funcionario);

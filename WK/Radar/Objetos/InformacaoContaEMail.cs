@@ -4,8 +4,8 @@ using System.Xml.Serialization;
 namespace WK.Radar.Objetos
 {
 	/// <summary>
-	/// A conta de e-mail do sistema: remetente e servidor SMTP. Gravados Host, Port, UserName e
-	/// Password; ConfiguracaoSMTP os entrega (null sem servidor ou porta).
+	/// The system's e-mail account: sender and SMTP server. Host, Port, UserName and Password are
+	/// saved; ConfiguracaoSMTP hands them over (null without a server or port).
 	/// </summary>
 	public class InformacaoContaEMail
 	{

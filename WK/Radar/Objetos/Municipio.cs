@@ -1,6 +1,6 @@
 namespace WK.Radar.Objetos
 {
-	/// <summary>Município (tabela do sistema).</summary>
+	/// <summary>Municipality (system table).</summary>
 	public class Municipio
 	{
 		public ushort Id { get; set; }

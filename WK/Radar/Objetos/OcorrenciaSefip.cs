@@ -1,6 +1,6 @@
 namespace WK.Radar.Objetos
 {
-	/// <summary>Ocorrência da SEFIP (exposição a agente nocivo; tabela do sistema).</summary>
+	/// <summary>SEFIP occurrence (exposure to a harmful agent; system table).</summary>
 	public class OcorrenciaSefip
 	{
 		public ushort Codigo { get; set; }

@@ -1,9 +1,8 @@
 namespace WK.Radar.Objetos
 {
 	/// <summary>
-	/// Os períodos das propriedades gerais da empresa: os meses que as telas mostram
-	/// (visualização), os meses em que se lança (movimentação) e o mês até o qual os lançamentos
-	/// estão bloqueados.
+	/// The periods in the company's general properties: the months the screens show (viewing), the
+	/// months in which entries are made (movement) and the month up to which entries are locked.
 	/// </summary>
 	public class PeriodoMovimentacaoBloqueio
 	{

@@ -1,8 +1,8 @@
 namespace WK.Radar.Objetos
 {
 	/// <summary>
-	/// Os períodos da empresa no sistema empresarial: o mês até o qual a folha já foi integrada à
-	/// contabilidade (MinValue: nenhum).
+	/// The company's periods in the enterprise system: the month up to which the payroll has already
+	/// been integrated into accounting (MinValue: none).
 	/// </summary>
 	public class PeriodosEmpresarial
 	{

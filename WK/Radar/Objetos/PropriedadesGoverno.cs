@@ -3,10 +3,12 @@ using WK.Radar.Data;
 
 namespace WK.Radar.Objetos
 {
-	/// <summary>Parâmetros da legislação, comuns às empresas (PropriedadesGoverno.xml na raiz de dados).</summary>
+	/// <summary>
+	/// Legislation parameters, shared by all companies (PropriedadesGoverno.xml in the data root).
+	/// </summary>
 	public class PropriedadesGoverno
 	{
-		/// <summary>O percentual máximo do auxílio-alimentação pago pelo empregado.</summary>
+		/// <summary>The maximum percentage of the meal allowance paid by the employee.</summary>
 		public decimal PercentualAuxilioAlimentacao { get; set; }
 
 		public static PropriedadesGoverno Le()

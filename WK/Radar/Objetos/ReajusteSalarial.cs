@@ -4,9 +4,9 @@ using System.Collections.Generic;
 namespace WK.Radar.Objetos
 {
 	/// <summary>
-	/// Reajuste salarial coletivo: na data de alteração, o salário de cada funcionário do reajuste
-	/// sobe o percentual ou o valor (TipoReajuste) e vira um salário do histórico dele. O código é
-	/// o mês da alteração e o Id ("MMaa-PPPPPP").
+	/// Collective salary adjustment: on the change date, the salary of each employee in the adjustment
+	/// rises by the percentage or the amount (TipoReajuste) and becomes a salary in their history. The
+	/// code is the month of the change and the Id ("MMaa-PPPPPP").
 	/// </summary>
 	public class ReajusteSalarial : IComparable
 	{
@@ -23,10 +23,10 @@ namespace WK.Radar.Objetos
 		public TipoValor TipoReajuste { get; set; }
 		public decimal ValorReajuste { get; set; }
 
-		/// <summary>O valor do reajuste antes desta edição.</summary>
+		/// <summary>The adjustment value before this edit.</summary>
 		public decimal ReajusteOriginal { get; set; }
 
-		/// <summary>O novo salário é arredondado para reais inteiros.</summary>
+		/// <summary>The new salary is rounded to whole reais.</summary>
 		public bool AplicarArredondamento { get; set; }
 		public bool ManterPisoSalarial { get; set; }
 		public MesAno DataBaseReajuste { get; set; }
@@ -34,7 +34,7 @@ namespace WK.Radar.Objetos
 		public string ComplementoHistorico { get; set; }
 		public bool EhReajusteColetivo { get; set; }
 
-		/// <summary>Os Ids dos funcionários reajustados.</summary>
+		/// <summary>The Ids of the adjusted employees.</summary>
 		public List<uint> Funcionarios { get; set; }
 
 		public bool TemFuncionarios
@@ -57,7 +57,7 @@ namespace WK.Radar.Objetos
 			foreach (uint id in ids) if (!Funcionarios.Contains(id)) Funcionarios.Add(id);
 		}
 
-		/// <summary>O mesmo reajuste gravado (mesmo Id); um novo só é igual a si mesmo.</summary>
+		/// <summary>The same saved adjustment (same Id); a new one equals only itself.</summary>
 		public override bool Equals(object obj)
 		{
 			ReajusteSalarial outro = obj as ReajusteSalarial;
@@ -69,7 +69,7 @@ namespace WK.Radar.Objetos
 			return Id.GetHashCode();
 		}
 
-		/// <summary>Pela data de alteração, e então pelo Id.</summary>
+		/// <summary>By change date, then by Id.</summary>
 		public int CompareTo(object obj)
 		{
 			ReajusteSalarial outro = (ReajusteSalarial)obj;

@@ -2,7 +2,7 @@ using System;
 
 namespace WK.Radar.Objetos
 {
-	/// <summary>Os reajustes com data de alteração entre as duas datas, inclusive.</summary>
+	/// <summary>The adjustments with a change date between the two dates, inclusive.</summary>
 	public class ReajusteSalarialFiltro
 	{
 		public DateTime DataAlteracaoInicial { get; set; }

@@ -3,8 +3,8 @@ using System;
 namespace WK.Radar.Objetos
 {
 	/// <summary>
-	/// Um salário do histórico do funcionário: vale da data de alteração até a do seguinte.
-	/// IdReajusteSalarial é o reajuste coletivo que o gerou (0: nenhum).
+	/// A salary in the employee's history: valid from its change date until the next one's.
+	/// IdReajusteSalarial is the collective adjustment that produced it (0: none).
 	/// </summary>
 	public class Salario
 	{

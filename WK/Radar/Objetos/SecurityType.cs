@@ -1,6 +1,6 @@
 namespace WK.Radar.Objetos
 {
-	/// <summary>Segurança da conexão com o servidor de e-mail.</summary>
+	/// <summary>Security of the connection to the e-mail server.</summary>
 	public enum SecurityType
 	{
 		Nenhuma,

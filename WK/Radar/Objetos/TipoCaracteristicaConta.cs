@@ -2,7 +2,7 @@ using System;
 
 namespace WK.Radar.Objetos
 {
-	/// <summary>As características de uma conta contábil (uma soma de bits).</summary>
+	/// <summary>The characteristics of a ledger account (a sum of bits).</summary>
 	[Flags]
 	public enum TipoCaracteristicaConta
 	{

@@ -1,6 +1,6 @@
 namespace WK.Radar.Objetos
 {
-	/// <summary>O grupo da conta no plano de contas.</summary>
+	/// <summary>The account's group in the chart of accounts.</summary>
 	public enum TipoConta
 	{
 		Ativo,

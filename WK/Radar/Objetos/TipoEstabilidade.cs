@@ -1,6 +1,6 @@
 namespace WK.Radar.Objetos
 {
-	/// <summary>Um tipo de estabilidade no emprego (gestante, acidente de trabalho, CIPA...).</summary>
+	/// <summary>A type of job stability (pregnancy, work accident, CIPA...).</summary>
 	public class TipoEstabilidade
 	{
 		public ushort Codigo { get; set; }

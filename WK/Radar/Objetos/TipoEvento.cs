@@ -1,6 +1,6 @@
 namespace WK.Radar.Objetos
 {
-	/// <summary>Os tipos de evento que um campo de eventos aceita (nenhum: todos).</summary>
+	/// <summary>The event types an event field accepts (none: all).</summary>
 	public enum TipoEvento
 	{
 	}

@@ -4,9 +4,9 @@ using System.ComponentModel;
 namespace WK.Radar.Objetos
 {
 	/// <summary>
-	/// Os tipos de folha de um cálculo. São bits: uma combinação diz quais tipos valem (Todas: todos).
-	/// Nenhum (NaoDefinida) é o tipo não escolhido; os nomes que as partes escrevem de mais de um modo
-	/// têm o mesmo valor.
+	/// The payroll types of a calculation. They are bits: a combination says which types apply (Todas:
+	/// all). Nenhum (NaoDefinida) is the type not chosen; names the parts write in more than one way
+	/// have the same value.
 	/// </summary>
 	[Flags]
 	public enum TipoFolha

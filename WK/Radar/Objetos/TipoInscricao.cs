@@ -3,8 +3,8 @@ using System.ComponentModel;
 namespace WK.Radar.Objetos
 {
 	/// <summary>
-	/// O tipo do número de inscrição. Os nomes de cada tipo são apelidos do mesmo valor: CNPJ, CGC e
-	/// PJ (pessoa jurídica); CPF e Fisica (pessoa física); PIS e Funcionario (o NIT do trabalhador).
+	/// The type of the registration number. The names of each type are aliases of the same value: CNPJ,
+	/// CGC and PJ (legal entity); CPF and Fisica (individual); PIS and Funcionario (the worker's NIT).
 	/// </summary>
 	public enum TipoInscricao
 	{

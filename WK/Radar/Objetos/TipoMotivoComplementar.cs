@@ -2,7 +2,7 @@ using System.ComponentModel;
 
 namespace WK.Radar.Objetos
 {
-	/// <summary>O motivo de uma rescisão ou folha complementar.</summary>
+	/// <summary>The reason for a supplementary termination or payroll.</summary>
 	public enum TipoMotivoComplementar
 	{
 		[Description("(Nenhum)")]

@@ -3,8 +3,8 @@ using System.ComponentModel;
 namespace WK.Radar.Objetos
 {
 	/// <summary>
-	/// De quanto em quanto tempo o empregado recebe. As telas escrevem o mesmo período de mais de um
-	/// modo (Mensal e Mensalista, Quinzenal e Quinzenalista...): são o mesmo valor.
+	/// How often the employee is paid. The screens write the same period in more than one way (Mensal
+	/// and Mensalista, Quinzenal and Quinzenalista...): they are the same value.
 	/// </summary>
 	public enum TipoPeriodoPagamento
 	{

@@ -1,6 +1,6 @@
 namespace WK.Radar.Objetos
 {
-	/// <summary>Para que a regra de filtro escolhe os funcionários: a seleção numa lista.</summary>
+	/// <summary>What the filter rule picks employees for: selection in a list.</summary>
 	public enum TipoRegraFiltroFuncionario
 	{
 		Selecao

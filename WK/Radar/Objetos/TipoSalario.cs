@@ -2,7 +2,7 @@ using System.ComponentModel;
 
 namespace WK.Radar.Objetos
 {
-	/// <summary>Como o salário do funcionário é pago.</summary>
+	/// <summary>How the employee's salary is paid.</summary>
 	public enum TipoSalario
 	{
 		[Description("Nenhum")] Nenhum,

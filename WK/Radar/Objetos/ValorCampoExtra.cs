@@ -2,7 +2,7 @@ using WK.Radar.Windows;
 
 namespace WK.Radar.Objetos
 {
-	/// <summary>O valor de um campo extra num registro do cadastro.</summary>
+	/// <summary>The value of an extra field in a register record.</summary>
 	public class ValorCampoExtra
 	{
 		public uint Id { get; set; }

@@ -3,9 +3,9 @@ using System.Windows.Forms;
 namespace WK.Radar.Windows
 {
 	/// <summary>
-	/// Substituto da atualização das tabelas padrão (rubricas) que o fornecedor distribui: aqui as
-	/// tabelas do sistema vêm com o programa, na raiz de dados, e não há o que baixar; a
-	/// verificação sempre deixa seguir.
+	/// Stands in for the vendor's update of the standard tables (rubricas): here the system tables
+	/// ship with the program, in the data root, so there is nothing to download and the check
+	/// always lets the caller go on.
 	/// </summary>
 	public static class AtualizacaoTabelaPadrao
 	{

@@ -9,9 +9,9 @@ using WK.Radar.Objetos;
 namespace WK.Radar.Windows
 {
 	/// <summary>
-	/// Os campos extras de um cadastro: os que a empresa criou para o processo (CampoExtra.xml)
-	/// aparecem numa aba "Campos Extras" das abas da tela, e os seus valores ficam, por registro,
-	/// em ValorCampoExtra.xml. Sem campos para o processo, não há aba.
+	/// The extra fields of a register: those the company created for the process (CampoExtra.xml)
+	/// appear on a "Campos Extras" tab among the screen's tabs, and their values are kept, per
+	/// record, in ValorCampoExtra.xml. With no fields for the process there is no tab.
 	/// </summary>
 	public class CamposMngrIEx : IDisposable
 	{
@@ -25,7 +25,7 @@ namespace WK.Radar.Windows
 			this.abas = abas;
 		}
 
-		/// <summary>O processo dos campos mostrados; trocá-lo refaz a aba.</summary>
+		/// <summary>The process whose fields are shown; changing it rebuilds the tab.</summary>
 		public ProcessoIEx Processo
 		{
 			get { return processo ?? ProcessoIEx.Grupos; }
@@ -55,7 +55,7 @@ namespace WK.Radar.Windows
 			get { return new Repositorio<ValorCampoExtra>(RadarInstance.EmpresaAtual); }
 		}
 
-		/// <summary>Mostra os valores do registro (o registro novo, de id zero, não tem).</summary>
+		/// <summary>Shows the record's values; a new record (id zero) has none.</summary>
 		public void LeDadosExtra(uint id)
 		{
 			foreach (TextBox texto in campos.Values) texto.Text = string.Empty;
@@ -64,7 +64,7 @@ namespace WK.Radar.Windows
 				if (campos.ContainsKey(valor.Nome)) campos[valor.Nome].Text = valor.Valor;
 		}
 
-		/// <summary>Os valores da tela; null sem campos extras.</summary>
+		/// <summary>The values on the screen; null when there are no extra fields.</summary>
 		public VinculoIEx RecuperaDadosExtra()
 		{
 			if (campos.Count == 0) return null;
@@ -75,7 +75,7 @@ namespace WK.Radar.Windows
 			};
 		}
 
-		/// <summary>Troca os valores gravados do registro pelos lidos da tela.</summary>
+		/// <summary>Replaces the record's saved values with those read from the screen.</summary>
 		public void GravaDadosExtra(VinculoIEx vinculo, uint id)
 		{
 			Repositorio<ValorCampoExtra> valores = Valores;

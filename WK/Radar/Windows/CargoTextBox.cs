@@ -3,7 +3,7 @@ using WK.Radar.Objetos;
 
 namespace WK.Radar.Windows
 {
-	/// <summary>Campo do código do cargo da empresa.</summary>
+	/// <summary>Code of one of the open company's Cargo records.</summary>
 	public class CargoTextBox : RegistroTextBox
 	{
 		public ushort IdCargo

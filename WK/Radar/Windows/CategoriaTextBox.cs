@@ -3,7 +3,7 @@ using WK.Radar.Objetos;
 
 namespace WK.Radar.Windows
 {
-	/// <summary>Campo do código da categoria SEFIP do trabalhador.</summary>
+	/// <summary>Code of the worker's SEFIP category.</summary>
 	public class CategoriaTextBox : RegistroTextBox
 	{
 		public bool ConsideraTratamentoDomestico { get; set; }

@@ -1,6 +1,6 @@
 namespace WK.Radar.Windows
 {
-	/// <summary>O sinal da barra de status: verde parado, amarelo gravando.</summary>
+	/// <summary>The status bar light: green when idle, yellow while saving.</summary>
 	public enum CorSemaforo
 	{
 		Verde,

@@ -4,12 +4,12 @@ using WK.Radar.Objetos;
 namespace WK.Radar.Windows
 {
 	/// <summary>
-	/// Campo do código do departamento. Com a seleção múltipla ativa, aceita vários códigos
-	/// separados por vírgula.
+	/// Code of the department. With multiple selection on, it accepts several codes separated by
+	/// commas.
 	/// </summary>
 	public class DepartamentoTextBox : SelecaoRegistrosTextBox
 	{
-		/// <summary>O código digitado; zero deixa o campo em branco.</summary>
+		/// <summary>The typed code; zero leaves the field blank.</summary>
 		public ushort IdDepartamento
 		{
 			get { return Conversao.ParaUshort(Text.Trim()); }
@@ -21,7 +21,7 @@ namespace WK.Radar.Windows
 			get { return new DepartamentoBiz(RadarInstance.EmpresaAtual); }
 		}
 
-		/// <summary>O departamento, quando um só está escolhido.</summary>
+		/// <summary>Set only when a single department is chosen.</summary>
 		public Departamento DepartamentoSelecionado
 		{
 			get { return (Departamento)RegistroSelecionado; }

@@ -8,8 +8,8 @@ using WK.Windows.Forms;
 namespace WK.Radar.Windows
 {
 	/// <summary>
-	/// Árvore dos departamentos da empresa aberta: a raiz e um nó por departamento, refeita quando
-	/// a empresa é inicializada. Escolher a raiz ou um departamento dispara o evento do nível.
+	/// Departments of the open company: the root and one node per department, rebuilt when the
+	/// company is initialized. Choosing the root or a department fires that level's event.
 	/// </summary>
 	public class DepartamentoTreeView : WKTreeView
 	{
@@ -19,7 +19,7 @@ namespace WK.Radar.Windows
 			RadarInstance.InicializouEmpresa += OnInicializouEmpresa;
 		}
 
-		/// <summary>Escolher um departamento traz também os dos nós abaixo dele.</summary>
+		/// <summary>Choosing a department also brings those of the nodes below it.</summary>
 		public bool IncluirNodosFilhos { get; set; }
 
 		public event TreeViewEventHandler SelecionouElementoRaiz;

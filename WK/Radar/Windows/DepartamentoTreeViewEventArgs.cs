@@ -5,7 +5,7 @@ namespace WK.Radar.Windows
 {
 	public delegate void DepartamentoTreeViewEventHandler(object sender, DepartamentoTreeViewEventArgs e);
 
-	/// <summary>Os departamentos do nó escolhido.</summary>
+	/// <summary>The departments of the chosen node.</summary>
 	public class DepartamentoTreeViewEventArgs : EventArgs
 	{
 		public DepartamentoTreeViewEventArgs(Departamento[] departamentos)

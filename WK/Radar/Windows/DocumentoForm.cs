@@ -4,8 +4,8 @@ using System.Windows.Forms;
 namespace WK.Radar.Windows
 {
 	/// <summary>
-	/// Substituto do visualizador de relatórios e documentos (o gerador de relatórios não faz parte do
-	/// programa): mostra o texto do documento, que pode ser copiado ou impresso pelo sistema.
+	/// Stands in for the report and document viewer (the report generator is not part of the
+	/// program): it shows the document's text, which can be copied or printed through the system.
 	/// </summary>
 	public class DocumentoForm : Form
 	{
@@ -27,7 +27,9 @@ namespace WK.Radar.Windows
 			AcceptButton = ok;
 		}
 
-		/// <summary>Mostra o documento na tela principal; chamado de outra thread, passa para a da tela.</summary>
+		/// <summary>
+		/// Shows the document over the main form; called from another thread, it moves to the form's.
+		/// </summary>
 		public static void Exibe(string titulo, string texto)
 		{
 			Form dono = RadarWinApp.Current != null ? RadarWinApp.Current.MainForm : null;

@@ -2,7 +2,7 @@ using System.Windows.Forms;
 
 namespace WK.Radar.Windows
 {
-	/// <summary>Os estados (UF) do Brasil.</summary>
+	/// <summary>The states (UF) of Brazil.</summary>
 	public class EstadosComboBox : ComboBox
 	{
 		static readonly string[] estados =
@@ -16,7 +16,7 @@ namespace WK.Radar.Windows
 			Items.AddRange(estados);
 		}
 
-		/// <summary>Escolhe a UF; uma que não é estado deixa o campo em branco.</summary>
+		/// <summary>Picks the UF; one that is not a state leaves the field blank.</summary>
 		public string Selecionado
 		{
 			set { SelectedIndex = Items.IndexOf(value ?? string.Empty); }

@@ -5,12 +5,12 @@ using WK.Radar.Objetos;
 namespace WK.Radar.Windows
 {
 	/// <summary>
-	/// Campo do código do evento (rubrica) da empresa, com a descrição em DescricaoLabel. Com a
-	/// seleção múltipla ativa, aceita vários códigos separados por vírgula.
+	/// Code of one of the company's events (rubricas), with its description in DescricaoLabel. With
+	/// multiple selection on, it accepts several codes separated by commas.
 	/// </summary>
 	public class EventoTextBox : SelecaoRegistrosTextBox
 	{
-		/// <summary>Os tipos de evento aceitos; nenhum: todos.</summary>
+		/// <summary>The accepted event types; none means all.</summary>
 		public TipoEvento[] TiposEvento { get; set; }
 
 		public EventoBiz EventoBiz
@@ -18,7 +18,7 @@ namespace WK.Radar.Windows
 			get { return new EventoBiz(RadarInstance.EmpresaAtual); }
 		}
 
-		/// <summary>O evento, quando um só está escolhido.</summary>
+		/// <summary>Set only when a single event is chosen.</summary>
 		public EventoSistema EventoSelecionado
 		{
 			get { return (EventoSistema)RegistroSelecionado; }

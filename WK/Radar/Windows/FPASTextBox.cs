@@ -3,7 +3,6 @@ using WK.Radar.Objetos;
 
 namespace WK.Radar.Windows
 {
-	/// <summary>Campo do código FPAS.</summary>
 	public class FPASTextBox : RegistroTextBox
 	{
 		protected override object Le(uint codigo)

@@ -5,15 +5,15 @@ using WK.Radar.Objetos;
 namespace WK.Radar.Windows
 {
 	/// <summary>
-	/// Campo do código da filial, com o nome dela em DescricaoLabel. Com a seleção múltipla ativa,
-	/// aceita vários códigos separados por vírgula.
+	/// Code of the branch, with its name in DescricaoLabel. With multiple selection on, it accepts
+	/// several codes separated by commas.
 	/// </summary>
 	public class FilialTextBox : SelecaoRegistrosTextBox
 	{
-		/// <summary>O botão OK da tela do campo (Enter o aciona pela tela).</summary>
+		/// <summary>The OK button of the field's form (the form triggers it on Enter).</summary>
 		public Button AcceptButton { get; set; }
 
-		/// <summary>O Id da filial escolhida (0: nenhuma); dado um Id, mostra o código dele.</summary>
+		/// <summary>The Id of the chosen branch (0: none); setting an Id shows its code.</summary>
 		public ushort IdFilial
 		{
 			get { return FilialSelecionada != null ? FilialSelecionada.Id : (ushort)0; }
@@ -25,7 +25,7 @@ namespace WK.Radar.Windows
 			get { return new FilialBiz(RadarInstance.EmpresaAtual); }
 		}
 
-		/// <summary>A filial, quando uma só está escolhida.</summary>
+		/// <summary>Set only when a single branch is chosen.</summary>
 		public Filial FilialSelecionada
 		{
 			get { return (Filial)RegistroSelecionado; }

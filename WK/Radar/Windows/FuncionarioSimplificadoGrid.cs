@@ -6,9 +6,9 @@ using WK.Windows.Forms;
 namespace WK.Radar.Windows
 {
 	/// <summary>
-	/// Grade de funcionários (FuncionarioSimplificado): código e nome, e as colunas que as
-	/// propriedades Exibir* pedem, com a descrição do cargo, do departamento e da filial.
-	/// A empresa não guarda escalas nem centros de custo: essas não têm coluna.
+	/// Employees grid (FuncionarioSimplificado): code and name, plus the columns the Exibir*
+	/// properties ask for, showing the description of the cargo, department and branch.
+	/// The company keeps no shifts (escalas) or cost centres, so those have no column.
 	/// </summary>
 	public class FuncionarioSimplificadoGrid : WKGrid
 	{

@@ -5,10 +5,10 @@ using WK.Radar.Objetos;
 namespace WK.Radar.Windows
 {
 	/// <summary>
-	/// Campo do código do empregado, com o nome dele em DescricaoLabel; RegistroChanged avisa quando
-	/// o empregado escolhido muda. Sem ExibirDemitidos, um demitido não é aceito; com FilialTextBox,
-	/// só os da filial escolhida nela. Com a seleção múltipla ativa, aceita vários códigos separados
-	/// por vírgula (ObjetosSelecionados).
+	/// Code of the employee, with the name in DescricaoLabel; RegistroChanged tells when the chosen
+	/// employee changes. Without ExibirDemitidos a dismissed employee is not accepted; with
+	/// FilialTextBox, only those of the branch chosen there. With multiple selection on, it accepts
+	/// several codes separated by commas (ObjetosSelecionados).
 	/// </summary>
 	public class FuncionarioTextBox : SelecaoRegistrosTextBox
 	{
@@ -16,7 +16,7 @@ namespace WK.Radar.Windows
 
 		public FilialTextBox FilialTextBox { get; set; }
 
-		/// <summary>O empregado, quando um só está escolhido.</summary>
+		/// <summary>Set only when a single employee is chosen.</summary>
 		public Funcionario FuncionarioSelecionado
 		{
 			get { return (Funcionario)RegistroSelecionado; }
@@ -27,7 +27,7 @@ namespace WK.Radar.Windows
 			get { return FuncionarioSelecionado; }
 		}
 
-		/// <summary>O Id do empregado escolhido (0: nenhum); dado um Id, mostra o código dele.</summary>
+		/// <summary>The chosen employee's Id (0: none); setting an Id shows its code.</summary>
 		public uint IdFuncionario
 		{
 			get { return FuncionarioSelecionado != null ? FuncionarioSelecionado.Id : 0; }

@@ -2,7 +2,7 @@ using WK.Windows.Filtro;
 
 namespace WK.Radar.Windows
 {
-	/// <summary>O campo de vários empregados (códigos separados por vírgula), como o filtro o usa.</summary>
+	/// <summary>Several employees (comma-separated codes), as used by the filter.</summary>
 	public class FuncionarioTextBoxSelecaoMultipla : FuncionarioTextBox, ISelecaoMultipla
 	{
 		public FuncionarioTextBoxSelecaoMultipla()

@@ -7,8 +7,8 @@ using WK.Windows.Forms;
 namespace WK.Radar.Windows
 {
 	/// <summary>
-	/// Árvore dos empregados da empresa aberta, refeita quando a empresa é inicializada: a raiz e um
-	/// nó por empregado ("código - nome", ou só o que ExibirCodigo / ExibirNome pedem).
+	/// Employees of the open company, rebuilt when the company is initialized: the root and one
+	/// node per employee ("code - name", or only what ExibirCodigo / ExibirNome ask for).
 	/// </summary>
 	public class FuncionarioTreeView : WKTreeView
 	{

@@ -6,21 +6,21 @@ using WK.Radar.Objetos;
 namespace WK.Radar.Windows
 {
 	/// <summary>
-	/// Campo do código do histórico (o Id), entre os históricos do grupo padrão (o módulo).
-	/// RegistroChanged avisa quando o histórico escolhido muda, digitado ou posto pela tela.
+	/// Code (the Id) of a historico among those of the default group (the module). RegistroChanged
+	/// tells when the chosen historico changes, whether typed or set by the screen.
 	/// </summary>
 	public class HistoricoTextBox : TextBox
 	{
 		Modulo grupo;
 		Historico selecionado = new Historico();
 
-		/// <summary>O gênero do registro nos textos do campo.</summary>
+		/// <summary>The record's grammatical gender in the field's texts.</summary>
 		public bool GeneroMasculino { get; set; } = true;
 
 		public event EventHandler RegistroChanged;
 
 		/// <summary>
-		/// O histórico do código digitado; se não há no grupo, um histórico só com o código.
+		/// The historico of the typed code; if the group has none, a Historico holding only the code.
 		/// </summary>
 		public Historico HistoricoSelecionado
 		{
@@ -28,8 +28,8 @@ namespace WK.Radar.Windows
 		}
 
 		/// <summary>
-		/// O código (Id) do histórico, que o FormDataBinder mostra e lê; 0: nenhum, ou um código
-		/// que não há.
+		/// The historico's code (Id), which the FormDataBinder shows and reads; 0: none, or a
+		/// code that does not exist.
 		/// </summary>
 		public ushort IdHistoricoSelecionado
 		{

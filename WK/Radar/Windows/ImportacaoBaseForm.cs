@@ -8,8 +8,8 @@ using WK.Windows.Forms;
 namespace WK.Radar.Windows
 {
 	/// <summary>
-	/// A tela comum da importação e da exportação: o arquivo, o leiaute (o padrão, separado por
-	/// ';', ou um dos gravados para a função) e o botão que executa.
+	/// The screen shared by import and export: the file, the layout (the default one, separated by
+	/// ';', or one of those saved for the function) and the button that runs it.
 	/// </summary>
 	public abstract class ImportacaoBaseForm : BaseForm
 	{
@@ -27,15 +27,15 @@ namespace WK.Radar.Windows
 			executarButton.Text = acao;
 		}
 
-		/// <summary>A função de importação ou exportação (FuncaoImportacao).</summary>
+		/// <summary>The import or export function (FuncaoImportacao).</summary>
 		public string Funcao { get; set; }
 
 		public Modulo Modulo { get; set; }
 
-		/// <summary>A tela que abriu esta.</summary>
+		/// <summary>The screen that opened this one.</summary>
 		public Control Controle { get; set; }
 
-		/// <summary>Executa no arquivo com o leiaute; devolve a mensagem do resultado.</summary>
+		/// <summary>Runs on the file with the layout; returns the result message.</summary>
 		protected abstract string Executa(FuncaoImportacao funcao, string arquivo, FormatoImportacao formato);
 
 		protected abstract FileDialog CriaDialogo();

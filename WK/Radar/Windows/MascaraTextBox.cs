@@ -6,10 +6,10 @@ using System.Windows.Forms;
 namespace WK.Radar.Windows
 {
 	/// <summary>
-	/// Campo com máscara: cada '#' da Mascara é um dígito (ou letra, com TipoDigito Letra) e os
-	/// demais caracteres são fixos. Ao sair, o texto digitado é posto na máscara; TextoNaoFormatado
-	/// é o texto sem os caracteres fixos. ValidaMascara confere se o texto preenche a máscara (e não é
-	/// só zeros, com ValidaZero; e os dígitos verificadores do CNPJ, CPF ou PIS).
+	/// Each '#' of Mascara is a digit (or a letter, with TipoDigito Letra) and the other characters
+	/// are fixed. On leaving, the typed text is put into the mask; TextoNaoFormatado is the text
+	/// without the fixed characters. ValidaMascara checks that the text fills the mask (and is not
+	/// all zeros, with ValidaZero; and the check digits of the CNPJ, CPF or PIS).
 	/// </summary>
 	public class MascaraTextBox : TextBox
 	{
@@ -22,7 +22,7 @@ namespace WK.Radar.Windows
 			set { mascara = value ?? ""; }
 		}
 
-		/// <summary>A máscara e a conferência do CNPJ, CPF ou PIS; nos demais, a Mascara dada.</summary>
+		/// <summary>Mask and check for CNPJ, CPF or PIS; for the others, the given Mascara.</summary>
 		public TipoMascaraPadrao MascaraPadrao
 		{
 			get { return mascaraPadrao; }
@@ -35,21 +35,21 @@ namespace WK.Radar.Windows
 			}
 		}
 
-		/// <summary>A mensagem de quando o texto não vale.</summary>
+		/// <summary>The message for when the text is not valid.</summary>
 		public string MensagemErro { get; set; }
 
-		/// <summary>Vazio, o campo mostra a máscara sem os dígitos.</summary>
+		/// <summary>When empty, the field shows the mask without the digits.</summary>
 		public bool MostrarMascaraSempre { get; set; }
 
 		public TipoDigito TipoDigito { get; set; }
 
-		/// <summary>Só zeros não vale.</summary>
+		/// <summary>All zeros is not valid.</summary>
 		public bool ValidaZero { get; set; }
 
-		/// <summary>Só aceita dígitos ao digitar.</summary>
+		/// <summary>Only digits can be typed.</summary>
 		public bool Numerico { get; set; }
 
-		/// <summary>O texto sem os caracteres fixos da máscara; dado, é posto na máscara.</summary>
+		/// <summary>The text minus the mask's fixed characters; setting it applies the mask.</summary>
 		public string TextoNaoFormatado
 		{
 			get { return new string(Text.Where(Aceita).ToArray()); }
@@ -61,7 +61,7 @@ namespace WK.Radar.Windows
 			return char.IsDigit(c) || (TipoDigito == TipoDigito.Letra && char.IsLetter(c));
 		}
 
-		// Os caracteres aceitos nos '#' da máscara, na ordem; sem máscara, o próprio texto.
+		// The accepted characters go into the mask's '#' in order; with no mask, the text is kept.
 		string Formata(string texto)
 		{
 			if (mascara.Length == 0) return texto;
@@ -78,7 +78,7 @@ namespace WK.Radar.Windows
 			return formatado.ToString().TrimEnd();
 		}
 
-		/// <summary>O texto preenche a máscara (e passa nas conferências dela).</summary>
+		/// <summary>True when the text fills the mask (and passes its checks).</summary>
 		public bool ValidaMascara(string texto)
 		{
 			string caracteres = new string((texto ?? "").Where(Aceita).ToArray());
@@ -90,7 +90,7 @@ namespace WK.Radar.Windows
 			return true;
 		}
 
-		// Os dois últimos dígitos são os verificadores dos anteriores (pesos a partir de peso1 e peso2).
+		// The last two digits check the ones before them (weights starting at peso1 and peso2).
 		static bool Verifica(string digitos, int peso1, int peso2)
 		{
 			int n = digitos.Length;
@@ -98,7 +98,7 @@ namespace WK.Radar.Windows
 				&& DigitoModulo11(digitos.Substring(0, n - 1), peso2) == digitos[n - 1] - '0';
 		}
 
-		// Módulo 11: pesos decrescentes desde peso, voltando a 9 depois do 2; resto menor que 2 dá 0.
+		// Modulo 11: weights fall from peso, back to 9 after 2; a remainder below 2 gives 0.
 		static int DigitoModulo11(string digitos, int peso)
 		{
 			int soma = 0;

@@ -5,10 +5,10 @@ using WK.Radar.Folha.Objetos;
 namespace WK.Radar.Windows
 {
 	/// <summary>
-	/// Campo do código do motivo de rescisão, com a descrição em DescricaoLabel; RegistroChanged avisa
-	/// quando o motivo escolhido muda. Os códigos de FiltroMotivos não são aceitos; com
-	/// SomenteIndenizacao, só os motivos que indenizam o aviso prévio. Com a seleção múltipla ativa,
-	/// aceita vários códigos separados por vírgula (ObjetosSelecionados).
+	/// Code of the termination reason, with its description in DescricaoLabel; RegistroChanged tells
+	/// when the chosen reason changes. The codes in FiltroMotivos are not accepted; with
+	/// SomenteIndenizacao, only reasons that pay the notice period as indemnity. With multiple
+	/// selection on, it accepts several codes separated by commas (ObjetosSelecionados).
 	/// </summary>
 	public class MotivoRescisaoTextBox : SelecaoRegistrosTextBox
 	{
@@ -19,7 +19,7 @@ namespace WK.Radar.Windows
 
 		public bool SomenteIndenizacao { get; set; }
 
-		/// <summary>Os códigos dos motivos que não podem ser escolhidos.</summary>
+		/// <summary>Codes of the reasons that cannot be chosen.</summary>
 		public ushort[] FiltroMotivos { get; set; }
 
 		public MotivoRescisao MotivoRescisaoSelecionado
@@ -27,7 +27,7 @@ namespace WK.Radar.Windows
 			get { return (MotivoRescisao)RegistroSelecionado; }
 		}
 
-		/// <summary>O código do motivo escolhido (0: nenhum); dado um código, mostra-o.</summary>
+		/// <summary>The chosen reason's code (0: none); setting a code shows it.</summary>
 		public ushort IdRegistroSelecionado
 		{
 			get { return MotivoRescisaoSelecionado != null ? MotivoRescisaoSelecionado.Codigo : (ushort)0; }

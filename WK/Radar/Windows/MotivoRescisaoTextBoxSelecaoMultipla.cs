@@ -2,7 +2,7 @@ using WK.Windows.Filtro;
 
 namespace WK.Radar.Windows
 {
-	/// <summary>O campo de vários motivos de rescisão (códigos separados por vírgula), como o filtro o usa.</summary>
+	/// <summary>Several termination reasons (comma-separated codes), as used by the filter.</summary>
 	public class MotivoRescisaoTextBoxSelecaoMultipla : MotivoRescisaoTextBox, ISelecaoMultipla
 	{
 		public MotivoRescisaoTextBoxSelecaoMultipla()

@@ -3,7 +3,7 @@ using WK.Radar.Objetos;
 
 namespace WK.Radar.Windows
 {
-	/// <summary>Campo do código do município; o estado dele vai para EstadosComboBox.</summary>
+	/// <summary>Code of the municipality; its state is set in EstadosComboBox.</summary>
 	public class MunicipioTextBox : RegistroTextBox
 	{
 		public EstadosComboBox EstadosComboBox { get; set; }

@@ -3,10 +3,10 @@ using WK.Radar.Objetos;
 
 namespace WK.Radar.Windows
 {
-	/// <summary>Campo do código da ocorrência SEFIP.</summary>
+	/// <summary>Code of the SEFIP occurrence.</summary>
 	public class OcorrenciaTextBox : RegistroTextBox
 	{
-		/// <summary>A ocorrência do código digitado; null limpa o campo.</summary>
+		/// <summary>The occurrence of the typed code; setting null clears the field.</summary>
 		public OcorrenciaSefip OcorrenciaSelecionada
 		{
 			get { return (OcorrenciaSefip)RegistroSelecionado; }

@@ -3,7 +3,6 @@ using WK.Radar.Objetos;
 
 namespace WK.Radar.Windows
 {
-	/// <summary>Campo do código de pagamento da GPS.</summary>
 	public class PagamentoGPSTextBox : RegistroTextBox
 	{
 		protected override object Le(uint codigo)

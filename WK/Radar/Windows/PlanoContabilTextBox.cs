@@ -3,7 +3,7 @@ using WK.Radar.Objetos;
 
 namespace WK.Radar.Windows
 {
-	/// <summary>Campo do código da conta contábil; só aceita as contas que passam no Filtro.</summary>
+	/// <summary>Code of the ledger account; only accounts that pass Filtro are accepted.</summary>
 	public class PlanoContabilTextBox : RegistroTextBox
 	{
 		public ContaFiltro Filtro { get; } = new ContaFiltro();

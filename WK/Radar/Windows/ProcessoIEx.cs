@@ -1,6 +1,6 @@
 namespace WK.Radar.Windows
 {
-	/// <summary>O cadastro (processo) a que pertencem os campos extras.</summary>
+	/// <summary>The register (process) the extra fields belong to.</summary>
 	public enum ProcessoIEx
 	{
 		Grupos,

@@ -6,8 +6,8 @@ using WK.Radar.Objetos;
 namespace WK.Radar.Windows
 {
 	/// <summary>
-	/// Edição das formas de acesso de um cadastro: a máscara da classificação (níveis de '#'
-	/// separados por ponto; "99.99" também vale) e se a empresa usa código próprio e classificação.
+	/// Edits a register's access forms: the classification mask (levels of '#' separated by dots;
+	/// "99.99" is also valid) and whether the company uses its own code and classification.
 	/// </summary>
 	public class PropriedadeFormasAcessoControl : UserControl
 	{
@@ -29,7 +29,7 @@ namespace WK.Radar.Windows
 			classificacaoCheckBox.Checked = formasAcesso.UtilizaClassificacao;
 		}
 
-		/// <summary>As formas de acesso da tela, com a máscara em '#'.</summary>
+		/// <summary>The access forms on the screen, with the mask in '#'.</summary>
 		public FormasAcesso FormasAcesso
 		{
 			get
@@ -43,7 +43,7 @@ namespace WK.Radar.Windows
 			}
 		}
 
-		/// <summary>Confere a máscara; se ela não vale, avisa e leva o foco a ela.</summary>
+		/// <summary>Checks the mask; if it is not valid, warns and moves the focus to it.</summary>
 		public bool EhValido
 		{
 			get

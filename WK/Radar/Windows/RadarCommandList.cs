@@ -11,10 +11,10 @@ using WK.Windows.Forms;
 namespace WK.Radar.Windows
 {
 	/// <summary>
-	/// Os comandos de uma tela: os da própria tela (Commands) e os padrão do sistema (abrir e
-	/// fechar empresa, incluir, excluir, filtro, atualizar, imprimir, barras, ajuda, sair...).
-	/// SetCommand liga um item de menu, botão ou botão da barra a um comando; quando a tela está
-	/// ociosa, os itens dos comandos que têm estado são habilitados conforme ele.
+	/// A screen's commands: its own (Commands) and the system's standard ones (open and close
+	/// company, add, delete, filter, refresh, print, bars, help, exit...). SetCommand binds a menu
+	/// item, button or toolbar button to a command; when the screen is idle, the items of commands
+	/// that have a state are enabled according to it.
 	/// </summary>
 	public class RadarCommandList : Component, ISupportInitialize
 	{
@@ -56,7 +56,7 @@ namespace WK.Radar.Windows
 			Application.Idle += OnIdle;
 		}
 
-		/// <summary>Os comandos da própria tela.</summary>
+		/// <summary>The screen's own commands.</summary>
 		public List<Command> Commands { get; private set; }
 
 		public WKGrid Grid { get; set; }
@@ -104,8 +104,8 @@ namespace WK.Radar.Windows
 		}
 
 		/// <summary>
-		/// Liga o item ao comando: clicá-lo executa o comando. Sem comando, nada. O rótulo do comando
-		/// de alteração/consulta passa a mostrar se a tela inclui ou altera.
+		/// Clicking the item runs the command; with no command, nothing is bound. A label bound to
+		/// the change/view command then shows whether the screen is adding or changing.
 		/// </summary>
 		public void SetCommand(object uiElement, Command command)
 		{
@@ -132,8 +132,8 @@ namespace WK.Radar.Windows
 		}
 
 		/// <summary>
-		/// Liga aos comandos os itens do menu de configuração da lista (WKGrid.AdicionaMenuConfiguracao):
-		/// cada um mostra ou esconde a sua coluna, e fica desabilitado sem grade.
+		/// Binds the items of the list's configuration menu (WKGrid.AdicionaMenuConfiguracao): each
+		/// one shows or hides its column, and is disabled when there is no grid.
 		/// </summary>
 		public void SetCommandsGrid(Menu.MenuItemCollection menuItems)
 		{
@@ -153,7 +153,7 @@ namespace WK.Radar.Windows
 			if (comando != null) comando.Execute(e.Button);
 		}
 
-		/// <summary>A tela ociosa: cada comando com estado habilita ou não os seus itens.</summary>
+		/// <summary>On idle, each command with a state enables or disables its items.</summary>
 		void OnIdle(object sender, EventArgs e)
 		{
 			if (ocioso) return;
@@ -163,7 +163,7 @@ namespace WK.Radar.Windows
 				Dictionary<Command, bool> estados = new Dictionary<Command, bool>();
 				foreach (KeyValuePair<object, Command> l in ligacoes.ToArray())
 				{
-					// O item de mostrar a barra fica marcado enquanto ela aparece (com a tela já à vista).
+					// A show-bar item stays checked while its bar is visible (with the screen shown).
 					if (l.Key is MenuItem && l.Value == ExibirBarraStatusCommand && StatusBar != null) ((MenuItem)l.Key).Checked = StatusBar.Visible;
 					if (l.Key is MenuItem && l.Value == ExibirBarraFerramentasCommand && ToolBar != null) ((MenuItem)l.Key).Checked = ToolBar.Visible;
 					if (!l.Value.TemAtualizacao) continue;
@@ -219,7 +219,7 @@ namespace WK.Radar.Windows
 			MessageBox.Show(Form, "A ajuda não está instalada.", "Ajuda", MessageBoxButtons.OK, MessageBoxIcon.Information);
 		}
 
-		/// <summary>Escolhe outra empresa da raiz de dados e a abre.</summary>
+		/// <summary>Picks another company from the data root and opens it.</summary>
 		void AbreEmpresa(object item)
 		{
 			using (Form escolha = new Form { Text = "Abrir Empresa", Width = 320, Height = 300, StartPosition = FormStartPosition.CenterParent, FormBorderStyle = FormBorderStyle.FixedDialog, MinimizeBox = false, MaximizeBox = false })
@@ -236,7 +236,7 @@ namespace WK.Radar.Windows
 			}
 		}
 
-		/// <summary>Imprime as linhas da grade, com os títulos, numa prévia de impressão.</summary>
+		/// <summary>Prints the grid's lines, with the headers, in a print preview.</summary>
 		void Imprime()
 		{
 			string[] linhas = Grid.GetTexto(true).Split(new[] { Environment.NewLine }, StringSplitOptions.None);

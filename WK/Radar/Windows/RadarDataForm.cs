@@ -4,12 +4,12 @@ namespace WK.Radar.Windows
 {
 	public class RadarDataForm : DataForm
 	{
-		/// <summary>Abre o filtro da lista (Exibir > Filtro, F9); só as telas com filtro o têm.</summary>
+		/// <summary>Opens the list filter (Exibir > Filtro, F9), on screens that have one.</summary>
 		public virtual void ExibeFiltro()
 		{
 		}
 
-		/// <summary>Se o usuário pode abrir a tela (o programa confere ao iniciar).</summary>
+		/// <summary>Whether the user may open the screen (the program checks it on start).</summary>
 		public virtual bool PossuiPermissao()
 		{
 			return true;

@@ -10,10 +10,10 @@ using WK.Windows.Forms;
 namespace WK.Radar.Windows
 {
 	/// <summary>
-	/// Tela de registros com filtro da lista (Exibir > Filtro, F9). A tela acrescenta os campos em
-	/// AdicionaCamposFiltro e recebe o resultado em OnFiltrar; SetDataSourceFiltro passa ao filtro a
-	/// lista do editor e o aplica de novo. Os registros gravados e excluídos pelo editor entram e saem
-	/// da lista completa do filtro pela ChaveAlteracaoFiltro.
+	/// Records screen with a list filter (Exibir > Filtro, F9). The screen adds its fields in
+	/// AdicionaCamposFiltro and gets the result in OnFiltrar; SetDataSourceFiltro hands the editor's
+	/// list to the filter and applies it again. Records saved and deleted by the editor enter and
+	/// leave the filter's full list through ChaveAlteracaoFiltro.
 	/// </summary>
 	public class RadarDataFormFiltro<T> : RadarDataForm
 	{
@@ -45,7 +45,7 @@ namespace WK.Radar.Windows
 		{
 		}
 
-		/// <summary>A lista do editor passa a ser a lista completa do filtro, que é aplicado de novo.</summary>
+		/// <summary>The editor's list becomes the filter's full list; the filter is reapplied.</summary>
 		protected void SetDataSourceFiltro()
 		{
 			LigaEditor();

@@ -4,9 +4,9 @@ using WK.Radar.Data;
 namespace WK.Radar.Windows
 {
 	/// <summary>
-	/// O log de processo de uma tela: o dia, a entrada e a saída, a função, o usuário, o período
-	/// que os registros tratados cobrem e quantos foram incluídos, alterados e excluídos.
-	/// GravaProcesso o guarda na empresa (LogProcesso.xml).
+	/// A screen's process log: the day, the entry and exit times, the function, the user, the period
+	/// the handled records cover and how many were added, changed and deleted. GravaProcesso keeps
+	/// it in the company (LogProcesso.xml).
 	/// </summary>
 	public class RadarDataFormRegistroEditor
 	{
@@ -15,7 +15,7 @@ namespace WK.Radar.Windows
 		public DateTime HoraEntrada { get; set; }
 		public DateTime HoraSaida { get; set; }
 
-		/// <summary>A função da tela; SetProcessoFuncao a passa ao processo.</summary>
+		/// <summary>The screen's function; SetProcessoFuncao passes it to the process.</summary>
 		public byte Funcao { get; set; }
 
 		public byte FuncaoProcesso { get; set; }
@@ -56,7 +56,7 @@ namespace WK.Radar.Windows
 			Usuario = usuario;
 		}
 
-		/// <summary>O período do processo vai da menor à maior data tratada.</summary>
+		/// <summary>The process period runs from the earliest to the latest date handled.</summary>
 		public void SetProcessoDataInicialProcesso(DateTime data)
 		{
 			if (DataInicialProcesso == DateTime.MinValue || data < DataInicialProcesso) DataInicialProcesso = data;
@@ -82,7 +82,7 @@ namespace WK.Radar.Windows
 			QtdExclusoes++;
 		}
 
-		/// <summary>Guarda o processo na empresa aberta; gravar de novo atualiza o mesmo registro.</summary>
+		/// <summary>Saves to the open company; saving again updates the same record.</summary>
 		public void GravaProcesso()
 		{
 			if (!RadarInstance.TemEmpresaAberta) return;

@@ -7,9 +7,9 @@ using WK.Windows.Forms;
 namespace WK.Radar.Windows
 {
 	/// <summary>
-	/// Árvore de datas: a raiz (RootName), os anos do período, os meses de cada ano e, com
-	/// MostrarData, os dias de cada mês (criados ao abrir o mês). Escolher um nó dispara o evento do
-	/// seu nível.
+	/// Date tree: the root (RootName), the years of the period, the months of each year and, with
+	/// MostrarData, the days of each month (created when the month is expanded). Choosing a node
+	/// fires the event of its level.
 	/// </summary>
 	public class RadarDataTreeView : WKTreeView
 	{
@@ -21,14 +21,14 @@ namespace WK.Radar.Windows
 
 		public string RootName { get; set; }
 
-		/// <summary>Mostra os dias abaixo dos meses.</summary>
+		/// <summary>Shows the days under the months.</summary>
 		public bool MostrarData { get; set; }
 
 		public TipoOrdenacao Ordenacao { get; set; }
 
 		PeriodosEmpresarial periodosEmpresarial;
 
-		/// <summary>Os períodos do sistema empresarial: os meses já integrados à contabilidade ficam em cinza.</summary>
+		/// <summary>Business system periods: months already posted to accounting are greyed.</summary>
 		public PeriodosEmpresarial PeriodosEmpresarial
 		{
 			get { return periodosEmpresarial; }
@@ -47,7 +47,7 @@ namespace WK.Radar.Windows
 		public event DataTreeViewMesAnoEventHandler SelecionouMesAno;
 		public event DataTreeViewDataEventHandler SelecionouData;
 
-		/// <summary>Refaz a árvore com os meses de inicio a fim.</summary>
+		/// <summary>Rebuilds the tree with the months from inicio to fim.</summary>
 		public void SetPeriodo(MesAno inicio, MesAno fim)
 		{
 			BeginUpdate();

@@ -3,7 +3,7 @@ using WK.Importacao;
 
 namespace WK.Radar.Windows
 {
-	/// <summary>Exportação dos registros da empresa aberta pela função escolhida.</summary>
+	/// <summary>Exports the open company's records through the chosen function.</summary>
 	public class RadarExportacaoForm : ImportacaoBaseForm
 	{
 		public RadarExportacaoForm() : base("Exportar") { }

@@ -4,12 +4,12 @@ using WK.Importacao;
 
 namespace WK.Radar.Windows
 {
-	/// <summary>Importação de um arquivo para a empresa aberta pela função escolhida.</summary>
+	/// <summary>Imports a file into the open company through the chosen function.</summary>
 	public class RadarImportacaoForm : ImportacaoBaseForm
 	{
 		public RadarImportacaoForm() : base("Importar") { }
 
-		/// <summary>Se alguma importação desta tela gravou registros.</summary>
+		/// <summary>Whether any import from this screen saved records.</summary>
 		public bool ImportouRegistros { get; private set; }
 
 		protected override string Executa(FuncaoImportacao funcao, string arquivo, FormatoImportacao formato)

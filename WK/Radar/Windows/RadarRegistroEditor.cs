@@ -7,24 +7,24 @@ using WK.Windows.Forms;
 namespace WK.Radar.Windows
 {
 	/// <summary>
-	/// Editor de registros das telas do sistema, sobre a empresa aberta. Os registros incluídos,
-	/// excluídos e alterados vão para o log de auditoria da empresa (RadarLog).
+	/// Record editor of the system's screens, over the open company. Added, deleted and changed
+	/// records go to the company's audit log (RadarLog).
 	/// </summary>
 	public class RadarRegistroEditor : RegistroEditor
 	{
-		/// <summary>A barra de status da tela: o filtro e o semáforo da gravação.</summary>
+		/// <summary>The screen's status bar: the filter and the saving light.</summary>
 		public new RadarStatusBar StatusBar
 		{
 			get { return base.StatusBar as RadarStatusBar; }
 			set { base.StatusBar = value; }
 		}
 
-		/// <summary>A gravação começou (o semáforo da barra fica amarelo, se a tela quer).</summary>
+		/// <summary>Saving started (the bar's light turns yellow, if the screen wants it).</summary>
 		protected virtual void OnIniciouGravacao()
 		{
 		}
 
-		/// <summary>Grava avisando o início; ao fim o semáforo volta ao verde.</summary>
+		/// <summary>Announces the start of saving; at the end the light goes back to green.</summary>
 		public override bool Grava(object tag)
 		{
 			OnIniciouGravacao();
@@ -40,7 +40,7 @@ namespace WK.Radar.Windows
 
 		RadarDataFormRegistroEditor radarDataFormRegistroEditor;
 
-		/// <summary>O log de processo da tela do editor.</summary>
+		/// <summary>The process log of the editor's screen.</summary>
 		public RadarDataFormRegistroEditor RadarDataFormRegistroEditor
 		{
 			get { return radarDataFormRegistroEditor ?? (radarDataFormRegistroEditor = new RadarDataFormRegistroEditor()); }
@@ -86,7 +86,7 @@ namespace WK.Radar.Windows
 			Log("Alteração para", chave, Processo(processo), mensagem);
 		}
 
-		// Os processos da folha têm no log o mesmo nome.
+		// Payroll processes have the same name in the log.
 		static RadarLog.TipoProcessoLog Processo(TipoProcessoLog processo)
 		{
 			return (RadarLog.TipoProcessoLog)Enum.Parse(typeof(RadarLog.TipoProcessoLog), processo.ToString());

@@ -5,8 +5,8 @@ using WK.Windows.Forms;
 namespace WK.Radar.Windows
 {
 	/// <summary>
-	/// Barra de status das telas do sistema: a marca de filtro ativo e o semáforo, que fica amarelo
-	/// enquanto o editor grava.
+	/// Status bar of the system's screens: the active-filter mark and the light, which turns yellow
+	/// while the editor saves.
 	/// </summary>
 	public class RadarStatusBar : WKStatusBar
 	{
@@ -18,7 +18,7 @@ namespace WK.Radar.Windows
 			Items.Add(semaforo);
 		}
 
-		/// <summary>Mostra as partes da barra (a barra de status antiga tinha painéis); esta sempre as mostra.</summary>
+		/// <summary>The old status bar had panels to show; this one always shows its parts.</summary>
 		public bool ShowPanels { get; set; }
 
 		public CorSemaforo CorSemaforo

@@ -3,9 +3,9 @@ using System.Windows.Forms;
 namespace WK.Radar.Windows
 {
 	/// <summary>
-	/// Barra de ferramentas das telas. Ligada a uma lista de comandos, põe antes dos botões da tela
-	/// os botões padrão (imprimir, filtro, excluir, sobre), cada um no seu comando; a tela pode
-	/// escondê-los. O botão Localizar não tem comando e começa escondido.
+	/// Toolbar of the screens. Once bound to a command list, it puts the standard buttons (print,
+	/// filter, delete, about) before the screen's buttons, each on its command; the screen may hide
+	/// them. The Localizar button has no command and starts hidden.
 	/// </summary>
 	public class RadarToolBar : ToolBar
 	{

@@ -11,8 +11,8 @@ using WK.Windows;
 namespace WK.Radar.Windows
 {
 	/// <summary>
-	/// O programa: abre a empresa, cria a tela principal, avisa os editores da empresa aberta e
-	/// roda a tela.
+	/// The program: opens the company, creates the main form, tells the editors about the open
+	/// company and runs the form.
 	/// </summary>
 	public class RadarWinApp : WinApp
 	{
@@ -59,13 +59,13 @@ namespace WK.Radar.Windows
 			Application.Run(MainForm);
 		}
 
-		// O erro de uma regra que interrompe uma ação da tela é mostrado, e a tela segue.
+		// The error of a rule that stops a screen action is shown, and the screen carries on.
 		static void MostraErro(object sender, ThreadExceptionEventArgs e)
 		{
 			MessageBox.Show(Current.MainForm, e.Exception.Message, Current.Titulo ?? Current.Nome, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 		}
 
-		/// <summary>Abre outra empresa (o nome da pasta) e avisa os editores, como na partida.</summary>
+		/// <summary>Opens another company (folder name) and tells the editors, as on start.</summary>
 		public void AbreEmpresa(string nome)
 		{
 			AbreEmpresaResult empresa = Dados.AbreEmpresa(nome);
@@ -75,8 +75,8 @@ namespace WK.Radar.Windows
 		}
 
 		/// <summary>
-		/// Abre outro programa do sistema (exe) que está ao lado deste, com os argumentos; se ele não
-		/// está, avisa o usuário.
+		/// Starts another program of the system (exe) that sits next to this one, with the arguments;
+		/// if it is not there, the user is told.
 		/// </summary>
 		public static void ExecutaProgramaRadar(Modulo modulo, string programa, string argumentos)
 		{
@@ -86,8 +86,8 @@ namespace WK.Radar.Windows
 		}
 
 		/// <summary>
-		/// Substituto do configurador de relatórios (o gerador de relatórios não faz parte do programa):
-		/// pergunta se o relatório do módulo (a função) é gerado.
+		/// Stands in for the report configurator (the report generator is not part of the program):
+		/// asks whether the module's report (the function) is generated.
 		/// </summary>
 		public static RadarInterop.ExibeConfiguradorResult ConfiguraRelatorio(Modulo modulo, string funcao, string titulo, TipoDataRelatorio tipoData, TipoUtilizacaoLinhaSub linhaSub)
 		{
@@ -95,19 +95,19 @@ namespace WK.Radar.Windows
 			return new RadarInterop.ExibeConfiguradorResult { GerarRelatorio = gerar, Titulo = titulo };
 		}
 
-		/// <summary>Mostra o relatório configurado (substituto do visualizador: o texto do relatório).</summary>
+		/// <summary>Shows the configured report (in place of the viewer: the report's text).</summary>
 		public static void ExibeRelatoriosWKRel(AbreEmpresaResult empresa, DocumentoMedias relatorio, RadarInterop.ExibeConfiguradorResult configurador, object parametros)
 		{
 			DocumentoForm.Exibe(configurador.Titulo, relatorio.GetTexto(empresa));
 		}
 
-		/// <summary>Fecha a empresa aberta; quem chama fecha a tela principal.</summary>
+		/// <summary>Closes the open company; the caller closes the main form.</summary>
 		public void FechaEmpresa()
 		{
 			RadarInstance.DefineEmpresa(null);
 		}
 
-		/// <summary>Lê de novo os dados da empresa aberta: os editores recebem de novo os seus eventos.</summary>
+		/// <summary>Reads the open company's data again: the editors get their events again.</summary>
 		public void Atualiza()
 		{
 			if (RadarInstance.TemEmpresaAberta) RadarInstance.InicializaEmpresa();

@@ -5,8 +5,8 @@ using WK.Windows.Forms;
 namespace WK.Radar.Windows
 {
 	/// <summary>
-	/// Campo do código de um registro de uma tabela, com a descrição dele em DescricaoLabel (ou o
-	/// aviso de que o código não foi encontrado). Cada tipo de campo diz como lê o registro.
+	/// Code of a record of a table, with its description in DescricaoLabel (or the notice that the
+	/// code was not found). Each kind of field says how it reads the record.
 	/// </summary>
 	public abstract class RegistroTextBox : WKTextBox
 	{
@@ -14,20 +14,20 @@ namespace WK.Radar.Windows
 
 		public Label DescricaoLabel { get; set; }
 
-		/// <summary>O gênero do registro no aviso de código não encontrado.</summary>
+		/// <summary>The record's grammatical gender in the code-not-found notice.</summary>
 		public bool GeneroMasculino { get; set; } = true;
 
-		/// <summary>O registro escolhido mudou (o código foi digitado ou trocado).</summary>
+		/// <summary>The chosen record changed (the code was typed or replaced).</summary>
 		public event EventHandler RegistroChanged;
 
-		/// <summary>O código digitado; zero deixa o campo em branco.</summary>
+		/// <summary>The typed code; zero leaves the field blank.</summary>
 		public uint IdRegistroSelecionado
 		{
 			get { return Conversao.ParaUint(Text.Trim()); }
 			set { Text = value == 0 ? string.Empty : value.ToString(); }
 		}
 
-		/// <summary>O registro do código digitado; null se não há.</summary>
+		/// <summary>The record of the typed code; null if there is none.</summary>
 		protected object RegistroSelecionado
 		{
 			get { return registro; }

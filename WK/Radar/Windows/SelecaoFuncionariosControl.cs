@@ -12,9 +12,8 @@ using WK.Windows.Forms.Validators;
 namespace WK.Radar.Windows
 {
 	/// <summary>
-	/// Lista de funcionários para marcar: os da empresa aberta que atendem o Filtro (Reload), ou
-	/// os dados por SetFuncionarios. A marcação (Selecionados) fica guardada pelo Id e vale para
-	/// os que a lista mostra.
+	/// Employees to tick: those of the open company that meet Filtro (Reload), or those given by
+	/// SetFuncionarios. The ticks (Selecionados) are kept by Id and apply to those the list shows.
 	/// </summary>
 	public class SelecaoFuncionariosControl : UserControl, ISupportInitialize
 	{
@@ -37,10 +36,10 @@ namespace WK.Radar.Windows
 			Controls.Add(lista);
 		}
 
-		/// <summary>A regra dos funcionários listados por Reload; null: todos.</summary>
+		/// <summary>The rule for the employees Reload lists; null: all.</summary>
 		public IRegraFiltroFuncionario Filtro { get; set; }
 
-		/// <summary>Ao listar, todos começam marcados.</summary>
+		/// <summary>When listed, all start ticked.</summary>
 		public bool IniciarSelecionados { get; set; }
 
 		public bool ExibirContextMenuDemitidos { get; set; }
@@ -48,7 +47,6 @@ namespace WK.Radar.Windows
 		public bool MultiEmpresa { get; set; }
 		public bool TreeFiliais { get; set; }
 
-		/// <summary>Os funcionários listados.</summary>
 		public FuncionarioSimplificado[] Funcionarios
 		{
 			get { return funcionarios; }
@@ -62,7 +60,7 @@ namespace WK.Radar.Windows
 			Mostra();
 		}
 
-		/// <summary>Lista os funcionários da empresa aberta que atendem o filtro.</summary>
+		/// <summary>Lists the open company's employees that meet the filter.</summary>
 		public void Mostra(FuncionarioFiltro filtro)
 		{
 			Filtro = filtro;
@@ -75,13 +73,12 @@ namespace WK.Radar.Windows
 			SetFuncionarios(new FuncionarioBiz(RadarInstance.EmpresaAtual).Busca(Filtro).Select(f => new FuncionarioSimplificado(f)).ToArray());
 		}
 
-		/// <summary>Se a lista tem funcionários demitidos.</summary>
 		public bool GridEstaExibindoDemitidos
 		{
 			get { return funcionarios.Any(f => f.EstaDemitido()); }
 		}
 
-		/// <summary>Os Ids marcados entre os listados.</summary>
+		/// <summary>The ticked Ids among those listed.</summary>
 		public uint[] Selecionados
 		{
 			get { return funcionarios.Where(f => marcados.Contains(f.Id)).Select(f => f.Id).ToArray(); }
@@ -98,13 +95,13 @@ namespace WK.Radar.Windows
 			get { return funcionarios.Where(f => marcados.Contains(f.Id)).ToArray(); }
 		}
 
-		/// <summary>Os marcados, também os de filiais inativas (que a validação recusa).</summary>
+		/// <summary>The ticked ones, also in inactive branches (which validation rejects).</summary>
 		public uint[] GetSelecionadosConsiderandoFiliaisInativas()
 		{
 			return Selecionados;
 		}
 
-		/// <summary>Marca ou desmarca os listados que atendem o filtro.</summary>
+		/// <summary>Ticks or unticks the listed employees that meet the filter.</summary>
 		public void Seleciona(FuncionarioFiltro filtro, bool selecionar)
 		{
 			HashSet<uint> atendem = new HashSet<uint>(new FuncionarioBiz(RadarInstance.EmpresaAtual).Busca(filtro).Select(f => f.Id));
@@ -129,8 +126,8 @@ namespace WK.Radar.Windows
 		}
 
 		/// <summary>
-		/// Validação (CustomValidator): nenhum marcado pode estar numa filial inativa; a mensagem lista os
-		/// que estão.
+		/// Validation (CustomValidator): no ticked employee may be in an inactive branch; the message
+		/// lists those that are.
 		/// </summary>
 		public void ValidaFuncionariosEmFiliaisInativas(object sender, CustomValidationEventArgs e)
 		{
@@ -154,7 +151,7 @@ namespace WK.Radar.Windows
 			Mostra();
 		}
 
-		// Refaz a lista com a marcação guardada.
+		// Rebuilds the list with the kept ticks.
 		void Mostra()
 		{
 			atualizando++;

@@ -7,9 +7,9 @@ using WK.Radar.Relatorio.Leiaute;
 namespace WK.Radar.Windows
 {
 	/// <summary>
-	/// A escolha do documento a gerar: os tipos de leiaute que a tela acrescenta, cada um com o modelo
-	/// padrão, os campos de filtro da tela e, se pedido, "Manter filtro ativado" (a tela volta depois de
-	/// gerar). Não há editor de leiautes: os modelos são os que o programa traz.
+	/// Choice of the document to generate: the layout types the screen adds, each with the default
+	/// template, the screen's filter fields and, if asked, "Manter filtro ativado" (the screen comes
+	/// back after generating). There is no layout editor: the templates are those the program ships.
 	/// </summary>
 	public class SelecaoLeiauteForm : Form
 	{
@@ -20,8 +20,8 @@ namespace WK.Radar.Windows
 		readonly CheckBox manterFiltroCheckBox = new CheckBox { Name = "manterFiltroCheckBox", Text = "Manter filtro ativado", Dock = DockStyle.Bottom };
 
 		/// <summary>
-		/// As opções da tela: visualizar e imprimir (o documento é mostrado, e dali impresso),
-		/// exportar e editar modelos (não há), manter o filtro ativado e escolher vários leiautes.
+		/// The screen's options: view and print (the document is shown, and printed from there),
+		/// export and edit templates (not available), keep the filter on and choose several layouts.
 		/// </summary>
 		protected SelecaoLeiauteForm(bool visualizar, bool imprimir, bool exportar, bool manterFiltro, bool selecaoMultipla, bool editarModelos)
 		{
@@ -55,7 +55,7 @@ namespace WK.Radar.Windows
 			if (tiposListBox.SelectedIndex == -1) tiposListBox.SelectedIndex = 0;
 		}
 
-		/// <summary>Põe os campos de filtro da tela abaixo da lista.</summary>
+		/// <summary>Puts the screen's filter fields below the list.</summary>
 		public void AdicionaControleFiltro(Control controle)
 		{
 			controle.Dock = DockStyle.Fill;
@@ -64,7 +64,7 @@ namespace WK.Radar.Windows
 			ClientSize = new Size(Math.Max(ClientSize.Width, controle.Width), ClientSize.Height + controle.Height);
 		}
 
-		/// <summary>Os leiautes escolhidos, cada um no modelo padrão.</summary>
+		/// <summary>The chosen layouts, each in the default template.</summary>
 		public LeiauteSelecionado[] Selecionados
 		{
 			get { return tiposListBox.SelectedItems.Cast<TipoLeiaute>().Select(t => new LeiauteSelecionado(t, ModeloPadrao)).ToArray(); }
@@ -75,7 +75,6 @@ namespace WK.Radar.Windows
 			get { return manterFiltroCheckBox.Checked; }
 		}
 
-		/// <summary>Um leiaute escolhido: o tipo e o modelo.</summary>
 		public class LeiauteSelecionado
 		{
 			public LeiauteSelecionado(TipoLeiaute tipoLeiaute, string modelo)

@@ -1,13 +1,13 @@
 namespace WK.Radar.Windows
 {
-	/// <summary>O que o MascaraTextBox aceita em cada '#' da máscara.</summary>
+	/// <summary>What MascaraTextBox accepts in each '#' of the mask.</summary>
 	public enum TipoDigito
 	{
-		/// <summary>Só dígitos.</summary>
+		/// <summary>Digits only.</summary>
 		Numero,
-		/// <summary>Um dígito por posição (como Numero).</summary>
+		/// <summary>One digit per position (same as Numero).</summary>
 		Unico = Numero,
-		/// <summary>Letras e dígitos.</summary>
+		/// <summary>Letters and digits.</summary>
 		Letra
 	}
 }

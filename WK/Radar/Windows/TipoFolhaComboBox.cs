@@ -5,9 +5,9 @@ using WK.Windows.Forms;
 namespace WK.Radar.Windows
 {
 	/// <summary>
-	/// Escolha de um tipo de folha, entre os de SetTiposExibir (todos, de início). Sem tipo escolhido,
-	/// TipoFolhaSelecionado é o último valor dado a ele (Todas, Nenhum...), que as telas usam para
-	/// "não escolhido".
+	/// Choice of a payroll type among those of SetTiposExibir (all, at first). With no type chosen,
+	/// TipoFolhaSelecionado is the last value given to it (Todas, Nenhum...), which the screens use
+	/// for "not chosen".
 	/// </summary>
 	public class TipoFolhaComboBox : BaseEnumComboBox
 	{
@@ -19,7 +19,7 @@ namespace WK.Radar.Windows
 			EnumType = typeof(TipoFolha);
 		}
 
-		/// <summary>Falso: todos os tipos podem ser escolhidos.</summary>
+		/// <summary>False: every type can be chosen.</summary>
 		public bool ExibirApenasDefiniveis { get; set; }
 
 		public void SetTiposExibir(TipoFolha tipos)
@@ -38,7 +38,7 @@ namespace WK.Radar.Windows
 			}
 		}
 
-		// Um tipo só (um bit), entre os que se pode exibir.
+		// A single type (one bit), among those that may be shown.
 		protected override bool ExibeValor(Enum tipo)
 		{
 			int bit = Convert.ToInt32(tipo);

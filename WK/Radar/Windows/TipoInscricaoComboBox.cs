@@ -10,7 +10,7 @@ namespace WK.Radar.Windows
 			EnumType = typeof(TipoInscricao);
 		}
 
-		/// <summary>O tipo escolhido; Nenhum se não há.</summary>
+		/// <summary>The chosen type; Nenhum if there is none.</summary>
 		public TipoInscricao TipoInscricaoSelecionada
 		{
 			get { return SelectedEnumValue == null ? TipoInscricao.Nenhum : (TipoInscricao)SelectedEnumValue; }

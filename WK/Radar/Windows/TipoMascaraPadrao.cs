@@ -1,8 +1,8 @@
 namespace WK.Radar.Windows
 {
 	/// <summary>
-	/// As máscaras prontas do MascaraTextBox: o CNPJ, o CPF e o PIS têm máscara e dígitos
-	/// verificadores próprios; Classificacao e Contribuinte usam a Mascara dada.
+	/// The ready-made masks of MascaraTextBox: CNPJ, CPF and PIS have their own mask and check
+	/// digits; Classificacao and Contribuinte use the given Mascara.
 	/// </summary>
 	public enum TipoMascaraPadrao
 	{

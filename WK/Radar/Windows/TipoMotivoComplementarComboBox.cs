@@ -6,8 +6,8 @@ using WK.Windows.Forms;
 namespace WK.Radar.Windows
 {
 	/// <summary>
-	/// A lista dos motivos de complemento, com "(Nenhum)"; OcultarComplementos13Salario tira os
-	/// complementos de 13º salário. TipoFolha é a folha que o complemento completa.
+	/// The list of supplement reasons, with "(Nenhum)"; OcultarComplementos13Salario removes the
+	/// 13th-salary supplements. TipoFolha is the payroll the supplement completes.
 	/// </summary>
 	public class TipoMotivoComplementarComboBox : BaseEnumComboBox
 	{
@@ -32,7 +32,7 @@ namespace WK.Radar.Windows
 
 		public TipoFolha TipoFolha { get; set; }
 
-		/// <summary>O motivo escolhido; Nenhum sem escolha.</summary>
+		/// <summary>The chosen reason; Nenhum when none is chosen.</summary>
 		public TipoMotivoComplementar TipoMotivoComplementarSelecionado
 		{
 			get { return SelectedEnumValue == null ? TipoMotivoComplementar.Nenhum : (TipoMotivoComplementar)SelectedEnumValue; }

@@ -1,6 +1,6 @@
 namespace WK.Radar.Windows
 {
-	/// <summary>A ordem dos nós de uma árvore de cadastros.</summary>
+	/// <summary>The order of the nodes in a register tree.</summary>
 	public enum TipoOrdenacaoTreeView
 	{
 		Codigo,

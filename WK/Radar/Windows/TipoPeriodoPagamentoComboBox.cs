@@ -3,7 +3,6 @@ using WK.Windows.Forms;
 
 namespace WK.Radar.Windows
 {
-	/// <summary>Escolha do período de pagamento dos empregados.</summary>
 	public class TipoPeriodoPagamentoComboBox : BaseEnumComboBox
 	{
 		public TipoPeriodoPagamentoComboBox()
@@ -11,7 +10,7 @@ namespace WK.Radar.Windows
 			EnumType = typeof(TipoPeriodoPagamento);
 		}
 
-		/// <summary>O período escolhido; nenhum escolhido dá Nenhum.</summary>
+		/// <summary>The chosen period; Nenhum when none is chosen.</summary>
 		public TipoPeriodoPagamento TipoPeriodoPagamentoSelecionado
 		{
 			get { return SelectedEnumValue is TipoPeriodoPagamento ? (TipoPeriodoPagamento)SelectedEnumValue : TipoPeriodoPagamento.Nenhum; }

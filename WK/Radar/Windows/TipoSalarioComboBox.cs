@@ -4,7 +4,7 @@ using WK.Windows.Forms;
 namespace WK.Radar.Windows
 {
 	/// <summary>
-	/// Escolha do tipo de salário pela descrição, sem as descrições do Filtro.
+	/// Choice of the salary type by its description, leaving out the descriptions in Filtro.
 	/// </summary>
 	public class TipoSalarioComboBox : BaseEnumComboBox
 	{
@@ -13,7 +13,7 @@ namespace WK.Radar.Windows
 			EnumType = typeof(TipoSalario);
 		}
 
-		/// <summary>O tipo escolhido; nenhum escolhido dá Nenhum.</summary>
+		/// <summary>The chosen type; Nenhum when none is chosen.</summary>
 		public TipoSalario TipoSalarioSelecionado
 		{
 			get { return SelectedEnumValue is TipoSalario ? (TipoSalario)SelectedEnumValue : TipoSalario.Nenhum; }

@@ -4,7 +4,7 @@ using WK.Windows.Forms;
 
 namespace WK.Radar.Windows
 {
-	/// <summary>As características do terceiro (sem a que só serve aos filtros, e_terceiro).</summary>
+	/// <summary>Third-party characteristics, without e_terceiro (used only by filters).</summary>
 	public class TipoTerceiroComboBox : BaseEnumComboBox
 	{
 		public TipoTerceiroComboBox()

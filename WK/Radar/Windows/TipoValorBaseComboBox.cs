@@ -4,7 +4,7 @@ using WK.Windows.Forms;
 
 namespace WK.Radar.Windows
 {
-	/// <summary>Escolha da base de um percentual; as bases da rescisão só com IncluirAcumuladoresRescisao.</summary>
+	/// <summary>Percentage base; termination bases only with IncluirAcumuladoresRescisao.</summary>
 	public class TipoValorBaseComboBox : BaseEnumComboBox
 	{
 		bool incluirAcumuladoresRescisao;
@@ -24,7 +24,7 @@ namespace WK.Radar.Windows
 			}
 		}
 
-		/// <summary>A base escolhida; nenhuma escolhida dá Nenhum.</summary>
+		/// <summary>The chosen base; Nenhum when none is chosen.</summary>
 		public TipoValorBase TipoValorBaseSelecionado
 		{
 			get { return SelectedEnumValue is TipoValorBase ? (TipoValorBase)SelectedEnumValue : TipoValorBase.Nenhum; }

@@ -3,7 +3,7 @@ using WK.Radar.Objetos;
 
 namespace WK.Radar.Windows
 {
-	/// <summary>Os valores dos campos extras lidos da tela, a gravar com o registro.</summary>
+	/// <summary>The extra fields' values read from the screen, to be saved with the record.</summary>
 	public class VinculoIEx
 	{
 		public ProcessoIEx Processo { get; set; }

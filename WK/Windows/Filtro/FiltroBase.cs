@@ -1,6 +1,6 @@
 namespace WK.Windows.Filtro
 {
-	/// <summary>Restrição dos itens que um campo de seleção do filtro oferece.</summary>
+	/// <summary>Restricts the items that a selection field of the filter offers.</summary>
 	public abstract class FiltroBase
 	{
 	}

@@ -6,8 +6,8 @@ using WK.Windows.Filtro.Enums;
 namespace WK.Windows.Filtro
 {
 	/// <summary>
-	/// A tela de filtro: uma linha por campo (o texto e o campo, ou de/até num intervalo). Filtrar
-	/// aplica e fecha; Limpar esvazia os campos; F1 abre a ajuda do filtro.
+	/// The filter screen: one row per field (the label and the control, or from/to in a range).
+	/// Filtrar applies and closes; Limpar empties the fields; F1 opens the filter's help.
 	/// </summary>
 	public class FiltroForm : Form
 	{
@@ -49,7 +49,7 @@ namespace WK.Windows.Filtro
 			ClientSize = new Size(largura, 80);
 		}
 
-		/// <summary>O usuário pediu para filtrar com os valores dos campos.</summary>
+		/// <summary>The user asked to filter with the fields' values.</summary>
 		public event EventHandler Filtrar;
 
 		internal void AdicionaLinha(string descricao, Control[] controles)

@@ -10,9 +10,9 @@ using WK.Windows.Filtro.Objetos;
 namespace WK.Windows.Filtro
 {
 	/// <summary>
-	/// Filtro de uma lista de registros: os campos que a tela acrescenta, a lista completa
-	/// (SetDataSource, mantida por AtualizaRegistros e ExcluiRegistro) e a tela de filtro
-	/// (MontarForm). FiltrarCampos aplica os campos preenchidos e entrega o resultado em OnFiltrar.
+	/// Filter of a list of records: the fields the screen adds, the full list (SetDataSource, kept
+	/// up to date by AtualizaRegistros and ExcluiRegistro) and the filter screen (MontarForm).
+	/// FiltrarCampos applies the filled fields and delivers the result in OnFiltrar.
 	/// </summary>
 	public class FiltroHelper<T>
 	{
@@ -27,7 +27,7 @@ namespace WK.Windows.Filtro
 
 		public string Nome { get; private set; }
 
-		/// <summary>A empresa para a qual o filtro foi montado.</summary>
+		/// <summary>The company the filter was built for.</summary>
 		public object EmpresaAtual { get; private set; }
 
 		public event EventHandler<OnFiltrarEventArgs<T>> OnFiltrar;
@@ -39,13 +39,13 @@ namespace WK.Windows.Filtro
 			return campo;
 		}
 
-		/// <summary>A lista completa sobre a qual o filtro é aplicado.</summary>
+		/// <summary>The full list the filter is applied to.</summary>
 		public void SetDataSource(IEnumerable<T> registros)
 		{
 			lista = registros.ToList();
 		}
 
-		/// <summary>Aplica os campos preenchidos à lista completa e dispara OnFiltrar.</summary>
+		/// <summary>Applies the filled fields to the full list and raises OnFiltrar.</summary>
 		public void FiltrarCampos()
 		{
 			IEnumerable<T> filtrada = lista;
@@ -54,7 +54,9 @@ namespace WK.Windows.Filtro
 			if (OnFiltrar != null) OnFiltrar(this, new OnFiltrarEventArgs<T>(filtrada.ToList(), filtrados));
 		}
 
-		/// <summary>A tela de filtro com os campos, pela prioridade; Filtrar aplica o filtro.</summary>
+		/// <summary>
+		/// The filter screen with the fields, by priority; Filtrar applies the filter.
+		/// </summary>
 		public Form MontarForm(string titulo, string diretorioAjuda, string chaveAjuda, TamanhoTelaFiltro tamanho)
 		{
 			List<CampoFiltro<T>> ordenados = campos.OrderBy(c => c.Prioridade).ToList();
@@ -69,7 +71,7 @@ namespace WK.Windows.Filtro
 			return form;
 		}
 
-		/// <summary>Troca na lista completa o registro de mesma chave, ou o acrescenta.</summary>
+		/// <summary>Replaces the record with the same key in the full list, or adds it.</summary>
 		public void AtualizaRegistros<TChave>(Func<T, TChave> chave, T registro)
 		{
 			int indice = lista.FindIndex(r => Equals(chave(r), chave(registro)));
@@ -81,7 +83,7 @@ namespace WK.Windows.Filtro
 			foreach (T registro in registros) AtualizaRegistros(chave, registro);
 		}
 
-		/// <summary>Tira da lista completa os registros de mesma chave.</summary>
+		/// <summary>Removes the records with the same key from the full list.</summary>
 		public void ExcluiRegistro<TChave>(Func<T, TChave> chave, T registro)
 		{
 			lista.RemoveAll(r => Equals(chave(r), chave(registro)));

@@ -3,14 +3,14 @@ using System.Collections;
 namespace WK.Windows.Filtro
 {
 	/// <summary>
-	/// Campo que escolhe vários registros (códigos separados por vírgula), como o do filtro de
-	/// empregados.
+	/// A field that chooses several records (codes separated by commas), like the one in the
+	/// employee filter.
 	/// </summary>
 	public interface ISelecaoMultipla
 	{
 		void AtivaSelecaoMultipla();
 
-		/// <summary>Os registros escolhidos; sem nenhum, a lista vazia.</summary>
+		/// <summary>The chosen records; with none, an empty list.</summary>
 		IList ObjetosSelecionados { get; }
 	}
 }

@@ -7,10 +7,10 @@ using WK.Extensions;
 namespace WK.Windows.Forms
 {
 	/// <summary>
-	/// Lista dos valores de um enum (EnumType), cada um pela sua descrição ([Description], senão o
-	/// nome); os nomes que são apelidos do mesmo valor aparecem uma vez. Filtro esconde os valores
-	/// pelas descrições; SelectedEnumValue é o valor escolhido (null: nenhum). Um valor dado antes
-	/// do EnumType fica guardado até a lista existir.
+	/// Lists the values of an enum (EnumType), each by its description ([Description], otherwise
+	/// the name); names that are aliases of the same value appear once. Filtro hides values by
+	/// their descriptions; SelectedEnumValue is the chosen value (null: none). A value given before
+	/// EnumType is kept until the list exists.
 	/// </summary>
 	public class BaseEnumComboBox : ComboBox
 	{
@@ -45,7 +45,7 @@ namespace WK.Windows.Forms
 			}
 		}
 
-		/// <summary>As descrições dos valores que não aparecem na lista.</summary>
+		/// <summary>The descriptions of the values left out of the list.</summary>
 		public string[] Filtro
 		{
 			get { return filtro; }
@@ -87,13 +87,16 @@ namespace WK.Windows.Forms
 			}
 		}
 
-		/// <summary>Se o valor entra na lista (além do Filtro); quem deriva restringe os valores.</summary>
+		/// <summary>
+		/// Whether the value goes into the list (besides Filtro); derived classes restrict the
+		/// values.
+		/// </summary>
 		protected virtual bool ExibeValor(Enum valor)
 		{
 			return true;
 		}
 
-		// Refaz a lista, mantendo o valor escolhido se ele continua nela.
+		// Rebuilds the list, keeping the chosen value if it is still in it.
 		protected void Preenche()
 		{
 			if (enumType == null) return;

@@ -20,8 +20,8 @@ namespace WK.Windows.Forms
 		}
 
 		/// <summary>
-		/// Se o usuário pode incluir e alterar registros nesta tela. O acesso não é reconstruído: o
-		/// usuário substituto tem todas as permissões.
+		/// Whether the user may insert and change records on this screen. Access is not rebuilt:
+		/// the substitute user has every permission.
 		/// </summary>
 		public virtual bool PodeIncluirRegistros()
 		{

@@ -1,8 +1,8 @@
 namespace WK.Windows.Forms
 {
 	/// <summary>
-	/// Campo da classificação ("01.02.003"). Mascara é a máscara dos níveis ("##.##.###"), que a tela
-	/// usa para reescrever o que foi digitado (ClassificacaoHelper.TrocaClassificacao).
+	/// Classification field ("01.02.003"). Mascara is the mask of the levels ("##.##.###"), which
+	/// the screen uses to rewrite what was typed (ClassificacaoHelper.TrocaClassificacao).
 	/// </summary>
 	public class ClassificacaoTextBox : WKTextBox
 	{
@@ -10,7 +10,7 @@ namespace WK.Windows.Forms
 
 		public bool MostrarMascaraSempre { get; set; }
 
-		/// <summary>O texto do campo em branco na máscara.</summary>
+		/// <summary>The field's text when blank in the mask.</summary>
 		public string TextoNaoFormatado { get; set; }
 	}
 }

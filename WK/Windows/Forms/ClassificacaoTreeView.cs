@@ -5,9 +5,9 @@ using System.Windows.Forms;
 namespace WK.Windows.Forms
 {
 	/// <summary>
-	/// Árvore de registros classificados ("01" é o pai de "01.02"): o nó raiz tem o Titulo, e cada
-	/// registro fica sob o registro do seu nível superior (ou sob a raiz, se ele não existe). O Tag
-	/// de cada nó é o registro.
+	/// Tree of classified records ("01" is the parent of "01.02"): the root node holds the Titulo,
+	/// and each record sits under the record of its upper level (or under the root, if that one
+	/// does not exist). Each node's Tag is the record.
 	/// </summary>
 	public class ClassificacaoTreeView : TreeView, ISupportInitialize
 	{
@@ -34,7 +34,9 @@ namespace WK.Windows.Forms
 
 		public string Titulo { get; set; }
 
-		/// <summary>Refaz a árvore com os registros, já na ordem da classificação.</summary>
+		/// <summary>
+		/// Rebuilds the tree from the records, which come already in classification order.
+		/// </summary>
 		protected void MontaArvore<T>(IEnumerable<T> registros, System.Func<T, string> classificacao, System.Func<T, string> nome)
 		{
 			BeginUpdate();

@@ -4,10 +4,10 @@ using System.ComponentModel;
 namespace WK.Windows.Forms
 {
 	/// <summary>
-	/// Uma ação da tela, ligada a itens de menu, botões e botões da barra (RadarCommandList.SetCommand).
-	/// Executar um deles dispara CommandExecute, com o item como sender. Quando a tela está ociosa, o
-	/// comando pergunta aos tratadores de CommandUpdate se fica habilitado; um comando sem esses
-	/// tratadores não muda o estado dos seus itens.
+	/// A screen action, bound to menu items, buttons and toolbar buttons
+	/// (RadarCommandList.SetCommand). Running any of them raises CommandExecute, with the item as
+	/// sender. When the screen is idle, the command asks the CommandUpdate handlers whether it
+	/// stays enabled; a command without such handlers does not change its items' state.
 	/// </summary>
 	public class Command : Component
 	{
@@ -26,7 +26,7 @@ namespace WK.Windows.Forms
 
 		public event CommandUpdateEventHandler CommandUpdate;
 
-		/// <summary>Habilitado por padrão, antes dos tratadores de CommandUpdate.</summary>
+		/// <summary>Enabled by default, before the CommandUpdate handlers.</summary>
 		internal Func<bool> EnabledPadrao { get; set; }
 
 		internal bool TemAtualizacao
@@ -39,7 +39,7 @@ namespace WK.Windows.Forms
 			if (CommandExecute != null) CommandExecute(sender, EventArgs.Empty);
 		}
 
-		/// <summary>O estado que os itens do comando devem ter agora.</summary>
+		/// <summary>The state the command's items should have now.</summary>
 		public bool GetEnabled()
 		{
 			CommandUpdateEventArgs e = new CommandUpdateEventArgs(EnabledPadrao == null || EnabledPadrao());

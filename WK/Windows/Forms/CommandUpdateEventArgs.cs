@@ -4,7 +4,7 @@ namespace WK.Windows.Forms
 {
 	public delegate void CommandUpdateEventHandler(object sender, CommandUpdateEventArgs e);
 
-	/// <summary>O estado do comando, que os tratadores de CommandUpdate podem mudar.</summary>
+	/// <summary>The command's state, which the CommandUpdate handlers may change.</summary>
 	public class CommandUpdateEventArgs : EventArgs
 	{
 		public CommandUpdateEventArgs(bool enabled)

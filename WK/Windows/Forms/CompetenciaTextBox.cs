@@ -1,7 +1,7 @@
 namespace WK.Windows.Forms
 {
 	/// <summary>
-	/// Campo da competência, "MM/yyyy"; vazio, mostra "00/0000" e Competencia dá MinValue.
+	/// Competence field, "MM/yyyy"; when empty it shows "00/0000" and Competencia gives MinValue.
 	/// </summary>
 	public class CompetenciaTextBox : DataTextBox
 	{

@@ -3,8 +3,9 @@ using System.Windows.Forms;
 namespace WK.Windows.Forms
 {
 	/// <summary>
-	/// O complemento do histórico: o texto que entra no lugar do '*' da MascaraComplemento (a
-	/// descrição do histórico). Sem '*' na máscara, não há o que completar e o campo fica fechado.
+	/// The complement of the histórico: the text that takes the place of the '*' in
+	/// MascaraComplemento (the histórico's description). Without a '*' in the mask there is
+	/// nothing to complete and the field is read-only.
 	/// </summary>
 	public class ComplementoTextBox : TextBox
 	{
@@ -20,7 +21,7 @@ namespace WK.Windows.Forms
 			}
 		}
 
-		/// <summary>A posição do complemento no lançamento.</summary>
+		/// <summary>The complement's position in the entry.</summary>
 		public int Posicao { get; set; }
 	}
 }

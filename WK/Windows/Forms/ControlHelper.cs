@@ -3,12 +3,11 @@ using System.Windows.Forms;
 
 namespace WK.Windows.Forms
 {
-	/// <summary>Funções dos campos das telas.</summary>
 	public static class ControlHelper
 	{
 		/// <summary>
-		/// Esvazia o campo (a data e o valor voltam a zero, a caixa e os itens de uma lista desmarcam,
-		/// uma lista de escolha volta ao primeiro item).
+		/// Empties the control (date and value go back to zero, a check box and the items of a
+		/// checked list are unticked, a drop-down list goes back to its first item).
 		/// </summary>
 		public static void LimpaControle(Control controle)
 		{

@@ -3,8 +3,8 @@ using System;
 namespace WK.Windows.Forms
 {
 	/// <summary>
-	/// O que o FormDataBinder faz com o campo: nada, ou mostrar e ler a propriedade (Read | Write,
-	/// o mesmo que GetSet). As telas antigas marcam só Read, e o campo também é lido de volta.
+	/// What FormDataBinder does with the control: nothing, or show and read the property (Read |
+	/// Write, the same as GetSet). Older screens mark only Read, and the control is read back too.
 	/// </summary>
 	[Flags]
 	public enum DataBindActions
@@ -19,7 +19,7 @@ namespace WK.Windows.Forms
 		Get = Read,
 		Set = Write,
 		Recupera = Write,
-		/// <summary>Também na inclusão.</summary>
+		/// <summary>Also on inclusion.</summary>
 		Insert = 4
 	}
 }

@@ -1,11 +1,12 @@
 namespace WK.Windows.Forms
 {
-	/// <summary>A formatação do valor no campo ligado; None: a do próprio campo.</summary>
+	/// <summary>
+	/// How the value is formatted in the bound control; None: the control's own format.
+	/// </summary>
 	public enum DataBindFormat
 	{
 		None,
 		none = None,
-		/// <summary>O valor como texto.</summary>
 		Texto,
 		Text = Texto,
 		Normal = None,

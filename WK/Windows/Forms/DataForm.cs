@@ -3,7 +3,8 @@ using System.Windows.Forms;
 namespace WK.Windows.Forms
 {
 	/// <summary>
-	/// Tela de registros: tem o editor e o rótulo que mostra se é inclusão ou alteração.
+	/// Record screen: holds the editor and the label that shows whether it is an inclusion or a
+	/// change.
 	/// </summary>
 	public class DataForm : BaseForm
 	{
@@ -31,8 +32,9 @@ namespace WK.Windows.Forms
 		public Label AcaoLabel { get; set; }
 
 		/// <summary>
-		/// O painel dos campos do registro em edição. A parte da tela (DataUserControl) que o contém
-		/// tem os seus itens habilitados; a do painel anterior, desabilitados.
+		/// The panel with the fields of the record being edited. The part of the screen
+		/// (DataUserControl) that contains it gets its item editors enabled; the part of the
+		/// previous panel gets them disabled.
 		/// </summary>
 		public Panel DataPanel
 		{
@@ -63,10 +65,12 @@ namespace WK.Windows.Forms
 			if (AcaoLabel != null) AcaoLabel.Text = editor.EmInclusao ? "Inclusão" : "Alteração";
 		}
 
-		/// <summary>O controle que contém os campos do registro.</summary>
 		public Control DataControlsParent { get; set; }
 
-		/// <summary>Põe o foco no primeiro campo, pela ordem de tabulação, dos campos do registro (senão da tela).</summary>
+		/// <summary>
+		/// Puts the focus on the first field, in tab order, among the record's fields (otherwise
+		/// the screen's).
+		/// </summary>
 		public void SetFocusInPrimeiroControle()
 		{
 			Control painel = DataControlsParent ?? DataPanel ?? (Control)this;
@@ -74,7 +78,7 @@ namespace WK.Windows.Forms
 			if (primeiro != null) SetFocusIn(primeiro);
 		}
 
-		/// <summary>O campo seguinte (ou anterior) a atual, pela ordem de tabulação, dentro de pai.</summary>
+		/// <summary>The field after (or before) atual, in tab order, inside pai.</summary>
 		public Control GetNextTabStop(Control pai, Control atual, bool avancar)
 		{
 			Control c = atual;

@@ -4,9 +4,9 @@ using System.Windows.Forms;
 namespace WK.Windows.Forms
 {
 	/// <summary>
-	/// Campo de data ("dd/MM/yyyy") ou, com Tipo MesAno, de mês ("MM/yyyy"). Vazio, mostra a
-	/// máscara zerada ("00/00/0000" ou "00/0000"), que muda junto com o Tipo; Data e MesAno
-	/// dão então MinValue.
+	/// Date field ("dd/MM/yyyy") or, with Tipo MesAno, month field ("MM/yyyy"). When empty it shows
+	/// the zeroed mask ("00/00/0000" or "00/0000"), which changes along with Tipo; Data and MesAno
+	/// then give MinValue.
 	/// </summary>
 	public class DataTextBox : TextBox
 	{
@@ -41,10 +41,9 @@ namespace WK.Windows.Forms
 			set { Text = value.ToString(); }
 		}
 
-		/// <summary>O rótulo que mostra o dia da semana da data.</summary>
+		/// <summary>The label that shows the date's day of the week.</summary>
 		public Label DescricaoLabel { get; set; }
 
-		/// <summary>A data do campo mudou.</summary>
 		public event EventHandler DataChanged;
 
 		protected override void OnTextChanged(EventArgs e)
@@ -63,13 +62,14 @@ namespace WK.Windows.Forms
 			get { return tipo == TipoDataTextBox.MesAno ? "00/0000" : "00/00/0000"; }
 		}
 
-		/// <summary>Sem data: em branco ou a máscara zerada.</summary>
+		/// <summary>No date: blank or the zeroed mask.</summary>
 		internal bool Vazio
 		{
 			get { return Text.Trim().Length == 0 || Text == "00/0000" || Text == "00/00/0000"; }
 		}
 
-		// Entrando com o mouse, o clique desfaria a seleção: ela é feita depois dele.
+		// When entering with the mouse, the click would undo the selection, so it is made after the
+		// click.
 		protected override void OnEnter(EventArgs e)
 		{
 			SelectAll();
@@ -77,8 +77,8 @@ namespace WK.Windows.Forms
 			base.OnEnter(e);
 		}
 
-		// Ao sair, o campo em branco volta à máscara e uma data ou mês válido é reescrito por extenso
-		// ("1/3/2025" vira "01/03/2025").
+		// On leaving, a blank field goes back to the mask and a valid date or month is rewritten in
+		// full ("1/3/2025" becomes "01/03/2025").
 		protected override void OnLeave(EventArgs e)
 		{
 			if (Text.Trim().Length == 0) Text = Mascara;

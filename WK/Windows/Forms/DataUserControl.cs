@@ -3,11 +3,10 @@ using System.Windows.Forms;
 namespace WK.Windows.Forms
 {
 	/// <summary>
-	/// Parte de uma tela de registros; a tela que a contém lhe repassa os registros mostrados.
+	/// Part of a record screen; the screen that contains it passes it the records shown.
 	/// </summary>
 	public class DataUserControl : UserControl
 	{
-		/// <summary>A tela de registros que contém a parte.</summary>
 		public DataForm DataForm
 		{
 			get { return FindForm() as DataForm; }
@@ -17,7 +16,9 @@ namespace WK.Windows.Forms
 		{
 		}
 
-		/// <summary>Limpa o que os campos ligados não limpam (grades, listas); falso se não limpou.</summary>
+		/// <summary>
+		/// Clears what the bound fields do not clear (grids, lists); false if it did not clear.
+		/// </summary>
 		protected virtual bool OnLimpaCampos()
 		{
 			return true;
@@ -28,7 +29,7 @@ namespace WK.Windows.Forms
 			return OnLimpaCampos();
 		}
 
-		/// <summary>Habilita ou não a edição dos itens (ItensEditor) da parte.</summary>
+		/// <summary>Enables or disables the item editing (ItensEditor) of the part.</summary>
 		public virtual void HabilitarItensEditors(bool habilitar)
 		{
 		}

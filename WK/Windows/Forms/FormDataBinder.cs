@@ -7,10 +7,10 @@ using System.Windows.Forms;
 namespace WK.Windows.Forms
 {
 	/// <summary>
-	/// Liga campos da tela a propriedades do registro: Mostra escreve nos campos com Read o valor
-	/// da sua propriedade, Recupera o lê de volta dos com Write (a competência de um CompetenciaTextBox, a marca de
-	/// um CheckBox, a data ou o mês de um DataTextBox, o Valor de um WKValorTextBox, o texto dos
-	/// demais, convertido ao tipo da propriedade).
+	/// Binds screen controls to record properties: Mostra writes the value of its property into
+	/// each control with Read, Recupera reads it back from those with Write (the competence of a
+	/// CompetenciaTextBox, the tick of a CheckBox, the date or month of a DataTextBox, the Valor of
+	/// a WKValorTextBox, the text of the others, converted to the property's type).
 	/// </summary>
 	public class FormDataBinder
 	{
@@ -45,13 +45,13 @@ namespace WK.Windows.Forms
 			return ligacao;
 		}
 
-		/// <summary>Mostra o primeiro registro editado.</summary>
+		/// <summary>Shows the first edited record.</summary>
 		public void Mostra(RegistroCollection registros)
 		{
 			Mostra(registros[0].Editado);
 		}
 
-		/// <summary>Lê os campos para cada registro editado.</summary>
+		/// <summary>Reads the fields into each edited record.</summary>
 		public void Recupera(RegistroCollection registros)
 		{
 			foreach (Registro registro in registros) Recupera(registro.Editado);
@@ -99,7 +99,7 @@ namespace WK.Windows.Forms
 			}
 		}
 
-		// A propriedade do caminho ("Codigo.IdFuncionario"); dono passa a ser o objeto que a tem.
+		// The property at the path ("Codigo.IdFuncionario"); dono becomes the object that has it.
 		static PropertyInfo Propriedade(ref object dono, Ligacao ligacao, DataBindActions acao)
 		{
 			if ((ligacao.Acoes & DataBindActions.GetSet) == 0 || string.IsNullOrEmpty(ligacao.Propriedade)) return null;
@@ -108,8 +108,8 @@ namespace WK.Windows.Forms
 			return dono == null ? null : dono.GetType().GetProperty(partes[partes.Length - 1]);
 		}
 
-		// O valor escolhido de uma lista ou campo de registro (TipoFolhaSelecionado, o IdFuncionario
-		// do campo do empregado...), do tipo da propriedade ligada.
+		// The chosen value of a list or record field (TipoFolhaSelecionado, the IdFuncionario of
+		// the employee field...), of the bound property's type.
 		static PropertyInfo Selecionado(Control controle, Type tipo)
 		{
 			foreach (PropertyInfo p in controle.GetType().GetProperties())

@@ -4,10 +4,10 @@ using System.Windows.Forms;
 namespace WK.Windows.Forms
 {
 	/// <summary>
-	/// Edição dos itens de uma lista numa grade com os botões Adicionar, Alterar e Remover. Escolher
-	/// uma linha mostra o item nos campos; Adicionar lê os campos para um item novo; Alterar, para
-	/// uma cópia do item escolhido; Remover remove o escolhido. Quem muda a lista é a tela, no
-	/// evento Acao.
+	/// Edits the items of a list in a grid with the Adicionar, Alterar and Remover buttons.
+	/// Choosing a row shows the item in the fields; Adicionar reads the fields into a new item;
+	/// Alterar, into a copy of the chosen item; Remover removes the chosen one. The screen is what
+	/// changes the list, in the Acao event.
 	/// </summary>
 	public class ItensEditor
 	{
@@ -55,24 +55,26 @@ namespace WK.Windows.Forms
 			set { removerButton = value; removerButton.Click += OnRemover; }
 		}
 
-		/// <summary>O item da última ação (o que está nos campos).</summary>
+		/// <summary>The item of the last action (the one in the fields).</summary>
 		public object ObjetoEmEdicao { get; private set; }
 
-		/// <summary>A tela permite ou não cada botão, além do que o item escolhido já decide.</summary>
+		/// <summary>
+		/// The screen allows each button or not, on top of what the chosen item already decides.
+		/// </summary>
 		public bool PodeAdicionar { get; set; } = true;
 
 		public bool PodeAlterar { get; set; } = true;
 
 		public bool PodeRemover { get; set; } = true;
 
-		/// <summary>Só leitura: os botões ficam desabilitados.</summary>
+		/// <summary>Read-only: the buttons stay disabled.</summary>
 		public bool ReadOnly
 		{
 			get { return readOnly; }
 			set { readOnly = value; HabilitaBotoes(); }
 		}
 
-		/// <summary>Volta à inclusão: os campos mostram um item novo.</summary>
+		/// <summary>Goes back to inclusion: the fields show a new item.</summary>
 		public void OnInclusao()
 		{
 			itemIndex = -1;
@@ -105,7 +107,9 @@ namespace WK.Windows.Forms
 			if (Acao != null) Acao(this, new ItensEditorEventArgs(acao, item, indice, origem));
 		}
 
-		/// <summary>Habilita os botões conforme o item escolhido e o que a tela permite.</summary>
+		/// <summary>
+		/// Enables the buttons according to the chosen item and what the screen allows.
+		/// </summary>
 		public void AtualizaBotoes()
 		{
 			HabilitaBotoes();

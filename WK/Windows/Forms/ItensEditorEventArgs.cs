@@ -19,16 +19,16 @@ namespace WK.Windows.Forms
 
 		public object ObjetoEmEdicao { get; private set; }
 
-		/// <summary>A linha do item (a partir de 0); -1 na inclusão.</summary>
+		/// <summary>The item's row (from 0); -1 on inclusion.</summary>
 		public int ItemIndex { get; private set; }
 
-		/// <summary>O item é novo (não é o de uma linha).</summary>
+		/// <summary>The item is new (not the one of a row).</summary>
 		public bool EmInclusao
 		{
 			get { return ItemIndex == -1; }
 		}
 
-		/// <summary>O botão ou a grade que pediu a ação.</summary>
+		/// <summary>The button or grid that asked for the action.</summary>
 		public Control ControleOrigem { get; private set; }
 	}
 }

@@ -5,7 +5,8 @@ namespace WK.Windows.Forms
 	public delegate void LoadCellStyleEventHandler(object sender, LoadCellStyleEventArgs e);
 
 	/// <summary>
-	/// Uma célula a mostrar: o objeto da linha, a coluna e o estilo, que o tratador pode mudar.
+	/// A cell about to be shown: the row's object, the column and the style, which the handler may
+	/// change.
 	/// </summary>
 	public class LoadCellStyleEventArgs : EventArgs
 	{
@@ -21,7 +22,7 @@ namespace WK.Windows.Forms
 
 		public WKGridColumn Column { get; private set; }
 
-		/// <summary>A linha, a partir de 1.</summary>
+		/// <summary>The row, from 1.</summary>
 		public int RowIndex { get; private set; }
 
 		public WKGridStyle Style { get; private set; }

@@ -4,7 +4,9 @@ using WK.Radar;
 
 namespace WK.Windows.Forms
 {
-	/// <summary>A lista das ocorrências de um processo, nas colunas pedidas, numa tela que o usuário fecha.</summary>
+	/// <summary>
+	/// The list of a process's occurrences, in the requested columns, on a screen the user closes.
+	/// </summary>
 	public class OcorrenciaForm : Form
 	{
 		OcorrenciaForm(OcorrenciaCollection ocorrencias, WKGridColumnCollection colunas, string titulo)

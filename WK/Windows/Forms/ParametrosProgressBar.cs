@@ -1,6 +1,8 @@
 namespace WK.Windows.Forms
 {
-	/// <summary>Como a barra de progresso acompanha o processo; aqui o processo corre sempre neste programa.</summary>
+	/// <summary>
+	/// How the progress bar follows the process; here the process always runs in this program.
+	/// </summary>
 	public class ParametrosProgressBar
 	{
 		public bool ExecucaoRemota { get; set; }

@@ -6,9 +6,9 @@ using WK.Remoting;
 namespace WK.Windows.Forms
 {
 	/// <summary>
-	/// Barra de progresso de um processo. O processo manda o andamento pelo tratador de
-	/// GetRemoteEventHandler (ProgressEventArgs), de qualquer thread; a tela fecha quando ele termina,
-	/// mesmo que tenha terminado antes de a tela aparecer.
+	/// Progress bar of a process. The process sends its progress through the GetRemoteEventHandler
+	/// handler (ProgressEventArgs), from any thread; the screen closes when the process ends, even
+	/// if it ended before the screen appeared.
 	/// </summary>
 	public class ProgressBarForm : Form
 	{
@@ -38,7 +38,7 @@ namespace WK.Windows.Forms
 			return OnRemoteEvent;
 		}
 
-		/// <summary>Fecha a barra do tratador (o processo terminou).</summary>
+		/// <summary>Closes the handler's bar (the process has ended).</summary>
 		public static void FinalizaProcesso(RemoteEventHandler tratador)
 		{
 			ProgressEventArgs fim = new ProgressEventArgs();

@@ -1,11 +1,12 @@
 namespace WK.Windows.Forms
 {
 	/// <summary>
-	/// Um registro em edição: o objeto como estava (Inicial) e a cópia que a tela altera (Editado).
+	/// A record being edited: the object as it was (Inicial) and the copy the screen changes
+	/// (Editado).
 	/// </summary>
 	public class Registro
 	{
-		/// <summary>O registro, com uma cópia dele para a tela alterar.</summary>
+		/// <summary>The record, with a copy of it for the screen to change.</summary>
 		public Registro(object registro) : this(registro, RegistroEditor.Copia(registro)) { }
 
 		public Registro(object inicial, object editado)

@@ -6,9 +6,9 @@ using System.Xml.Serialization;
 namespace WK.Windows.Forms
 {
 	/// <summary>
-	/// Edição de registros, comum a todas as telas: incluir (OnInclusao), mostrar os registros
-	/// escolhidos (EditaRegistros), ler a tela (Recupera), gravar (Grava) e excluir (Exclui). A tela
-	/// e o editor da parte fazem o resto nos eventos.
+	/// Record editing shared by all screens: insert (OnInclusao), show the chosen records
+	/// (EditaRegistros), read the screen (Recupera), save (Grava) and delete (Exclui). The screen
+	/// and the part's editor do the rest in the events.
 	/// </summary>
 	public class RegistroEditor : Component
 	{
@@ -26,7 +26,9 @@ namespace WK.Windows.Forms
 		public event RegistroEventHandler ExcluiRegistros;
 		public event RegistroEventHandler RegistrosExcluidos;
 
-		/// <summary>O tipo criado na inclusão; por padrão o do atributo RegistroType.</summary>
+		/// <summary>
+		/// The type created on inclusion; by default the one in the RegistroType attribute.
+		/// </summary>
 		public Type RegistroType
 		{
 			get
@@ -41,20 +43,22 @@ namespace WK.Windows.Forms
 			set { registroType = value; }
 		}
 
-		/// <summary>A lista que a grade mostra; sem outra, a do editor (List).</summary>
+		/// <summary>
+		/// The list the grid shows; without another one, the editor's own (List).
+		/// </summary>
 		public virtual object DataSource
 		{
 			get { return List; }
 		}
 
-		/// <summary>A lista do editor, para os editores que a guardam aqui.</summary>
+		/// <summary>The editor's list, for the editors that keep it here.</summary>
 		protected System.Collections.ArrayList List { get; } = new System.Collections.ArrayList();
 
 		public RegistroCollection Selecionados { get; private set; }
 
 		public bool EmInclusao { get; private set; }
 
-		/// <summary>A barra de status da tela, que mostra o filtro aplicado à lista.</summary>
+		/// <summary>The screen's status bar, which shows the filter applied to the list.</summary>
 		public WKStatusBar StatusBar { get; set; }
 
 		public virtual void OnInclusao()
@@ -64,7 +68,7 @@ namespace WK.Windows.Forms
 			Mostra(new object[] { novo });
 		}
 
-		/// <summary>Mostra para alteração os registros (os iniciais) da coleção.</summary>
+		/// <summary>Shows the collection's records (the initial ones) for change.</summary>
 		public void EditaRegistros(RegistroCollection registros, bool limpaCampos)
 		{
 			EditaRegistros(registros.GetIniciais(), limpaCampos);
@@ -77,7 +81,7 @@ namespace WK.Windows.Forms
 		}
 
 		/// <summary>
-		/// Mostra os registros para alteração; com limpaCampos, a tela limpa antes os seus campos
+		/// Shows the records for change; with limpaCampos, the screen first clears its fields
 		/// (LimpandoCampos).
 		/// </summary>
 		public void EditaRegistros(object[] registros, bool limpaCampos)
@@ -95,15 +99,15 @@ namespace WK.Windows.Forms
 			if (MostraRegistros != null) MostraRegistros(this, new RegistroEventArgs(Selecionados));
 		}
 
-		/// <summary>Lê a tela para os registros editados.</summary>
+		/// <summary>Reads the screen into the edited records.</summary>
 		public void Recupera()
 		{
 			if (RecuperaRegistros != null) RecuperaRegistros(this, new RegistroEventArgs(Selecionados));
 		}
 
 		/// <summary>
-		/// Grava os registros editados. Os tratadores de GravaRegistros podem trocar os registros
-		/// pelos gravados; estes passam a ser os selecionados.
+		/// Saves the edited records. The GravaRegistros handlers may replace the records with the
+		/// saved ones; these become the selected ones.
 		/// </summary>
 		public virtual bool Grava()
 		{
@@ -111,8 +115,8 @@ namespace WK.Windows.Forms
 		}
 
 		/// <summary>
-		/// Grava os registros editados passando a tag aos tratadores (RegistroEventArgs.Tag). Se a
-		/// gravação falha, ErroNaGravacao avisa a tela e o erro segue para quem chamou.
+		/// Saves the edited records, passing the tag to the handlers (RegistroEventArgs.Tag). If
+		/// saving fails, ErroNaGravacao tells the screen and the error goes on to the caller.
 		/// </summary>
 		public virtual bool Grava(object tag)
 		{
@@ -145,7 +149,9 @@ namespace WK.Windows.Forms
 			return true;
 		}
 
-		/// <summary>Cópia completa do registro, para que a tela não altere o objeto da lista.</summary>
+		/// <summary>
+		/// Deep copy of the record, so that the screen does not change the list's object.
+		/// </summary>
 		internal static object Copia(object registro)
 		{
 			XmlSerializer xs = new XmlSerializer(registro.GetType());

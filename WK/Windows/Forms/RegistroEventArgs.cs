@@ -13,7 +13,7 @@ namespace WK.Windows.Forms
 
 		public RegistroCollection Registros { get; private set; }
 
-		/// <summary>O que a tela passou a Grava(tag), para os tratadores da gravação.</summary>
+		/// <summary>What the screen passed to Grava(tag), for the save handlers.</summary>
 		public object Tag { get; set; }
 	}
 }

@@ -4,7 +4,7 @@ namespace WK.Windows.Forms
 {
 	public delegate void RegistroExceptionEventHandler(object sender, RegistroExceptionEventArgs e);
 
-	/// <summary>A gravação dos registros falhou com o erro.</summary>
+	/// <summary>Saving the records failed with Exception.</summary>
 	public class RegistroExceptionEventArgs : RegistroEventArgs
 	{
 		public RegistroExceptionEventArgs(RegistroCollection registros, Exception exception) : base(registros)

@@ -2,9 +2,7 @@ using System;
 
 namespace WK.Windows.Forms
 {
-	/// <summary>
-	/// O tipo de registro que o editor cria na inclusão.
-	/// </summary>
+	/// <summary>The record type the editor creates on inclusion.</summary>
 	[AttributeUsage(AttributeTargets.Class, Inherited = true)]
 	public class RegistroTypeAttribute : Attribute
 	{

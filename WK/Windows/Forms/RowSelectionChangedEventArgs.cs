@@ -11,7 +11,7 @@ namespace WK.Windows.Forms
 			SelectedRows = selectedRows;
 		}
 
-		/// <summary>As linhas escolhidas, a partir de 1.</summary>
+		/// <summary>The chosen rows, from 1.</summary>
 		public int[] SelectedRows { get; private set; }
 	}
 }

@@ -1,35 +1,35 @@
 namespace WK.Windows.Forms
 {
 	/// <summary>
-	/// O que o ItensEditor pede à tela. As partes escrevem cada ação de mais de um modo; os nomes de
-	/// uma mesma ação têm o mesmo valor.
+	/// What ItensEditor asks of the screen. The parts spell each action in more than one way; the
+	/// names of one action share the same value.
 	/// </summary>
 	public enum TipoAcaoItensEditor
 	{
-		/// <summary>Mostrar o item nos campos.</summary>
+		/// <summary>Show the item in the fields.</summary>
 		MostraEdicao,
 		Alterando = MostraEdicao,
 		Selecao = MostraEdicao,
 		e_inclusao = MostraEdicao,
 		BeforeShowEditControl = MostraEdicao,
-		/// <summary>Ler os campos para o item.</summary>
+		/// <summary>Read the fields into the item.</summary>
 		RecuperaEdicao,
 		Obtendo = RecuperaEdicao,
 		Edicao = RecuperaEdicao,
 		e_alteracao = RecuperaEdicao,
 		GetObjetoSelecionado = RecuperaEdicao,
-		/// <summary>Adicionar o item lido (ItemIndex -1).</summary>
+		/// <summary>Add the item read (ItemIndex -1).</summary>
 		Inclui,
 		Adicionando = Inclui,
 		Inclusao = Inclui,
 		e_itemIncluido = Inclui,
 		Incluir = Inclui,
-		/// <summary>Trocar o item da linha ItemIndex pelo lido.</summary>
+		/// <summary>Replace the item in row ItemIndex with the one read.</summary>
 		Altera,
 		Alterar = Altera,
 		Alteracao = Altera,
 		e_itemAlterado = Altera,
-		/// <summary>Remover o item da linha ItemIndex.</summary>
+		/// <summary>Remove the item in row ItemIndex.</summary>
 		Exclui,
 		Excluindo = Exclui,
 		Remocao = Exclui,

@@ -2,11 +2,11 @@ namespace WK.Windows.Forms
 {
 	public enum TipoDataTextBox
 	{
-		/// <summary>Uma data, "dd/MM/yyyy".</summary>
+		/// <summary>A date, "dd/MM/yyyy".</summary>
 		Data,
 		NormalExterna = Data,
 		Completo = Data,
-		/// <summary>Um mês, "MM/yyyy".</summary>
+		/// <summary>A month, "MM/yyyy".</summary>
 		MesAno
 	}
 }

@@ -12,8 +12,8 @@ using Syncfusion.Windows.Forms.Grid;
 namespace WK.Windows.Forms
 {
 	/// <summary>
-	/// Grade de registros sobre a DataGridView. Mostra a lista de DataSource, uma linha por objeto;
-	/// ligada a um editor, mostra a lista dele, e escolher uma linha mostra o registro no editor.
+	/// Record grid over a DataGridView. Shows the DataSource list, one row per object; bound to an
+	/// editor, it shows the editor's list, and choosing a row shows the record in the editor.
 	/// </summary>
 	public class WKGrid : UserControl, ISupportInitialize
 	{
@@ -49,12 +49,12 @@ namespace WK.Windows.Forms
 
 		public event LoadCellStyleEventHandler LoadCellStyle;
 
-		/// <summary>O usuário escolheu uma linha (com o mouse ou o teclado).</summary>
+		/// <summary>The user chose a row (with the mouse or the keyboard).</summary>
 		public event RowSelectionChangedEventHandler RowSelectionChanged;
 
 		public bool CanSort { get; set; }
 
-		/// <summary>A lista mostrada; sem ela, a do editor.</summary>
+		/// <summary>The list shown; without it, the editor's.</summary>
 		public object DataSource
 		{
 			get { return dataSource ?? (editor != null ? editor.DataSource : null); }
@@ -69,7 +69,7 @@ namespace WK.Windows.Forms
 				editor = value;
 				editor.RegistrosGravados += (s, e) => Reload();
 				editor.RegistrosExcluidos += (s, e) => Reload();
-				// Voltando à inclusão, a lista do editor pode ter mudado (um registro gravado à parte).
+				// Back in inclusion, the editor's list may have changed (a record saved elsewhere).
 				editor.MostraRegistros += (s, e) => { if (editor.EmInclusao) Reload(); };
 			}
 		}
@@ -79,7 +79,7 @@ namespace WK.Windows.Forms
 			get { return itens.Count; }
 		}
 
-		/// <summary>O acesso às linhas da grade pelo número delas.</summary>
+		/// <summary>Access to the grid's rows by their number.</summary>
 		public WKGridControl GridControl
 		{
 			get { return new WKGridControl(this, grade, itens); }
@@ -90,13 +90,13 @@ namespace WK.Windows.Forms
 			get { return new WKGridSelections(grade); }
 		}
 
-		/// <summary>As linhas selecionadas, a partir de 1.</summary>
+		/// <summary>The selected rows, from 1.</summary>
 		public int[] GetSelectedRows()
 		{
 			return grade.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index + 1).OrderBy(r => r).ToArray();
 		}
 
-		/// <summary>Lê de novo a lista e refaz as linhas.</summary>
+		/// <summary>Reads the list again and rebuilds the rows.</summary>
 		public void Reload()
 		{
 			CriaColunas();
@@ -123,7 +123,7 @@ namespace WK.Windows.Forms
 			}
 		}
 
-		/// <summary>Cria as colunas da grade, se ainda não estão criadas.</summary>
+		/// <summary>Creates the grid's columns, if they are not created yet.</summary>
 		internal void CriaColunas()
 		{
 			if (grade.Columns.Count == Columns.Count) return;
@@ -160,12 +160,13 @@ namespace WK.Windows.Forms
 			return Convert.ToString(valor, CultureInfo.CurrentCulture);
 		}
 
-		// Clicar numa linha, ou andar por elas com o teclado, a escolhe e mostra o registro no
-		// editor.
+		// Clicking a row, or moving through the rows with the keyboard, chooses it and shows the
+		// record in the editor.
 		void Seleciona(int indice)
 		{
 			if (indice < 0 || indice >= itens.Count) return;
-			// A linha escolhida fica selecionada antes do aviso (no Mono o clique avisa antes de selecioná-la).
+			// The chosen row is selected before the notification (on Mono the click notifies before
+			// selecting it).
 			if (!grade.Rows[indice].Selected)
 			{
 				grade.ClearSelection();
@@ -175,19 +176,22 @@ namespace WK.Windows.Forms
 			if (editor != null) editor.EditaRegistros(new object[] { GetRegistroParaEdicao(itens[indice]) });
 		}
 
-		/// <summary>O registro que o editor recebe pela linha escolhida; por padrão, o da própria linha.</summary>
+		/// <summary>
+		/// The record the editor gets for the chosen row; by default, the row's own.
+		/// </summary>
 		protected virtual object GetRegistroParaEdicao(object registro)
 		{
 			return registro;
 		}
 
-		/// <summary>O objeto da linha (a partir de 1).</summary>
+		/// <summary>The row's object (from 1).</summary>
 		internal object GetItem(int linha)
 		{
 			return itens[linha - 1];
 		}
 
-		// O botão direito seleciona a linha sob o mouse e abre o menu que OnContextMenu monta.
+		// The right button selects the row under the mouse and opens the menu that OnContextMenu
+		// builds.
 		void grade_MouseUp(object sender, MouseEventArgs e)
 		{
 			if (e.Button != MouseButtons.Right) return;
@@ -204,8 +208,8 @@ namespace WK.Windows.Forms
 		}
 
 		/// <summary>
-		/// Monta o menu do botão direito. Quem deriva acrescenta os seus itens e chama a base, que
-		/// põe depois deles os itens da grade.
+		/// Builds the right-button menu. Derived classes add their own items and call the base,
+		/// which puts the grid's items after them.
 		/// </summary>
 		protected virtual void OnContextMenu(ContextMenu menu)
 		{
@@ -213,14 +217,18 @@ namespace WK.Windows.Forms
 			menu.MenuItems.Add(new MenuItem("Copiar Tudo", (s, e) => Copia(true)));
 		}
 
-		// Copia o texto das linhas (as selecionadas, ou todas com os títulos), separado por tabulação.
+		// Copies the rows' text (the selected ones, or all of them with the headers), separated by
+		// tabs.
 		void Copia(bool tudo)
 		{
 			string texto = GetTexto(tudo);
 			if (texto.Length > 0) Clipboard.SetText(texto);
 		}
 
-		/// <summary>O texto das colunas visíveis das linhas (as selecionadas, ou todas com os títulos).</summary>
+		/// <summary>
+		/// The text of the visible columns of the rows (the selected ones, or all of them with the
+		/// headers).
+		/// </summary>
 		internal string GetTexto(bool tudo)
 		{
 			DataGridViewColumn[] visiveis = grade.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).ToArray();
@@ -235,8 +243,8 @@ namespace WK.Windows.Forms
 		}
 
 		/// <summary>
-		/// Põe no menu um item por coluna, marcado se ela está à vista; escolhê-lo mostra ou esconde a
-		/// coluna.
+		/// Adds one menu item per column, ticked if the column is visible; choosing it shows or
+		/// hides the column.
 		/// </summary>
 		public void AdicionaMenuConfiguracao(MenuItem menu)
 		{

@@ -3,8 +3,8 @@ using Syncfusion.Windows.Forms.Grid;
 namespace WK.Windows.Forms
 {
 	/// <summary>
-	/// Coluna da grade: o título (Text) e a propriedade do objeto da linha que ela mostra
-	/// (MappingName; sem ela, o texto vem de LoadCellStyle).
+	/// Grid column: the header (Text) and the property of the row's object that it shows
+	/// (MappingName; without it, the text comes from LoadCellStyle).
 	/// </summary>
 	public class WKGridColumn
 	{
@@ -25,10 +25,13 @@ namespace WK.Windows.Forms
 
 		public GridHorizontalAlignment HorizontalAlignment { get; set; }
 
-		/// <summary>Como os valores da coluna se comparam ao ordenar.</summary>
+		/// <summary>How the column's values compare when sorting.</summary>
 		public System.Collections.IComparer Comparer { get; set; }
 
-		/// <summary>Se a coluna aparece ao criar a grade (GridControl.MostraColuna a mostra ou esconde depois).</summary>
+		/// <summary>
+		/// Whether the column shows when the grid is created (GridControl.MostraColuna shows or
+		/// hides it later).
+		/// </summary>
 		public bool DefaultVisible { get; set; } = true;
 	}
 }

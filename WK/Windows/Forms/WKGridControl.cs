@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace WK.Windows.Forms
 {
 	/// <summary>
-	/// A grade por dentro, com linhas e colunas contadas a partir de 1 (a 0 é o cabeçalho).
+	/// The grid's internals, with rows and columns counted from 1 (0 is the header).
 	/// </summary>
 	public class WKGridControl
 	{
@@ -19,29 +19,31 @@ namespace WK.Windows.Forms
 			this.itens = itens;
 		}
 
-		/// <summary>O objeto da linha; null fora das linhas.</summary>
+		/// <summary>The row's object; null outside the rows.</summary>
 		public object GetDataSourceFromRow(int linha)
 		{
 			return linha >= 1 && linha <= itens.Count ? itens[linha - 1] : null;
 		}
 
-		/// <summary>Rola a grade até a célula, se ela não está à vista.</summary>
+		/// <summary>Scrolls the grid to the cell, if it is not in view.</summary>
 		public void ScrollCellInView(int linha, int coluna)
 		{
 			if (linha < 1 || linha > grade.Rows.Count || grade.Rows[linha - 1].Displayed) return;
 			grade.FirstDisplayedScrollingRowIndex = linha - 1;
 		}
 
-		/// <summary>Pedir o estilo (LoadCellStyle) de toda célula: a grade já o pede sempre.</summary>
+		/// <summary>
+		/// Ask for the style (LoadCellStyle) of every cell: the grid always asks for it anyway.
+		/// </summary>
 		public bool ForcarLoadCellStyle { get; set; }
 
-		/// <summary>Lê de novo a lista da grade e refaz as linhas.</summary>
+		/// <summary>Reads the grid's list again and rebuilds the rows.</summary>
 		public void Reload()
 		{
 			grid.Reload();
 		}
 
-		/// <summary>Suspende o desenho da grade até EndUpdate.</summary>
+		/// <summary>Suspends the grid's drawing until EndUpdate.</summary>
 		public void BeginUpdate()
 		{
 			grade.SuspendLayout();
@@ -52,7 +54,7 @@ namespace WK.Windows.Forms
 			grade.ResumeLayout();
 		}
 
-		/// <summary>Clique duplo numa célula (a linha a partir de 1; a 0 é o cabeçalho).</summary>
+		/// <summary>Double click on a cell (the row counted from 1; 0 is the header).</summary>
 		public event Syncfusion.Windows.Forms.Grid.GridCellClickEventHandler CellDoubleClick
 		{
 			add { grid.CellDoubleClick += value; }
@@ -65,7 +67,6 @@ namespace WK.Windows.Forms
 			remove { grade.KeyDown -= value; }
 		}
 
-		/// <summary>Mostra ou esconde a coluna.</summary>
 		public void MostraColuna(WKGridColumn coluna, bool visivel)
 		{
 			grid.CriaColunas();

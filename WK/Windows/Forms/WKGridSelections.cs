@@ -2,7 +2,6 @@ using System.Windows.Forms;
 
 namespace WK.Windows.Forms
 {
-	/// <summary>As linhas selecionadas da grade.</summary>
 	public class WKGridSelections
 	{
 		readonly DataGridView grade;
@@ -12,7 +11,6 @@ namespace WK.Windows.Forms
 			this.grade = grade;
 		}
 
-		/// <summary>Nenhuma linha fica selecionada.</summary>
 		public void Clear()
 		{
 			grade.ClearSelection();

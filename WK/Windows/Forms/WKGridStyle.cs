@@ -2,7 +2,7 @@ using System.Drawing;
 
 namespace WK.Windows.Forms
 {
-	/// <summary>O texto e a cor de uma célula da grade.</summary>
+	/// <summary>The text and colour of one grid cell.</summary>
 	public class WKGridStyle
 	{
 		public string Text { get; set; }

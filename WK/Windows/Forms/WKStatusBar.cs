@@ -2,7 +2,7 @@ using System.Windows.Forms;
 
 namespace WK.Windows.Forms
 {
-	/// <summary>A barra de status das telas de registros: mostra quando a lista está filtrada.</summary>
+	/// <summary>The status bar of record screens: shows when the list is filtered.</summary>
 	public class WKStatusBar : StatusStrip
 	{
 		readonly ToolStripStatusLabel filtro = new ToolStripStatusLabel("Filtro ativo") { Visible = false };

@@ -2,7 +2,7 @@ using System.Windows.Forms;
 
 namespace WK.Windows.Forms
 {
-	/// <summary>Abas; com DrawMode OwnerDrawFixed, escreve ela mesma o título de cada aba.</summary>
+	/// <summary>Tabs; with DrawMode OwnerDrawFixed, it writes each tab's title itself.</summary>
 	public class WKTabControl : TabControl
 	{
 		protected override void OnDrawItem(DrawItemEventArgs e)

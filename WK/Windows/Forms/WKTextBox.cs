@@ -4,7 +4,7 @@ namespace WK.Windows.Forms
 {
 	public class WKTextBox : TextBox
 	{
-		/// <summary>Só aceita algarismos.</summary>
+		/// <summary>Accepts digits only.</summary>
 		public bool Numerico { get; set; }
 
 		protected override void OnKeyPress(KeyPressEventArgs e)

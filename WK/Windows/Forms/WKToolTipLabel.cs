@@ -4,8 +4,8 @@ using System.Windows.Forms;
 namespace WK.Windows.Forms
 {
 	/// <summary>
-	/// Rótulo de uma linha: o texto que não cabe termina em reticências e aparece inteiro na dica
-	/// do mouse. Com LinhaSimples falso, o texto quebra em linhas.
+	/// Single-line label: text that does not fit ends in an ellipsis and shows in full in the mouse
+	/// tooltip. With LinhaSimples false, the text wraps onto several lines.
 	/// </summary>
 	public class WKToolTipLabel : Label
 	{

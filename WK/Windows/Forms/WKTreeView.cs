@@ -4,13 +4,13 @@ namespace WK.Windows.Forms
 {
 	public class WKTreeView : TreeView
 	{
-		/// <summary>O primeiro nó, em qualquer nível, com esse texto; null se não há.</summary>
+		/// <summary>The first node, at any level, with that text; null if there is none.</summary>
 		public TreeNode GetNode(string texto)
 		{
 			return Procura(Nodes, texto);
 		}
 
-		/// <summary>O primeiro nó abaixo de pai com esse texto; null se não há.</summary>
+		/// <summary>The first node below pai with that text; null if there is none.</summary>
 		public TreeNode GetNode(TreeNode pai, string texto)
 		{
 			return Procura(pai.Nodes, texto);

@@ -5,7 +5,7 @@ using WK.Radar.Objetos;
 namespace WK.Radar.Biz.Helpers
 {
 	/// <summary>
-	/// Datas do contrato do funcionário, contadas da admissão (o dia da admissão é o primeiro).
+	/// Dates of the employee's contract, counted from admission (the admission day is the first).
 	/// </summary>
 	public class FuncionarioHelper : IDisposable
 	{
@@ -13,13 +13,17 @@ namespace WK.Radar.Biz.Helpers
 		{
 		}
 
-		/// <summary>O último dia do contrato por prazo; DateTime.MinValue se não há prazo.</summary>
+		/// <summary>
+		/// The last day of a fixed-term contract; DateTime.MinValue if there is no term.
+		/// </summary>
 		public DateTime GetDataTerminoContrato(Funcionario funcionario)
 		{
 			return Termino(funcionario, 0);
 		}
 
-		/// <summary>O último dia da prorrogação do contrato; DateTime.MinValue se não há prorrogação.</summary>
+		/// <summary>
+		/// The last day of the contract extension; DateTime.MinValue if there is no extension.
+		/// </summary>
 		public DateTime GetDataTerminoProrrogacaoContrato(Funcionario funcionario)
 		{
 			FuncionarioFolhaInformacaoAdicional info = funcionario.InformacaoFolha;

@@ -4,9 +4,9 @@ using WK.Radar.Objetos;
 namespace WK.Radar.Biz.Ocorrencias
 {
 	/// <summary>
-	/// Uma ocorrência de um processo com um empregado: a mensagem (Message) e o empregado
-	/// ("código - nome" em Funcionario e DetalheMessage), como a lista de ocorrências os mostra. A
-	/// empresa (o nome) não entra na lista.
+	/// An occurrence of a process with an employee: the message (Message) and the employee
+	/// ("code - name" in Funcionario and DetalheMessage), as the occurrence list shows them. The
+	/// company (the name) is not shown in the list.
 	/// </summary>
 	public class OcorrenciaCalculoException : Exception
 	{

@@ -4,12 +4,12 @@ using WK.Radar.Folha.Objetos;
 
 namespace WK.Radar.Folha.Biz
 {
-	/// <summary>As compensações de INSS da empresa.</summary>
+	/// <summary>The company's INSS compensations.</summary>
 	public class CmpINSSBiz : RadarBiz
 	{
 		public CmpINSSBiz(AbreEmpresaResult empresa) : base(empresa) { }
 
-		/// <summary>O total compensado pela filial e centro de custo na competência.</summary>
+		/// <summary>The total compensated for the branch and cost center in the competence.</summary>
 		public decimal BuscaCompensacaoINSSValor(ushort idFilial, ushort idCentroCusto, Competencia competencia)
 		{
 			return Repositorio<CompensacaoINSS>().Busca(c => c.IdFilial == idFilial && c.IdCentroCusto == idCentroCusto

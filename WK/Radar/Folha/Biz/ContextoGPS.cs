@@ -2,7 +2,7 @@ using System;
 
 namespace WK.Radar.Folha.Biz
 {
-	/// <summary>As regras da guia da previdência (GPS) da empresa.</summary>
+	/// <summary>The company's rules for the social security slip (GPS).</summary>
 	public sealed class ContextoGPS : IDisposable
 	{
 		readonly FeriadoBiz feriadoBiz;
@@ -13,8 +13,8 @@ namespace WK.Radar.Folha.Biz
 		}
 
 		/// <summary>
-		/// O vencimento da GPS da competência: o dia 20 do mês seguinte; se não é dia útil no
-		/// calendário da empresa, o dia útil anterior (ou o seguinte, com prorroga).
+		/// The GPS due date for the competence: the 20th of the next month; when that is not a working
+		/// day in the company calendar, the working day before (or after, with prorroga).
 		/// </summary>
 		public DateTime BuscaDataVencimentoGPS(Competencia competencia, bool prorroga)
 		{

@@ -8,8 +8,8 @@ using WK.Radar.Objetos;
 namespace WK.Radar.Folha.Biz
 {
 	/// <summary>
-	/// Os empréstimos da empresa: os individuais (Emprestimo) e os coletivos (EmprestimoColetivo), que
-	/// guardam os empregados e o Id do empréstimo de cada um.
+	/// The company's loans: individual ones (Emprestimo) and collective ones (EmprestimoColetivo),
+	/// which keep the employees and the Id of each one's loan.
 	/// </summary>
 	public class EmprestimoBiz : RadarBiz
 	{
@@ -25,7 +25,7 @@ namespace WK.Radar.Folha.Biz
 			return Repositorio<Emprestimo>().Busca(filtro.Atende).ToArray();
 		}
 
-		/// <summary>Os empréstimos pagos no mês, dos empregados (null: de todos).</summary>
+		/// <summary>The loans paid in the month to the employees (null: to all of them).</summary>
 		public Emprestimo[] Busca(MesAno mesAno, uint[] idsFuncionarios)
 		{
 			EmprestimoFiltro filtro = new EmprestimoFiltro { MesAnoInicial = mesAno, MesAnoFinal = mesAno };
@@ -38,7 +38,7 @@ namespace WK.Radar.Folha.Biz
 			return Repositorio<EmprestimoColetivo>().Busca(c => c.Competencia >= inicial && c.Competencia <= final).ToArray();
 		}
 
-		/// <summary>O empréstimo do código; null se não há.</summary>
+		/// <summary>The loan with the code; null when there is none.</summary>
 		public Emprestimo Le(ChaveCompostaFuncionario codigo)
 		{
 			return Repositorio<Emprestimo>().Le(e => e.Id == codigo.Posicao && e.IdFuncionario == codigo.IdFuncionario);
@@ -49,7 +49,7 @@ namespace WK.Radar.Folha.Biz
 			return Repositorio<EmprestimoColetivo>().Le(c => c.Id == idColetivo && c.Competencia == mesAno);
 		}
 
-		/// <summary>Inclui (Id 0: recebe o código) ou altera o empréstimo; devolve o gravado.</summary>
+		/// <summary>Inserts (Id 0: gets its code) or updates the loan; returns it as saved.</summary>
 		public void Grava(ref Emprestimo emprestimo)
 		{
 			emprestimo.Codigo.MesAno = emprestimo.Competencia;
@@ -58,8 +58,8 @@ namespace WK.Radar.Folha.Biz
 		}
 
 		/// <summary>
-		/// Inclui ou altera o coletivo; devolve o gravado. Gravado sem empregados, volta com os que têm
-		/// empréstimo dele.
+		/// Inserts or updates the collective loan; returns it as saved. Saved with no employees, it comes
+		/// back with those that have a loan from it.
 		/// </summary>
 		public void Grava(ref EmprestimoColetivo coletivo)
 		{
@@ -81,16 +81,18 @@ namespace WK.Radar.Folha.Biz
 			Repositorio<EmprestimoColetivo>().Exclui(c => c.Id == codigo.Posicao);
 		}
 
-		/// <summary>Exclui o coletivo: os empréstimos de todos os empregados, como no outro ExcluiColetivo.</summary>
+		/// <summary>
+		/// Deletes the collective loan: the loans of all its employees, as in the other ExcluiColetivo.
+		/// </summary>
 		public void ExcluiColetivo(ref EmprestimoColetivo coletivo, ref OcorrenciaCollection ocorrencias)
 		{
 			ExcluiColetivo(ref coletivo, ref ocorrencias, coletivo.GetFuncionarios());
 		}
 
 		/// <summary>
-		/// Exclui os empréstimos dos empregados do coletivo. Um empréstimo já pago ou com descontos fica,
-		/// com uma ocorrência, e o empregado continua no coletivo. O coletivo sem empregados é excluído;
-		/// senão, gravado com os que restam, que ele devolve.
+		/// Deletes the loans of the collective's employees. A loan already paid or with deductions stays,
+		/// with an occurrence, and the employee stays in the collective. A collective left with no
+		/// employees is deleted; otherwise it is saved with those that remain and returned.
 		/// </summary>
 		public void ExcluiColetivo(ref EmprestimoColetivo coletivo, ref OcorrenciaCollection ocorrencias, ChaveFuncionario[] funcionarios)
 		{

@@ -4,18 +4,18 @@ using WK.Radar.Folha.Objetos;
 namespace WK.Radar.Folha.Biz
 {
 	/// <summary>
-	/// A estabilidade dos empregados na folha. Os tipos de estabilidade são os da EstabilidadeBiz; a
-	/// que vem dos afastamentos é um substituto: o cadastro de empregados, que os lança, é outro
-	/// programa, e não há estabilidade vinda deles.
+	/// Employee job stability in the payroll. The stability types are those of EstabilidadeBiz; the
+	/// one that comes from leaves of absence is a stand-in: the employee register, which records
+	/// them, is another program, and no stability comes from them.
 	/// </summary>
 	public class EstabilidadeFolhaBiz : EstabilidadeBiz
 	{
 		public EstabilidadeFolhaBiz(AbreEmpresaResult empresa) : base(empresa) { }
 
 		/// <summary>
-		/// As estabilidades que os afastamentos do empregado dão (acidente de trabalho, licença
-		/// maternidade). Os afastamentos são lançados no cadastro de empregados, outro programa que não
-		/// os grava nos dados da folha: não há estabilidade vinda deles.
+		/// The stabilities the employee's leaves of absence give (work accident, maternity leave). Leaves
+		/// are entered in the employee register, another program that does not save them in the payroll
+		/// data: no stability comes from them.
 		/// </summary>
 		public EstabilidadeEmpregado[] GetEstabilidadesAfastamentos(FuncionarioFolhaInformacaoAdicional informacoes)
 		{

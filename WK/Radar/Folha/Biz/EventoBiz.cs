@@ -8,26 +8,26 @@ namespace WK.Radar.Folha.Biz
 	{
 		public EventoBiz(AbreEmpresaResult empresa) : base(empresa) { }
 
-		/// <summary>Os eventos ativos da empresa.</summary>
+		/// <summary>The company's active events.</summary>
 		public Evento[] Busca()
 		{
 			return Repositorio<Evento>().Busca(e => !e.Inativo).ToArray();
 		}
 
-		/// <summary>Com sistema, os eventos do sistema; senão todos os da empresa.</summary>
+		/// <summary>With sistema, the system's events; otherwise all of the company's.</summary>
 		public Evento[] Busca(bool sistema)
 		{
 			return sistema ? RepositorioSistema<Evento>().Busca().ToArray() : Repositorio<Evento>().Busca().ToArray();
 		}
 
-		/// <summary>Se a empresa tem um evento de cada evento do sistema (pelo IdPadrao).</summary>
+		/// <summary>Whether the company has an event for each system event (matched by IdPadrao).</summary>
 		public bool TabelaPadraoEstaAtualizada()
 		{
 			Evento[] daEmpresa = Busca(false);
 			return Busca(true).All(padrao => daEmpresa.Any(e => e.IdPadrao == padrao.Id));
 		}
 
-		/// <summary>Um evento da empresa, ativo ou não; null se não existe.</summary>
+		/// <summary>A company event, active or not; null when it does not exist.</summary>
 		public Evento Le(ushort id)
 		{
 			return Repositorio<Evento>().Le(e => e.Id == id);

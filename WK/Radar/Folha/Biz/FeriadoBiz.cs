@@ -5,7 +5,7 @@ using WK.Radar.Folha.Objetos;
 
 namespace WK.Radar.Folha.Biz
 {
-	/// <summary>Os feriados da empresa e os dias úteis que eles deixam.</summary>
+	/// <summary>The company's holidays and the working days they leave.</summary>
 	public class FeriadoBiz : RadarBiz
 	{
 		public FeriadoBiz(AbreEmpresaResult empresa) : base(empresa) { }
@@ -15,21 +15,22 @@ namespace WK.Radar.Folha.Biz
 			return Repositorio<Feriado>().Busca(f => f.IdFilial == 0 || f.IdFilial == idFilial);
 		}
 
-		/// <summary>Se a data é feriado da própria filial.</summary>
+		/// <summary>Whether the date is a holiday of the branch itself.</summary>
 		public bool EhFeriadoNaFilial(ushort idFilial, DateTime data)
 		{
 			return Repositorio<Feriado>().Busca().Exists(f => f.IdFilial == idFilial && f.Data == data.Date);
 		}
 
-		/// <summary>Se a data é feriado na filial: do calendário da empresa ou da própria filial.</summary>
+		/// <summary>Whether the date is a holiday at the branch: company-wide or the branch's own.</summary>
 		public bool EhFeriadoCalendarioNaFilial(ushort idFilial, DateTime data)
 		{
 			return Feriados(idFilial).Exists(f => f.Data == data.Date);
 		}
 
 		/// <summary>
-		/// A data, se é dia útil na filial (0: só o calendário da empresa); senão o dia útil anterior
-		/// ou o seguinte. Domingo, sábado (a não ser com sabadoUtil) e feriado não são dias úteis.
+		/// The date, if it is a working day at the branch (0: the company calendar only); otherwise the
+		/// working day before or after it. Sunday, Saturday (unless sabadoUtil) and holidays are not
+		/// working days.
 		/// </summary>
 		public DateTime GetDiaUtil(ushort idFilial, DateTime data, bool sabadoUtil, bool anterior)
 		{

@@ -12,9 +12,10 @@ using WK.Remoting;
 namespace WK.Radar.Folha.Biz
 {
 	/// <summary>
-	/// As férias da empresa: os períodos aquisitivos de cada empregado com os seus gozos, as férias
-	/// coletivas, e o cálculo dos valores (salário / 30 × dias, mais 1/3; o abono do mesmo modo),
-	/// que fica num cálculo (Calculo) com a folha (FolhaFuncionario) de cada empregado.
+	/// The company's vacations: each employee's accrual periods with their gozo entries, collective
+	/// vacations, and the calculation of the amounts (salary / 30 × days, plus 1/3; the abono the
+	/// same way), which is kept in a calculation (Calculo) with each employee's sheet
+	/// (FolhaFuncionario).
 	/// </summary>
 	public class FeriasBiz : RadarBiz, ISupportImportacao
 	{
@@ -22,7 +23,7 @@ namespace WK.Radar.Folha.Biz
 
 		#region Períodos
 
-		/// <summary>Os períodos do empregado, até o de hoje, com a situação de hoje.</summary>
+		/// <summary>The employee's periods up to today's, each with today's situation.</summary>
 		public Ferias[] Busca(uint idFuncionario)
 		{
 			FeriasFiltro filtro = new FeriasFiltro();
@@ -31,9 +32,9 @@ namespace WK.Radar.Folha.Biz
 		}
 
 		/// <summary>
-		/// Os períodos dos empregados do filtro. Com AtualizarPeriodosFerias, os que faltam até hoje
-		/// (de ano em ano, a partir do último gravado, senão do início aquisitivo ou da admissão, e
-		/// até a demissão) vêm junto, e cada um com a situação de hoje.
+		/// The periods of the filter's employees. With AtualizarPeriodosFerias, the missing ones up to
+		/// today (year by year, from the last saved one, else from the accrual start or the admission,
+		/// and up to the dismissal) come too, each with today's situation.
 		/// </summary>
 		public Ferias[] Busca(FeriasFiltro filtro)
 		{
@@ -68,7 +69,10 @@ namespace WK.Radar.Folha.Biz
 			}
 		}
 
-		/// <summary>Grava o período no lugar do de mesmo empregado e início; o arquivo fica por empregado e início.</summary>
+		/// <summary>
+		/// Saves the period in place of the one with the same employee and start; the file stays
+		/// ordered by employee and start.
+		/// </summary>
 		void GravaPeriodo(Ferias periodo)
 		{
 			List<Ferias> todos = Repositorio<Ferias>().Busca();
@@ -77,13 +81,15 @@ namespace WK.Radar.Folha.Biz
 			Repositorio<Ferias>().GravaTodos(todos.OrderBy(f => f.IdFuncionario).ThenBy(f => f.InicioAquisicao).ToList());
 		}
 
-		/// <summary>Apaga todos os períodos do empregado.</summary>
+		/// <summary>Deletes all of the employee's periods.</summary>
 		public void ExcluiFuncionario(Funcionario funcionario)
 		{
 			Repositorio<Ferias>().Exclui(f => f.IdFuncionario == funcionario.Id);
 		}
 
-		/// <summary>O período importado, com a situação de hoje, no lugar do de mesmo início.</summary>
+		/// <summary>
+		/// The imported period, with today's situation, replaces the one with the same start.
+		/// </summary>
 		void ISupportImportacao.Grava(object registro)
 		{
 			Ferias periodo = (Ferias)registro;
@@ -106,10 +112,11 @@ namespace WK.Radar.Folha.Biz
 		}
 
 		/// <summary>
-		/// A situação do período na data: os avos adquiridos até ela (um por mês, e o resto de 15
-		/// dias ou mais), o direito pelas faltas (até 5: 30 dias; até 14: 24; até 23: 18; até 32: 12;
-		/// mais: nenhum) proporcional aos avos, os dias gozados (os informados à mão e os dos gozos
-		/// não simulados), os de abono e o saldo.
+		/// The period's situation on the date: the twelfths (avos) earned up to it (one per month, plus
+		/// one for a remainder of 15 days or more), the entitlement by absences (up to 5: 30 days; up to
+		/// 14: 24; up to 23: 18; up to 32: 12; more: none) in proportion to the twelfths, the days taken
+		/// (those entered by hand and those of non-simulated gozo entries), the abono days and the
+		/// balance.
 		/// </summary>
 		public SituacaoFerias GetSituacaoFerias(Funcionario funcionario, Ferias periodo, DateTime data)
 		{
@@ -145,19 +152,24 @@ namespace WK.Radar.Folha.Biz
 			return avos;
 		}
 
-		/// <summary>Se o período já tem gozo calculado: as faltas e os dias gozados não mudam mais à mão.</summary>
+		/// <summary>
+		/// Whether the period already has a calculated gozo: its absences and days taken then no longer
+		/// change by hand.
+		/// </summary>
 		public bool SaoFeriasCalculadas(Funcionario funcionario, Ferias periodo)
 		{
 			return periodo.TemCalculosFerias(true);
 		}
 
-		/// <summary>O saldo do período do demitido foi pago na rescisão.</summary>
+		/// <summary>Whether the dismissed employee's period balance was paid in the termination.</summary>
 		public static bool SaoFeriasQuitadasNaRescisao(TipoSituacaoFerias situacao, Funcionario funcionario)
 		{
 			return funcionario != null && funcionario.EstaDemitido(funcionario.DataDemissao) && situacao == TipoSituacaoFerias.NaoTemFeriasRescindido;
 		}
 
-		/// <summary>Se o empregado tem gozo calculado que começa depois do gozo indicado (em qualquer período).</summary>
+		/// <summary>
+		/// Whether the employee has a calculated gozo starting after the given one (in any period).
+		/// </summary>
 		public bool ExisteCalculoPosterior(Ferias periodo, CalculoFerias calculo)
 		{
 			DateTime inicio = Inicio(calculo);
@@ -170,7 +182,7 @@ namespace WK.Radar.Folha.Biz
 			return ferias.DataInicio != DateTime.MinValue ? ferias.DataInicio : ferias.DataInicioAbonoPecuniario;
 		}
 
-		/// <summary>Os dias de licença remunerada do empregado de inicio a fim.</summary>
+		/// <summary>The employee's paid-leave days from inicio to fim.</summary>
 		public DiversosLicencaRemuneradaFerias[] GetClausulasLicencaRemuneradaFeriasNoPeriodo(uint idFuncionario, DateTime inicio, DateTime fim)
 		{
 			return Repositorio<DiversosLicencaRemuneradaFerias>().Busca(d => d.IdFuncionario == idFuncionario
@@ -182,8 +194,8 @@ namespace WK.Radar.Folha.Biz
 		#region Cálculo
 
 		/// <summary>
-		/// Grava o período e calcula os gozos novos ou alterados (um resultado para cada); os gozos
-		/// removidos perdem o cálculo. O andamento vai ao tratador, que sempre recebe o fim.
+		/// Saves the period and calculates the new or changed gozo entries (one result each); removed
+		/// entries lose their calculation. Progress goes to the handler, which always gets the end.
 		/// </summary>
 		public void Grava(ref Ferias periodo, out ResultadoCalculo[] resultados, RemoteEventHandler handler, out InfoCalculos infoCalculos)
 		{
@@ -234,7 +246,7 @@ namespace WK.Radar.Folha.Biz
 			infoCalculos = info;
 		}
 
-		/// <summary>Calcula de novo os valores do gozo já calculado, no mesmo cálculo.</summary>
+		/// <summary>Recalculates the amounts of an already calculated gozo, in the same calculation.</summary>
 		public ResultadoCalculo RefazCalculo(Ferias periodo, CalculoFerias calculo)
 		{
 			FolhaFuncionario folha = Calcula(new FuncionarioBiz(Empresa).Le(periodo.IdFuncionario), calculo, calculo.IdCalculo);
@@ -242,8 +254,9 @@ namespace WK.Radar.Folha.Biz
 		}
 
 		/// <summary>
-		/// Calcula as férias do empregado no cálculo (0: num novo, da competência do início) e grava a
-		/// sua folha no lugar da anterior; a folha sem salário fica sem valores e não é gravada.
+		/// Calculates the employee's vacation in the calculation (0: a new one, in the start's
+		/// competence) and saves its sheet in place of the previous one; a sheet without salary has no
+		/// amounts and is not saved.
 		/// </summary>
 		FolhaFuncionario Calcula(Funcionario funcionario, DefinicaoPeriodoFerias ferias, uint idCalculo)
 		{
@@ -274,7 +287,10 @@ namespace WK.Radar.Folha.Biz
 			folha.Eventos.Add(new EventoCalculado { Descricao = "1/3 " + descricao, Valor = Math.Round(valor / 3, 2) });
 		}
 
-		/// <summary>Tira a folha do empregado do cálculo; o cálculo sem empregados é apagado.</summary>
+		/// <summary>
+		/// Removes the employee's sheet from the calculation; a calculation left with no employees is
+		/// deleted.
+		/// </summary>
 		void ExcluiFolha(uint idCalculo, uint idFuncionario)
 		{
 			if (idCalculo == 0) return;
@@ -290,16 +306,15 @@ namespace WK.Radar.Folha.Biz
 
 		#region Férias coletivas
 
-		/// <summary>As férias coletivas do filtro.</summary>
 		public FeriasColetivas[] Busca(FeriasColetivasFiltro filtro)
 		{
 			return Repositorio<FeriasColetivas>().Busca(filtro.Atende).ToArray();
 		}
 
 		/// <summary>
-		/// Grava as férias coletivas (as novas ganham Id e código) e calcula as de cada empregado
-		/// num só cálculo: o gozo vai ao período mais antigo que tem saldo para ele (senão ao mais
-		/// antigo com saldo, senão ao último). Os empregados tirados delas perdem o gozo e a folha.
+		/// Saves the collective vacation (new ones get an Id and code) and calculates each employee's in
+		/// a single calculation: the gozo goes to the oldest period with enough balance for it (else the
+		/// oldest with any balance, else the last). Employees taken out of it lose the gozo and the sheet.
 		/// </summary>
 		public void Grava(ref FeriasColetivas ferias, out ResultadoCalculo resultado, RemoteEventHandler handler)
 		{
@@ -362,7 +377,7 @@ namespace WK.Radar.Folha.Biz
 			}
 		}
 
-		/// <summary>Apaga as férias coletivas: os gozos, as folhas e o cálculo delas.</summary>
+		/// <summary>Deletes the collective vacation: its gozo entries, sheets and calculation.</summary>
 		public void Exclui(FeriasColetivas ferias)
 		{
 			uint id = ferias.Id;
@@ -371,7 +386,7 @@ namespace WK.Radar.Folha.Biz
 			Repositorio<FeriasColetivas>().Exclui(f => f.Id == id);
 		}
 
-		/// <summary>Tira das férias coletivas (e do gozo e da folha) só os empregados indicados.</summary>
+		/// <summary>Removes only the given employees, with their gozo and sheet, from the collective vacation.</summary>
 		public void Exclui(FeriasColetivas ferias, uint[] idsFuncionarios)
 		{
 			foreach (uint idFuncionario in idsFuncionarios)

@@ -4,7 +4,7 @@ using WK.Radar.Objetos;
 
 namespace WK.Radar.Folha.Biz
 {
-	/// <summary>As folhas dos empregados calculadas em cada cálculo.</summary>
+	/// <summary>The employees' sheets computed in each calculation.</summary>
 	public class FolhaFuncionarioBiz : RadarBiz
 	{
 		public FolhaFuncionarioBiz(AbreEmpresaResult empresa) : base(empresa) { }

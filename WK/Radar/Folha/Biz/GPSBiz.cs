@@ -3,7 +3,7 @@ using WK.Radar.Folha.Objetos;
 
 namespace WK.Radar.Folha.Biz
 {
-	/// <summary>As guias da previdência (GPS) da empresa.</summary>
+	/// <summary>The company's social security slips (GPS).</summary>
 	public class GPSBiz : RadarBiz
 	{
 		public GPSBiz(AbreEmpresaResult empresa) : base(empresa) { }

@@ -5,7 +5,7 @@ using WK.Radar.Folha.Objetos;
 namespace WK.Radar.Folha.Biz
 {
 	/// <summary>
-	/// Grupos de eventos da empresa e, à parte, os do sistema.
+	/// The company's event groups and, separately, the system's.
 	/// </summary>
 	public class GrupoEventosBiz : RadarBiz
 	{

@@ -5,7 +5,7 @@ using WK.Radar.Folha.Objetos;
 namespace WK.Radar.Folha.Biz
 {
 	/// <summary>
-	/// As tabelas do INSS da empresa; sem empresa indicada, a empresa aberta.
+	/// The company's INSS tables; with no company given, the open company's.
 	/// </summary>
 	public class INSSBiz : RadarBiz
 	{
@@ -13,21 +13,21 @@ namespace WK.Radar.Folha.Biz
 
 		public INSSBiz(AbreEmpresaResult empresa) : base(empresa) { }
 
-		/// <summary>As tabelas que passam no filtro; todas sem filtro.</summary>
+		/// <summary>The tables that pass the filter; all of them with no filter.</summary>
 		public INSS[] Busca(Predicate<INSS> filtro)
 		{
 			return Repositorio<INSS>().Busca(filtro ?? (i => true)).ToArray();
 		}
 
-		/// <summary>A tabela da competência com essa vigência; null se não há.</summary>
+		/// <summary>The competence's table with that effective date; null when there is none.</summary>
 		public INSS Existe(MesAno competencia, DateTime vigencia)
 		{
 			return Repositorio<INSS>().Le(i => i.Competencia == competencia && i.Vigencia == vigencia);
 		}
 
 		/// <summary>
-		/// A tabela em vigor na competência e na data: a de competência e vigência mais recentes
-		/// até elas; null se não há.
+		/// The table in force in the competence and on the date: the one with the latest competence and
+		/// effective date up to them; null when there is none.
 		/// </summary>
 		public INSS BuscaTabelaVigente(MesAno competencia, DateTime data)
 		{

@@ -5,7 +5,7 @@ using WK.Radar.Folha.Objetos;
 namespace WK.Radar.Folha.Biz
 {
 	/// <summary>
-	/// As tabelas do IRRF da empresa; sem empresa indicada, a empresa aberta.
+	/// The company's IRRF tables; with no company given, the open company's.
 	/// </summary>
 	public class IRRFBiz : RadarBiz
 	{
@@ -13,13 +13,13 @@ namespace WK.Radar.Folha.Biz
 
 		public IRRFBiz(AbreEmpresaResult empresa) : base(empresa) { }
 
-		/// <summary>As tabelas que passam no filtro; todas sem filtro.</summary>
+		/// <summary>The tables that pass the filter; all of them with no filter.</summary>
 		public IRRF[] Busca(Predicate<IRRF> filtro)
 		{
 			return Repositorio<IRRF>().Busca(filtro ?? (i => true)).ToArray();
 		}
 
-		/// <summary>A tabela da competência com essa vigência; null se não há.</summary>
+		/// <summary>The competence's table with that effective date; null when there is none.</summary>
 		public IRRF Existe(MesAno competencia, DateTime vigencia)
 		{
 			return Repositorio<IRRF>().Le(i => i.Competencia == competencia && i.Vigencia == vigencia);

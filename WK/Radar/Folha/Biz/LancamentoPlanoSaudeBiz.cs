@@ -3,7 +3,7 @@ using WK.Radar.Folha.Objetos.DIRF;
 
 namespace WK.Radar.Folha.Biz
 {
-	/// <summary>Os lançamentos do plano de saúde da empresa, por ano e empregado.</summary>
+	/// <summary>The company's health plan entries, by year and employee.</summary>
 	public class LancamentoPlanoSaudeBiz : RadarBiz
 	{
 		public LancamentoPlanoSaudeBiz(AbreEmpresaResult empresa) : base(empresa) { }
@@ -13,13 +13,13 @@ namespace WK.Radar.Folha.Biz
 			return Repositorio<LancamentoPlanoSaude>().Busca().ToArray();
 		}
 
-		/// <summary>Inclui (Id zero: recebe um Id novo) ou altera o lançamento.</summary>
+		/// <summary>Inserts (Id zero: gets a new Id) or updates the entry.</summary>
 		public void Grava(ref LancamentoPlanoSaude lancamento)
 		{
 			Repositorio<LancamentoPlanoSaude>().Grava(lancamento);
 		}
 
-		/// <summary>Exclui todos os lançamentos do empregado no ano.</summary>
+		/// <summary>Deletes all of the employee's entries in the year.</summary>
 		public void Exclui(int ano, uint idFuncionario)
 		{
 			Repositorio<LancamentoPlanoSaude>().Exclui(l => l.Ano == ano && l.IdFuncionario == idFuncionario);

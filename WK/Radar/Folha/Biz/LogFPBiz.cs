@@ -2,7 +2,7 @@ using WK.Radar.Integracao.Radar;
 
 namespace WK.Radar.Folha.Biz
 {
-	/// <summary>Os textos do log de auditoria dos registros da folha, em qualquer dos seus módulos.</summary>
+	/// <summary>The audit log texts for payroll records, in any of the payroll modules.</summary>
 	public static class LogFPBiz
 	{
 		public static string CriaMensagem(object registro, string prefixo, Modulo modulo = Modulo.Folha)

@@ -4,12 +4,12 @@ using WK.Radar.Folha.Objetos;
 
 namespace WK.Radar.Folha.Biz
 {
-	/// <summary>Os motivos de rescisão, tabela do sistema comum às empresas (na raiz de dados).</summary>
+	/// <summary>The termination reasons, a system table shared by all companies (in the data root).</summary>
 	public class MotivoRescisaoBiz : RadarBiz
 	{
 		public MotivoRescisaoBiz() : base(RadarInstance.EmpresaAtual) { }
 
-		/// <summary>O motivo do código; null se não há.</summary>
+		/// <summary>The reason with the code; null when there is none.</summary>
 		public MotivoRescisao Le(ushort codigo)
 		{
 			return RepositorioSistema<MotivoRescisao>().Le(m => m.Codigo == codigo);
@@ -21,8 +21,9 @@ namespace WK.Radar.Folha.Biz
 		}
 
 		/// <summary>
-		/// As verbas do motivo em vigor na demissão: as de vigência mais recente até ela, do tipo de
-		/// contrato do empregado ou, se o motivo não as separa por contrato, as de todos; null se não há.
+		/// The reason's pay items in force at the dismissal: those with the latest effective date up to
+		/// it, for the employee's contract type or, if the reason does not split them by contract, those
+		/// for all; null when there are none.
 		/// </summary>
 		public VerbaRescisoria BuscaVerbaRescisoria(VerbaRescisoriaFiltro filtro)
 		{

@@ -3,7 +3,7 @@ using WK.Radar.Folha.Objetos;
 
 namespace WK.Radar.Folha.Biz
 {
-	/// <summary>Os pagamentos efetuados aos terceiros da empresa.</summary>
+	/// <summary>The payments made to the company's third parties.</summary>
 	public class PagtoTerceiroBiz : RadarBiz
 	{
 		public PagtoTerceiroBiz(AbreEmpresaResult empresa) : base(empresa) { }

@@ -7,9 +7,9 @@ using WK.Radar.Objetos;
 namespace WK.Radar.Folha.Biz
 {
 	/// <summary>
-	/// Reajustes salariais coletivos. Gravar um reajuste põe o novo salário de cada funcionário
-	/// dele no seu histórico (o salário em vigor na véspera mais o percentual ou o valor);
-	/// excluí-lo tira esses salários.
+	/// Collective salary adjustments. Saving an adjustment puts the new salary of each of its
+	/// employees in their history (the salary in force the day before plus the percentage or the
+	/// amount); deleting it removes those salaries.
 	/// </summary>
 	public class ReajusteSalarialBiz : RadarBiz
 	{
@@ -17,22 +17,22 @@ namespace WK.Radar.Folha.Biz
 
 		public ReajusteSalarialBiz(AbreEmpresaResult empresa) : base(empresa) { }
 
-		/// <summary>Os reajustes com a data de alteração no período do filtro.</summary>
+		/// <summary>The adjustments whose change date falls in the filter's period.</summary>
 		public ReajusteSalarial[] Busca(ReajusteSalarialFiltro filtro)
 		{
 			return Repositorio<ReajusteSalarial>().Busca(r => r.Alteracao.Date >= filtro.DataAlteracaoInicial.Date
 				&& r.Alteracao.Date <= filtro.DataAlteracaoFinal.Date).OrderBy(r => r).ToArray();
 		}
 
-		/// <summary>O reajuste do código (o mês da alteração e a posição); null se não há.</summary>
+		/// <summary>The adjustment with the code (change month and position); null when there is none.</summary>
 		public ReajusteSalarial Le(MesAno mesAno, ushort posicao)
 		{
 			return Repositorio<ReajusteSalarial>().Le(r => r.Id == posicao && new MesAno(r.Alteracao) == mesAno);
 		}
 
 		/// <summary>
-		/// Grava o reajuste e refaz os salários que ele dá. Um funcionário que não se encontra, ou
-		/// que já tem outro salário na data, vai para as ocorrências e sai do reajuste.
+		/// Saves the adjustment and redoes the salaries it gives. An employee that is not found, or that
+		/// already has another salary on the date, goes to the occurrences and leaves the adjustment.
 		/// </summary>
 		public void Grava(ref ReajusteSalarial reajuste, ref OcorrenciaCollection ocorrencias)
 		{
@@ -66,8 +66,9 @@ namespace WK.Radar.Folha.Biz
 			Repositorio<ReajusteSalarial>().Grava(r);
 		}
 
-		// O salário em vigor na véspera (sem histórico, o informado no funcionário) com o reajuste;
-		// mantendo o piso salarial, não fica abaixo do piso da convenção do sindicato na data.
+		// The salary in force the day before (with no history, the one set on the employee) plus the
+		// adjustment; with ManterPisoSalarial it does not go below the floor of the union's collective
+		// agreement on the date.
 		Salario NovoSalario(ReajusteSalarial reajuste, Funcionario funcionario, Salario anterior)
 		{
 			decimal valor = funcionario.GetSalario(reajuste.Alteracao.AddDays(-1));
@@ -85,7 +86,7 @@ namespace WK.Radar.Folha.Biz
 			};
 		}
 
-		/// <summary>Exclui o reajuste e os salários que ele deu.</summary>
+		/// <summary>Deletes the adjustment and the salaries it gave.</summary>
 		public void Exclui(ReajusteSalarial reajuste)
 		{
 			ReajusteSalarial gravado = Repositorio<ReajusteSalarial>().Le(r => r.Id == reajuste.Id) ?? reajuste;
@@ -93,7 +94,7 @@ namespace WK.Radar.Folha.Biz
 			Repositorio<ReajusteSalarial>().Exclui(r => r.Id == reajuste.Id);
 		}
 
-		/// <summary>Tira do reajuste os funcionários (e deles o salário que ele deu) e grava o resto.</summary>
+		/// <summary>Removes the employees (and the salary it gave them) from the adjustment, then saves it.</summary>
 		public void Exclui(ReajusteSalarial reajuste, ref OcorrenciaCollection ocorrencias, uint[] idsFuncionarios)
 		{
 			TiraSalarios(reajuste, idsFuncionarios);

@@ -5,8 +5,8 @@ using WK.Radar.Folha.Objetos;
 namespace WK.Radar.Folha.Biz
 {
 	/// <summary>
-	/// O resultado de um cálculo: as folhas dos empregados calculados, as ocorrências e, se o
-	/// cálculo falhou, o erro.
+	/// The result of a calculation: the sheets of the calculated employees, the occurrences and, if
+	/// the calculation failed, the error.
 	/// </summary>
 	public class ResultadoCalculo
 	{
@@ -20,7 +20,7 @@ namespace WK.Radar.Folha.Biz
 
 		public FolhaFuncionarioCollection FolhasFuncionario { get; private set; }
 
-		/// <summary>O erro que parou o cálculo; null se não houve.</summary>
+		/// <summary>The error that stopped the calculation; null when there was none.</summary>
 		public Exception CalculoException { get; set; }
 
 		public bool OcorreuErro

@@ -3,7 +3,7 @@ using WK.Radar.Folha.Objetos;
 
 namespace WK.Radar.Folha.Biz
 {
-	/// <summary>Os códigos de retenção do imposto de renda (tabela do sistema, na raiz de dados).</summary>
+	/// <summary>The income tax withholding codes (a system table, in the data root).</summary>
 	public class RetencaoIRRFBiz : RadarBiz
 	{
 		public RetencaoIRRFBiz(AbreEmpresaResult empresa) : base(empresa) { }

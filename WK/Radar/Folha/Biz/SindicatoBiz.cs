@@ -4,12 +4,11 @@ using WK.Radar.Folha.Objetos;
 
 namespace WK.Radar.Folha.Biz
 {
-	/// <summary>Os sindicatos da empresa.</summary>
 	public class SindicatoBiz : RadarBiz
 	{
 		public SindicatoBiz(AbreEmpresaResult empresa) : base(empresa) { }
 
-		/// <summary>O sindicato do id; null se não há.</summary>
+		/// <summary>The union with the id; null when there is none.</summary>
 		public SindicatoBase Le(ushort id)
 		{
 			return Repositorio<SindicatoBase>().Le(s => s.Id == id);

@@ -10,8 +10,8 @@ using WK.Radar.Objetos;
 namespace WK.Radar.Folha.Biz
 {
 	/// <summary>
-	/// Os terceiros e os grupos da empresa (Terceiro.xml, cada registro com a sua classe), e como o
-	/// cadastro é acessado (FormasAcesso.xml).
+	/// The company's third parties and groups (Terceiro.xml, each record with its class), and how the
+	/// register is accessed (FormasAcesso.xml).
 	/// </summary>
 	public class TerceiroBiz : RadarBiz, ISupportImportacao
 	{
@@ -29,46 +29,46 @@ namespace WK.Radar.Folha.Biz
 			get { return new Repositorio<TerceiroBase>(Empresa.Pasta, "Terceiro"); }
 		}
 
-		/// <summary>Os terceiros (sem os grupos).</summary>
+		/// <summary>The third parties, without the groups.</summary>
 		public Terceiro[] Busca()
 		{
 			return Terceiros.Busca().OfType<Terceiro>().ToArray();
 		}
 
-		/// <summary>Os terceiros e os grupos que passam no filtro (null: todos), pela classificação.</summary>
+		/// <summary>The third parties and groups that pass the filter (null: all), by classification.</summary>
 		public TerceiroBase[] Busca(TerceiroFiltro filtro)
 		{
 			return Terceiros.Busca(t => filtro == null || filtro.Atende(t))
 				.OrderBy(t => t.Classificacao, StringComparer.Ordinal).ToArray();
 		}
 
-		/// <summary>O terceiro do id; null se não há.</summary>
+		/// <summary>The third party with the id; null when there is none.</summary>
 		public TerceiroBase Le(uint id)
 		{
 			return Terceiros.Le(t => t.Id == id);
 		}
 
-		/// <summary>O registro do código; null se não há.</summary>
+		/// <summary>The record with the code; null when there is none.</summary>
 		public TerceiroBase Existe(ushort codigo)
 		{
 			return Terceiros.Le(t => t.Codigo == codigo);
 		}
 
-		/// <summary>O registro da classificação; null se não há.</summary>
+		/// <summary>The record with the classification; null when there is none.</summary>
 		public TerceiroBase Existe(string classificacao)
 		{
 			return Terceiros.Le(t => t.Classificacao == classificacao);
 		}
 
-		/// <summary>Inclui (Id zero: recebe um Id novo) ou altera o registro.</summary>
+		/// <summary>Inserts (Id zero: gets a new Id) or updates the record.</summary>
 		public void Grava(ref TerceiroBase terceiro)
 		{
 			Terceiros.Grava(terceiro);
 		}
 
 		/// <summary>
-		/// Grava um registro importado: o de mesmo código é alterado, senão ele é incluído. Sem
-		/// código, recebe o primeiro livre; a classificação não pode ser a de outro registro.
+		/// Saves an imported record: the one with the same code is updated, otherwise it is inserted.
+		/// Without a code it gets the first free one; the classification cannot be another record's.
 		/// </summary>
 		void ISupportImportacao.Grava(object registro)
 		{
@@ -96,8 +96,8 @@ namespace WK.Radar.Folha.Biz
 		}
 
 		/// <summary>
-		/// Confere a troca da máscara da classificação: cada registro precisa caber na nova (os
-		/// registros são reescritos nela por quem troca).
+		/// Checks a change of the classification mask: every record must fit the new one (whoever
+		/// changes the mask rewrites the records in it).
 		/// </summary>
 		public void TrocaMascara(string mascara)
 		{

@@ -1,6 +1,6 @@
 namespace WK.Radar.Folha.Biz
 {
-	/// <summary>O processo da folha que gravou o registro do log de auditoria.</summary>
+	/// <summary>The payroll process that wrote the audit log record.</summary>
 	public enum TipoProcessoLog
 	{
 		Outros,

@@ -4,10 +4,10 @@ using WK.Radar.Objetos;
 
 namespace WK.Radar.Folha.Biz
 {
-	/// <summary>As transferências de empregados para outra empresa do grupo, feitas por rescisão.</summary>
+	/// <summary>Transfers of employees to another company of the group, made by a termination.</summary>
 	public static class TransferenciaSemOnusBiz
 	{
-		/// <summary>Se o empregado tem uma rescisão (não simulada) pelo motivo de transferência.</summary>
+		/// <summary>Whether the employee has a (non-simulated) termination with the transfer reason.</summary>
 		public static bool DemissaoPorTransferencia(AbreEmpresaResult empresa, FuncionarioSimplificado funcionario)
 		{
 			return funcionario != null && new Repositorio<Rescisao>(empresa).Busca().Exists(r => r.IdFuncionario == funcionario.Id

@@ -3,8 +3,8 @@ using System.Configuration;
 namespace WK.Radar.Folha.Configurations
 {
 	/// <summary>
-	/// As opções da folha no arquivo de configuração do programa (appSettings). Sem a opção, o
-	/// padrão: os lançamentos até o mês de bloqueio são criticados.
+	/// The payroll options in the program's configuration file (appSettings). Without an option, the
+	/// default applies: entries up to the lock month are checked.
 	/// </summary>
 	public static class RadarFolhaAppSettings
 	{

@@ -4,7 +4,6 @@ using WK.Radar.Folha.Objetos;
 
 namespace WK.Radar.Folha.Data
 {
-	/// <summary>Os avisos de vencimento gravados da empresa.</summary>
 	public class AvisoVencimentosDataService
 	{
 		public static readonly AvisoVencimentosDataService Instance = new AvisoVencimentosDataService();

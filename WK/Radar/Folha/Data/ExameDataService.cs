@@ -3,10 +3,9 @@ using WK.Radar.Folha.Objetos;
 
 namespace WK.Radar.Folha.Data
 {
-	/// <summary>O cadastro de exames da empresa.</summary>
 	public class ExameDataService
 	{
-		/// <summary>O exame do Id, ou null.</summary>
+		/// <summary>The exam with the Id, or null.</summary>
 		public Atestado Le(AbreEmpresaResult empresa, uint id)
 		{
 			return new Repositorio<Atestado>(empresa).Le(a => a.Id == id);

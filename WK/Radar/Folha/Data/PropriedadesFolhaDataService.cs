@@ -7,7 +7,7 @@ namespace WK.Radar.Folha.Data
 	{
 		public static readonly PropriedadesFolhaDataService Instance = new PropriedadesFolhaDataService();
 
-		/// <summary>As propriedades da folha da empresa, ou null se não há.</summary>
+		/// <summary>The company's payroll properties, or null when there are none.</summary>
 		public PropriedadesFolha Le(AbreEmpresaResult empresa)
 		{
 			return new Repositorio<PropriedadesFolha>(empresa).Le(p => true);

@@ -1,9 +1,9 @@
 namespace WK.Radar.Folha.Objetos
 {
-	/// <summary>Grupos de acumuladores da folha.</summary>
+	/// <summary>Groups of payroll accumulators.</summary>
 	public static class Acumulador
 	{
-		/// <summary>Os depósitos de FGTS: do mês e do 13º salário.</summary>
+		/// <summary>The FGTS deposits: the month's and the 13th salary's.</summary>
 		public static readonly TipoAcumulador[] AcumuladoresFGTS = { TipoAcumulador.FGTS, TipoAcumulador.FGTS13 };
 	}
 }

@@ -1,6 +1,6 @@
 namespace WK.Radar.Folha.Objetos
 {
-	/// <summary>Faixa de contribuição do INSS: a alíquota até o valor limite.</summary>
+	/// <summary>An INSS contribution bracket: the rate up to the limit value.</summary>
 	public class AliquotaINSS
 	{
 		public decimal ValorLimite { get; set; }

@@ -1,6 +1,8 @@
 namespace WK.Radar.Folha.Objetos
 {
-	/// <summary>Faixa do imposto de renda: a alíquota e a parcela a deduzir até o valor limite.</summary>
+	/// <summary>
+	/// An income tax bracket: the rate and the amount to deduct up to the limit value.
+	/// </summary>
 	public class AliquotaIR
 	{
 		public decimal ValorLimite { get; set; }

@@ -1,6 +1,6 @@
 namespace WK.Radar.Folha.Objetos
 {
-	/// <summary>Um exame do cadastro de exames e o tipo de atestado a que ele serve.</summary>
+	/// <summary>An exam from the exam register and the type of certificate it is for.</summary>
 	public class Atestado
 	{
 		public uint Id { get; set; }

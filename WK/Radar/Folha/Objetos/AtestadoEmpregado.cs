@@ -3,7 +3,9 @@ using System.Collections.Generic;
 
 namespace WK.Radar.Folha.Objetos
 {
-	/// <summary>Um atestado de saúde ocupacional do funcionário, com os exames feitos para ele.</summary>
+	/// <summary>
+	/// An occupational health certificate of the employee, with the exams done for it.
+	/// </summary>
 	public class AtestadoEmpregado
 	{
 		public AtestadoEmpregado()

@@ -3,8 +3,8 @@ using System;
 namespace WK.Radar.Folha.Objetos
 {
 	/// <summary>
-	/// Um aviso de vencimento gravado. Dois avisos são iguais quando são do mesmo tipo, do mesmo
-	/// empregado e da mesma data de vencimento, para que o mesmo aviso seja gravado uma vez só.
+	/// A saved expiry notice. Two notices are equal when they have the same type, employee and
+	/// expiry date, so that the same notice is saved only once.
 	/// </summary>
 	public class AvisoVencimento
 	{

@@ -3,9 +3,10 @@ using System;
 namespace WK.Radar.Folha.Objetos
 {
 	/// <summary>
-	/// Um gozo (e abono) de um período aquisitivo. Indice o identifica no período (0: ainda não
-	/// adicionado); IdCalculo é o cálculo que o pagou (0: não calculado) e IdFeriasColetivas as
-	/// férias coletivas de que veio (0: individual). Dois são iguais quando as datas e as opções são.
+	/// One vacation leave (and cash allowance) of an accrual period. Indice identifies it within
+	/// the period (0: not added yet); IdCalculo is the calculation that paid it (0: not calculated)
+	/// and IdFeriasColetivas the collective vacation it came from (0: individual). Two are equal
+	/// when their dates and options are.
 	/// </summary>
 	public class CalculoFerias : DefinicaoPeriodoFerias
 	{

@@ -1,7 +1,7 @@
 namespace WK.Radar.Folha.Objetos
 {
 	/// <summary>
-	/// Cálculo das provisões (13º salário e férias) de uma competência da empresa.
+	/// The provisions calculation (13th salary and vacation) for one competence of the company.
 	/// </summary>
 	public class CalculoProvisao
 	{

@@ -1,6 +1,8 @@
 namespace WK.Radar.Folha.Objetos
 {
-	/// <summary>Cláusula da convenção coletiva: os dias do aviso prévio dado pelo empregador ou pelo empregado.</summary>
+	/// <summary>
+	/// Collective agreement clause: the days of notice given by the employer or by the employee.
+	/// </summary>
 	public class ClausulaAvisoPrevio
 	{
 		public TipoAvisoPrevioClausula TipoAvisoPrevio { get; set; }

@@ -2,7 +2,9 @@ using System;
 
 namespace WK.Radar.Folha.Objetos
 {
-	/// <summary>Cláusula da convenção coletiva que institui o banco de horas, desde o início da vigência.</summary>
+	/// <summary>
+	/// Collective agreement clause that sets up the hour bank, from the start of its validity.
+	/// </summary>
 	public class ClausulaBancoDeHoras
 	{
 		public DateTime InicioVigencia { get; set; }

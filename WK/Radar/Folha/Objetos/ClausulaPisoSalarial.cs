@@ -1,6 +1,6 @@
 namespace WK.Radar.Folha.Objetos
 {
-	/// <summary>O piso salarial da convenção para um cargo (0: para todos).</summary>
+	/// <summary>The agreement's salary floor for a job position (0: for all).</summary>
 	public class ClausulaPisoSalarial
 	{
 		public ushort IdCargo { get; set; }

@@ -1,6 +1,6 @@
 namespace WK.Radar.Folha.Objetos
 {
-	/// <summary>Valor de INSS recolhido a mais que a filial compensa na guia da competência.</summary>
+	/// <summary>INSS paid in excess that the branch offsets in the competence's GPS.</summary>
 	public class CompensacaoINSS
 	{
 		public uint Id { get; set; }

@@ -1,8 +1,8 @@
 namespace WK.Radar.Folha.Objetos
 {
 	/// <summary>
-	/// Uma linha da comunicação de vencimentos: quem recebe (endereços separados por ';'), o que
-	/// vence e com quantos dias de antecedência.
+	/// One line of the expiry notification: who receives it (addresses separated by ';'), what
+	/// expires and how many days in advance.
 	/// </summary>
 	public class ComunicacaoVencimento
 	{

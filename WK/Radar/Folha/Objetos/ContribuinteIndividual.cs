@@ -5,7 +5,7 @@ using WK.Radar.Objetos;
 
 namespace WK.Radar.Folha.Objetos
 {
-	/// <summary>Contribuinte individual (autônomo pessoa física), com os seus dependentes.</summary>
+	/// <summary>Individual contributor (self-employed person), with their dependents.</summary>
 	public class ContribuinteIndividual : Terceiro
 	{
 		public string CPF { get; set; }

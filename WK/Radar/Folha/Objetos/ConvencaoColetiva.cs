@@ -5,7 +5,9 @@ using WK.Radar.Objetos;
 
 namespace WK.Radar.Folha.Objetos
 {
-	/// <summary>Uma convenção coletiva do sindicato, a partir da vigência, com as cláusulas de piso salarial.</summary>
+	/// <summary>
+	/// A collective agreement of the union, from its validity date, with the salary floor clauses.
+	/// </summary>
 	public class ConvencaoColetiva
 	{
 		public DateTime Vigencia { get; set; }
@@ -16,24 +18,26 @@ namespace WK.Radar.Folha.Objetos
 
 		public List<ClausulaBancoDeHoras> BancosDeHoras { get; set; } = new List<ClausulaBancoDeHoras>();
 
-		/// <summary>As cláusulas do tipo pedido (piso salarial, aviso prévio, banco de horas).</summary>
+		/// <summary>The clauses of the requested type (salary floor, notice, hour bank).</summary>
 		public T[] GetClausulas<T>()
 		{
 			return PisosSalariais.Cast<object>().Concat(AvisosPrevios).Concat(BancosDeHoras).OfType<T>().ToArray();
 		}
 
-		/// <summary>As cláusulas de aviso prévio dado pelo empregador ou pelo empregado.</summary>
+		/// <summary>
+		/// The notice clauses for notice given by the employer or by the employee.
+		/// </summary>
 		public ClausulaAvisoPrevio[] GetClausulasAvisoPrevio(AbreEmpresaResult empresa, Funcionario funcionario, TipoAvisoPrevioClausula tipo, DateTime inicio, DateTime fim)
 		{
 			return AvisosPrevios.Where(c => c.TipoAvisoPrevio == tipo).ToArray();
 		}
 
-		/// <summary>Cláusula do adiantamento do 13º salário por ocasião das férias.</summary>
+		/// <summary>Clause for advancing the 13th salary on vacation.</summary>
 		public bool AdiantamentoDecimoTerceiroFerias { get; set; }
 
 		/// <summary>
-		/// O piso salarial do empregado na convenção: o do cargo dele, senão o geral (cargo 0); null se
-		/// não há.
+		/// The employee's salary floor in the agreement: that of their job position, otherwise the
+		/// general one (position 0); null if there is none.
 		/// </summary>
 		public ClausulaPisoSalarial GetClausulaPisoSalarial(AbreEmpresaResult empresa, Funcionario funcionario, DateTime inicio, DateTime fim, TipoValorBase tipoValorBase)
 		{

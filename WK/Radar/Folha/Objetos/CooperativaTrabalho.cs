@@ -1,6 +1,6 @@
 namespace WK.Radar.Folha.Objetos
 {
-	/// <summary>Cooperativa de trabalho, com as alíquotas (%) da aposentadoria especial.</summary>
+	/// <summary>Labour cooperative, with the special retirement rates (%).</summary>
 	public class CooperativaTrabalho : PrestadorServico
 	{
 		public decimal AliquotaQuinzeAnos { get; set; }

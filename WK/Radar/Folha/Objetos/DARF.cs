@@ -2,7 +2,9 @@ using System;
 
 namespace WK.Radar.Folha.Objetos
 {
-	/// <summary>Documento de arrecadação de um tributo federal da folha, por filial e período de apuração.</summary>
+	/// <summary>
+	/// Federal tax payment slip of the payroll, per branch and assessment period.
+	/// </summary>
 	public class DARF
 	{
 		public uint Id { get; set; }

@@ -4,8 +4,8 @@ using System.Collections.Generic;
 namespace WK.Radar.Folha.Objetos
 {
 	/// <summary>
-	/// Filtro dos DARFs: apurados de DataInicial a DataFinal, de alguma das filiais adicionadas
-	/// (nenhuma: todas).
+	/// Filter of the DARFs: assessed from DataInicial to DataFinal, for any of the added branches
+	/// (none: all).
 	/// </summary>
 	public class DARFFiltro
 	{

@@ -3,8 +3,8 @@ using System;
 namespace WK.Radar.Folha.Objetos
 {
 	/// <summary>
-	/// Um período de gozo de férias e de abono pecuniário, com as datas de retorno e de pagamento.
-	/// Os dias vêm das datas: de início a término, os dois incluídos (com hora, a diferença exata).
+	/// A vacation leave and cash allowance period, with the return and payment dates. The days come
+	/// from the dates: start to end, both included (with a time of day, the exact difference).
 	/// </summary>
 	public class DefinicaoPeriodoFerias
 	{

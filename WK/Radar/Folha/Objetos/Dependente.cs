@@ -1,6 +1,6 @@
 namespace WK.Radar.Folha.Objetos
 {
-	/// <summary>Dependente do funcionário; o Id é único na empresa.</summary>
+	/// <summary>Dependent of the employee; the Id is unique in the company.</summary>
 	public class Dependente
 	{
 		public int Id { get; set; }

@@ -2,7 +2,9 @@ using System;
 
 namespace WK.Radar.Folha.Objetos
 {
-	/// <summary>Um dia de licença remunerada do empregado que, caindo nas férias, lhes acrescenta um dia.</summary>
+	/// <summary>
+	/// A day of paid leave of the employee that, falling within the vacation, adds a day to it.
+	/// </summary>
 	public class DiversosLicencaRemuneradaFerias
 	{
 		public uint IdFuncionario { get; set; }

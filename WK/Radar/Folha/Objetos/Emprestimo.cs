@@ -8,9 +8,9 @@ using WK.Windows.Forms;
 namespace WK.Radar.Folha.Objetos
 {
 	/// <summary>
-	/// Empréstimo a um empregado: pago na data de Pagamento e descontado depois, com os descontos já
-	/// feitos (Descontos: os do cálculo da folha e os lançados à mão). Um empréstimo coletivo gera um
-	/// destes por empregado (IdColetivo).
+	/// Loan to an employee: paid on the Pagamento date and deducted afterwards, with the deductions
+	/// already made (Descontos: those from payroll calculations and those entered by hand). A
+	/// collective loan creates one of these per employee (IdColetivo).
 	/// </summary>
 	public class Emprestimo : EmprestimoBase, IComparable
 	{
@@ -29,7 +29,7 @@ namespace WK.Radar.Folha.Objetos
 			Descontos = new List<DescontoEmprestimo>(origem.Descontos);
 		}
 
-		/// <summary>O empréstimo de um empregado com as condições do coletivo.</summary>
+		/// <summary>An employee's loan on the collective loan's terms.</summary>
 		public Emprestimo(EmprestimoColetivo coletivo) : base(coletivo)
 		{
 			Codigo = ChaveCompostaFuncionario.MinValue;
@@ -38,7 +38,6 @@ namespace WK.Radar.Folha.Objetos
 
 		public ChaveCompostaFuncionario Codigo { get; set; }
 
-		/// <summary>A posição do código.</summary>
 		[XmlIgnore]
 		public uint Id
 		{
@@ -59,13 +58,13 @@ namespace WK.Radar.Folha.Objetos
 			get { return new ChaveFuncionario { IdFuncionario = IdFuncionario, Id = Id }; }
 		}
 
-		/// <summary>O empréstimo coletivo que o gerou (0: nenhum).</summary>
+		/// <summary>The collective loan that created it (0: none).</summary>
 		public uint IdColetivo { get; set; }
 
-		/// <summary>O valor emprestado (o Valor, ou o percentual aplicado à base).</summary>
+		/// <summary>The amount lent (the Valor, or the percentage applied to the base).</summary>
 		public decimal ValorTotal { get; set; }
 
-		/// <summary>Pago ao empregado pelo cálculo da folha.</summary>
+		/// <summary>Paid to the employee by the payroll calculation.</summary>
 		public bool Pago { get; set; }
 
 		public List<DescontoEmprestimo> Descontos { get; set; }
@@ -92,13 +91,16 @@ namespace WK.Radar.Folha.Objetos
 			get { return ValorTotal - ValorDescontado; }
 		}
 
-		/// <summary>O saldo disponível para o desconto: o de agora, mais o valor que ele mesmo já tinha.</summary>
+		/// <summary>
+		/// The balance available for the deduction: the current one plus the amount the deduction
+		/// itself already had.
+		/// </summary>
 		public decimal GetSaldo(DescontoEmprestimo desconto)
 		{
 			return ValorTotal - Descontos.Where(d => d.Guid != desconto.Guid).Sum(d => d.Valor);
 		}
 
-		/// <summary>O empréstimo já foi pago ao empregado pela folha.</summary>
+		/// <summary>The loan has already been paid to the employee through the payroll.</summary>
 		[XmlIgnore]
 		public bool TemPagamento
 		{
@@ -111,13 +113,15 @@ namespace WK.Radar.Folha.Objetos
 			get { return Descontos.Count > 0; }
 		}
 
-		/// <summary>Algum desconto foi feito por um cálculo da folha.</summary>
+		/// <summary>Some deduction was made by a payroll calculation.</summary>
 		public bool TemDescontosEfetivos()
 		{
 			return Descontos.Any(d => d.Descontado);
 		}
 
-		/// <summary>Quitado na rescisão: algum dos cálculos dos descontos é uma rescisão.</summary>
+		/// <summary>
+		/// Settled in the termination: one of the deductions' calculations is a termination.
+		/// </summary>
 		public bool GetQuitadoNaRescisao(List<Calculo> calculos)
 		{
 			return calculos.Any(c => (c.TipoFolha & TipoFolha.Rescisao) != 0 && Descontos.Any(d => d.IdCalculo == c.Id));
@@ -128,13 +132,16 @@ namespace WK.Radar.Folha.Objetos
 			get { return Saldo; }
 		}
 
-		/// <summary>As parcelas já descontadas: os descontos com valor (um mês sem valor só adia o término).</summary>
+		/// <summary>
+		/// Instalments already deducted: the deductions with a value (a month without a value only
+		/// postpones the end).
+		/// </summary>
 		protected override int ParcelasDescontadas
 		{
 			get { return Descontos.Count(d => d.Valor > 0); }
 		}
 
-		/// <summary>Pelo mês e, no mesmo mês, pela posição.</summary>
+		/// <summary>By month and, within the same month, by position.</summary>
 		public int CompareTo(object obj)
 		{
 			Emprestimo outro = (Emprestimo)obj;
@@ -142,7 +149,9 @@ namespace WK.Radar.Folha.Objetos
 			return mes != 0 ? mes : Id.CompareTo(outro.Id);
 		}
 
-		/// <summary>Um desconto do empréstimo num mês (pela folha, ou pago à parte).</summary>
+		/// <summary>
+		/// A deduction of the loan in a month (through the payroll, or paid separately).
+		/// </summary>
 		public class DescontoEmprestimo
 		{
 			public DescontoEmprestimo()
@@ -157,25 +166,25 @@ namespace WK.Radar.Folha.Objetos
 
 			public decimal Valor { get; set; }
 
-			/// <summary>Quando foi pago, se não foi descontado em folha.</summary>
+			/// <summary>When it was paid, if it was not deducted in the payroll.</summary>
 			public DateTime Pagamento { get; set; }
 
 			public bool DescontoFolha { get; set; }
 
-			/// <summary>Pago como saldo com a instituição financeira consignatária.</summary>
+			/// <summary>Paid as a balance with the consignee financial institution.</summary>
 			public bool SaldoConsignatorio { get; set; }
 
 			public TipoFolha TipoFolha { get; set; }
 
-			/// <summary>Quem lançou ou alterou.</summary>
+			/// <summary>Who entered or changed it.</summary>
 			public string Usuario { get; set; }
 
-			/// <summary>Descontado por um cálculo da folha (IdCalculo).</summary>
+			/// <summary>Deducted by a payroll calculation (IdCalculo).</summary>
 			public bool Descontado { get; set; }
 
 			public uint IdCalculo { get; set; }
 
-			/// <summary>Incluído nesta edição (ainda não gravado).</summary>
+			/// <summary>Added in this edit (not saved yet).</summary>
 			[XmlIgnore]
 			public bool Incluida { get; set; }
 		}

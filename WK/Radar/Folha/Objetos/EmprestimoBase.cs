@@ -6,9 +6,10 @@ using WK.Windows.Forms;
 namespace WK.Radar.Folha.Objetos
 {
 	/// <summary>
-	/// O que um empréstimo individual e um coletivo têm em comum: o pagamento ao empregado (em reais
-	/// ou percentual de uma base; pela folha ou não) e a previsão do desconto, em parcelas
-	/// (TipoDesconto MesAno) ou num valor por mês (TipoDesconto Valor), a partir de InicioDesconto.
+	/// What an individual loan and a collective one share: the payment to the employee (in reais or
+	/// as a percentage of a base; through the payroll or not) and the planned deduction, in
+	/// instalments (TipoDesconto MesAno) or as an amount per month (TipoDesconto Valor), from
+	/// InicioDesconto on.
 	/// </summary>
 	public abstract class EmprestimoBase
 	{
@@ -40,17 +41,17 @@ namespace WK.Radar.Folha.Objetos
 			TemGarantiaFGTS = origem.TemGarantiaFGTS;
 		}
 
-		/// <summary>A data em que o empréstimo é pago ao empregado.</summary>
+		/// <summary>The date the loan is paid to the employee.</summary>
 		public DateTime Pagamento { get; set; }
 
-		/// <summary>O mês do pagamento, que é o mês do código.</summary>
+		/// <summary>The payment month, which is the code's month.</summary>
 		[XmlIgnore]
 		public MesAno Competencia
 		{
 			get { return new MesAno(Pagamento); }
 		}
 
-		/// <summary>Valor em reais (Valor) ou percentual da BaseCalculo (Percentual).</summary>
+		/// <summary>Amount in reais (Valor) or percentage of BaseCalculo (Percentual).</summary>
 		public TipoValor TipoValor { get; set; }
 
 		public decimal Valor { get; set; }
@@ -61,14 +62,16 @@ namespace WK.Radar.Folha.Objetos
 
 		public TipoFolha TipoFolha { get; set; }
 
-		/// <summary>Desconto em parcelas (MesAno, também escrito Quantidade) ou num valor por mês (Valor).</summary>
+		/// <summary>
+		/// Deduction in instalments (MesAno, also written Quantidade) or a monthly amount (Valor).
+		/// </summary>
 		public TipoValor TipoDesconto { get; set; }
 
 		public ushort Parcelas { get; set; }
 
 		/// <summary>
-		/// O valor descontado a cada mês. Em parcelas, é o saldo dividido pelas parcelas que faltam
-		/// (zero quando não falta nenhuma); num valor por mês, o valor informado.
+		/// The amount deducted each month. In instalments, it is the balance divided by the
+		/// instalments left (zero when none is left); as an amount per month, the amount entered.
 		/// </summary>
 		public decimal ValorDesconto
 		{
@@ -85,7 +88,9 @@ namespace WK.Radar.Folha.Objetos
 
 		public MesAno TerminoDesconto { get; set; }
 
-		/// <summary>O percentual máximo da rescisão que o desconto do empréstimo pode levar (0: sem limite).</summary>
+		/// <summary>
+		/// The maximum percentage of the termination the loan deduction can take (0: no limit).
+		/// </summary>
 		public decimal LimiteDescontoRescisao { get; set; }
 
 		public string UnidadeConcedente { get; set; }
@@ -96,16 +101,17 @@ namespace WK.Radar.Folha.Objetos
 
 		public bool TemGarantiaFGTS { get; set; }
 
-		/// <summary>As parcelas que o valor por mês leva: as já descontadas e as que quitam o saldo.</summary>
+		/// <summary>
+		/// The instalments the monthly amount takes: those already deducted and those that pay off
+		/// the balance.
+		/// </summary>
 		public ushort GetParcelas()
 		{
 			return (ushort)(ParcelasDescontadas + Math.Ceiling(SaldoADescontar / ValorDesconto));
 		}
 
-		/// <summary>O que falta descontar.</summary>
 		protected abstract decimal SaldoADescontar { get; }
 
-		/// <summary>As parcelas já descontadas.</summary>
 		protected virtual int ParcelasDescontadas
 		{
 			get { return 0; }

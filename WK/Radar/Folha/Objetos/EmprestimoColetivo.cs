@@ -8,8 +8,8 @@ using WK.Windows.Forms;
 namespace WK.Radar.Folha.Objetos
 {
 	/// <summary>
-	/// Empréstimo dado nas mesmas condições a vários empregados (Funcionarios): cada um recebe o seu
-	/// Emprestimo, cujo Id fica na chave do empregado.
+	/// Loan given on the same terms to several employees (Funcionarios): each one gets their own
+	/// Emprestimo, whose Id is kept in the employee's key.
 	/// </summary>
 	public class EmprestimoColetivo : EmprestimoBase, IComparable, ICloneable
 	{
@@ -39,7 +39,7 @@ namespace WK.Radar.Folha.Objetos
 
 		public List<ChaveFuncionario> Funcionarios { get; set; }
 
-		/// <summary>O primeiro empregado (o filtro por empregado olha todos).</summary>
+		/// <summary>The first employee (the employee filter looks at all of them).</summary>
 		[XmlIgnore]
 		public uint IdFuncionario
 		{
@@ -61,7 +61,7 @@ namespace WK.Radar.Folha.Objetos
 			Funcionarios = new List<ChaveFuncionario>(funcionarios);
 		}
 
-		/// <summary>Os empregados escolhidos; os que já estavam mantêm o Id do seu empréstimo.</summary>
+		/// <summary>The chosen employees; those already there keep the Id of their loan.</summary>
 		public void SetFuncionarios(uint[] ids)
 		{
 			Funcionarios = ids.Select(id => Funcionarios.FirstOrDefault(f => f.IdFuncionario == id) ?? new ChaveFuncionario { IdFuncionario = id }).ToList();
@@ -87,7 +87,10 @@ namespace WK.Radar.Folha.Objetos
 			Funcionarios.Remove(funcionario);
 		}
 
-		/// <summary>O valor em reais é o que cada empregado recebe e desconta; o percentual depende de cada um.</summary>
+		/// <summary>
+		/// An amount in reais is what each employee receives and pays back; a percentage depends on
+		/// each one.
+		/// </summary>
 		protected override decimal SaldoADescontar
 		{
 			get { return TipoValor == TipoValor.Valor ? Valor : 0; }

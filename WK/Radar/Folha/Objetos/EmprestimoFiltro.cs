@@ -2,7 +2,9 @@ using System.Collections.Generic;
 
 namespace WK.Radar.Folha.Objetos
 {
-	/// <summary>Os empréstimos pagos entre dois meses (MinValue: sem limite) e dos empregados (nenhum: todos).</summary>
+	/// <summary>
+	/// The loans paid between two months (MinValue: no limit) and of the employees (none: all).
+	/// </summary>
 	public class EmprestimoFiltro
 	{
 		readonly List<uint> funcionarios = new List<uint>();

@@ -1,6 +1,8 @@
 namespace WK.Radar.Folha.Objetos
 {
-	/// <summary>Uma escala de trabalho: as horas do mês e as do descanso semanal remunerado (DSR).</summary>
+	/// <summary>
+	/// A work schedule: the hours of the month and those of the paid weekly rest (DSR).
+	/// </summary>
 	public class Escala
 	{
 		public ushort Id { get; set; }

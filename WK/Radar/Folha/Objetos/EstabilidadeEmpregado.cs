@@ -2,7 +2,9 @@ using System;
 
 namespace WK.Radar.Folha.Objetos
 {
-	/// <summary>Um período de estabilidade do empregado (o tipo pelo código); FinalPeriodo MinValue: sem término.</summary>
+	/// <summary>
+	/// An employee's job stability period (the type by the code); FinalPeriodo MinValue: no end.
+	/// </summary>
 	public class EstabilidadeEmpregado
 	{
 		public ushort Codigo { get; set; }

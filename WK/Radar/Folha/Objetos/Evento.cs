@@ -1,7 +1,7 @@
 namespace WK.Radar.Folha.Objetos
 {
 	/// <summary>
-	/// Evento (rubrica) da folha. IdPadrao é o evento do sistema de que ele vem (0: nenhum).
+	/// Payroll event (pay item). IdPadrao is the system event it comes from (0: none).
 	/// </summary>
 	public class Evento : EventoSistema
 	{

@@ -1,6 +1,9 @@
 namespace WK.Radar.Folha.Objetos
 {
-	/// <summary>Um valor da folha do empregado: o evento (rubrica), a referência (dias, horas...) e o valor.</summary>
+	/// <summary>
+	/// A value of the employee's payroll: the event (pay item), the reference (days, hours...) and
+	/// the value.
+	/// </summary>
 	public class EventoCalculado
 	{
 		public string Descricao { get; set; }

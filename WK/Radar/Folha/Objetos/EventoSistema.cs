@@ -1,6 +1,6 @@
 namespace WK.Radar.Folha.Objetos
 {
-	/// <summary>O que um evento (rubrica) escolhido num campo tem: o código.</summary>
+	/// <summary>What an event (pay item) chosen in a field has: the code.</summary>
 	public class EventoSistema
 	{
 		public ushort Id { get; set; }

@@ -2,7 +2,9 @@ using System;
 
 namespace WK.Radar.Folha.Objetos
 {
-	/// <summary>Feriado numa data: da empresa toda (o calendário, IdFilial 0) ou de uma filial.</summary>
+	/// <summary>
+	/// Holiday on a date: for the whole company (the calendar, IdFilial 0) or for one branch.
+	/// </summary>
 	public class Feriado
 	{
 		public uint Id { get; set; }

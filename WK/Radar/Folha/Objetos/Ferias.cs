@@ -5,8 +5,8 @@ using System.Linq;
 namespace WK.Radar.Folha.Objetos
 {
 	/// <summary>
-	/// Um período de férias do funcionário: aquisição, concessão e situação, os gozos (cálculos) já
-	/// definidos nele e os afastamentos que caíram na aquisição.
+	/// A vacation period of the employee: accrual, grant and status, the leaves (calculations)
+	/// already set in it and the absences that fell in the accrual.
 	/// </summary>
 	public class Ferias
 	{
@@ -17,13 +17,15 @@ namespace WK.Radar.Folha.Objetos
 		public DateTime TerminoConcessao { get; set; }
 		public SituacaoFerias SituacaoFerias { get; set; }
 
-		/// <summary>Dias gozados fora dos cálculos (informados à mão na situação).</summary>
+		/// <summary>Days taken outside the calculations (entered by hand in the status).</summary>
 		public decimal NumeroDiasBaixaComposicao { get; set; }
 
 		public List<CalculoFerias> Calculos { get; set; } = new List<CalculoFerias>();
 		public List<HistoricoAfastamento> Afastamentos { get; set; } = new List<HistoricoAfastamento>();
 
-		/// <summary>Os gozos do período, pela data; sem incluirSimulados, só os efetivos.</summary>
+		/// <summary>
+		/// The period's leaves, by date; without incluirSimulados, only the actual ones.
+		/// </summary>
 		public CalculoFerias[] GetCalculosFerias(bool incluirSimulados)
 		{
 			return Calculos.Where(c => incluirSimulados || !c.Simulado).ToArray();
@@ -34,15 +36,15 @@ namespace WK.Radar.Folha.Objetos
 			return Calculos;
 		}
 
-		/// <summary>Se há gozo já calculado (pago) no período.</summary>
+		/// <summary>Whether a leave in the period has already been calculated (paid).</summary>
 		public bool TemCalculosFerias(bool incluirSimulados)
 		{
 			return GetCalculosFerias(incluirSimulados).Any(c => c.IdCalculo != 0);
 		}
 
 		/// <summary>
-		/// Põe o gozo no período: troca o de mesmo Indice ou, novo (Indice 0), o acrescenta com o
-		/// Indice seguinte; os gozos ficam pela data de início.
+		/// Puts the leave in the period: replaces the one with the same Indice or, when new
+		/// (Indice 0), adds it with the next Indice; the leaves stay ordered by start date.
 		/// </summary>
 		public void AdicionaCalculoFerias(int indice, CalculoFerias calculo)
 		{
@@ -57,7 +59,9 @@ namespace WK.Radar.Folha.Objetos
 			Calculos = Calculos.OrderBy(c => c.DataInicio == DateTime.MinValue ? c.DataInicioAbonoPecuniario : c.DataInicio).ToList();
 		}
 
-		/// <summary>Tira o gozo; o que veio de férias coletivas só sai com elas.</summary>
+		/// <summary>
+		/// Removes the leave; one that came from a collective vacation only goes with it.
+		/// </summary>
 		public void RemoveCalculoFerias(CalculoFerias calculo)
 		{
 			CalculoFerias existente = Calculos.Find(c => c.Indice == calculo.Indice);

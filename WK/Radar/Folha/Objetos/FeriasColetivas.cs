@@ -2,7 +2,9 @@ using System.Collections.Generic;
 
 namespace WK.Radar.Folha.Objetos
 {
-	/// <summary>Férias coletivas dos empregados de uma filial; IdCalculo é o cálculo que as pagou.</summary>
+	/// <summary>
+	/// Collective vacation of a branch's employees; IdCalculo is the calculation that paid it.
+	/// </summary>
 	public class FeriasColetivas : DefinicaoPeriodoFerias
 	{
 		public uint Id { get; set; }

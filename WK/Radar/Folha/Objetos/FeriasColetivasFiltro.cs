@@ -1,6 +1,9 @@
 namespace WK.Radar.Folha.Objetos
 {
-	/// <summary>Filtro das férias coletivas: as que começam (o gozo, senão o abono) de InicioFerias a TerminoFerias.</summary>
+	/// <summary>
+	/// Filter of collective vacations: those that start (the leave, otherwise the allowance) from
+	/// InicioFerias to TerminoFerias.
+	/// </summary>
 	public class FeriasColetivasFiltro
 	{
 		public MesAno InicioFerias { get; set; }

@@ -3,8 +3,8 @@ using System.Collections.Generic;
 namespace WK.Radar.Folha.Objetos
 {
 	/// <summary>
-	/// Filtro das férias: os funcionários pedidos. AtualizarPeriodosFerias (o padrão) completa os
-	/// períodos até hoje e refaz a situação de cada um; sem ele, vêm só os gravados.
+	/// Filter of vacations: the requested employees. AtualizarPeriodosFerias (the default) fills in
+	/// the periods up to today and redoes each one's status; without it, only the saved ones come.
 	/// </summary>
 	public class FeriasFiltro
 	{

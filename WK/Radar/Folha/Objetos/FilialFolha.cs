@@ -3,30 +3,38 @@ using System.Linq;
 
 namespace WK.Radar.Folha.Objetos
 {
-	/// <summary>As propriedades da folha de uma filial (Id é o da filial).</summary>
+	/// <summary>The payroll properties of a branch (Id is the branch's).</summary>
 	public class FilialFolha
 	{
 		public ushort Id { get; set; }
 
-		/// <summary>Se o IRRF das férias deduz proporcionalmente os dias de cada mês.</summary>
+		/// <summary>
+		/// Whether the vacation IRRF deducts proportionally to the days of each month.
+		/// </summary>
 		public bool ProporcionalizarDeducaoIRRF { get; set; }
 
-		/// <summary>Se as férias seguem o regime de tempo parcial (sem abono) nas escalas parciais.</summary>
+		/// <summary>
+		/// Whether vacations follow the part-time regime (no allowance) on part-time schedules.
+		/// </summary>
 		public bool ConsiderarRegimeParcialFerias { get; set; }
 
-		/// <summary>Como a filial aparece nas listas da folha.</summary>
+		/// <summary>How the branch appears in the payroll lists.</summary>
 		public string Identificacao { get; set; }
 
-		/// <summary>Os dados da GPS da filial a partir de cada mês.</summary>
+		/// <summary>The branch's GPS data from each month on.</summary>
 		public List<GPSFilialFolhaHistorico> HistoricoGPS { get; set; } = new List<GPSFilialFolhaHistorico>();
 
-		/// <summary>Os dados da GPS em vigor no mês (os do mês mais recente até ele); null se não há.</summary>
+		/// <summary>
+		/// The GPS data in force in the month (those of the latest month up to it); null if none.
+		/// </summary>
 		public GPSFilialFolhaHistorico GetGPSHistorico(MesAno mesAno)
 		{
 			return HistoricoGPS.Where(h => h.Vigencia <= mesAno).OrderBy(h => h.Vigencia).LastOrDefault();
 		}
 
-		/// <summary>Os dados da GPS da filial a partir de um mês: o código FPAS (868: empregador doméstico).</summary>
+		/// <summary>
+		/// The branch's GPS data from a month on: the FPAS code (868: domestic employer).
+		/// </summary>
 		public class GPSFilialFolhaHistorico
 		{
 			public MesAno Vigencia { get; set; }

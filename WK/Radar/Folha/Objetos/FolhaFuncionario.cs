@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace WK.Radar.Folha.Objetos
 {
-	/// <summary>O resultado de um cálculo para um empregado: os seus totalizadores.</summary>
+	/// <summary>The result of a calculation for one employee: their totals.</summary>
 	public class FolhaFuncionario
 	{
 		public uint Id { get; set; }
@@ -10,7 +10,6 @@ namespace WK.Radar.Folha.Objetos
 		public uint IdFuncionario { get; set; }
 		public List<Totalizador> Totalizadores { get; set; } = new List<Totalizador>();
 
-		/// <summary>Os valores calculados, evento a evento.</summary>
 		public List<EventoCalculado> Eventos { get; set; } = new List<EventoCalculado>();
 
 		public Totalizador[] GetTotalizadores()

@@ -1,6 +1,6 @@
 namespace WK.Radar.Folha.Objetos
 {
-	/// <summary>Os códigos dos motivos de rescisão da tabela do sistema.</summary>
+	/// <summary>The codes of the termination reasons in the system table.</summary>
 	public enum FolhaSeMotivoRescisao : ushort
 	{
 		DispensaSemJustaCausa = 1,

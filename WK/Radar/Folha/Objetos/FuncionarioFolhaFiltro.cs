@@ -2,7 +2,7 @@ using WK.Radar.Objetos;
 
 namespace WK.Radar.Folha.Objetos
 {
-	/// <summary>Os funcionários da folha: todos, demitidos inclusive.</summary>
+	/// <summary>The payroll's employees: all of them, dismissed ones included.</summary>
 	public class FuncionarioFolhaFiltro : FuncionarioFiltro
 	{
 	}

@@ -6,9 +6,6 @@ using WK.Radar.Objetos;
 
 namespace WK.Radar.Folha.Objetos
 {
-	/// <summary>
-	/// Informações do funcionário para a folha de pagamento.
-	/// </summary>
 	public class FuncionarioFolhaInformacaoAdicional
 	{
 		public FuncionarioFolhaInformacaoAdicional()
@@ -22,11 +19,12 @@ namespace WK.Radar.Folha.Objetos
 
 		public List<AtestadoEmpregado> Atestados { get; set; }
 
-		/// <summary>O funcionário destas informações (dado por Funcionario.GetInformacaoAdicional).</summary>
+		/// <summary>
+		/// The employee this information belongs to (set by Funcionario.GetInformacaoAdicional).
+		/// </summary>
 		[XmlIgnore]
 		public Funcionario Funcionario { get; set; }
 
-		/// <summary>Os períodos de estabilidade do empregado.</summary>
 		public List<EstabilidadeEmpregado> Estabilidades { get; set; } = new List<EstabilidadeEmpregado>();
 
 		public void AdicionaEstabilidade(IEnumerable<EstabilidadeEmpregado> estabilidades)
@@ -46,13 +44,15 @@ namespace WK.Radar.Folha.Objetos
 
 		public TipoContrato TipoContrato { get; set; }
 
-		/// <summary>O início do primeiro período aquisitivo de férias (sem ele, a admissão).</summary>
+		/// <summary>
+		/// The start of the first vacation accrual period (without it, the hiring date).
+		/// </summary>
 		public DateTime InicioPeriodoAquisitivoFerias { get; set; }
 
-		/// <summary>Recebe o adiantamento salarial (a folha de adiantamento).</summary>
+		/// <summary>Receives the salary advance (the advance payroll).</summary>
 		public bool RecebeAdiantamento { get; set; }
 
-		/// <summary>Dias do contrato por prazo (0: sem prazo) e da sua prorrogação.</summary>
+		/// <summary>Days of the fixed-term contract (0: no term) and of its extension.</summary>
 		public ushort DiasContrato { get; set; }
 		public ushort DiasProrrogacaoContrato { get; set; }
 
@@ -63,7 +63,7 @@ namespace WK.Radar.Folha.Objetos
 			return Dependentes.ToArray();
 		}
 
-		/// <summary>O primeiro dependente com o nome; null se não há.</summary>
+		/// <summary>The first dependent with the name; null if none.</summary>
 		public Dependente GetDependente(string nome)
 		{
 			return Dependentes.Find(d => d.Nome == nome);
@@ -74,7 +74,7 @@ namespace WK.Radar.Folha.Objetos
 			return Dependentes.Find(d => d.Id == id);
 		}
 
-		/// <summary>O histórico de salários, pela data de alteração.</summary>
+		/// <summary>The salary history, by change date.</summary>
 		public List<Salario> Salarios { get; set; } = new List<Salario>();
 
 		public Salario[] GetSalarios()
@@ -83,8 +83,8 @@ namespace WK.Radar.Folha.Objetos
 		}
 
 		/// <summary>
-		/// Põe no histórico uma cópia do salário (só os dados de Salario, também de um tipo derivado);
-		/// o histórico continua pela data de alteração.
+		/// Puts a copy of the salary in the history (only the Salario data, also from a derived
+		/// type); the history stays ordered by change date.
 		/// </summary>
 		public void AdicionaSalario(int indice, Salario salario)
 		{
@@ -92,13 +92,15 @@ namespace WK.Radar.Folha.Objetos
 			Salarios = Salarios.OrderBy(s => s.DataAlteracao).ToList();
 		}
 
-		/// <summary>O salário em vigor na data (o último alterado até ela); null se não há.</summary>
+		/// <summary>
+		/// The salary in force on the date (the last one changed up to it); null if none.
+		/// </summary>
 		public Salario GetSalarioData(DateTime data)
 		{
 			return Salarios.LastOrDefault(s => s.DataAlteracao <= data);
 		}
 
-		/// <summary>O salário em vigor no fim do mês; null se não há.</summary>
+		/// <summary>The salary in force at the end of the month; null if none.</summary>
 		public Salario GetSalarioPeriodo(MesAno periodo)
 		{
 			return GetSalarioData(periodo.DataFinal);

@@ -1,8 +1,8 @@
 namespace WK.Radar.Folha.Objetos
 {
 	/// <summary>
-	/// Guia da previdência de uma filial na competência; com IdCentroCusto, a parte de um centro de
-	/// custo da guia da filial.
+	/// Social security slip of a branch in the competence; with IdCentroCusto, the share of one
+	/// cost centre in the branch's slip.
 	/// </summary>
 	public class GPS : IRelacaoGPS
 	{

@@ -3,8 +3,8 @@ using System.Collections.Generic;
 namespace WK.Radar.Folha.Objetos
 {
 	/// <summary>
-	/// Filtro das GPS: competências de CompetenciaInicial a CompetenciaFinal, de alguma das filiais
-	/// adicionadas (nenhuma: todas).
+	/// Filter of the GPS: competences from CompetenciaInicial to CompetenciaFinal, for any of the
+	/// added branches (none: all).
 	/// </summary>
 	public class GPSFiltro
 	{

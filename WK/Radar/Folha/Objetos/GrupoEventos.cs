@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace WK.Radar.Folha.Objetos
 {
-	/// <summary>Grupo de eventos (rubricas): os ids dos eventos que o formam.</summary>
+	/// <summary>Group of events (pay items): the ids of the events that make it up.</summary>
 	public class GrupoEventos
 	{
 		public ushort Id { get; set; }

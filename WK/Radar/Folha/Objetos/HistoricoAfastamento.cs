@@ -2,7 +2,9 @@ using System;
 
 namespace WK.Radar.Folha.Objetos
 {
-	/// <summary>Um afastamento do empregado (doença, acidente, licença) que caiu num período aquisitivo.</summary>
+	/// <summary>
+	/// An absence of the employee (illness, accident, leave) that fell in an accrual period.
+	/// </summary>
 	public class HistoricoAfastamento
 	{
 		public DateTime DataInicio { get; set; }

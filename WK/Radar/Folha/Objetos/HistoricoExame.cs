@@ -2,7 +2,9 @@ using System;
 
 namespace WK.Radar.Folha.Objetos
 {
-	/// <summary>Um exame feito para o atestado: Id do exame (ExameDataService) e validade.</summary>
+	/// <summary>
+	/// An exam done for the certificate: Id of the exam (ExameDataService) and expiry.
+	/// </summary>
 	public class HistoricoExame
 	{
 		public uint Id { get; set; }

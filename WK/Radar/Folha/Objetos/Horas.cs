@@ -1,13 +1,13 @@
 namespace WK.Radar.Folha.Objetos
 {
-	/// <summary>Uma quantidade de horas (e minutos).</summary>
+	/// <summary>An amount of hours (and minutes).</summary>
 	public class Horas
 	{
 		public int Hora { get; set; }
 
 		public int Minuto { get; set; }
 
-		/// <summary>As horas com os minutos em fração (7:30 dá 7,5).</summary>
+		/// <summary>The hours with the minutes as a fraction (7:30 gives 7.5).</summary>
 		public double TotalHoras
 		{
 			get { return Hora + Minuto / 60.0; }

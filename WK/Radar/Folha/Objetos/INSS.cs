@@ -5,9 +5,9 @@ using System.Runtime.CompilerServices;
 namespace WK.Radar.Folha.Objetos
 {
 	/// <summary>
-	/// Tabela do INSS de uma competência, a partir da vigência: as faixas de contribuição, as do
-	/// salário-família e os interstícios do contribuinte individual (cada lista em ordem), os
-	/// valores de referência e os vencimentos. Duas tabelas são a mesma quando têm o mesmo Id.
+	/// INSS table of a competence, from the validity date: the contribution brackets, the family
+	/// allowance ones and the individual contributor's interstices (each list in order), the
+	/// reference values and the due dates. Two tables are the same when they have the same Id.
 	/// </summary>
 	public class INSS
 	{
@@ -33,15 +33,17 @@ namespace WK.Radar.Folha.Objetos
 		}
 
 		/// <summary>
-		/// A faixa da remuneração: a primeira cujo limite a alcança; acima de todas, a última; null
-		/// sem faixas.
+		/// The remuneration's bracket: the first whose limit reaches it; above all of them, the
+		/// last; null without brackets.
 		/// </summary>
 		public AliquotaINSS GetAliquotaReferencia(decimal remuneracao)
 		{
 			return Aliquotas.Find(a => a.ValorLimite >= remuneracao) ?? (Aliquotas.Count == 0 ? null : Aliquotas[Aliquotas.Count - 1]);
 		}
 
-		/// <summary>Inclui (indice -1) ou troca a faixa; duas faixas não têm o mesmo limite.</summary>
+		/// <summary>
+		/// Adds (indice -1) or replaces the bracket; no two brackets have the same limit.
+		/// </summary>
 		public void AdicionaAliquota(int indice, AliquotaINSS aliquota)
 		{
 			Aliquotas = Adiciona(Aliquotas, indice, aliquota, a => a.ValorLimite,
@@ -86,9 +88,9 @@ namespace WK.Radar.Folha.Objetos
 		}
 
 		/// <summary>
-		/// O interstício que seguiria o da classe anterior mais próxima: começa um centavo acima do
-		/// salário-base final dela, com a mesma alíquota. Null se não há classe anterior ou se a
-		/// classe já tem interstício.
+		/// The interstice that would follow the one of the nearest lower class: it starts one cent
+		/// above that class's final base salary, with the same rate. Null if there is no lower
+		/// class or if the class already has an interstice.
 		/// </summary>
 		public Intersticio GeraProximoIntersticio(ushort classe)
 		{
@@ -107,7 +109,7 @@ namespace WK.Radar.Folha.Objetos
 			};
 		}
 
-		// A lista com o item incluído (indice -1) ou trocado, em ordem da chave, que não se repete.
+		// The list with the item added (indice -1) or replaced, in key order; keys must not repeat.
 		static List<T> Adiciona<T>(List<T> itens, int indice, T item, Func<T, decimal> chave, Func<Exception> repetida)
 		{
 			List<T> novos = new List<T>(itens);

@@ -5,13 +5,13 @@ using System.Runtime.CompilerServices;
 namespace WK.Radar.Folha.Objetos
 {
 	/// <summary>
-	/// Tabela do IRRF de uma competência, a partir da vigência: as deduções, os limites de
-	/// recolhimento, as faixas do imposto e as da participação nos lucros, e o vencimento do DARF.
-	/// Duas tabelas são a mesma quando têm o mesmo Id.
+	/// IRRF table of a competence, from the validity date: the deductions, the withholding limits,
+	/// the tax brackets and the profit-sharing ones, and the DARF due date. Two tables are the same
+	/// when they have the same Id.
 	/// </summary>
 	public class IRRF
 	{
-		/// <summary>As faixas de uma tabela do IR, em ordem do valor limite.</summary>
+		/// <summary>The brackets of an IR table, ordered by limit value.</summary>
 		public class AliquotasIRRF
 		{
 			public AliquotasIRRF() { }

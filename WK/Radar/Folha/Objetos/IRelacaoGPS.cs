@@ -1,6 +1,6 @@
 namespace WK.Radar.Folha.Objetos
 {
-	/// <summary>Os valores de uma guia da previdência (GPS).</summary>
+	/// <summary>The values of a social security slip (GPS).</summary>
 	public interface IRelacaoGPS
 	{
 		decimal ValorSegurados { get; }

@@ -3,7 +3,7 @@ using WK.Radar.Objetos;
 
 namespace WK.Radar.Folha.Objetos
 {
-	/// <summary>Instituição de ensino ou agente de integração do estágio.</summary>
+	/// <summary>Educational institution or integration agent of the internship.</summary>
 	public class InformacoesEstagio : Terceiro
 	{
 		public TipoInformacoesEstagio TipoInformacoesEstagio { get; set; }

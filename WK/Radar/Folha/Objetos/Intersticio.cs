@@ -1,8 +1,8 @@
 namespace WK.Radar.Folha.Objetos
 {
 	/// <summary>
-	/// Interstício do contribuinte individual: a partir da classe inicial, os salários-base, a
-	/// alíquota e as contribuições que ela dá.
+	/// Interstice of the individual contributor: from the initial class, the base salaries, the
+	/// rate and the contributions it gives.
 	/// </summary>
 	public class Intersticio
 	{

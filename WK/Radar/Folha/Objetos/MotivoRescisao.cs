@@ -2,7 +2,9 @@ using System.Collections.Generic;
 
 namespace WK.Radar.Folha.Objetos
 {
-	/// <summary>Um motivo de rescisão da tabela do sistema, com as verbas que ele paga em cada vigência.</summary>
+	/// <summary>
+	/// A termination reason from the system table, with the items it pays in each validity period.
+	/// </summary>
 	public class MotivoRescisao
 	{
 		public ushort Codigo { get; set; }

@@ -3,15 +3,15 @@ using System.Collections.Generic;
 namespace WK.Radar.Folha.Objetos
 {
 	/// <summary>
-	/// Trabalhador com mais de um vínculo: o vínculo com a empresa (o empregado ou o autônomo do
-	/// IdVinculo) e o INSS que as outras empresas recolhem dele.
+	/// Worker with more than one employment: the link with the company (the employee or the
+	/// self-employed person of IdVinculo) and the INSS that the other companies withhold from them.
 	/// </summary>
 	public class MultiplosVinculos
 	{
 		public uint Id { get; set; }
 		public TipoVinculo TipoVinculo { get; set; }
 
-		/// <summary>O empregado (CLT) ou o terceiro (autônomo) do vínculo.</summary>
+		/// <summary>The employee (CLT) or the terceiro (self-employed) of the link.</summary>
 		public uint IdVinculo { get; set; }
 
 		public List<Recolhimento> Recolhimentos { get; set; } = new List<Recolhimento>();
@@ -21,7 +21,9 @@ namespace WK.Radar.Folha.Objetos
 			return Recolhimentos.FindAll(r => r.TipoRecolhimento == tipoRecolhimento);
 		}
 
-		/// <summary>O INSS recolhido por outra empresa de uma competência até outra (sem final: em aberto).</summary>
+		/// <summary>
+		/// INSS withheld by another company from one competence to another (without an end: open).
+		/// </summary>
 		public class Recolhimento
 		{
 			public Recolhimento() { }
@@ -44,10 +46,10 @@ namespace WK.Radar.Folha.Objetos
 			public TipoRecolhimento TipoRecolhimento { get; set; }
 			public bool EhFontePagadoraPrincipal { get; set; }
 
-			/// <summary>O número do recibo (RPA) do autônomo.</summary>
+			/// <summary>The self-employed person's receipt (RPA) number.</summary>
 			public uint NumeroRPA { get; set; }
 
-			/// <summary>O terceiro que recolheu.</summary>
+			/// <summary>The terceiro that withheld it.</summary>
 			public uint IdOutraEmpresa { get; set; }
 
 			public decimal ValorRemuneracao { get; set; }

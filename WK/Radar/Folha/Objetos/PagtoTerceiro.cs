@@ -2,7 +2,6 @@ using System;
 
 namespace WK.Radar.Folha.Objetos
 {
-	/// <summary>Pagamento efetuado a um terceiro.</summary>
 	public class PagtoTerceiro
 	{
 		public uint Id { get; set; }

@@ -1,6 +1,6 @@
 namespace WK.Radar.Folha.Objetos
 {
-	/// <summary>Filtro dos pagamentos: os de um terceiro; sem ele, todos.</summary>
+	/// <summary>Filter of the payments: those of one terceiro; without it, all.</summary>
 	public class PagtoTerceiroFiltro
 	{
 		public uint IdTerceiro { get; set; }

@@ -2,7 +2,7 @@ using WK.Remoting;
 
 namespace WK.Radar.Folha.Objetos
 {
-	/// <summary>A gravação de um empréstimo coletivo: quem acompanha o andamento e o andamento.</summary>
+	/// <summary>Saving a collective loan: who follows the progress, and the progress.</summary>
 	public class ParametrosEmprestimoColetivo
 	{
 		public ParametrosEmprestimoColetivo(RemoteEventHandler progressBarHandler)

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace WK.Radar.Folha.Objetos
 {
-	/// <summary>Operadora de plano de saúde, com as rubricas do desconto.</summary>
+	/// <summary>Health plan provider, with the pay items of the deduction.</summary>
 	public class PlanoSaude : PrestadorComBeneficio
 	{
 		public string Cobertura { get; set; }

@@ -1,6 +1,6 @@
 namespace WK.Radar.Folha.Objetos
 {
-	/// <summary>Prestador de um benefício, com a participação (%) da empresa e do empregado.</summary>
+	/// <summary>Provider of a benefit, with the company's and the employee's share (%).</summary>
 	public class PrestadorComBeneficio : PrestadorServico
 	{
 		public TipoValor TipoValor { get; set; }

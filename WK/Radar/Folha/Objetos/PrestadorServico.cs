@@ -1,6 +1,6 @@
 namespace WK.Radar.Folha.Objetos
 {
-	/// <summary>Prestador de serviços (autônomo, pessoa jurídica), com os códigos da GPS.</summary>
+	/// <summary>Service provider (self-employed, legal entity), with the GPS codes.</summary>
 	public class PrestadorServico : Terceiro
 	{
 		public ushort CodigoFPAS { get; set; }

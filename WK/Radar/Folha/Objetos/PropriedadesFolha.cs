@@ -2,9 +2,7 @@ using System.Collections.Generic;
 
 namespace WK.Radar.Folha.Objetos
 {
-	/// <summary>
-	/// As propriedades da folha da empresa.
-	/// </summary>
+	/// <summary>The company's payroll properties.</summary>
 	public class PropriedadesFolha
 	{
 		public PropriedadesFolha()

@@ -2,7 +2,7 @@ using System;
 
 namespace WK.Radar.Folha.Objetos
 {
-	/// <summary>Registro de Identidade Civil.</summary>
+	/// <summary>Civil identity registration (Registro de Identidade Civil).</summary>
 	public class RIC
 	{
 		public string Numero { get; set; }

@@ -1,8 +1,8 @@
 namespace WK.Radar.Folha.Objetos
 {
 	/// <summary>
-	/// Substituto das informações da licença da folha, que o fornecedor grava para cada cliente: sem
-	/// licença, a quantidade de empregados permitida é zero (a verificação sempre recusa).
+	/// Stand-in for the payroll licence information, which the vendor saves for each customer:
+	/// without a licence, the allowed number of employees is zero (the check always refuses).
 	/// </summary>
 	public class RadarPersonalizacaoFolhaInfo
 	{

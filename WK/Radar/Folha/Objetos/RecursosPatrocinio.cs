@@ -3,7 +3,7 @@ using WK.Radar.Objetos;
 
 namespace WK.Radar.Folha.Objetos
 {
-	/// <summary>Agente integrador que patrocina o estágio.</summary>
+	/// <summary>Integration agent that sponsors the internship.</summary>
 	public class RecursosPatrocinio : Terceiro
 	{
 		public override TipoTerceiro GetTipoTerceiro()

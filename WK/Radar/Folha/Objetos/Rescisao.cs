@@ -4,9 +4,9 @@ using WK.Radar.Objetos;
 namespace WK.Radar.Folha.Objetos
 {
 	/// <summary>
-	/// A rescisão do contrato de um empregado: o motivo, as datas, o aviso prévio, os valores do FGTS
-	/// e o cálculo (IdCalculo) que RescisaoBiz faz ao gravá-la. Duas rescisões gravadas são iguais
-	/// quando têm o mesmo Id.
+	/// An employee's contract termination: the reason, the dates, the notice, the FGTS values and
+	/// the calculation (IdCalculo) that RescisaoBiz makes when saving it. Two saved terminations
+	/// are equal when they have the same Id.
 	/// </summary>
 	public class Rescisao
 	{
@@ -24,14 +24,16 @@ namespace WK.Radar.Folha.Objetos
 		public DateTime DataDemissao { get; set; }
 		public DateTime DataPagamento { get; set; }
 
-		/// <summary>O início do aviso prévio; MinValue sem aviso.</summary>
+		/// <summary>The start of the notice; MinValue without notice.</summary>
 		public DateTime InicioAvisoPrevio { get; set; }
 
-		/// <summary>Os dias do aviso prévio (o da convenção ou o da Lei 12.506).</summary>
+		/// <summary>The notice days (the collective agreement's or those of Lei 12.506).</summary>
 		public ushort DiasAvisoPrevio { get; set; }
 		public bool DesconsiderarSaldoAviso { get; set; }
 
-		/// <summary>Os dias do aviso que caem depois da demissão (indenizados ou reavidos).</summary>
+		/// <summary>
+		/// The notice days that fall after the dismissal (indemnified or recovered).
+		/// </summary>
 		public ushort QuantidadeDiasApuradosAvisoPrevio
 		{
 			get { return GetQuantidadeDiasApuradosAvisoPrevio(DataDemissao, InicioAvisoPrevio, DiasAvisoPrevio); }
@@ -43,12 +45,14 @@ namespace WK.Radar.Folha.Objetos
 		public bool ConsiderarPagtoArt477 { get; set; }
 		public bool ConsiderarEstabilidade { get; set; }
 
-		/// <summary>O saldo do FGTS para fins rescisórios (o acumulado) e o valor para a GRRF.</summary>
+		/// <summary>
+		/// The FGTS balance for termination purposes (the accumulated one) and the GRRF amount.
+		/// </summary>
 		public decimal FGTSSaldoRescisao { get; set; }
 		public decimal FGTSValorGRRF { get; set; }
 		public bool ConsiderarFGTSMesAnterior { get; set; }
 
-		/// <summary>O depósito e a remuneração do FGTS do mês anterior à demissão.</summary>
+		/// <summary>The FGTS deposit and remuneration of the month before the dismissal.</summary>
 		public decimal FGTSMesAnterior { get; set; }
 		public decimal FGTSRemuneracao { get; set; }
 
@@ -56,7 +60,9 @@ namespace WK.Radar.Folha.Objetos
 		public ushort QtdMesesGratificacoes { get; set; }
 		public ushort QtdMesesReajusteColetivo { get; set; }
 
-		/// <summary>Numa rescisão complementar: a data, o motivo e a rescisão que ela complementa.</summary>
+		/// <summary>
+		/// In a complementary termination: the date, the reason and the termination it complements.
+		/// </summary>
 		public DateTime DataComplemento { get; set; }
 		public TipoMotivoComplementar TipoMotivoComplementar { get; set; }
 		public uint IdRescisaoAnterior { get; set; }
@@ -69,8 +75,8 @@ namespace WK.Radar.Folha.Objetos
 		public RescisaoInformacaoAdicional InformacaoAdicional { get; set; }
 
 		/// <summary>
-		/// Os dias do aviso prévio que caem depois da demissão: os dias do aviso menos os já
-		/// passados entre o início do aviso e a demissão (0 sem aviso ou sem demissão).
+		/// The notice days that fall after the dismissal: the notice days minus those already
+		/// passed from the start of the notice to the dismissal (0 without notice or dismissal).
 		/// </summary>
 		public static ushort GetQuantidadeDiasApuradosAvisoPrevio(DateTime dataDemissao, DateTime dataAviso, ushort dias)
 		{

@@ -4,8 +4,8 @@ using System.Collections.Generic;
 namespace WK.Radar.Folha.Objetos
 {
 	/// <summary>
-	/// O filtro da busca de rescisões: os empregados (nenhum: todos), o período da demissão
-	/// (MinValue: sem limite), se entram as simuladas e as de filiais inativas.
+	/// The termination search filter: the employees (none: all), the dismissal period (MinValue: no
+	/// limit), whether simulated ones and those of inactive branches are included.
 	/// </summary>
 	public class RescisaoFiltro
 	{

@@ -1,6 +1,8 @@
 namespace WK.Radar.Folha.Objetos
 {
-	/// <summary>As informações adicionais da rescisão (do termo e do registro de óbito).</summary>
+	/// <summary>
+	/// The termination's additional information (from the termination statement and death record).
+	/// </summary>
 	public class RescisaoInformacaoAdicional
 	{
 		public string ChaveIdentificacao { get; set; }
@@ -8,7 +10,7 @@ namespace WK.Radar.Folha.Objetos
 		public string CodigoSeguranca { get; set; }
 		public string RegistroObito { get; set; }
 
-		/// <summary>Alguma das informações foi dada.</summary>
+		/// <summary>Some of the information was given.</summary>
 		public bool TemValor
 		{
 			get

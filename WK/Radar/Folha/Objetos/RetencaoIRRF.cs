@@ -1,6 +1,6 @@
 namespace WK.Radar.Folha.Objetos
 {
-	/// <summary>Código de retenção do imposto de renda na fonte (tabela do sistema).</summary>
+	/// <summary>Income tax withholding code (system table).</summary>
 	public class RetencaoIRRF
 	{
 		public ushort Codigo { get; set; }

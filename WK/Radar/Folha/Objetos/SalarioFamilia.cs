@@ -1,6 +1,8 @@
 namespace WK.Radar.Folha.Objetos
 {
-	/// <summary>Faixa do salário-família: o valor pago por cota até o teto salarial.</summary>
+	/// <summary>
+	/// Family allowance bracket: the amount paid per share up to the salary ceiling.
+	/// </summary>
 	public class SalarioFamilia
 	{
 		public decimal ValorTetoSalario { get; set; }

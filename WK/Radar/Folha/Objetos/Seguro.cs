@@ -1,6 +1,6 @@
 namespace WK.Radar.Folha.Objetos
 {
-	/// <summary>Seguradora.</summary>
+	/// <summary>Insurer.</summary>
 	public class Seguro : PrestadorComBeneficio
 	{
 		public uint NumeroApolice { get; set; }

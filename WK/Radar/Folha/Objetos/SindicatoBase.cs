@@ -2,7 +2,9 @@ using System.Xml.Serialization;
 
 namespace WK.Radar.Folha.Objetos
 {
-	/// <summary>Um sindicato da empresa; o dos empregados (SindicatoEmpregados) tem as convenções coletivas.</summary>
+	/// <summary>
+	/// A company union; the employees' one (SindicatoEmpregados) holds the collective agreements.
+	/// </summary>
 	[XmlInclude(typeof(SindicatoEmpregados))]
 	public abstract class SindicatoBase
 	{

@@ -4,7 +4,9 @@ using System.Linq;
 
 namespace WK.Radar.Folha.Objetos
 {
-	/// <summary>O sindicato dos empregados, com as convenções coletivas de cada vigência.</summary>
+	/// <summary>
+	/// The employees' union, with the collective agreements of each validity date.
+	/// </summary>
 	public class SindicatoEmpregados : SindicatoBase
 	{
 		public List<ConvencaoColetiva> Convencoes { get; set; } = new List<ConvencaoColetiva>();
@@ -14,7 +16,9 @@ namespace WK.Radar.Folha.Objetos
 			get { return TipoSindicato.Empregado; }
 		}
 
-		/// <summary>A convenção em vigor na data (a de vigência mais recente até ela); null se não há.</summary>
+		/// <summary>
+		/// The agreement in force on the date (the latest validity up to it); null if none.
+		/// </summary>
 		public ConvencaoColetiva GetConvencaoColetiva(DateTime data)
 		{
 			return Convencoes.Where(c => c.Vigencia <= data).OrderBy(c => c.Vigencia).LastOrDefault();

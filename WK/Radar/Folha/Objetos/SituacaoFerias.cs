@@ -1,8 +1,8 @@
 namespace WK.Radar.Folha.Objetos
 {
 	/// <summary>
-	/// A situação de um período aquisitivo numa data: os avos adquiridos, as faltas e o direito que
-	/// elas deixam, os dias gozados, de abono e de afastamento, e o saldo.
+	/// The status of an accrual period on a date: the twelfths acquired, the absences and the
+	/// entitlement they leave, the days taken, of allowance and of leave, and the balance.
 	/// </summary>
 	public class SituacaoFerias
 	{
@@ -10,10 +10,12 @@ namespace WK.Radar.Folha.Objetos
 		public decimal AvosFerias { get; set; }
 		public decimal NumeroDiasFalta { get; set; }
 
-		/// <summary>Os dias de férias do período completo (30 menos o desconto das faltas).</summary>
+		/// <summary>
+		/// The vacation days of the full period (30 minus the deduction for absences).
+		/// </summary>
 		public decimal TotalDiasFerias { get; set; }
 
-		/// <summary>Os dias a que os avos dão direito.</summary>
+		/// <summary>The days the twelfths give a right to.</summary>
 		public decimal NumeroDiasDireito { get; set; }
 		public decimal NumeroDiasGozados { get; set; }
 		public decimal NumeroDiasAbono { get; set; }

@@ -4,10 +4,9 @@ using WK.Radar.Objetos;
 
 namespace WK.Radar.Folha.Objetos
 {
-	/// <summary>Terceiro da empresa (por exemplo, a operadora do plano de saúde).</summary>
+	/// <summary>Third party of the company (for example, the health plan provider).</summary>
 	public class Terceiro : TerceiroBase
 	{
-		/// <summary>As características das cooperativas de trabalho.</summary>
 		public static TipoTerceiro TiposTerceirosCooperativasTrabalho
 		{
 			get { return TipoTerceiro.CooperativaTrabalho | TipoTerceiro.CooperativaTrabalhoMedico | TipoTerceiro.CooperativaTrabalhoOdontologica; }

@@ -5,9 +5,9 @@ using WK.Radar.Objetos;
 namespace WK.Radar.Folha.Objetos
 {
 	/// <summary>
-	/// O que todo registro do cadastro de terceiros tem: os grupos e os terceiros ficam numa árvore
-	/// pela classificação ("01" é o grupo de "01.02"). Dois registros com o mesmo Id são o mesmo
-	/// registro, mesmo que a característica (a classe) tenha mudado.
+	/// What every record of the third-party register has: groups and third parties form a tree by
+	/// classification ("01" is the group of "01.02"). Two records with the same Id are the same
+	/// record, even if the kind (the class) has changed.
 	/// </summary>
 	[XmlInclude(typeof(TerceiroGrupo)), XmlInclude(typeof(Terceiro)), XmlInclude(typeof(ContribuinteIndividual))]
 	[XmlInclude(typeof(PrestadorServico)), XmlInclude(typeof(PrestadorComBeneficio)), XmlInclude(typeof(Alimentacao))]
@@ -22,13 +22,13 @@ namespace WK.Radar.Folha.Objetos
 		public string Classificacao { get; set; }
 		public string Nome { get; set; }
 
-		/// <summary>A característica do registro; um grupo não tem.</summary>
+		/// <summary>The record's kind; a group has none.</summary>
 		public virtual TipoTerceiro GetTipoTerceiro()
 		{
 			return TipoTerceiro.Nulo;
 		}
 
-		/// <summary>Os tipos de inscrição que o registro aceita.</summary>
+		/// <summary>The registration types the record accepts.</summary>
 		public virtual IEnumerable<TipoInscricao> GetTiposInscricoes()
 		{
 			return new TipoInscricao[0];

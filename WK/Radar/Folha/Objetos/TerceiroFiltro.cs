@@ -1,9 +1,11 @@
 namespace WK.Radar.Folha.Objetos
 {
-	/// <summary>Filtro dos terceiros; sem tipo, todos.</summary>
+	/// <summary>Filter of the third parties; without a type, all.</summary>
 	public class TerceiroFiltro
 	{
-		/// <summary>e_terceiro: só os registros de terceiro (Terceiro), não os de grupo.</summary>
+		/// <summary>
+		/// e_terceiro: only the third-party records (Terceiro), not the group ones.
+		/// </summary>
 		public TipoTerceiro? TipoTerceiro { get; set; }
 
 		internal bool Atende(TerceiroBase terceiro)

@@ -1,6 +1,6 @@
 namespace WK.Radar.Folha.Objetos
 {
-	/// <summary>Grupo de terceiros: um nível da classificação, sem característica.</summary>
+	/// <summary>Group of third parties: one level of the classification, with no kind.</summary>
 	public class TerceiroGrupo : TerceiroBase
 	{
 	}

@@ -1,6 +1,6 @@
 namespace WK.Radar.Folha.Objetos
 {
-	/// <summary>O que um totalizador da folha do empregado acumula.</summary>
+	/// <summary>What a total of the employee's payroll accumulates.</summary>
 	public enum TipoAcumulador
 	{
 		Proventos = 1,
@@ -9,7 +9,7 @@ namespace WK.Radar.Folha.Objetos
 		BaseFGTS,
 		FGTS,
 		FGTS13,
-		/// <summary>A multa rescisória do FGTS (recolhida pela GRRF).</summary>
+		/// <summary>The FGTS termination fine (paid through the GRRF).</summary>
 		MultaFGTS
 	}
 }

@@ -3,8 +3,8 @@ using System.ComponentModel;
 namespace WK.Radar.Folha.Objetos
 {
 	/// <summary>
-	/// O tipo do atestado (ASO) ou exame. Exame, Mudanca, Outro e NaoClassificado são apelidos de
-	/// Admissional, MudancaFuncao, Retorno e NaoObrigatorio.
+	/// The type of the certificate (ASO) or exam. Exame, Mudanca, Outro and NaoClassificado are
+	/// aliases of Admissional, MudancaFuncao, Retorno and NaoObrigatorio.
 	/// </summary>
 	public enum TipoAtestadoExame
 	{

@@ -1,6 +1,6 @@
 namespace WK.Radar.Folha.Objetos
 {
-	/// <summary>De quem é a iniciativa do aviso prévio da cláusula sindical.</summary>
+	/// <summary>Whose initiative the notice of the union clause is.</summary>
 	public enum TipoAvisoPrevioClausula
 	{
 		Empregador,

@@ -1,6 +1,6 @@
 namespace WK.Radar.Folha.Objetos
 {
-	/// <summary>O tributo que o DARF recolhe.</summary>
+	/// <summary>The tax the DARF pays.</summary>
 	public enum TipoDARF
 	{
 		IRRF = 1,

@@ -1,8 +1,9 @@
 namespace WK.Radar.Folha.Objetos
 {
 	/// <summary>
-	/// O tipo da guia de recolhimento rescisório do FGTS: a da rescisão e do complemento normal, a do
-	/// complemento por acordo judicial e a dos demais complementos (MP 801/2014).
+	/// The type of the FGTS termination payment slip: the one for the termination and the normal
+	/// complement, the one for a complement by court settlement and the one for the other
+	/// complements (MP 801/2014).
 	/// </summary>
 	public enum TipoGRRF
 	{

@@ -1,8 +1,8 @@
 namespace WK.Radar.Folha.Objetos
 {
 	/// <summary>
-	/// O tipo de um vencimento encontrado. Cada tipo tem mais de um nome nos arquivos; os apelidos
-	/// são o mesmo valor.
+	/// The type of an expiry found. Each type has more than one name in the files; the aliases are
+	/// the same value.
 	/// </summary>
 	public enum TipoOcorrenciaVencimento
 	{

@@ -3,8 +3,8 @@ using System;
 namespace WK.Radar.Folha.Objetos
 {
 	/// <summary>
-	/// Os atestados e contratos que uma comunicação de vencimentos inclui. MudancaAtividade e
-	/// MudancaFuncao são o mesmo valor.
+	/// The certificates and contracts an expiry notification includes. MudancaAtividade and
+	/// MudancaFuncao are the same value.
 	/// </summary>
 	[Flags]
 	public enum TipoOpcaoVencimento

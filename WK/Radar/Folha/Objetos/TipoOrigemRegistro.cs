@@ -1,6 +1,6 @@
 namespace WK.Radar.Folha.Objetos
 {
-	/// <summary>De onde veio o registro em edição: gravado (Consulta) ou novo.</summary>
+	/// <summary>Where the record being edited came from: saved (Consulta) or new.</summary>
 	public enum TipoOrigemRegistro
 	{
 		Novo,

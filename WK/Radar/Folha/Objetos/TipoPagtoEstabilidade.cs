@@ -1,13 +1,13 @@
 namespace WK.Radar.Folha.Objetos
 {
-	/// <summary>Como o motivo de rescisão trata o empregado em estabilidade.</summary>
+	/// <summary>How the termination reason treats an employee with job stability.</summary>
 	public enum TipoPagtoEstabilidade
 	{
 		NaoPaga,
 		Paga,
-		/// <summary>O usuário confirma a demissão de quem está em estabilidade.</summary>
+		/// <summary>The user confirms the dismissal of someone with stability.</summary>
 		Cessacao,
-		/// <summary>O usuário escolhe se a estabilidade é paga.</summary>
+		/// <summary>The user chooses whether the stability is paid.</summary>
 		Suspensao
 	}
 }

@@ -1,8 +1,8 @@
 namespace WK.Radar.Folha.Objetos
 {
 	/// <summary>
-	/// O recolhimento do INSS feito por outra empresa: como empregado (por período de apuração) ou
-	/// como autônomo (por competência, com alíquota e recibo).
+	/// The INSS withholding made by another company: as an employee (per assessment period) or as
+	/// self-employed (per competence, with rate and receipt).
 	/// </summary>
 	public enum TipoRecolhimento
 	{

@@ -3,12 +3,12 @@ using System.ComponentModel;
 namespace WK.Radar.Folha.Objetos
 {
 	/// <summary>
-	/// O tipo da rescisão. São bits distintos (as telas testam combinações com &amp;); os nomes que as
-	/// partes escrevem de dois modos (Padrao/Normal, Simulacao/Simulada) são o mesmo valor.
+	/// The termination type. The values are distinct bits (screens test combinations with &amp;);
+	/// the names the parts write two ways (Padrao/Normal, Simulacao/Simulada) are one value.
 	/// </summary>
 	public enum TipoRescisao
 	{
-		/// <summary>Rescisão nova, ainda sem tipo.</summary>
+		/// <summary>New termination, with no type yet.</summary>
 		[Description("Não definida")]
 		NaoSe = 0,
 		[Description("Normal")]
@@ -21,10 +21,14 @@ namespace WK.Radar.Folha.Objetos
 		[Description("Simulada")]
 		Simulada = 1 << 3,
 		Simulacao = Simulada,
-		/// <summary>Rescisão registrada sem cálculo (não há valores a ver).</summary>
+		/// <summary>
+		/// Termination registered without a calculation (there are no values to see).
+		/// </summary>
 		[Description("Não Calculada")]
 		NAUT = 1 << 4,
-		/// <summary>Rescisão cancelada: tem cálculo e documentos, mas não médias nem GRRF.</summary>
+		/// <summary>
+		/// Cancelled termination: it has a calculation and documents, but no averages or GRRF.
+		/// </summary>
 		[Description("Cancelada")]
 		CAN = 1 << 5
 	}

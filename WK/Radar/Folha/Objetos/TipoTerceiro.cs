@@ -3,7 +3,7 @@ using System.ComponentModel;
 
 namespace WK.Radar.Folha.Objetos
 {
-	/// <summary>A característica do terceiro; os filtros somam várias.</summary>
+	/// <summary>The third party's kind; the filters combine several.</summary>
 	[Flags]
 	public enum TipoTerceiro
 	{
@@ -38,7 +38,9 @@ namespace WK.Radar.Folha.Objetos
 		InstituicaoEstagio = 16384,
 		[Description("Recursos de Patrocínio")]
 		AgenteIntegradorEstagio = 32768,
-		/// <summary>Qualquer terceiro (no filtro: todo registro de terceiro, e não de grupo).</summary>
+		/// <summary>
+		/// Any third party (in the filter: every third-party record, not group ones).
+		/// </summary>
 		e_terceiro = ~0
 	}
 }

@@ -2,13 +2,15 @@ using System.ComponentModel;
 
 namespace WK.Radar.Folha.Objetos
 {
-	/// <summary>Como o termo de rescisão trata as verbas e deduções sem informação (não calculadas).</summary>
+	/// <summary>
+	/// How the termination statement treats items and deductions without data (not calculated).
+	/// </summary>
 	public enum TipoTratamentoVerbaRescisoriaValorZerado
 	{
-		/// <summary>Aparecem no termo com valor zero.</summary>
+		/// <summary>They appear in the statement with value zero.</summary>
 		[Description("Atribuir valor zerado")]
 		ATRIBUIR_VALOR_ZERADO_E_MANTER,
-		/// <summary>Ficam fora do termo: só as calculadas aparecem.</summary>
+		/// <summary>They are left out of the statement: only the calculated ones appear.</summary>
 		[Description("Não demonstrar")]
 		ATRIBUIR_VALOR_APENAS_ZERADOS
 	}

@@ -2,7 +2,7 @@ using System.ComponentModel;
 
 namespace WK.Radar.Folha.Objetos
 {
-	/// <summary>A base sobre a qual um percentual é calculado.</summary>
+	/// <summary>The base a percentage is calculated on.</summary>
 	public enum TipoValorBase
 	{
 		[Description("Nenhum")]

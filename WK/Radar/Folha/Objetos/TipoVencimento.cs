@@ -3,8 +3,7 @@ using System;
 namespace WK.Radar.Folha.Objetos
 {
 	/// <summary>
-	/// O que uma comunicação de vencimentos acompanha. Os nomes no plural são apelidos dos mesmos
-	/// valores.
+	/// What an expiry notification tracks. The plural names are aliases of the same values.
 	/// </summary>
 	[Flags]
 	public enum TipoVencimento

@@ -1,6 +1,6 @@
 namespace WK.Radar.Folha.Objetos
 {
-	/// <summary>O vínculo do trabalhador com a empresa: empregado (CLT) ou autônomo.</summary>
+	/// <summary>The worker's link with the company: employee (CLT) or self-employed.</summary>
 	public enum TipoVinculo
 	{
 		e_clt,

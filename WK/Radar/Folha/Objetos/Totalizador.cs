@@ -1,6 +1,6 @@
 namespace WK.Radar.Folha.Objetos
 {
-	/// <summary>Um total calculado na folha do empregado.</summary>
+	/// <summary>A total calculated in the employee's payroll.</summary>
 	public class Totalizador
 	{
 		public TipoAcumulador TipoAcumulador { get; set; }

@@ -4,15 +4,15 @@ using WK.Radar.Objetos;
 namespace WK.Radar.Folha.Objetos
 {
 	/// <summary>
-	/// As verbas que um motivo de rescisão paga, a partir de uma data e, se dado, para um tipo de
-	/// contrato: o aviso prévio indenizado (ou o reavido, descontado do empregado), o 13º e as férias
-	/// proporcionais e a multa do FGTS.
+	/// The items a termination reason pays, from a date on and, if given, for one contract type:
+	/// the notice paid as indemnity (or the recovered one, deducted from the employee), the
+	/// proportional 13th salary and vacation, and the FGTS fine.
 	/// </summary>
 	public class VerbaRescisoria
 	{
 		public DateTime InicioVigencia { get; set; }
 
-		/// <summary>O contrato a que vale; null: todos.</summary>
+		/// <summary>The contract it applies to; null: all.</summary>
 		public TipoContrato? TipoContrato { get; set; }
 
 		public bool AvisoPrevioIndenizado { get; set; }
@@ -21,10 +21,15 @@ namespace WK.Radar.Folha.Objetos
 		public bool FeriasProporcionais { get; set; }
 		public decimal PercentualMultaFGTS { get; set; }
 
-		/// <summary>O código de movimentação da GFIP (I1 a I4 e L: o FGTS vai pela GRRF).</summary>
+		/// <summary>
+		/// The GFIP movement code (I1 to I4 and L: the FGTS goes through the GRRF).
+		/// </summary>
 		public string CodigoGFIP { get; set; }
 
-		/// <summary>Se a GRRF leva também o FGTS do mês da demissão, que então não entra no do mês.</summary>
+		/// <summary>
+		/// Whether the GRRF also carries the dismissal month's FGTS, which then stays out of the
+		/// monthly one.
+		/// </summary>
 		public bool FGTSMesAnterior { get; set; }
 	}
 }

@@ -3,7 +3,7 @@ using WK.Radar.Objetos;
 
 namespace WK.Radar.Folha.Objetos
 {
-	/// <summary>A busca das verbas do motivo na demissão do empregado.</summary>
+	/// <summary>The search for the reason's items at the employee's dismissal.</summary>
 	public class VerbaRescisoriaFiltro
 	{
 		public ushort CodigoMotivo { get; set; }

@@ -11,9 +11,9 @@ using WK.Windows.Forms;
 namespace WK.Radar.Folha.Windows
 {
 	/// <summary>
-	/// Substituto da edição da folha calculada do empregado: lista, por empregado, os valores
-	/// calculados (evento, referência e valor) e o total de cada um. Podendo editar, o valor do
-	/// evento escolhido se altera, e OK grava a folha, marcada como alterada à mão.
+	/// Stand-in for editing the employee's calculated sheet: lists, per employee, the calculated
+	/// values (event, reference and value) and each one's total. When editing is allowed, the chosen
+	/// event's value can be changed, and OK saves the sheet, marked as changed by hand.
 	/// </summary>
 	public class EdicaoFolhaFuncionarioForm : Form
 	{
@@ -57,7 +57,9 @@ namespace WK.Radar.Folha.Windows
 			grade.Reload();
 		}
 
-		/// <summary>O campo e o botão que alteram o valor do evento escolhido na folha (uma só).</summary>
+		/// <summary>
+		/// The field and button that change the chosen event's value in the sheet (a single one).
+		/// </summary>
 		void PermiteAlterar()
 		{
 			FolhaFuncionario folha = folhas.Single();
@@ -82,8 +84,9 @@ namespace WK.Radar.Folha.Windows
 		}
 
 		/// <summary>
-		/// Mostra a folha do empregado no cálculo (a lista fica vazia se não há). Com podeEditar, os
-		/// valores alterados são gravados ao sair com OK, e o cálculo fica com folhas alteradas.
+		/// Shows the employee's sheet in the calculation (the list is empty when there is none). With
+		/// podeEditar, changed values are saved on leaving with OK, and the calculation is marked as
+		/// having changed sheets.
 		/// </summary>
 		public static void ExibeCalculoFuncionario(Form owner, string titulo, uint idCalculo, uint idFuncionario, bool podeEditar)
 		{

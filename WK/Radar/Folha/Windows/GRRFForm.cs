@@ -14,9 +14,10 @@ using WK.Windows.Forms;
 namespace WK.Radar.Folha.Windows
 {
 	/// <summary>
-	/// A GRRF eletrônica de uma data: as rescisões (ou complementos) do tipo da guia nessa data, com o
-	/// FGTS da rescisão, o do mês anterior, a multa e o total; "Gerar Arquivo" grava a guia em texto,
-	/// uma linha por rescisão com os campos separados por ";".
+	/// The electronic GRRF of a date: the terminations (or supplements) of the slip's type on that
+	/// date, with the termination FGTS, the previous month's, the fine and the total;
+	/// "Gerar Arquivo" writes the slip as text, one line per termination with the fields separated
+	/// by ";".
 	/// </summary>
 	public class GRRFForm : Form
 	{
@@ -57,7 +58,9 @@ namespace WK.Radar.Folha.Windows
 			get { return manterFiltroCheckBox.Checked; }
 		}
 
-		/// <summary>Grava a guia no arquivo do campo: a linha dos campos e uma por rescisão.</summary>
+		/// <summary>
+		/// Writes the slip to the file in the field: a line of field names and one per termination.
+		/// </summary>
 		public void GeraArquivo()
 		{
 			if (linhas.Count == 0)
@@ -73,8 +76,8 @@ namespace WK.Radar.Folha.Windows
 		}
 
 		/// <summary>
-		/// As rescisões da guia: a normal pega as rescisões demitidas na data e os complementos normais
-		/// da data; as outras, os complementos da data com o motivo da guia.
+		/// The slip's terminations: the normal slip takes the terminations dismissed on the date and the
+		/// normal supplements of the date; the others, the date's supplements with the slip's reason.
 		/// </summary>
 		static List<Linha> Busca(AbreEmpresaResult empresa, DateTime data, TipoGRRF tipoGRRF, TipoMotivoComplementar motivo)
 		{
@@ -99,7 +102,7 @@ namespace WK.Radar.Folha.Windows
 				}).ToList();
 		}
 
-		/// <summary>Uma rescisão na guia.</summary>
+		/// <summary>One termination on the slip.</summary>
 		public class Linha
 		{
 			public uint Codigo { get; set; }

@@ -6,7 +6,10 @@ using WK.Radar.Folha.Objetos;
 
 namespace WK.Radar.Folha.Windows
 {
-	/// <summary>O motivo interno (da empresa) da rescisão: texto livre, que oferece os já usados nas rescisões.</summary>
+	/// <summary>
+	/// The termination's internal (company) reason: free text, offering the ones already used in
+	/// terminations.
+	/// </summary>
 	public class MotivoInternoRescisaoComboBox : ComboBox
 	{
 		protected override void OnDropDown(EventArgs e)

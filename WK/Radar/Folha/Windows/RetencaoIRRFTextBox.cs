@@ -4,10 +4,9 @@ using WK.Radar.Windows;
 
 namespace WK.Radar.Folha.Windows
 {
-	/// <summary>Campo do código de retenção do imposto de renda.</summary>
 	public class RetencaoIRRFTextBox : RegistroTextBox
 	{
-		/// <summary>A retenção do código digitado; null limpa o campo.</summary>
+		/// <summary>The withholding for the typed code; setting null clears the field.</summary>
 		public RetencaoIRRF RetencaoSelecionada
 		{
 			get { return (RetencaoIRRF)RegistroSelecionado; }

@@ -5,8 +5,8 @@ using WK.Radar.Windows;
 namespace WK.Radar.Folha.Windows
 {
 	/// <summary>
-	/// Campo do código (o Id) do terceiro, com o nome dele em DescricaoLabel. Só aceita os terceiros
-	/// que passam no Filtro.
+	/// Field for the third party's code (its Id), with its name in DescricaoLabel. Only accepts the
+	/// third parties that pass Filtro.
 	/// </summary>
 	public class TerceiroTextBox : RegistroTextBox
 	{

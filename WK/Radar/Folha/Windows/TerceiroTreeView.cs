@@ -6,8 +6,8 @@ using WK.Windows.Forms;
 namespace WK.Radar.Folha.Windows
 {
 	/// <summary>
-	/// Os grupos e os terceiros da empresa aberta pela classificação. Escolher o nó de um registro
-	/// avisa SelecionouTerceiro (antes do AfterSelect).
+	/// The open company's groups and third parties, by classification. Choosing a record's node
+	/// raises SelecionouTerceiro (before AfterSelect).
 	/// </summary>
 	public class TerceiroTreeView : ClassificacaoTreeView
 	{

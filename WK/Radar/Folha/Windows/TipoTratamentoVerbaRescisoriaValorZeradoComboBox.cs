@@ -3,7 +3,9 @@ using WK.Windows.Forms;
 
 namespace WK.Radar.Folha.Windows
 {
-	/// <summary>A lista dos tratamentos das verbas sem informação no termo de rescisão; começa no primeiro.</summary>
+	/// <summary>
+	/// The treatments of pay items without data in the termination statement; starts at the first.
+	/// </summary>
 	public class TipoTratamentoVerbaRescisoriaValorZeradoComboBox : BaseEnumComboBox
 	{
 		public TipoTratamentoVerbaRescisoriaValorZeradoComboBox()

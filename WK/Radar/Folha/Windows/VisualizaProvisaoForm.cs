@@ -7,9 +7,9 @@ using WK.Radar.Objetos;
 namespace WK.Radar.Folha.Windows
 {
 	/// <summary>
-	/// Substituto do relatório das provisões: lista, por funcionário, as provisões da competência
-	/// do cálculo sobre o salário gravado (13º salário: salário / 12; férias: (salário + 1/3) / 12),
-	/// com os totais.
+	/// Stand-in for the provisions report: lists, per employee, the provisions for the calculation's
+	/// competence on the saved salary (13th salary: salary / 12; vacation: (salary + 1/3) / 12), with
+	/// the totals.
 	/// </summary>
 	public class VisualizaProvisaoForm : Form
 	{
@@ -56,8 +56,8 @@ namespace WK.Radar.Folha.Windows
 		}
 
 		/// <summary>
-		/// Mostra o cálculo (null: diz que não há cálculo) sobre a tela dona; modal, espera que
-		/// seja fechado.
+		/// Shows the calculation (null: says there is no calculation) over the owner form; modal, it
+		/// waits until the form is closed.
 		/// </summary>
 		public static void Visualiza(AbreEmpresaResult empresa, Form owner, CalculoProvisao calculo, bool modal)
 		{

@@ -6,7 +6,7 @@ using System.Reflection;
 namespace WK.Radar.Integracao.Radar
 {
 	/// <summary>
-	/// Os textos do log de auditoria: o registro descrito pelas suas propriedades ("Nome: valor").
+	/// The audit log texts: the record described by its properties ("Name: value").
 	/// </summary>
 	public static class LogDFBiz
 	{
@@ -18,7 +18,9 @@ namespace WK.Radar.Integracao.Radar
 			return prefixo + string.Join("; ", partes);
 		}
 
-		/// <summary>Só as propriedades que mudaram, com o valor de antes e o de depois.</summary>
+		/// <summary>
+		/// Only the properties that changed, with the value before and the value after.
+		/// </summary>
 		public static MessageDePara CriaMensagemDePara(object inicial, object editado, string prefixo)
 		{
 			List<string> de = new List<string>(), para = new List<string>();

@@ -1,6 +1,6 @@
 namespace WK.Radar.Integracao.Radar
 {
-	/// <summary>O que mudou num registro: os valores de antes (De) e os de depois (Para).</summary>
+	/// <summary>What changed in a record: the values before (De) and after (Para).</summary>
 	public class MessageDePara
 	{
 		public MessageDePara(string de, string para)

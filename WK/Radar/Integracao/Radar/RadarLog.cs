@@ -3,8 +3,8 @@ using System;
 namespace WK.Radar.Integracao.Radar
 {
 	/// <summary>
-	/// Um registro do log de auditoria da empresa: quando, o processo, a operação (inclusão,
-	/// exclusão, alteração de / para), o registro (Chave) e a descrição.
+	/// A record of the company's audit log: when, the process, the operation (insert, delete,
+	/// change from / to), the record (Chave) and the description.
 	/// </summary>
 	public class RadarLog
 	{

@@ -1,6 +1,9 @@
 namespace WK.Radar.Relatorio.Leiaute
 {
-	/// <summary>Um tipo de leiaute (documento) de um módulo: a função que o identifica, o editor e o título.</summary>
+	/// <summary>
+	/// A layout (document) type of a module: the function that identifies it, the editor and the
+	/// title.
+	/// </summary>
 	public class TipoLeiaute
 	{
 		public TipoLeiaute(Modulo modulo, string funcao, TipoModelador tipoModelador, string titulo)

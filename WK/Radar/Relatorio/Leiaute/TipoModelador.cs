@@ -1,6 +1,8 @@
 namespace WK.Radar.Relatorio.Leiaute
 {
-	/// <summary>O editor em que o leiaute é feito: relatório em texto (WKRel) ou documento para impressão (WKWrd).</summary>
+	/// <summary>
+	/// The editor the layout is made in: text report (WKRel) or print document (WKWrd).
+	/// </summary>
 	public enum TipoModelador
 	{
 		WKRel,

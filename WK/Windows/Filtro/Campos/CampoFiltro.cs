@@ -12,8 +12,9 @@ using WK.Windows.Forms;
 namespace WK.Windows.Filtro.Campos
 {
 	/// <summary>
-	/// Um campo do filtro: a propriedade do registro, o texto, o tipo de campo da tela e, depois de
-	/// filtrar, os valores informados (Valores). Cada método devolve o próprio campo, para encadear.
+	/// A filter field: the record's property, the label text, the kind of control on the screen
+	/// and, after filtering, the entered values (Valores). Each method returns the field itself,
+	/// for chaining.
 	/// </summary>
 	public class CampoFiltro<T>
 	{
@@ -35,14 +36,14 @@ namespace WK.Windows.Filtro.Campos
 
 		public string Descricao { get; private set; }
 
-		/// <summary>O nome do campo na tela de filtro.</summary>
+		/// <summary>The name of the field's control on the filter screen.</summary>
 		public string NomeControle { get; private set; }
 
 		public TipoFiltro TipoFiltro { get; private set; }
 
 		/// <summary>
-		/// Os valores informados no último filtro (de e até num intervalo; cada escolhido numa lista);
-		/// vazio sem filtro.
+		/// The values entered in the last filter (from and to in a range; each one chosen in a
+		/// list); empty without a filter.
 		/// </summary>
 		public IEnumerable Valores
 		{
@@ -73,14 +74,18 @@ namespace WK.Windows.Filtro.Campos
 			return this;
 		}
 
-		/// <summary>Em vez da comparação com a propriedade, o filtro é feito pelo tratador.</summary>
+		/// <summary>
+		/// Instead of comparing with the property, the handler does the filtering.
+		/// </summary>
 		public CampoFiltro<T> FiltroCustom(FiltroCustomEventHandler<T> filtro)
 		{
 			filtroCustom = filtro;
 			return this;
 		}
 
-		/// <summary>Texto com máscara ('#' é um dígito); com completa, só vale preenchido até o fim.</summary>
+		/// <summary>
+		/// Masked text ('#' is a digit); with completa, it only counts when filled to the end.
+		/// </summary>
 		public CampoFiltro<T> MaskedTextBox(string mascara, bool completa)
 		{
 			criaControle = () => new MaskedTextBox(mascara.Replace('#', '0')) { TextMaskFormat = MaskFormat.IncludeLiterals };
@@ -96,8 +101,8 @@ namespace WK.Windows.Filtro.Campos
 		}
 
 		/// <summary>
-		/// Códigos de vários registros (TItem), escolhidos no campo TControl; o registro passa quando a
-		/// propriedade é a chave de um deles.
+		/// Codes of several records (TItem), chosen in a TControl field; a record passes when the
+		/// property is the key of one of them.
 		/// </summary>
 		public CampoFiltro<T> F4TextBoxSelecaoMultipla<TItem, TControl>(Expression<Func<TItem, object>> chave, FiltroBase filtro = null)
 			where TControl : Control, ISelecaoMultipla, new()
@@ -121,7 +126,7 @@ namespace WK.Windows.Filtro.Campos
 			return this;
 		}
 
-		/// <summary>Um mês ("MM/yyyy"); o valor é a Competencia.</summary>
+		/// <summary>A month ("MM/yyyy"); the value is a Competencia.</summary>
 		public CampoFiltro<T> CompetenciaTextBox()
 		{
 			criaControle = () => new DataTextBox { Tipo = TipoDataTextBox.MesAno };
@@ -141,7 +146,7 @@ namespace WK.Windows.Filtro.Campos
 			return this;
 		}
 
-		/// <summary>Sim, Não ou em branco (não filtra).</summary>
+		/// <summary>Sim, Não or blank (does not filter).</summary>
 		public CampoFiltro<T> TipoDecisaoComboBox()
 		{
 			criaControle = () =>
@@ -154,7 +159,9 @@ namespace WK.Windows.Filtro.Campos
 			return this;
 		}
 
-		/// <summary>Os valores do enum marcados numa lista; os nomes em ocultos não aparecem.</summary>
+		/// <summary>
+		/// The enum values checked in a list; the names in ocultos are not shown.
+		/// </summary>
 		public CampoFiltro<T> CheckableTextBox<TEnum>(int colunas, string[] ocultos)
 		{
 			criaControle = () =>
@@ -172,8 +179,8 @@ namespace WK.Windows.Filtro.Campos
 		}
 
 		/// <summary>
-		/// Os valores do enum marcados numa lista; com exibirNenhum, também o valor zero. Os ocultos
-		/// podem ser nomes ou descrições.
+		/// The enum values checked in a list; with exibirNenhum, the zero value too. The ocultos
+		/// may be names or descriptions.
 		/// </summary>
 		public CampoFiltro<T> CheckableTextBox<TEnum>(int colunas, bool exibirNenhum, string[] ocultos)
 		{
@@ -184,8 +191,8 @@ namespace WK.Windows.Filtro.Campos
 		}
 
 		/// <summary>
-		/// Um valor do enum; com exibirNenhum o valor zero também é oferecido, valorInicial vem
-		/// escolhido e, com ordenar, os valores vêm pela descrição.
+		/// One enum value; with exibirNenhum the zero value is offered too, valorInicial comes
+		/// selected and, with ordenar, the values are sorted by description.
 		/// </summary>
 		public CampoFiltro<T> BaseEnumComboBox<TEnum>(bool exibirNenhum, object valorInicial, bool ordenar)
 		{
@@ -206,7 +213,7 @@ namespace WK.Windows.Filtro.Campos
 			return this;
 		}
 
-		/// <summary>Os campos da tela: dois num intervalo (de, até), um nos demais.</summary>
+		/// <summary>The screen controls: two in a range (from, to), one otherwise.</summary>
 		internal Control[] CriaControles()
 		{
 			Control[] controles = new Control[TipoFiltro == TipoFiltro.Intervalo ? 2 : 1];
@@ -218,12 +225,12 @@ namespace WK.Windows.Filtro.Campos
 			return controles;
 		}
 
-		/// <summary>Lê os valores dos campos da tela (um em branco fica null).</summary>
+		/// <summary>Reads the values of the screen controls (a blank one becomes null).</summary>
 		internal void LeValores(Control[] controles)
 		{
 			informados = controles.Select(c => leValor(c)).ToArray();
 			valores.Clear();
-			// Os escolhidos numa lista (vários empregados, vários tipos) são cada um um valor.
+			// Items chosen in a list (several employees, several types) are each one value.
 			foreach (object valor in informados)
 			{
 				if (valor is IList) valores.AddRange((IList)valor);
@@ -258,7 +265,10 @@ namespace WK.Windows.Filtro.Campos
 			return lista.Where(r => Equals(Normaliza(seletor(r)), igual)).ToList();
 		}
 
-		/// <summary>Os valores num tipo comum para comparar: números em decimal, datas sem hora, meses em MesAno.</summary>
+		/// <summary>
+		/// The values in a common type for comparing: numbers as decimal, dates without time,
+		/// months as MesAno.
+		/// </summary>
 		static object Normaliza(object valor)
 		{
 			if (valor == null || valor is Enum) return valor;
@@ -268,7 +278,7 @@ namespace WK.Windows.Filtro.Campos
 			return valor;
 		}
 
-		/// <summary>Um valor de enum mostrado pela descrição.</summary>
+		/// <summary>An enum value shown by its description.</summary>
 		class ItemEnum
 		{
 			public ItemEnum(Enum valor)

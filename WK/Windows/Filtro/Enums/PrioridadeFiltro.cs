@@ -1,6 +1,8 @@
 namespace WK.Windows.Filtro.Enums
 {
-	/// <summary>A ordem dos campos na tela de filtro: os de prioridade mais alta vêm primeiro.</summary>
+	/// <summary>
+	/// The order of the fields on the filter screen: higher priorities come first.
+	/// </summary>
 	public enum PrioridadeFiltro
 	{
 		MuitoAlta,

@@ -1,6 +1,8 @@
 namespace WK.Windows.Filtro.Enums
 {
-	/// <summary>Um valor só (igual a ele) ou um intervalo (de, até; um lado em branco não limita).</summary>
+	/// <summary>
+	/// A single value (equal to it) or a range (from, to; a blank side does not limit).
+	/// </summary>
 	public enum TipoFiltro
 	{
 		Valor,

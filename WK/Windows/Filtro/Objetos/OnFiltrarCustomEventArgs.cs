@@ -4,7 +4,10 @@ using WK.Windows.Filtro.Campos;
 
 namespace WK.Windows.Filtro.Objetos
 {
-	/// <summary>Um campo de filtro próprio da tela: os registros até aqui e o campo com os valores.</summary>
+	/// <summary>
+	/// A filter field handled by the screen itself: the records so far and the field with its
+	/// values.
+	/// </summary>
 	public class OnFiltrarCustomEventArgs<T> : EventArgs
 	{
 		public OnFiltrarCustomEventArgs(IEnumerable<T> listaFiltrada, CampoFiltro<T> campoFiltro)
@@ -18,6 +21,6 @@ namespace WK.Windows.Filtro.Objetos
 		public CampoFiltro<T> CampoFiltro { get; private set; }
 	}
 
-	/// <summary>O filtro próprio de um campo: devolve os registros que passam.</summary>
+	/// <summary>A field's own filter: returns the records that pass.</summary>
 	public delegate IEnumerable<T> FiltroCustomEventHandler<T>(object sender, OnFiltrarCustomEventArgs<T> args);
 }

@@ -4,7 +4,7 @@ using WK.Windows.Filtro.Campos;
 
 namespace WK.Windows.Filtro.Objetos
 {
-	/// <summary>O resultado do filtro: os registros que passaram e os campos preenchidos.</summary>
+	/// <summary>The filter's result: the records that passed and the filled fields.</summary>
 	public class OnFiltrarEventArgs<T> : EventArgs
 	{
 		public OnFiltrarEventArgs(IEnumerable<T> listaFiltrada, IEnumerable<CampoFiltro<T>> camposFiltrados)

@@ -2,7 +2,7 @@ using System.Collections;
 
 namespace WK.Windows.Forms.Grid
 {
-	/// <summary>Ordena a coluna da grade pelo valor (DateTime), não pelo texto.</summary>
+	/// <summary>Sorts the grid column by value (DateTime), not by text.</summary>
 	public class DateTimeComparer : IComparer
 	{
 		public int Compare(object x, object y)

@@ -2,7 +2,7 @@ using System.Collections;
 
 namespace WK.Windows.Forms.Grid
 {
-	/// <summary>Ordena a coluna da grade pelo valor (Decimal), não pelo texto.</summary>
+	/// <summary>Sorts the grid column by value (Decimal), not by text.</summary>
 	public class DecimalComparer : IComparer
 	{
 		public int Compare(object x, object y)

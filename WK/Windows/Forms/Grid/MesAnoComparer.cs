@@ -2,7 +2,7 @@ using System.Collections;
 
 namespace WK.Windows.Forms.Grid
 {
-	/// <summary>Ordena a coluna da grade pelo valor (MesAno), não pelo texto.</summary>
+	/// <summary>Sorts the grid column by value (MesAno), not by text.</summary>
 	public class MesAnoComparer : IComparer
 	{
 		public int Compare(object x, object y)

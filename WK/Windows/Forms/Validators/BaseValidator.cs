@@ -3,8 +3,8 @@ using System.Windows.Forms;
 namespace WK.Windows.Forms.Validators
 {
 	/// <summary>
-	/// Uma regra de um campo. O FormValidator mostra ErrorMessage e leva o foco a
-	/// ControlToValidate quando a regra falha.
+	/// A rule for a field. FormValidator shows ErrorMessage and moves the focus to
+	/// ControlToValidate when the rule fails.
 	/// </summary>
 	public abstract class BaseValidator
 	{
@@ -16,7 +16,7 @@ namespace WK.Windows.Forms.Validators
 
 		public bool Enabled { get; set; } = true;
 
-		/// <summary>A mensagem da última validação que falhou.</summary>
+		/// <summary>The message of the last validation that failed.</summary>
 		internal string Mensagem { get; set; }
 
 		internal abstract bool Valida();

@@ -1,6 +1,8 @@
 namespace WK.Windows.Forms.Validators
 {
-	/// <summary>O texto do campo não pode ser ValorComparacao (o item "(Nenhum)" de uma lista, por exemplo).</summary>
+	/// <summary>
+	/// The field's text must not be ValorComparacao (a list's "(Nenhum)" item, for example).
+	/// </summary>
 	public class CompareValidator : BaseValidator
 	{
 		public string ValorComparacao { get; set; }

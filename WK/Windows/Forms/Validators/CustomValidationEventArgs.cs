@@ -3,8 +3,8 @@ using System;
 namespace WK.Windows.Forms.Validators
 {
 	/// <summary>
-	/// O resultado de uma regra do CustomValidator: se vale e a mensagem (CustomMessage: a mensagem é
-	/// a da própria regra, não a do validador).
+	/// The result of a CustomValidator rule: whether it holds, and the message (CustomMessage: the
+	/// message is the rule's own, not the validator's).
 	/// </summary>
 	public class CustomValidationEventArgs : EventArgs
 	{

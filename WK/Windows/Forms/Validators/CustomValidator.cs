@@ -1,8 +1,8 @@
 namespace WK.Windows.Forms.Validators
 {
 	/// <summary>
-	/// A regra é o tratador de CustomValidation, que recebe o campo como sender e pode trocar o
-	/// campo (ControlToValidate) e a mensagem.
+	/// The rule is the CustomValidation handler, which gets the field as sender and may change the
+	/// field (ControlToValidate) and the message.
 	/// </summary>
 	public class CustomValidator : BaseValidator
 	{

@@ -3,8 +3,8 @@ using System;
 namespace WK.Windows.Forms.Validators
 {
 	/// <summary>
-	/// Compara a data do campo com a de ControlToCompare (sem ele, com CompareDate). Um dos dois
-	/// em branco não é comparado.
+	/// Compares the field's date with the one in ControlToCompare (without it, with CompareDate).
+	/// If either is blank, they are not compared.
 	/// </summary>
 	public class DateValidator : BaseValidator
 	{

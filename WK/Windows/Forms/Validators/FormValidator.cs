@@ -4,14 +4,13 @@ using System.Windows.Forms;
 namespace WK.Windows.Forms.Validators
 {
 	/// <summary>
-	/// As regras de uma tela: IsValid as confere na ordem; na primeira que falha mostra a mensagem
-	/// e leva o foco ao campo.
+	/// A screen's rules: IsValid checks them in order; at the first one that fails it shows the
+	/// message and moves the focus to the field.
 	/// </summary>
 	public class FormValidator
 	{
 		public List<BaseValidator> Validators { get; } = new List<BaseValidator>();
 
-		/// <summary>O módulo da tela validada.</summary>
 		public Radar.Modulo Modulo { get; set; }
 
 		public bool IsValid

@@ -1,6 +1,6 @@
 namespace WK.Windows.Forms.Validators
 {
-	/// <summary>O tipo do número que o NumericValidator aceita.</summary>
+	/// <summary>The kind of number NumericValidator accepts.</summary>
 	public enum NumericDataType
 	{
 		Integer,

@@ -3,8 +3,9 @@ using System.Globalization;
 namespace WK.Windows.Forms.Validators
 {
 	/// <summary>
-	/// O campo deve ter um número do tipo NumericDataType (na cultura do programa, "1.234,56"),
-	/// entre MinValue e MaxValue quando informados. O campo em branco vale zero.
+	/// The field must hold a number of the NumericDataType kind (in the program's culture,
+	/// "1.234,56"), between MinValue and MaxValue when they are given. A blank field counts as
+	/// zero.
 	/// </summary>
 	public class NumericValidator : BaseValidator
 	{

@@ -6,7 +6,7 @@ using WK.Radar.Folha.Objetos;
 
 namespace WK.Radar.Folha.Biz.Comparers
 {
-	/// <summary>Ordena rescisões pela data de demissão ou pelo nome do empregado (lido uma vez por empregado).</summary>
+	/// <summary>Orders terminations by dismissal date or by employee name (read once per employee).</summary>
 	public class RescisaoComparer : IComparer<Rescisao>
 	{
 		readonly TipoOrdenacaoRescisao ordenacao;

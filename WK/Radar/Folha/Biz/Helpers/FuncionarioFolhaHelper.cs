@@ -6,33 +6,39 @@ using WK.Radar.Objetos;
 namespace WK.Radar.Folha.Biz.Helpers
 {
 	/// <summary>
-	/// Consultas às informações da folha do funcionário; as datas do contrato são as de
-	/// FuncionarioHelper, pelo funcionário das informações.
+	/// Queries on the employee's payroll information; the contract dates are those of
+	/// FuncionarioHelper, for the employee the information belongs to.
 	/// </summary>
 	public class FuncionarioFolhaHelper : FuncionarioHelper
 	{
 		public FuncionarioFolhaHelper(AbreEmpresaResult empresa) : base(empresa) { }
 
-		/// <summary>O salário em vigor na data, pelo histórico de salários; null se não há.</summary>
+		/// <summary>
+		/// The salary in force on the date, from the salary history; null when there is none.
+		/// </summary>
 		public Salario GetSalarioData(FuncionarioFolhaInformacaoAdicional informacoes, DateTime data)
 		{
 			return informacoes.GetSalarioData(data);
 		}
 
-		/// <summary>O contrato do empregado na data: o de prazo acaba com o prazo e a prorrogação.</summary>
+		/// <summary>
+		/// The employee's contract on the date: a fixed-term one ends after its term and extension.
+		/// </summary>
 		public TipoContrato GetTipoContrato(FuncionarioFolhaInformacaoAdicional informacoes, DateTime data)
 		{
 			if (informacoes.DiasContrato > 0 && data > GetDataTerminoProrrogacaoContrato(informacoes)) return TipoContrato.PorTempoIndeterminado;
 			return informacoes.TipoContrato;
 		}
 
-		/// <summary>O último dia do prazo do contrato (contado da admissão); MinValue sem prazo.</summary>
+		/// <summary>
+		/// The last day of the contract term (counted from admission); MinValue without a term.
+		/// </summary>
 		public DateTime GetDataTerminoContrato(FuncionarioFolhaInformacaoAdicional informacoes)
 		{
 			return GetDataTerminoContrato(informacoes.Funcionario);
 		}
 
-		/// <summary>O último dia da prorrogação do contrato; sem prorrogação, o do prazo.</summary>
+		/// <summary>The last day of the contract extension; without an extension, that of the term.</summary>
 		public DateTime GetDataTerminoProrrogacaoContrato(FuncionarioFolhaInformacaoAdicional informacoes)
 		{
 			DateTime termino = GetDataTerminoProrrogacaoContrato(informacoes.Funcionario);

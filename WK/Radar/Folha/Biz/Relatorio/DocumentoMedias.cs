@@ -10,9 +10,9 @@ using WK.Radar.Objetos;
 namespace WK.Radar.Folha.Biz.Relatorio
 {
 	/// <summary>
-	/// O relatório de médias: por empregado, a média de cada verba variável (as que não são o
-	/// salário) das folhas mensais dos doze meses antes da competência do cálculo, dividida pelos meses do
-	/// período (menos, se o empregado foi admitido depois do início).
+	/// The averages report: per employee, the average of each variable pay item (those that are not
+	/// the salary) over the monthly sheets of the twelve months before the calculation's competence,
+	/// divided by the months of the period (fewer if the employee was admitted after its start).
 	/// </summary>
 	public class DocumentoMedias
 	{

@@ -2,7 +2,9 @@ using WK.Radar.Objetos;
 
 namespace WK.Radar.Folha.Biz.Relatorio
 {
-	/// <summary>O filtro do relatório de médias: a folha, a competência do cálculo, os empregados e os cálculos.</summary>
+	/// <summary>
+	/// The averages report filter: sheet type, calculation competence, employees and calculations.
+	/// </summary>
 	public class MediaFiltroRel
 	{
 		public TipoFolha TipoFolhaSelecionada { get; set; }

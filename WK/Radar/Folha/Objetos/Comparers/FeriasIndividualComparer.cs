@@ -2,7 +2,7 @@ using System.Collections;
 
 namespace WK.Radar.Folha.Objetos.Comparers
 {
-	/// <summary>Ordena os períodos de férias pelo início da aquisição.</summary>
+	/// <summary>Orders vacation periods by the start of accrual.</summary>
 	public class FeriasIndividualComparer : IComparer
 	{
 		readonly TipoOrdenacao ordenacao;

@@ -4,8 +4,8 @@ using System.Windows.Forms;
 namespace WK.Radar.Folha.Objetos.Comparers
 {
 	/// <summary>
-	/// Ordena tabelas do INSS pela competência e, na mesma competência, pela vigência. Nós de
-	/// árvore são comparados pela tabela do seu Tag.
+	/// Orders INSS tables by competence and, within the same competence, by validity date. Tree
+	/// nodes are compared by the table in their Tag.
 	/// </summary>
 	public class INSSCompetenciaComparer : IComparer
 	{

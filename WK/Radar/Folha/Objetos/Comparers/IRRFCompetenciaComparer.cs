@@ -4,8 +4,8 @@ using System.Windows.Forms;
 namespace WK.Radar.Folha.Objetos.Comparers
 {
 	/// <summary>
-	/// Ordena tabelas do IRRF pela competência e, na mesma competência, pela vigência. Nós de
-	/// árvore são comparados pela tabela do seu Tag.
+	/// Orders IRRF tables by competence and, within the same competence, by validity date. Tree
+	/// nodes are compared by the table in their Tag.
 	/// </summary>
 	public class IRRFCompetenciaComparer : IComparer
 	{

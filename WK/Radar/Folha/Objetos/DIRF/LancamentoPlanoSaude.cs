@@ -3,8 +3,8 @@ using System.Collections.Generic;
 namespace WK.Radar.Folha.Objetos.DIRF
 {
 	/// <summary>
-	/// Lançamento do plano de saúde de um empregado num ano: a operadora (um terceiro), o valor
-	/// descontado do empregado e a parte desse valor de cada dependente.
+	/// An employee's health plan entry for a year: the provider (a terceiro), the amount deducted
+	/// from the employee and each dependent's share of that amount.
 	/// </summary>
 	public class LancamentoPlanoSaude
 	{
@@ -13,7 +13,7 @@ namespace WK.Radar.Folha.Objetos.DIRF
 		public uint IdFuncionario { get; set; }
 		public uint IdTerceiro { get; set; }
 
-		/// <summary>O valor do empregado, limite da soma dos dependentes.</summary>
+		/// <summary>The employee's amount, the limit for the sum of the dependents.</summary>
 		public decimal Valor { get; set; }
 
 		public List<ValorDependentePlanoSaude> ValoresDependentes { get; set; } = new List<ValorDependentePlanoSaude>();

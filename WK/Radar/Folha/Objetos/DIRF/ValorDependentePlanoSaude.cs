@@ -1,6 +1,6 @@
 namespace WK.Radar.Folha.Objetos.DIRF
 {
-	/// <summary>A parte de um dependente (Id do dependente) no lançamento do plano de saúde.</summary>
+	/// <summary>A dependent's share (Id of the dependent) in the health plan entry.</summary>
 	public class ValorDependentePlanoSaude
 	{
 		public int Id { get; set; }

@@ -13,23 +13,23 @@ using WK.Radar.Windows;
 namespace WK.Radar.Folha.Relatorio.Leiaute
 {
 	/// <summary>
-	/// Os documentos da rescisão, em texto, pelos valores do seu cálculo: o termo de rescisão (TRE, TRC,
-	/// TRV e os leiautes FRI), o comunicado de dispensa (CD), a guia do FGTS (GRF) e o resumo analítico
-	/// (GRT, GRC, GRV). O gerador de leiautes não faz parte do programa: cada tipo tem um modelo padrão.
+	/// The termination documents, as text, from the values of its calculation: the termination
+	/// statement (TRE, TRC, TRV and the FRI layouts), the dismissal notice (CD), the FGTS slip (GRF)
+	/// and the analytic summary (GRT, GRC, GRV). The layout generator is not part of the program:
+	/// each type has a default model.
 	/// </summary>
 	public class DocumentoRescisao
 	{
-		/// <summary>As verbas e as deduções que o termo de rescisão sempre traz.</summary>
+		/// <summary>The pay items and the deductions the termination statement always lists.</summary>
 		static readonly string[] Verbas = { "Saldo de Salário", "Aviso Prévio Indenizado", "13º Salário Proporcional", "Férias Proporcionais", "1/3 Férias Proporcionais" };
 		static readonly string[] Deducoes = { "Aviso Prévio Descontado", "Pensão Alimentícia" };
 
-		/// <summary>Gera o documento do leiaute para a rescisão e o mostra.</summary>
+		/// <summary>Builds the layout's document for the termination and shows it.</summary>
 		public static void Gera(TipoLeiaute tipoLeiaute, string modelo, Rescisao rescisao, FiltroRescisao filtro)
 		{
 			DocumentoForm.Exibe(tipoLeiaute.Titulo.Replace("Leiautes de ", "").Replace("Leiautes ", ""), GetTexto(RadarInstance.EmpresaAtual, tipoLeiaute, rescisao, filtro));
 		}
 
-		/// <summary>O texto do documento do leiaute para a rescisão.</summary>
 		public static string GetTexto(AbreEmpresaResult empresa, TipoLeiaute tipoLeiaute, Rescisao rescisao, FiltroRescisao filtro)
 		{
 			FolhaFuncionario folha = new Repositorio<FolhaFuncionario>(empresa).Le(f => f.IdCalculo == rescisao.IdCalculo && f.IdFuncionario == rescisao.IdFuncionario);
@@ -89,8 +89,9 @@ namespace WK.Radar.Folha.Relatorio.Leiaute
 		}
 
 		/// <summary>
-		/// As linhas das verbas: as do termo (as sem informação conforme o tratamento do filtro) e as
-		/// demais calculadas do mesmo lado; as de valor zero só se o filtro pede. Devolve a soma.
+		/// The pay item lines: the statement's own (those without data as the filter's treatment says)
+		/// and the other calculated ones on the same side; zero-valued ones only if the filter asks for
+		/// them. Returns the sum.
 		/// </summary>
 		static decimal Lista(StringBuilder texto, FolhaFuncionario folha, string[] padrao, Func<EventoCalculado, bool> lado, FiltroRescisao filtro)
 		{
@@ -118,7 +119,7 @@ namespace WK.Radar.Folha.Relatorio.Leiaute
 			texto.AppendLine(string.Format("{0,-28}{1}", campo + ":", valor));
 		}
 
-		/// <summary>As opções do documento: o tratamento das verbas sem informação e se as zeradas aparecem.</summary>
+		/// <summary>The document options: treatment of pay items without data and whether zeroed ones show.</summary>
 		public class FiltroRescisao
 		{
 			public TipoTratamentoVerbaRescisoriaValorZerado TipoTratamentoVerbaRescisoriaValorZerado { get; set; }

@@ -7,8 +7,8 @@ using WK.Windows.Forms;
 namespace WK.Radar.Folha.Windows.FuncionarioUserControl
 {
 	/// <summary>
-	/// A lista dos dependentes (um nome por linha). Com SetTipoContribuintes, os dependentes são os
-	/// do contribuinte individual mostrado; a tela os lê de volta em ContribuinteIndividual.
+	/// The list of dependents (one name per row). After SetTipoContribuintes, the dependents are those
+	/// of the individual contributor shown; the screen reads them back from ContribuinteIndividual.
 	/// </summary>
 	public class DependentesUserControl : DataUserControl
 	{
@@ -26,7 +26,7 @@ namespace WK.Radar.Folha.Windows.FuncionarioUserControl
 
 		public TipoDependente TipoDependentes { get; set; }
 
-		/// <summary>A lista passa a ser a dos dependentes dos contribuintes individuais.</summary>
+		/// <summary>Makes the list hold the individual contributors' dependents.</summary>
 		public void SetTipoContribuintes()
 		{
 			contribuintes = true;
@@ -47,7 +47,7 @@ namespace WK.Radar.Folha.Windows.FuncionarioUserControl
 			grade.AllowUserToDeleteRows = habilitar;
 		}
 
-		/// <summary>Um contribuinte com os dependentes da lista (os de nome em branco ficam de fora).</summary>
+		/// <summary>A contributor with the list's dependents (those with a blank name are left out).</summary>
 		public ContribuinteIndividual ContribuinteIndividual
 		{
 			get

@@ -1,9 +1,9 @@
 namespace WK.Radar.Folha.Windows.FuncionarioUserControl
 {
-	/// <summary>Para que os dependentes da lista contam.</summary>
+	/// <summary>What the list's dependents count for.</summary>
 	public enum TipoDependente
 	{
-		/// <summary>Dependentes para o imposto de renda recolhido em DARF.</summary>
+		/// <summary>Dependents for income tax paid through DARF.</summary>
 		DARF
 	}
 }

@@ -5,10 +5,10 @@ using WK.Windows.Forms;
 
 namespace WK.Radar.Folha.Windows.Processos
 {
-	/// <summary>O resultado de um cálculo: as ocorrências, depois os valores calculados de cada empregado.</summary>
+	/// <summary>The result of a calculation: the occurrences, then each employee's calculated values.</summary>
 	public static class VisualizaResultadoCalculo
 	{
-		/// <summary>Sem resultado, não mostra nada.</summary>
+		/// <summary>Shows nothing when there is no result.</summary>
 		public static void ExibeFolha(Form owner, ResultadoCalculo resultado)
 		{
 			if (resultado == null) return;
