@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using FPReaSal;
 using WK;
@@ -30,7 +31,7 @@ namespace Tests
 			return Enumerable.Range(0, grid.RowCount).Select(i => Tela.Celula(grid, i, 0)).ToArray();
 		}
 
-		/// <summary>Marca os empregados e preenche a data, o tipo de salário e o valor.</summary>
+		/// <summary>Ticks the employees and fills in the date, the salary type and the value.</summary>
 		static void Preenche(ColetivoUserControl tela, uint[] empregados, string data, TipoSalario tipo, decimal valor)
 		{
 			Tela.Campo<SelecaoFuncionariosControl>(tela, "selecaoFuncionariosControl").Selecionados = empregados;
@@ -39,11 +40,21 @@ namespace Tests
 			Tela.Campo<WKValorTextBox>(tela, "valorTextBox").Valor = valor;
 		}
 
-		/// <summary>Os salários do histórico do empregado, "dd/MM/yyyy valor".</summary>
+		/// <summary>The salaries in the employee's history, "dd/MM/yyyy value".</summary>
 		static string[] Salarios(uint id)
 		{
 			return new FuncionarioBiz().Le(id).InformacaoFolha.GetSalarios()
 				.Select(s => s.DataAlteracao.ToString("dd/MM/yyyy") + " " + s.ValorSalario.ToString("0.00", CultureInfo.InvariantCulture)).ToArray();
+		}
+
+		static void Filtra(MainForm form, string de, string ate)
+		{
+			Form filtro = Tela.Campo<Form>(form, "filtroForm");
+			filtro.Show();
+			filtro.Controls.Find("reas_alt", true)[0].Text = de;
+			filtro.Controls.Find("reas_alt_ate", true)[0].Text = ate;
+			((Button)filtro.AcceptButton).PerformClick();
+			filtro.Hide();
 		}
 
 		static ReajusteSalarial Reajuste(string codigo)
@@ -141,7 +152,7 @@ namespace Tests
 			using (MainForm form = Tela.Abre<MainForm>())
 			{
 				Preenche(Coletivo(form), new uint[] { 4, 8 }, "01/06/2026", TipoSalario.Mensal, 2);
-				// A lista dos excluídos é lida enquanto está aberta, e então fechada com OK.
+				// The list of those left out is read while it is open, then closed with OK.
 				string listado = null;
 				Tela.Responde(() => Tela.Clica(Coletivo(form), "okButton"), lista =>
 				{
@@ -211,6 +222,45 @@ namespace Tests
 		}
 
 		[Fact]
+		public void ExcluirParaDoisMarcados_OReajusteContinuaNoFiltro()
+		{
+			using (new Ambiente())
+			using (MainForm form = Tela.Abre<MainForm>())
+			{
+				ColetivoUserControl tela = Coletivo(form);
+				Preenche(tela, new uint[] { 1, 2, 3, 4 }, "01/03/2026", TipoSalario.Mensal, 5);
+				Tela.Clica(tela, "okButton");
+				Tela.ClicaLinha(tela.Grid, 1);
+				Tela.Campo<SelecaoFuncionariosControl>(tela, "selecaoFuncionariosControl").Selecionados = new uint[] { 1, 2 };
+				Tela.RespondeMensagem(() => Tela.Clica(form, "excluirButton"), DialogResult.Yes);
+				Filtra(form, "01/01/2026", "31/12/2026");
+				Assert.Equal(new[] { "0326-001202" }, Codigos(form));
+			}
+		}
+
+		[Fact]
+		public void NovoReajusteDepoisDeUmEmReais_OBotaoTrocaParaPercentual()
+		{
+			using (new Ambiente())
+			using (MainForm form = Tela.Abre<MainForm>())
+			{
+				ColetivoUserControl tela = Coletivo(form);
+				Tela.ClicaLinha(tela.Grid, 0);
+				Tela.Clica(form, "incluirButton");
+				WKValorTextBox valor = Tela.Campo<WKValorTextBox>(tela, "valorTextBox");
+				Label botao = Tela.Campo<Label>(valor, "tipoValorButton");
+				Assert.True(botao.Visible);
+				Assert.Equal("R$", botao.Text);
+				typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(botao, new object[] { EventArgs.Empty });
+				Assert.Equal("%", botao.Text);
+				Preenche(tela, new uint[] { 4 }, "01/03/2026", TipoSalario.Mensal, 5);
+				Tela.RespondeMensagens(() => Tela.Clica(tela, "okButton"));
+				Assert.Equal(TipoValor.Percentual, Reajuste("0326-001202").TipoReajuste);
+				Assert.Equal("01/03/2026 1890.00", Salarios(4).Last());
+			}
+		}
+
+		[Fact]
 		public void ExcluirReajusteNoUltimoDiaDoMesDeBloqueio_ERecusado()
 		{
 			using (new Ambiente())
@@ -238,12 +288,7 @@ namespace Tests
 			{
 				Preenche(Coletivo(form), new uint[] { 4 }, "01/06/2026", TipoSalario.Mensal, 2);
 				Tela.Clica(Coletivo(form), "okButton");
-				Form filtro = Tela.Campo<Form>(form, "filtroForm");
-				filtro.Show();
-				filtro.Controls.Find("reas_alt", true)[0].Text = "01/01/2026";
-				filtro.Controls.Find("reas_alt_ate", true)[0].Text = "31/12/2026";
-				((Button)filtro.AcceptButton).PerformClick();
-				filtro.Hide();
+				Filtra(form, "01/01/2026", "31/12/2026");
 				Assert.Equal(new[] { "0626-001202" }, Codigos(form));
 				Assert.True(Tela.Campo<RadarStatusBar>(form, "statusBar").ExibirFiltro);
 			}

@@ -16,7 +16,7 @@ namespace Tests
 {
 	public class RescTests
 	{
-		// Carla Dias (3, admitida em 01/03/2021, R$ 4.500,00, com exame demissional), demitida sem justa causa.
+		// Carla Dias (3, admitted on 01/03/2021, R$ 4.500,00, with a dismissal exam), dismissed without cause.
 		static void Preenche(MainForm tela, string empregado = "3", string motivo = "1", string demissao = "31/08/2026")
 		{
 			Tela.Digita(tela, "funcionarioTextBox", empregado);
@@ -33,7 +33,7 @@ namespace Tests
 
 		static List<Rescisao> Rescisoes()
 		{
-			// Sem as de exemplo (Ana, não calculada, e Bruno, cancelada).
+			// Without the sample ones (Ana, not calculated, and Bruno, cancelled).
 			return new Repositorio<Rescisao>(RadarInstance.EmpresaAtual).Busca(r => r.IdFuncionario > 2);
 		}
 
@@ -151,6 +151,31 @@ namespace Tests
 				Assert.Equal(TipoRescisao.Complementar, complementar.TipoRescisao);
 				Assert.Equal(normal.Id, complementar.IdRescisaoAnterior);
 				Assert.Equal(new[] { new DateTime(2026, 10, 15) }, new Repositorio<Funcionario>(RadarInstance.EmpresaAtual).Le(f => f.Id == 3).DatasRescisaoComplementar);
+				// With no new pay there is no FGTS difference, so no fine on the balance again.
+				Assert.Equal(0m, new Repositorio<FolhaFuncionario>(RadarInstance.EmpresaAtual).Le(f => f.IdCalculo == complementar.IdCalculo)
+					.Totalizadores.Single(t => t.TipoAcumulador == TipoAcumulador.MultaFGTS).ValorCalculado);
+			}
+		}
+
+		[Fact]
+		public void CodigoDigitado_SoEscolheOEmpregadoAoSairDoCampo()
+		{
+			using (new Ambiente())
+			using (MainForm tela = Tela.Abre<MainForm>())
+			{
+				// "1" (Ana, who has a saved termination) is only a step towards "10" (Igor).
+				FuncionarioTextBox campo = Tela.Campo<FuncionarioTextBox>(tela, "funcionarioTextBox");
+				MethodInfo tecla = typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic);
+				foreach (string texto in new[] { "1", "10" })
+				{
+					tecla.Invoke(campo, new object[] { new KeyEventArgs(Keys.D0) });
+					campo.Text = texto;
+				}
+				Assert.True(campo.Enabled);
+				Tela.Digita(tela, "funcionarioTextBox", "10");
+				Assert.True(campo.Enabled);
+				Assert.Equal("Normal", Tela.Campo<Control>(tela, "rescisaoTextBox").Text);
+				Assert.Equal(10u, campo.IdFuncionario);
 			}
 		}
 
@@ -271,7 +296,7 @@ namespace Tests
 			return texto;
 		}
 
-		// O menu do botão direito na linha (a partir de 0) da lista.
+		// The right-click menu on the list's row (from 0).
 		static Menu.MenuItemCollection Menu(MainForm tela, int linha)
 		{
 			RescisaoGrid grade = Tela.Campo<RescisaoGrid>(tela, "wkGrid");
@@ -315,7 +340,7 @@ namespace Tests
 				Rescisao rescisao = Rescisoes().Single();
 				Assert.Equal(7000m, Valores(rescisao)["Aviso Prévio Indenizado"]);
 				Assert.True(new Repositorio<Calculo>(RadarInstance.EmpresaAtual).Le(c => c.Id == rescisao.IdCalculo).TemFolhasAlteradas);
-				// As de exemplo: Bruno, cancelada, e Ana, não calculada.
+				// The sample ones: Bruno, cancelled, and Ana, not calculated.
 				Seleciona(tela, "dataTreeView", "2025");
 				Assert.Equal(new[] { "Visualizar Cálculo...", "Relatórios...", "Copiar", "Copiar Tudo" }, Itens(tela, 0));
 				Assert.Equal(new[] { "Copiar", "Copiar Tudo" }, Itens(tela, 1));
@@ -368,10 +393,10 @@ namespace Tests
 				{
 					total = Tela.Celula((WKGrid)grrf.Controls.Find("grrfGrid", true)[0], 0, 4);
 					grrf.Controls.Find("arquivoTextBox", true)[0].Text = arquivo;
-					// Depois do passo: o relógio do Mono não bate de novo enquanto um passo roda.
+					// After the step: Mono's timer does not tick again while a step runs.
 					grrf.BeginInvoke((MethodInvoker)((Button)grrf.Controls.Find("gerarButton", true)[0]).PerformClick);
 				}, mensagem => mensagem.DialogResult = DialogResult.OK, grrf => grrf.DialogResult = DialogResult.Cancel);
-				// Multa de 40 % sobre o saldo para fins rescisórios (12.000,00) e o FGTS da rescisão (8 % de 15.000,00).
+				// A 40 % fine on the balance for termination purposes (12.000,00) and the termination's FGTS (8 % of 15.000,00).
 				Assert.Equal("6.480,00", total);
 				Assert.Equal("3;Carla Dias;31/08/2026;1200,00;0,00;5280,00;6480,00", System.IO.File.ReadAllLines(arquivo)[1]);
 			}
@@ -397,7 +422,7 @@ namespace Tests
 				RadarWinApp.Current.AbreEmpresa("Outra");
 				Tela.Responde(() => Tela.Campo<Command>(tela, "importacaoCommand").Execute(null), executa,
 					mensagem => { resultado = Tela.Textos(mensagem); mensagem.DialogResult = DialogResult.OK; }, fecha);
-				// Ana e Bruno, de exemplo, também estão em Outra; Igor não.
+				// The sample Ana and Bruno are also in Outra; Igor is not.
 				Assert.Equal("2 registro(s) importado(s).\nLinha 4: O empregado de id 10 não existe.", resultado);
 				Assert.Equal(new uint[] { 1, 2 }, new Repositorio<Rescisao>(RadarInstance.EmpresaAtual).Busca(r => r.IdFuncionario < 500).Select(r => r.IdFuncionario).ToArray());
 			}

@@ -27,7 +27,7 @@ namespace Tests
 			Tela.Campo<Control>(form, campo).Text = texto;
 		}
 
-		/// <summary>Escolhe a característica como o usuário (SelectionChangeCommitted).</summary>
+		/// <summary>Picks the characteristic as the user does (SelectionChangeCommitted).</summary>
 		static void Caracteristica(Form form, TipoTerceiro tipo)
 		{
 			BaseEnumComboBox combo = Tela.Campo<BaseEnumComboBox>(form, "caracteristicaComboBox");
@@ -35,7 +35,7 @@ namespace Tests
 			typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(combo, new object[] { EventArgs.Empty });
 		}
 
-		/// <summary>Mostra o registro da linha da grade cujo nome é esse.</summary>
+		/// <summary>Shows the record of the grid row with that name.</summary>
 		static void Escolhe(Form form, string nome)
 		{
 			WKGrid grid = Tela.Campo<WKGrid>(form, "wkGrid");
@@ -53,8 +53,8 @@ namespace Tests
 		}
 
 		/// <summary>
-		/// Roda abre, que mostra o diálogo T; com ele aberto, roda opera e o fecha. Devolve a
-		/// mensagem que opera abriu.
+		/// Runs abre, which shows the dialog T; with it open, runs opera and closes it. Returns the
+		/// message opera opened.
 		/// </summary>
 		static string Dialogo<T>(Action abre, Action<T> opera) where T : Form
 		{
@@ -358,6 +358,8 @@ namespace Tests
 				Transporte transporte = (Transporte)Gravado("Vitória Transportes Ltda");
 				Assert.Equal(163, transporte.Codigo);
 				Assert.Equal("11.222.333/0001-81", transporte.NumeroInscricao);
+				Assert.Equal(new object[] { TipoLogradouro.Rua, "das Palmeiras", (ushort)100, "Centro", 1310100u },
+					new object[] { transporte.Endereco.TipoLogradouro, transporte.Endereco.Logradouro, transporte.Endereco.Numero, transporte.Endereco.Bairro, transporte.Endereco.CEP });
 			}
 		}
 	}

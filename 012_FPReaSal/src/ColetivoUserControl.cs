@@ -301,9 +301,13 @@ namespace FPReaSal
             if (e.Registros.Count > 0)
             {
              WK.Radar.Objetos.ReajusteSalarial ra = e.Registros[0].Inicial as WK.Radar.Objetos.ReajusteSalarial;
-             // Removes the deleted record from the filter's source, matched by Codigo, so that
-             // re-filtering does not bring it back.
-             FiltroHelper.ExcluiRegistro(x => x.Codigo, ra);
+             // A record that still has employees replaces its entry in the filter's source, as in
+             // OnRegistrosGravados; an emptied one is removed, so that re-filtering does not bring
+             // it back. Both are matched by Codigo.
+             if (ra.TemFuncionarios)
+                 FiltroHelper.AtualizaRegistros(x => x.Codigo, ra);
+             else
+                 FiltroHelper.ExcluiRegistro(x => x.Codigo, ra);
             }
         }
 

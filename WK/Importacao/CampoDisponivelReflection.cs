@@ -8,10 +8,10 @@ using System.Reflection;
 namespace WK.Importacao
 {
 	/// <summary>
-	/// Um campo do arquivo de importação e exportação: a propriedade de mesmo nome do registro,
-	/// escrita como texto na cultura pt-BR (datas "dd/MM/yyyy", a data vazia é DateTime.MinValue).
-	/// Uma lista (List de registros) vai num campo só: os itens separados por '|', os campos de
-	/// cada item, na ordem do tipo dele, separados por '&'.
+	/// A field of the import and export file: the record's property of the same name, written as
+	/// pt-BR text (dates "dd/MM/yyyy", the empty date is DateTime.MinValue). A list of records, or
+	/// a property holding one record (an address, a phone), goes in one field: list items
+	/// separated by '|', the fields of each item or record, in its type's order, by '&'.
 	/// </summary>
 	public class CampoDisponivelReflection
 	{
@@ -24,11 +24,11 @@ namespace WK.Importacao
 
 		public string Nome { get; private set; }
 
-		/// <summary>Os campos de um tipo: as propriedades de valor simples, ou listas, que se leem e se gravam.</summary>
+		/// <summary>A type's fields: the properties that can be read and written.</summary>
 		public static CampoDisponivelReflection[] Campos(Type tipo)
 		{
 			return tipo.GetProperties().Where(p => p.CanRead && p.CanWrite && p.GetIndexParameters().Length == 0 &&
-				(Simples(p.PropertyType) || TipoItem(p.PropertyType) != null))
+				(Simples(p.PropertyType) || TipoItem(p.PropertyType) != null || Registro(p.PropertyType)))
 				.Select(p => new CampoDisponivelReflection(p.Name)).ToArray();
 		}
 
@@ -37,11 +37,16 @@ namespace WK.Importacao
 			return tipo.IsPrimitive || tipo.IsEnum || tipo == typeof(string) || tipo == typeof(decimal) || tipo == typeof(DateTime);
 		}
 
-		// O tipo dos itens de uma List de registros; null se não é uma.
+		// The item type of a List of records; null if it is not one.
 		static Type TipoItem(Type tipo)
 		{
 			return tipo.IsGenericType && tipo.GetGenericTypeDefinition() == typeof(List<>) && tipo.GetGenericArguments()[0].IsClass
 				&& tipo.GetGenericArguments()[0] != typeof(string) ? tipo.GetGenericArguments()[0] : null;
+		}
+
+		static bool Registro(Type tipo)
+		{
+			return tipo.IsClass && tipo != typeof(string) && !typeof(IEnumerable).IsAssignableFrom(tipo) && tipo.GetConstructor(Type.EmptyTypes) != null;
 		}
 
 		PropertyInfo Propriedade(object registro)
@@ -54,15 +59,32 @@ namespace WK.Importacao
 
 		public string Le(object registro)
 		{
-			object valor = Propriedade(registro).GetValue(registro, null);
+			PropertyInfo propriedade = Propriedade(registro);
+			object valor = propriedade.GetValue(registro, null);
 			if (valor is IList)
-			{
-				CampoDisponivelReflection[] campos = Campos(TipoItem(valor.GetType()));
-				return string.Join("|", ((IList)valor).Cast<object>().Select(item => string.Join("&", campos.Select(c => c.Le(item)))));
-			}
+				return string.Join("|", ((IList)valor).Cast<object>().Select(item => Texto(TipoItem(valor.GetType()), item)));
+			if (Registro(propriedade.PropertyType)) return valor == null ? "" : Texto(propriedade.PropertyType, valor);
 			if (!(valor is DateTime)) return Convert.ToString(valor, cultura);
 			DateTime data = (DateTime)valor;
 			return data == DateTime.MinValue ? "" : data.ToString(data.TimeOfDay == TimeSpan.Zero ? "dd/MM/yyyy" : "dd/MM/yyyy HH:mm:ss", cultura);
+		}
+
+		static string Texto(Type tipo, object item)
+		{
+			return string.Join("&", Campos(tipo).Select(c => c.Le(item)));
+		}
+
+		// An empty text gives the record as its type creates it.
+		object Item(Type tipo, string texto)
+		{
+			CampoDisponivelReflection[] campos = Campos(tipo);
+			object item = Activator.CreateInstance(tipo);
+			if (texto.Length == 0) return item;
+			string[] valores = texto.Split('&');
+			if (valores.Length != campos.Length)
+				throw new ImportacaoException("O item \"" + texto + "\" do campo " + Nome + " não tem " + campos.Length + " valores.");
+			for (int i = 0; i < campos.Length; i++) campos[i].Grava(item, valores[i]);
+			return item;
 		}
 
 		public void Grava(object registro, string texto)
@@ -72,18 +94,15 @@ namespace WK.Importacao
 			object valor;
 			if (TipoItem(tipo) != null)
 			{
-				CampoDisponivelReflection[] campos = Campos(TipoItem(tipo));
 				IList itens = (IList)Activator.CreateInstance(tipo);
 				foreach (string textoItem in texto.Split(new[] { '|' }, StringSplitOptions.RemoveEmptyEntries))
-				{
-					string[] valores = textoItem.Split('&');
-					if (valores.Length != campos.Length)
-						throw new ImportacaoException("O item \"" + textoItem + "\" do campo " + Nome + " não tem " + campos.Length + " valores.");
-					object item = Activator.CreateInstance(TipoItem(tipo));
-					for (int i = 0; i < campos.Length; i++) campos[i].Grava(item, valores[i]);
-					itens.Add(item);
-				}
+					itens.Add(Item(TipoItem(tipo), textoItem));
 				propriedade.SetValue(registro, itens, null);
+				return;
+			}
+			if (Registro(tipo))
+			{
+				propriedade.SetValue(registro, Item(tipo, texto), null);
 				return;
 			}
 			try

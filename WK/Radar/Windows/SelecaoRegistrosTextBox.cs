@@ -6,25 +6,28 @@ using System.Windows.Forms;
 namespace WK.Radar.Windows
 {
 	/// <summary>
-	/// Campo dos códigos de registros de uma tabela: o primeiro código digitado ou, com a seleção
-	/// múltipla ativa, vários separados por vírgula (ObjetosSelecionados). As descrições vão para
-	/// DescricaoLabel (a de um código que não há, o aviso de que não foi encontrado); RegistroChanged
-	/// avisa quando o registro escolhido muda. Cada campo diz como lê o registro de um código.
+	/// Field for the codes of a table's records: the first code typed or, with multiple selection
+	/// on, several separated by commas (ObjetosSelecionados). The descriptions go to DescricaoLabel
+	/// as the user types (for a code that does not exist, a not-found notice). RegistroChanged tells
+	/// when the chosen record changes: a typed code counts once the field is left or Enter is
+	/// pressed, a code the program sets at once. Each field says how it reads a code's record.
 	/// </summary>
 	public abstract class SelecaoRegistrosTextBox : TextBox
 	{
 		bool selecaoMultipla;
 		ArrayList selecionados = new ArrayList();
+		// A typed code is only complete when the field is left or Enter is pressed.
+		bool digitado;
+		string anunciado;
 
 		public Label DescricaoLabel { get; set; }
 
-		/// <summary>O gênero do registro no aviso de código não encontrado.</summary>
+		/// <summary>The record's grammatical gender in the not-found notice.</summary>
 		public bool GeneroMasculino { get; set; } = true;
 
-		/// <summary>Só aceita dígitos (e, com a seleção múltipla, os separadores).</summary>
+		/// <summary>Accepts digits only (and, with multiple selection, the separators).</summary>
 		public bool Numerico { get; set; }
 
-		/// <summary>O registro escolhido mudou.</summary>
 		public event EventHandler RegistroChanged;
 
 		public void AtivaSelecaoMultipla()
@@ -32,7 +35,10 @@ namespace WK.Radar.Windows
 			selecaoMultipla = true;
 		}
 
-		/// <summary>Os registros escolhidos; sem nenhum, a lista vazia. Dados, o campo mostra os seus códigos (null o limpa).</summary>
+		/// <summary>
+		/// The chosen records; the empty list when there are none. When set, the field shows their
+		/// codes (null clears it).
+		/// </summary>
 		public IList ObjetosSelecionados
 		{
 			get { return selecionados; }
@@ -44,18 +50,18 @@ namespace WK.Radar.Windows
 			}
 		}
 
-		/// <summary>O registro, quando um só está escolhido.</summary>
+		/// <summary>The record, when only one is chosen.</summary>
 		protected object RegistroSelecionado
 		{
 			get { return selecionados.Count == 1 ? selecionados[0] : null; }
 		}
 
-		/// <summary>O registro do código digitado; null se não há ou se o campo não o aceita.</summary>
+		/// <summary>The typed code's record; null if there is none or the field does not accept it.</summary>
 		protected abstract object Le(string codigo);
 
 		protected abstract string Descricao(object registro);
 
-		/// <summary>O código que o campo mostra do registro.</summary>
+		/// <summary>The record's code as the field shows it.</summary>
 		protected abstract string Codigo(object registro);
 
 		protected override void OnKeyPress(KeyPressEventArgs e)
@@ -65,10 +71,36 @@ namespace WK.Radar.Windows
 			base.OnKeyPress(e);
 		}
 
-		// Lê os registros dos códigos digitados; sem a seleção múltipla, só o primeiro conta.
+		protected override void OnKeyDown(KeyEventArgs e)
+		{
+			digitado = true;
+			base.OnKeyDown(e);
+		}
+
+		protected override bool ProcessDialogKey(Keys keyData)
+		{
+			if (keyData == Keys.Enter) Anuncia();
+			return base.ProcessDialogKey(keyData);
+		}
+
+		protected override void OnValidated(EventArgs e)
+		{
+			Anuncia();
+			base.OnValidated(e);
+		}
+
+		void Anuncia()
+		{
+			digitado = false;
+			string atual = RegistroSelecionado == null ? null : Codigo(RegistroSelecionado);
+			if (atual == anunciado) return;
+			anunciado = atual;
+			if (RegistroChanged != null) RegistroChanged(this, EventArgs.Empty);
+		}
+
+		// Without multiple selection only the first code counts.
 		protected override void OnTextChanged(EventArgs e)
 		{
-			string anterior = RegistroSelecionado == null ? null : Codigo(RegistroSelecionado);
 			selecionados = new ArrayList();
 			List<string> descricoes = new List<string>();
 			foreach (string codigo in Text.Split(new char[] { ',', ';', ' ' }, StringSplitOptions.RemoveEmptyEntries))
@@ -80,8 +112,7 @@ namespace WK.Radar.Windows
 			}
 			if (DescricaoLabel != null) DescricaoLabel.Text = string.Join(", ", descricoes);
 			base.OnTextChanged(e);
-			string atual = RegistroSelecionado == null ? null : Codigo(RegistroSelecionado);
-			if (atual != anterior && RegistroChanged != null) RegistroChanged(this, EventArgs.Empty);
+			if (!digitado) Anuncia();
 		}
 	}
 }

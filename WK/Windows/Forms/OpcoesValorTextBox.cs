@@ -1,16 +1,16 @@
 namespace WK.Windows.Forms
 {
-	/// <summary>O que o WKValorTextBox oferece além do número.</summary>
+	/// <summary>What WKValorTextBox offers besides the number.</summary>
 	public enum OpcoesValorTextBox
 	{
 		Nenhuma,
-		/// <summary>Só o número, com a vírgula decimal.</summary>
+		/// <summary>The number alone, with the decimal comma.</summary>
 		NumerosComVirgula = Nenhuma,
-		/// <summary>Só o número, com as casas decimais.</summary>
-		Decimais = Nenhuma,
-		/// <summary>O botão que troca o valor entre reais e percentual (TipoValor).</summary>
+		/// <summary>The button that switches the value between reais and percentage (TipoValor).</summary>
 		TipoValor,
-		/// <summary>Um valor total ou o percentual de uma base: também troca entre reais e percentual.</summary>
-		ValorTotal
+		/// <summary>A total value or a percentage of a base: it also switches between reais and percentage.</summary>
+		ValorTotal,
+		/// <summary>The number with its decimal places, in reais or as a percentage, as with TipoValor.</summary>
+		Decimais = TipoValor
 	}
 }

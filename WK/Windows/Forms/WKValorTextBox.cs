@@ -4,9 +4,10 @@ using System.Windows.Forms;
 namespace WK.Windows.Forms
 {
 	/// <summary>
-	/// Campo de valor: lê e mostra o número no formato da cultura ("1.234,56"), com CasasDecimais
-	/// casas (nenhuma com SomenteInteiros), refeito ao sair do campo. Com as Opcoes TipoValor ou
-	/// ValorTotal, um botão à esquerda do campo troca o valor entre reais ("R$") e percentual ("%").
+	/// Value field: reads and shows the number in the culture's format ("1.234,56") with
+	/// CasasDecimais places (none with SomenteInteiros), reformatted when the field is left. With the
+	/// Opcoes TipoValor or ValorTotal, a button left of the field switches the value between reais
+	/// ("R$") and percentage ("%").
 	/// </summary>
 	public class WKValorTextBox : TextBox
 	{
@@ -52,10 +53,13 @@ namespace WK.Windows.Forms
 
 		public bool SomenteInteiros { get; set; }
 
-		/// <summary>Sem ele, um valor negativo vale zero.</summary>
+		/// <summary>Without it, a negative value counts as zero.</summary>
 		public bool PermiteValoresNegativos { get; set; } = true;
 
-		/// <summary>O maior valor aceito (ao sair do campo, um valor acima vira este); 0: sem limite.</summary>
+		/// <summary>
+		/// The largest value accepted (a value above it becomes it when the field is left); 0: no
+		/// limit.
+		/// </summary>
 		public decimal ValorMaximo { get; set; }
 
 		public decimal Valor
@@ -73,7 +77,7 @@ namespace WK.Windows.Forms
 			tipoValorButton.Text = tipoValor == TipoValor.Percentual ? "%" : "R$";
 		}
 
-		// O botão fica junto do campo, à esquerda, e aparece e se habilita com ele.
+		// The button sits left of the field and is shown and enabled with it.
 		void PosicionaBotao()
 		{
 			tipoValorButton.Visible = Visible && (opcoes == OpcoesValorTextBox.TipoValor || opcoes == OpcoesValorTextBox.ValorTotal);

@@ -11,11 +11,12 @@ using WK.Remoting;
 namespace WK.Radar.Folha.Biz
 {
 	/// <summary>
-	/// As rescisões da empresa. Gravar uma rescisão a calcula: o saldo de salário, o aviso prévio
-	/// indenizado (ou o reavido, descontado), o 13º e as férias proporcionais com o terço, a pensão
-	/// alimentícia e o FGTS com a multa, pelo salário na demissão e pelas verbas do motivo. O cálculo
-	/// (Calculo, tipo de folha Rescisão) e a folha do empregado (FolhaFuncionario) ficam gravados;
-	/// a demissão passa ao cadastro do empregado, a não ser numa simulação.
+	/// The company's terminations. Saving a termination calculates it: the salary balance, the
+	/// indemnified notice (or the notice taken back, deducted), the proportional 13th and vacation
+	/// with the third, alimony and the FGTS with its fine, from the salary on dismissal and the
+	/// reason's items. The calculation (Calculo, sheet type Rescisão) and the employee's sheet
+	/// (FolhaFuncionario) are stored; the dismissal goes to the employee's record unless it is a
+	/// simulation.
 	/// </summary>
 	public class RescisaoBiz : RadarBiz, ISupportImportacao
 	{
@@ -26,7 +27,6 @@ namespace WK.Radar.Folha.Biz
 			return Repositorio<Rescisao>().Le(r => r.Id == id);
 		}
 
-		/// <summary>As rescisões que passam no filtro.</summary>
 		public Rescisao[] Busca(RescisaoFiltro filtro)
 		{
 			uint[] funcionarios = filtro.GetFuncionarios();
@@ -45,8 +45,8 @@ namespace WK.Radar.Folha.Biz
 		}
 
 		/// <summary>
-		/// A rescisão do empregado (a de demissão mais recente, sem as complementares; as simuladas só
-		/// com incluirSimulada); null se não há.
+		/// The employee's termination (the latest dismissal, complementary ones left out; simulated
+		/// ones only with incluirSimulada); null if there is none.
 		/// </summary>
 		public Rescisao Existe(uint idFuncionario, bool incluirSimulada = false)
 		{
@@ -56,8 +56,8 @@ namespace WK.Radar.Folha.Biz
 		}
 
 		/// <summary>
-		/// Grava a rescisão importada de outra empresa, como rescisão nova e sem o cálculo de lá; o
-		/// empregado deve existir nesta empresa.
+		/// Saves a termination imported from another company as a new one, without that company's
+		/// calculation; the employee must exist in this company.
 		/// </summary>
 		public void Grava(object registro)
 		{
@@ -70,7 +70,10 @@ namespace WK.Radar.Folha.Biz
 			GravaSimplificado(ref rescisao);
 		}
 
-		/// <summary>As verbas do motivo da rescisão em vigor na demissão do empregado; null se não há.</summary>
+		/// <summary>
+		/// The termination reason's items in force on the employee's dismissal; null if there are
+		/// none.
+		/// </summary>
 		public VerbaRescisoria BuscaVerbaRescisoria(Funcionario funcionario, Rescisao rescisao)
 		{
 			VerbaRescisoriaFiltro filtro = new VerbaRescisoriaFiltro { CodigoMotivo = rescisao.CodigoMotivo, DataDemissao = rescisao.DataDemissao.Date, DataAdmissao = funcionario.DataAdmissao };
@@ -78,16 +81,17 @@ namespace WK.Radar.Folha.Biz
 			return new MotivoRescisaoBiz().BuscaVerbaRescisoria(filtro);
 		}
 
-		/// <summary>Grava a rescisão sem calculá-la (as informações adicionais, por exemplo).</summary>
+		/// <summary>Saves the termination without calculating it (the additional information, for example).</summary>
 		public void GravaSimplificado(ref Rescisao rescisao)
 		{
 			Repositorio<Rescisao>().Grava(rescisao);
 		}
 
 		/// <summary>
-		/// Calcula e grava a rescisão; o progresso vai ao tratador. Com manterValores, a folha já
-		/// calculada (alterada na conferência individual) fica como está. Sem valores calculados (um
-		/// empregado sem salário, por exemplo), o resultado traz a ocorrência e nada é gravado.
+		/// Calculates and saves the termination; progress goes to the handler. With manterValores,
+		/// the sheet already calculated (changed in the individual check) stays as it is. With no
+		/// calculated values (an employee with no salary, for example), the result carries the
+		/// occurrence and nothing is saved.
 		/// </summary>
 		public void Grava(ref Funcionario funcionario, ref Rescisao rescisao, out ResultadoCalculo resultado, RemoteEventHandler progresso, bool manterValores)
 		{
@@ -160,8 +164,8 @@ namespace WK.Radar.Folha.Biz
 		}
 
 		/// <summary>
-		/// A folha da rescisão; numa complementar, só as diferenças para a rescisão que ela complementa.
-		/// Null se o empregado não tem salário.
+		/// The termination's sheet; in a complementary one, only the differences from the termination
+		/// it complements. Null if the employee has no salary.
 		/// </summary>
 		FolhaFuncionario Calcula(Funcionario funcionario, Rescisao rescisao)
 		{
@@ -210,11 +214,14 @@ namespace WK.Radar.Folha.Biz
 
 			if (rescisao.Complementar) DeixaDiferencas(folha, rescisao.IdRescisaoAnterior != 0 ? Le(rescisao.IdRescisaoAnterior) : Existe(funcionario.Id));
 
-			// O FGTS incide sobre o saldo, o aviso indenizado e o 13º; a multa, sobre o saldo para fins
-			// rescisórios, o depósito da rescisão e o do mês anterior, se considerado.
+			// FGTS falls on the balance, the indemnified notice and the 13th; the fine on the balance
+			// for termination purposes, the termination's deposit and the previous month's, if
+			// considered. The termination a complementary one complements already paid the fine on
+			// the balance, so the complementary one's falls on the FGTS of its differences only.
 			decimal baseFGTS = folha.Eventos.Where(e => !e.Descricao.Contains("Férias") && !e.Descricao.Contains("Pensão")).Sum(e => e.Valor);
 			decimal fgts = Math.Round(baseFGTS * 0.08m, 2);
-			decimal multa = Math.Round((rescisao.FGTSSaldoRescisao + fgts + (rescisao.ConsiderarFGTSMesAnterior ? rescisao.FGTSMesAnterior : 0)) * verba.PercentualMultaFGTS / 100, 2);
+			decimal baseMulta = rescisao.Complementar ? fgts : rescisao.FGTSSaldoRescisao + fgts + (rescisao.ConsiderarFGTSMesAnterior ? rescisao.FGTSMesAnterior : 0);
+			decimal multa = Math.Round(baseMulta * verba.PercentualMultaFGTS / 100, 2);
 			folha.Totalizadores.Add(new Totalizador { TipoAcumulador = TipoAcumulador.Proventos, ValorCalculado = folha.Eventos.Where(e => e.Valor > 0).Sum(e => e.Valor) });
 			folha.Totalizadores.Add(new Totalizador { TipoAcumulador = TipoAcumulador.BaseFGTS, ValorCalculado = baseFGTS });
 			folha.Totalizadores.Add(new Totalizador { TipoAcumulador = TipoAcumulador.FGTS, ValorCalculado = fgts });
@@ -227,7 +234,10 @@ namespace WK.Radar.Folha.Biz
 			folha.Eventos.Add(new EventoCalculado { Descricao = descricao, Referencia = referencia, Valor = Math.Round(valor, 2) });
 		}
 
-		/// <summary>Numa complementar, cada valor passa a ser a diferença para o da rescisão anterior; os iguais saem.</summary>
+		/// <summary>
+		/// In a complementary termination each value becomes its difference from the previous
+		/// termination's; equal ones are dropped.
+		/// </summary>
 		void DeixaDiferencas(FolhaFuncionario folha, Rescisao anterior)
 		{
 			FolhaFuncionario pago = anterior == null ? null : Repositorio<FolhaFuncionario>().Le(f => f.IdCalculo == anterior.IdCalculo);
@@ -237,7 +247,7 @@ namespace WK.Radar.Folha.Biz
 			folha.Eventos.RemoveAll(e => e.Valor == 0);
 		}
 
-		/// <summary>Os meses do ano do fim do contrato com 15 dias ou mais trabalhados.</summary>
+		/// <summary>The months of the contract's last year with 15 or more days worked.</summary>
 		static int AvosDecimoTerceiro(DateTime admissao, DateTime fim)
 		{
 			int avos = 0;
@@ -251,7 +261,10 @@ namespace WK.Radar.Folha.Biz
 			return avos;
 		}
 
-		/// <summary>Os meses do período aquisitivo em curso (desde o último aniversário da admissão), a fração de 15 dias ou mais contando um.</summary>
+		/// <summary>
+		/// The months of the current vesting period (since the last anniversary of admission), a part
+		/// of 15 days or more counting as one.
+		/// </summary>
 		static int AvosFerias(DateTime admissao, DateTime fim)
 		{
 			DateTime inicio = admissao;
@@ -264,8 +277,8 @@ namespace WK.Radar.Folha.Biz
 		}
 
 		/// <summary>
-		/// Exclui a rescisão e o seu cálculo. O cadastro do empregado volta à rescisão que resta (ou a
-		/// nenhuma); a de uma complementar perde a data do complemento.
+		/// Deletes the termination and its calculation. The employee's record goes back to the
+		/// termination left (or to none); deleting a complementary one removes its complement date.
 		/// </summary>
 		public void Exclui(uint id)
 		{
@@ -292,19 +305,19 @@ namespace WK.Radar.Folha.Biz
 			Repositorio<Funcionario>().Grava(funcionario);
 		}
 
-		/// <summary>As informações da licença da folha (substituto: ver RadarPersonalizacaoFolhaInfo).</summary>
+		/// <summary>The payroll licence information (a stand-in: see RadarPersonalizacaoFolhaInfo).</summary>
 		public void LeInformacoesPersonalizacao(out RadarPersonalizacaoFolhaInfo personalizacao)
 		{
 			personalizacao = new RadarPersonalizacaoFolhaInfo();
 		}
 
-		/// <summary>O depósito do FGTS (do mês e do 13º) do empregado nos cálculos da competência.</summary>
+		/// <summary>The employee's FGTS deposit (the month's and the 13th's) in the competence's calculations.</summary>
 		public decimal BuscaValorFGTS(uint idFuncionario, MesAno mesAno)
 		{
 			return SomaTotalizadores(idFuncionario, mesAno, Acumulador.AcumuladoresFGTS);
 		}
 
-		/// <summary>A remuneração do FGTS (a base) do empregado, acumulada nos cálculos da competência.</summary>
+		/// <summary>The employee's FGTS pay (the base), summed over the competence's calculations.</summary>
 		public decimal BuscaValorFGTSAcumulado(uint idFuncionario, MesAno mesAno)
 		{
 			return SomaTotalizadores(idFuncionario, mesAno, new[] { TipoAcumulador.BaseFGTS });
