@@ -165,17 +165,17 @@ namespace Tests
 			{
 				// "1" (Ana, who has a saved termination) is only a step towards "10" (Igor).
 				FuncionarioTextBox campo = Tela.Campo<FuncionarioTextBox>(tela, "funcionarioTextBox");
-				MethodInfo tecla = typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic);
+				Action<string, object> chama = (metodo, argumento) => typeof(Control).GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(campo, new[] { argumento });
 				foreach (string texto in new[] { "1", "10" })
 				{
-					tecla.Invoke(campo, new object[] { new KeyEventArgs(Keys.D0) });
+					chama("OnKeyDown", new KeyEventArgs(Keys.D0));
 					campo.Text = texto;
+					chama("OnKeyUp", new KeyEventArgs(Keys.D0));
 				}
-				Assert.True(campo.Enabled);
-				Tela.Digita(tela, "funcionarioTextBox", "10");
-				Assert.True(campo.Enabled);
+				Assert.Equal("00/00/0000", Tela.Campo<Control>(tela, "dataAdmissaoTextBox").Text);
+				chama("OnLeave", EventArgs.Empty);
+				Assert.Equal("06/05/2019", Tela.Campo<Control>(tela, "dataAdmissaoTextBox").Text);
 				Assert.Equal("Normal", Tela.Campo<Control>(tela, "rescisaoTextBox").Text);
-				Assert.Equal(10u, campo.IdFuncionario);
 			}
 		}
 

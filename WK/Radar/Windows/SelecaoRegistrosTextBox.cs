@@ -16,8 +16,9 @@ namespace WK.Radar.Windows
 	{
 		bool selecaoMultipla;
 		ArrayList selecionados = new ArrayList();
-		// A typed code is only complete when the field is left or Enter is pressed.
-		bool digitado;
+		// A code being typed is only complete when the field is left or Enter is pressed; a text the
+		// program sets is announced at once.
+		bool digitando;
 		string anunciado;
 
 		public Label DescricaoLabel { get; set; }
@@ -73,8 +74,14 @@ namespace WK.Radar.Windows
 
 		protected override void OnKeyDown(KeyEventArgs e)
 		{
-			digitado = true;
+			digitando = true;
 			base.OnKeyDown(e);
+		}
+
+		protected override void OnKeyUp(KeyEventArgs e)
+		{
+			digitando = false;
+			base.OnKeyUp(e);
 		}
 
 		protected override bool ProcessDialogKey(Keys keyData)
@@ -83,15 +90,14 @@ namespace WK.Radar.Windows
 			return base.ProcessDialogKey(keyData);
 		}
 
-		protected override void OnValidated(EventArgs e)
+		protected override void OnLeave(EventArgs e)
 		{
 			Anuncia();
-			base.OnValidated(e);
+			base.OnLeave(e);
 		}
 
 		void Anuncia()
 		{
-			digitado = false;
 			string atual = RegistroSelecionado == null ? null : Codigo(RegistroSelecionado);
 			if (atual == anunciado) return;
 			anunciado = atual;
@@ -112,7 +118,7 @@ namespace WK.Radar.Windows
 			}
 			if (DescricaoLabel != null) DescricaoLabel.Text = string.Join(", ", descricoes);
 			base.OnTextChanged(e);
-			if (!digitado) Anuncia();
+			if (!digitando) Anuncia();
 		}
 	}
 }
