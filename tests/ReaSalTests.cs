@@ -57,6 +57,17 @@ namespace Tests
 			filtro.Hide();
 		}
 
+		/// <summary>A 5 % adjustment for employees 1 to 4 on 01/03/2026, then deleted for 1 and 2.</summary>
+		static void ExcluiParaDoisDeQuatro(MainForm form)
+		{
+			ColetivoUserControl tela = Coletivo(form);
+			Preenche(tela, new uint[] { 1, 2, 3, 4 }, "01/03/2026", TipoSalario.Mensal, 5);
+			Tela.Clica(tela, "okButton");
+			Tela.ClicaLinha(tela.Grid, 1);
+			Tela.Campo<SelecaoFuncionariosControl>(tela, "selecaoFuncionariosControl").Selecionados = new uint[] { 1, 2 };
+			Tela.RespondeMensagem(() => Tela.Clica(form, "excluirButton"), DialogResult.Yes);
+		}
+
 		static ReajusteSalarial Reajuste(string codigo)
 		{
 			return new ReajusteSalarialBiz().Busca(new ReajusteSalarialFiltro { DataAlteracaoFinal = DateTime.MaxValue }).SingleOrDefault(r => r.Codigo == codigo);
@@ -204,11 +215,7 @@ namespace Tests
 			using (MainForm form = Tela.Abre<MainForm>())
 			{
 				ColetivoUserControl tela = Coletivo(form);
-				Preenche(tela, new uint[] { 1, 2, 3, 4 }, "01/03/2026", TipoSalario.Mensal, 5);
-				Tela.Clica(tela, "okButton");
-				Tela.ClicaLinha(tela.Grid, 1);
-				Tela.Campo<SelecaoFuncionariosControl>(tela, "selecaoFuncionariosControl").Selecionados = new uint[] { 1, 2 };
-				Tela.RespondeMensagem(() => Tela.Clica(form, "excluirButton"), DialogResult.Yes);
+				ExcluiParaDoisDeQuatro(form);
 				Assert.Equal(new uint[] { 3, 4 }, Reajuste("0326-001202").GetFuncionarios());
 				Assert.Equal(new[] { "02/01/2020 3000.00" }, Salarios(1));
 				Assert.Equal("01/03/2026 4725.00", Salarios(3).Last());
@@ -227,12 +234,7 @@ namespace Tests
 			using (new Ambiente())
 			using (MainForm form = Tela.Abre<MainForm>())
 			{
-				ColetivoUserControl tela = Coletivo(form);
-				Preenche(tela, new uint[] { 1, 2, 3, 4 }, "01/03/2026", TipoSalario.Mensal, 5);
-				Tela.Clica(tela, "okButton");
-				Tela.ClicaLinha(tela.Grid, 1);
-				Tela.Campo<SelecaoFuncionariosControl>(tela, "selecaoFuncionariosControl").Selecionados = new uint[] { 1, 2 };
-				Tela.RespondeMensagem(() => Tela.Clica(form, "excluirButton"), DialogResult.Yes);
+				ExcluiParaDoisDeQuatro(form);
 				Filtra(form, "01/01/2026", "31/12/2026");
 				Assert.Equal(new[] { "0326-001202" }, Codigos(form));
 			}

@@ -44,9 +44,10 @@ namespace WK.Importacao
 				&& tipo.GetGenericArguments()[0] != typeof(string) ? tipo.GetGenericArguments()[0] : null;
 		}
 
+		// A property holding one record (not a string or a list).
 		static bool Registro(Type tipo)
 		{
-			return tipo.IsClass && tipo != typeof(string) && !typeof(IEnumerable).IsAssignableFrom(tipo) && tipo.GetConstructor(Type.EmptyTypes) != null;
+			return tipo.IsClass && !typeof(IEnumerable).IsAssignableFrom(tipo) && tipo.GetConstructor(Type.EmptyTypes) != null;
 		}
 
 		PropertyInfo Propriedade(object registro)
