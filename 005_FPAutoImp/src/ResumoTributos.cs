@@ -84,11 +84,11 @@ namespace FPAutoImp
 
             var darfs = this.darfBiz.BuscaDARF(darfFiltro);
 
-            // Without a due-date filter, every slip in the period is returned, whatever its
-            // TipoDARF. The IRRF-only restriction applies only when a due date is given.
+            // Without a due-date filter, every IRRF slip in the period is returned. The due-date
+            // restriction applies only when a due date is given.
             if (filtroVencimento == DateTime.MinValue)
             {
-                return darfs;
+                return darfs.Where(darf => darf.TipoDARF == TipoDARF.IRRF).ToList();
             }
 
             return darfs.Where(darf => darf.DataVencimento == filtroVencimento && darf.TipoDARF == TipoDARF.IRRF).ToList();
