@@ -2023,12 +2023,12 @@ namespace FPFerias.Controls
 
 		private void historicoAfastamentoButton_Click(object sender, EventArgs e)
 		{
-			// periodoSelecionado is set only by editor actions, so before any such action the
-			// button does nothing.
-			if (this.periodoSelecionado != null)
+			// With no period selected in the grid, the button does nothing.
+			Ferias periodo = this.FeriasSelecionada;
+			if (periodo != null)
 			{
 				new AfastamentoHistoricoForm(
-					this.periodoSelecionado.GetHistoricosAfastamentos()).ShowDialog(this);
+					periodo.GetHistoricosAfastamentos()).ShowDialog(this);
 			}
 		}
 	}
