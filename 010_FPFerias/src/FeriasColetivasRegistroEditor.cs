@@ -418,9 +418,9 @@ namespace FPFerias
             {
                 FeriasColetivas ferias = (FeriasColetivas)registro.Inicial;
 
-                // Stops at the first record still holding employees; later records are left in the
-                // list even if emptied.
-                if (ferias.TemFuncionarios) return;
+                // Records still holding employees are skipped and stay in the list; emptied ones
+                // are removed.
+                if (ferias.TemFuncionarios) continue;
 
                 int posicao = list.IndexOf(ferias);
                 if (posicao != -1)
