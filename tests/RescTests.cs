@@ -55,6 +55,9 @@ namespace Tests
 			using (new Ambiente())
 			using (MainForm tela = Tela.Abre<MainForm>())
 			{
+				Preenche(tela, motivo: "5");
+				Tela.Digita(tela, "motivoRescisaoTextBox", "1");
+				Assert.True(Tela.Campo<Control>(tela, "dataAvisoPrevioTextBox").Enabled);
 				Preenche(tela);
 				Assert.Equal("01/03/2021", Tela.Campo<Control>(tela, "dataAdmissaoTextBox").Text);
 				Assert.Equal("09/09/2026", Tela.Campo<Control>(tela, "dataPagamentoTextBox").Text);

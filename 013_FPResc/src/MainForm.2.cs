@@ -368,10 +368,11 @@ namespace FPResc
         {
             estaGravando = false;
 
-            // Calls that arrive off the UI thread only clear the flag; the follow-up UI work is
-            // skipped.
+            // Calls that arrive off the UI thread are passed on to the UI thread, where the
+            // follow-up UI work runs.
             if (InvokeRequired)
             {
+                BeginInvoke((MethodInvoker)delegate { OnRegistrosGravados(sender, e); });
                 return;
             }
 
@@ -484,6 +485,8 @@ namespace FPResc
 
 		private void motivoRescisaoTextBox_RegistroChanged(object sender, System.EventArgs e)
 		{
+			verbaRescisoriaAtual = null;
+
 			if (!estaMostrandoRegistro)
 				AdaptaControles();
 		}
