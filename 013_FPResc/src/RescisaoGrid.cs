@@ -311,8 +311,8 @@ namespace FPResc
         }
 
         /// <summary>
-        /// Invoked on a thread-pool thread through BeginInvoke, yet it shows a message box owned by
-        /// the form.
+        /// Invoked on a thread-pool thread through BeginInvoke; the message box owned by the form
+        /// is shown on the UI thread.
         /// </summary>
         private void OnGeraRelatoriosRescisao(SelecaoLeiauteForm.LeiauteSelecionado leiauteSelecionado, Rescisao rescisao, WK.Radar.Folha.Relatorio.Leiaute.DocumentoRescisao.FiltroRescisao filtro)
         {
@@ -322,7 +322,10 @@ namespace FPResc
             }
             catch (WKConsistenciaException ex)
             {
-                System.Windows.Forms.MessageBox.Show(this.FindForm(), ex.Message, "Rescisões - Documentos", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
+                this.Invoke((MethodInvoker)delegate
+                {
+                    System.Windows.Forms.MessageBox.Show(this.FindForm(), ex.Message, "Rescisões - Documentos", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
+                });
             }
         }
         #endregion Métodos
