@@ -46,7 +46,7 @@ namespace FPTabGov
             RadarInstance.InicializouEmpresa += OnInicializouEmpresa;
 
             // Assigned here, so the lazy creation in Biz never runs for this instance; the company
-            // is set later in OnInicializouEmpresa.
+            // is set below when one is already open, or later in OnInicializouEmpresa.
             biz = new INSSBiz();
 			this.GravaRegistros += new WK.Windows.Forms.RegistroEventHandler(OnGravaRegistros);
 			this.RegistrosGravados += new WK.Windows.Forms.RegistroEventHandler(OnRegistrosGravados);
@@ -56,6 +56,7 @@ namespace FPTabGov
 			// With no open company the list stays empty until InicializouEmpresa fires.
 			if (RadarInstance.TemEmpresaAberta)
 			{
+                biz.Empresa = RadarInstance.EmpresaAtual;
                 BuscaINSS();
 			}
 		}
