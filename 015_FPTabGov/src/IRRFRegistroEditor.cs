@@ -42,7 +42,7 @@ namespace FPTabGov
             RadarInstance.InicializouEmpresa += OnInicializouEmpresa;
 
             // Assigned here, so the lazy creation in Biz never runs for this instance; the company
-            // is set later in OnInicializouEmpresa.
+            // is set below when one is already open, or later in OnInicializouEmpresa.
             biz = new IRRFBiz();
 			this.GravaRegistros += new WK.Windows.Forms.RegistroEventHandler(OnGravaRegistros);
 			this.RegistrosGravados += new WK.Windows.Forms.RegistroEventHandler(OnRegistrosGravados);
@@ -51,6 +51,7 @@ namespace FPTabGov
 
 			if (RadarInstance.TemEmpresaAberta)
 			{
+                biz.Empresa = RadarInstance.EmpresaAtual;
                 BuscaIRRF();
 			}
 		}
