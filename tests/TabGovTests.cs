@@ -246,6 +246,8 @@ namespace Tests
 				Assert.Equal("A competência deve ser informada.", Tela.RespondeMensagem(() => Tela.Clica(irrf, "okIRRFButton")));
 				Texto(irrf, "competenciaIRRFTextBox", "01/2026");
 				Texto(irrf, "vigenciaIRRFTextBox", "01/01/2026");
+				Assert.Equal("O valor do campo aposentadoria 65 anos não pode ser zero", Tela.RespondeMensagem(() => Tela.Clica(irrf, "okIRRFButton")));
+				Valor(irrf, "aposentadoria65IRRFTextBox", 1903.98m);
 				Assert.Equal("O valor do campo quota dependentes não pode ser zero", Tela.RespondeMensagem(() => Tela.Clica(irrf, "okIRRFButton")));
 				Assert.Equal(3, new IRRFBiz().Busca(null).Length);
 			}
@@ -261,6 +263,7 @@ namespace Tests
 				Assert.NotNull(No(uc, "competenciasIRRFTreeView", "2024", "02/2024").Tag);
 				Texto(uc, "competenciaIRRFTextBox", "02/2024");
 				Texto(uc, "vigenciaIRRFTextBox", "15/02/2024");
+				Valor(uc, "aposentadoria65IRRFTextBox", 1903.98m);
 				Valor(uc, "quotaDependentesIRRFTextBox", 189.59m);
 				AliquotasIRUserControl ir = Tela.Campo<AliquotasIRUserControl>(uc, "aliquotasIRUserControl");
 				Valor(ir, "valorLimiteTextBox", 5000);
