@@ -129,7 +129,7 @@ namespace FPTerc
             this.empresaValidator.Enabled = true;
             this.empresaValidator.ErrorMessage = "A participação da empresa não pode ser zero";
             this.empresaValidator.MaxValue = null;
-            this.empresaValidator.MinValue = "0,00";
+            this.empresaValidator.MinValue = "0,0001";
             this.empresaValidator.NumericDataType = WK.Windows.Forms.Validators.NumericDataType.UnsignedDecimal;
             // 
             // ParticipacaoControl
