@@ -67,7 +67,7 @@ namespace FPTerc
 			ArrayList syncList = ArrayList.Synchronized(list);
 			// Cleared first so no records from the previous company remain after the reload.
 			syncList.Clear();
-			// Uses the property so the biz object exists before the save handler reads the field.
+			// Uses the property, which creates the biz object for the current company on first use.
 			syncList.AddRange(TerceiroBiz.Busca(new TerceiroFiltro()));
 		}
 		
@@ -86,7 +86,7 @@ namespace FPTerc
 			object inicial = e.Registros[0].Inicial;
 			TerceiroBase novo = editado as TerceiroBase;
 			// Grava may replace novo through ref, so the saved instance is the one passed on.
-			terceiroBiz.Grava(ref novo);
+			TerceiroBiz.Grava(ref novo);
 
 			savedRegistros.Add(new Registro(inicial, novo));
 			// Replaced so RegistrosGravados receives the saved object rather than the edited one.
