@@ -583,6 +583,13 @@ namespace FPFerias.Controls
 
         protected override void OnRegistrosGravados(object sender, WK.Windows.Forms.RegistroEventArgs args)
         {
+            // A call from another thread is passed on to the UI thread, where the result is shown.
+            if (InvokeRequired)
+            {
+                BeginInvoke((MethodInvoker)delegate { OnRegistrosGravados(sender, args); });
+                return;
+            }
+
             if (args.Registros.Count > 0)
             {
                 FeriasColetivas record = args.Registros[0].Editado as FeriasColetivas;
@@ -605,7 +612,7 @@ namespace FPFerias.Controls
                 }
             }
 
-            // The result is shown only on the UI thread; a call from another thread skips it.
+            // The result is shown only on the UI thread.
             if (!InvokeRequired)
             {
                 FeriasRegistroEditor.Tag tag = args.Tag as FeriasRegistroEditor.Tag;
