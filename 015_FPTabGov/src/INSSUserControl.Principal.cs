@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using WK.Radar;
 using WK.Windows.Forms;
 using WK.Windows.Forms.Validators;
-using _O = WK.Radar.Folha.Objetos;
+using Objetos = WK.Radar.Folha.Objetos;
 
 namespace FPTabGov
 {
@@ -214,7 +214,7 @@ namespace FPTabGov
 			this.salariosBaseINSSGrid.Columns.AddRange(new WKGridColumn[] { this.valorLimiteINSSGridColumn, new WKGridColumn { Text = "Alíquota %", MappingName = "Percentual" } });
 			this.salariosBaseINSSGrid.LoadCellStyle += new LoadCellStyleEventHandler(this.salariosBaseINSSGrid_LoadCellStyle);
 			this.salariosBaseINSSGrid.RowSelectionChanged += new RowSelectionChangedEventHandler(this.salariosBaseINSSGrid_RowSelectionChanged);
-			this.edicaoAliquotaINSS = Itens(faixas, typeof(_O.AliquotaINSS), this.salariosBaseINSSGrid, "Até (R$):", this.valorLimiteINSSTextBox, "Alíquota %:", this.aliquotaINSSTextBox);
+			this.edicaoAliquotaINSS = Itens(faixas, typeof(Objetos.AliquotaINSS), this.salariosBaseINSSGrid, "Até (R$):", this.valorLimiteINSSTextBox, "Alíquota %:", this.aliquotaINSSTextBox);
 			this.edicaoAliquotaINSS.Acao += new ItensEditorEventHandler(this.edicaoAliquotaINSS_Acao);
 			this.formValidatorSalariosBase.Validators.AddRange(new BaseValidator[] {
 				Valida(this.valorLimiteINSSTextBox, this.customValidatorValor_CustomValidation),
@@ -223,7 +223,7 @@ namespace FPTabGov
 			this.salarioFamiliaINSSGrid.Columns.AddRange(new WKGridColumn[] { this.tetoSalarialINSSGridColumn, new WKGridColumn { Text = "Cota por Filho", MappingName = "ValorPagamento" } });
 			this.salarioFamiliaINSSGrid.LoadCellStyle += new LoadCellStyleEventHandler(this.salarioFamiliaINSSGrid_LoadCellStyle);
 			this.salarioFamiliaINSSGrid.RowSelectionChanged += new RowSelectionChangedEventHandler(this.salarioFamiliaINSSGrid_RowSelectionChanged);
-			this.edicaoSalarioFamilia = Itens(familia, typeof(_O.SalarioFamilia), this.salarioFamiliaINSSGrid, "Até (R$):", this.tetoSalarialINSSTextBox, "Cota (R$):", this.valorCotaFilhoINSSTextBox);
+			this.edicaoSalarioFamilia = Itens(familia, typeof(Objetos.SalarioFamilia), this.salarioFamiliaINSSGrid, "Até (R$):", this.tetoSalarialINSSTextBox, "Cota (R$):", this.valorCotaFilhoINSSTextBox);
 			this.edicaoSalarioFamilia.Acao += new ItensEditorEventHandler(this.edicaoSalarioFamilia_Acao);
 			this.formValidatorSalarioFamilia.Validators.AddRange(new BaseValidator[] {
 				Valida(this.tetoSalarialINSSTextBox, this.customValidatorValor_CustomValidation),
@@ -250,7 +250,7 @@ namespace FPTabGov
 			this.salarioBaseInicialContribIndTextBox.Validating += new CancelEventHandler(this.salarioBaseInicialContribIndTextBox_Validating);
 			this.salarioBaseFinalContribIndTextBox.Validating += new CancelEventHandler(this.salarioBaseFinalContribIndTextBox_Validating);
 			this.aliquotaContribIndTextBox.Validated += new EventHandler(this.aliquotaContribIndTextBox_Validated);
-			this.edicaoIntersticio = Itens(individual, typeof(_O.Intersticio), this.contribIndGrid, null, null, null, null);
+			this.edicaoIntersticio = Itens(individual, typeof(Objetos.Intersticio), this.contribIndGrid, null, null, null, null);
 			this.edicaoIntersticio.Acao += new ItensEditorEventHandler(this.edicaoIntersticio_Acao);
 			Liga(this.formDataBinderIntersticio, this.classeContribIndTextBox, "ClasseInicial");
 			Liga(this.formDataBinderIntersticio, this.salarioBaseInicialContribIndTextBox, "SalarioBaseInicial");

@@ -6,8 +6,7 @@ using System.Windows.Forms;
 using WK;
 using WK.Windows.Forms;
 using WK.Windows.Forms.Validators;
-using _B = WK.Radar.Folha.Biz;
-using _O = WK.Radar.Folha.Objetos;
+using Objetos = WK.Radar.Folha.Objetos;
 
 namespace FPTabGov
 {
@@ -15,7 +14,7 @@ namespace FPTabGov
 	{
 		private void edicaoAliquotaINSS_Acao(object sender, ItensEditorEventArgs e)
 		{
-			_O.INSS inss = Editor.Selecionados[0].Editado as _O.INSS;
+			Objetos.INSS inss = Editor.Selecionados[0].Editado as Objetos.INSS;
 			switch (e.Acao)
 			{
 				case TipoAcaoItensEditor.Inclui:
@@ -26,7 +25,7 @@ namespace FPTabGov
 						// exceptions are shown as a message instead of being thrown.
 						if (formValidatorSalariosBase.IsValid)
 						{
-							inss.AdicionaAliquota(e.ItemIndex, e.ObjetoEmEdicao as _O.AliquotaINSS);
+							inss.AdicionaAliquota(e.ItemIndex, e.ObjetoEmEdicao as Objetos.AliquotaINSS);
 							salariosBaseINSSGrid.DataSource = inss.GetAliquotas();
 							salariosBaseINSSGrid.Reload();
 							edicaoAliquotaINSS.OnInclusao();
@@ -46,12 +45,12 @@ namespace FPTabGov
 					edicaoAliquotaINSS.OnInclusao();
 					break;
 				case TipoAcaoItensEditor.MostraEdicao:
-					_O.AliquotaINSS aliquota = e.ObjetoEmEdicao as _O.AliquotaINSS;
+					Objetos.AliquotaINSS aliquota = e.ObjetoEmEdicao as Objetos.AliquotaINSS;
 					valorLimiteINSSTextBox.Valor = aliquota.ValorLimite;
 					aliquotaINSSTextBox.Valor = aliquota.Percentual;
 					break;
 				case TipoAcaoItensEditor.RecuperaEdicao:
-					aliquota = e.ObjetoEmEdicao as _O.AliquotaINSS;
+					aliquota = e.ObjetoEmEdicao as Objetos.AliquotaINSS;
 					aliquota.ValorLimite = valorLimiteINSSTextBox.Valor;
 					aliquota.Percentual = aliquotaINSSTextBox.Valor;
 					break;
@@ -61,7 +60,7 @@ namespace FPTabGov
 		private void OnRecuperaRegistros(object sender, RegistroEventArgs e)
 		{
 			formDataBinderINSS.Recupera(e.Registros);
-			_O.INSS inss = e.Registros[0].Editado as _O.INSS;
+			Objetos.INSS inss = e.Registros[0].Editado as Objetos.INSS;
 			// Each pair of option buttons stores only the "antecipar" state; the "postergar"
 			// button is its complement.
 			inss.AnteciparVencimentoGPS = anteciparMensalRadioButton.Checked;
@@ -72,7 +71,7 @@ namespace FPTabGov
 		private void OnMostraRegistros(object sender, RegistroEventArgs e)
 		{
 			formDataBinderINSS.Mostra(e.Registros);
-			_O.INSS inss = e.Registros[0].Inicial as _O.INSS;
+			Objetos.INSS inss = e.Registros[0].Inicial as Objetos.INSS;
 			salariosBaseINSSGrid.DataSource = inss.GetAliquotas();
 			salariosBaseINSSGrid.Reload();
 			salarioFamiliaINSSGrid.DataSource = inss.GetSalariosFamilia();
@@ -135,7 +134,7 @@ namespace FPTabGov
 		private void PreencherTreeINSS()
 		{
 			IList inssList = ((RegistroEditor)editor).DataSource as IList;
-			_O.INSS[] inss = (_O.INSS[])Array.CreateInstance(typeof(_O.INSS), inssList.Count);
+			Objetos.INSS[] inss = (Objetos.INSS[])Array.CreateInstance(typeof(Objetos.INSS), inssList.Count);
 			inssList.CopyTo(inss, 0);
 			AtualizaTree(inss);
 		}
@@ -147,7 +146,7 @@ namespace FPTabGov
 
 		private void competenciasINSSTreeView_AfterSelect(object sender, TreeViewEventArgs e)
 		{
-			_O.INSS inss = e.Node.Tag as _O.INSS;
+			Objetos.INSS inss = e.Node.Tag as Objetos.INSS;
 			if (inss != null)
 			{
 				Editor.EditaRegistros(new object[] { inss });
@@ -157,7 +156,7 @@ namespace FPTabGov
 		private void OnRegistrosGravados(object sender, RegistroEventArgs e)
 		{
 			IList inssList = ((RegistroEditor)editor).DataSource as IList;
-			_O.INSS inss = e.Registros[0].Editado as _O.INSS;
+			Objetos.INSS inss = e.Registros[0].Editado as Objetos.INSS;
 			// An entry already in the list is replaced in place; a new one is appended. The tree
 			// is then rebuilt from a copy of the list.
 			int idx = inssList.IndexOf(inss);
@@ -169,7 +168,7 @@ namespace FPTabGov
 			{
 				inssList[idx] = inss;
 			}
-			_O.INSS[] insss = (_O.INSS[])Array.CreateInstance(typeof(global::WK.Radar.Folha.Objetos.INSS), inssList.Count);
+			Objetos.INSS[] insss = (Objetos.INSS[])Array.CreateInstance(typeof(global::WK.Radar.Folha.Objetos.INSS), inssList.Count);
 			inssList.CopyTo(insss, 0);
 			AtualizaTree(insss);
 		}
@@ -184,11 +183,11 @@ namespace FPTabGov
 		{
 			if (e.SelectedRows.Length > 0)
 			{
-				_O.INSS inss = Editor.Selecionados[0].Editado as _O.INSS;
-				_O.AliquotaINSS[] aliquotas = inss.GetAliquotas();
+				Objetos.INSS inss = Editor.Selecionados[0].Editado as Objetos.INSS;
+				Objetos.AliquotaINSS[] aliquotas = inss.GetAliquotas();
 				// Grid rows are 1-based here, so row N maps to array element N-1; selecting row 1
 				// reads aliquotas[0].
-				_O.AliquotaINSS aliquota = aliquotas[e.SelectedRows[0] - 1];
+				Objetos.AliquotaINSS aliquota = aliquotas[e.SelectedRows[0] - 1];
 				valorLimiteINSSTextBox.Valor = aliquota.ValorLimite;
 				aliquotaINSSTextBox.Valor = aliquota.Percentual;
 			}
@@ -196,11 +195,11 @@ namespace FPTabGov
 
 		private void salariosBaseINSSGrid_LoadCellStyle(object sender, LoadCellStyleEventArgs e)
 		{
-			_O.AliquotaINSS aliquota = e.DataSource as _O.AliquotaINSS;
+			Objetos.AliquotaINSS aliquota = e.DataSource as Objetos.AliquotaINSS;
 			if (aliquota != null)
 			{
-				_O.INSS inss = Editor.Selecionados[0].Editado as _O.INSS;
-				_O.AliquotaINSS[] aliquotas = inss.GetAliquotas();
+				Objetos.INSS inss = Editor.Selecionados[0].Editado as Objetos.INSS;
+				Objetos.AliquotaINSS[] aliquotas = inss.GetAliquotas();
 				// The last row is the one whose 1-based index equals RowCount; it is shown as an
 				// open-ended band.
 				bool ultimo = salariosBaseINSSGrid.RowCount == e.RowIndex;
@@ -215,7 +214,7 @@ namespace FPTabGov
 						{
 							// RowIndex - 2 is the previous band in the 0-based array, because
 							// RowIndex is 1-based.
-							_O.AliquotaINSS anterior = aliquotas[e.RowIndex - 2];
+							Objetos.AliquotaINSS anterior = aliquotas[e.RowIndex - 2];
 							// Each band starts one cent above the previous band's limit, e.g. a
 							// previous limit of 1000.00 gives "De 1000.01 em diante".
 							decimal de = anterior.ValorLimite + 0.01m;
@@ -223,8 +222,8 @@ namespace FPTabGov
 						}
 						else
 						{
-							_O.AliquotaINSS aliquotaAtual = aliquotas[e.RowIndex - 1];
-							_O.AliquotaINSS aliquotaAnterior = aliquotas[e.RowIndex - 2];
+							Objetos.AliquotaINSS aliquotaAtual = aliquotas[e.RowIndex - 1];
+							Objetos.AliquotaINSS aliquotaAnterior = aliquotas[e.RowIndex - 2];
 							decimal ate = aliquotaAtual.ValorLimite;
 							decimal de = aliquotaAnterior.ValorLimite + 0.01m;
 							e.Style.Text = "De " + StringHelper.FormatDecimalToString(de) + " a " + StringHelper.FormatDecimalToString(ate);
@@ -242,7 +241,7 @@ namespace FPTabGov
 
 		private void edicaoSalarioFamilia_Acao(object sender, ItensEditorEventArgs e)
 		{
-			_O.INSS inss = Editor.Selecionados[0].Editado as _O.INSS;
+			Objetos.INSS inss = Editor.Selecionados[0].Editado as Objetos.INSS;
 			switch (e.Acao)
 			{
 				case TipoAcaoItensEditor.Inclui:
@@ -253,7 +252,7 @@ namespace FPTabGov
 						// editors, which catch WKBizException.
 						if (formValidatorSalarioFamilia.IsValid)
 						{
-							inss.AdicionaSalarioFamilia(e.ItemIndex, e.ObjetoEmEdicao as _O.SalarioFamilia);
+							inss.AdicionaSalarioFamilia(e.ItemIndex, e.ObjetoEmEdicao as Objetos.SalarioFamilia);
 							salarioFamiliaINSSGrid.DataSource = inss.GetSalariosFamilia();
 							salarioFamiliaINSSGrid.Reload();
 							edicaoSalarioFamilia.OnInclusao();
@@ -271,21 +270,21 @@ namespace FPTabGov
 					edicaoSalarioFamilia.OnInclusao();
 					break;
 				case TipoAcaoItensEditor.MostraEdicao:
-					_O.SalarioFamilia salarioFamilia = e.ObjetoEmEdicao as _O.SalarioFamilia;
+					Objetos.SalarioFamilia salarioFamilia = e.ObjetoEmEdicao as Objetos.SalarioFamilia;
 					tetoSalarialINSSTextBox.Valor = salarioFamilia.ValorTetoSalario;
 					valorCotaFilhoINSSTextBox.Valor = salarioFamilia.ValorPagamento;
 					break;
 				case TipoAcaoItensEditor.RecuperaEdicao:
-					salarioFamilia = e.ObjetoEmEdicao as _O.SalarioFamilia;
+					salarioFamilia = e.ObjetoEmEdicao as Objetos.SalarioFamilia;
 					salarioFamilia.ValorTetoSalario = tetoSalarialINSSTextBox.Valor;
 					salarioFamilia.ValorPagamento = valorCotaFilhoINSSTextBox.Valor;
 					break;
 			}
 		}
 
-		private _O.SalarioFamilia GravaSalarioParaObjeto()
+		private Objetos.SalarioFamilia GravaSalarioParaObjeto()
 		{
-			_O.SalarioFamilia salario = new _O.SalarioFamilia();
+			Objetos.SalarioFamilia salario = new Objetos.SalarioFamilia();
 			salario.ValorTetoSalario = tetoSalarialINSSTextBox.Valor;
 			salario.ValorPagamento = valorCotaFilhoINSSTextBox.Valor;
 			tetoSalarialINSSTextBox.Focus();
@@ -296,9 +295,9 @@ namespace FPTabGov
 		{
 			if (e.SelectedRows.Length > 0)
 			{
-				_O.INSS inss = Editor.Selecionados[0].Editado as _O.INSS;
-				_O.SalarioFamilia[] salarios = inss.GetSalariosFamilia();
-				_O.SalarioFamilia salario = salarios[e.SelectedRows[0] - 1];
+				Objetos.INSS inss = Editor.Selecionados[0].Editado as Objetos.INSS;
+				Objetos.SalarioFamilia[] salarios = inss.GetSalariosFamilia();
+				Objetos.SalarioFamilia salario = salarios[e.SelectedRows[0] - 1];
 				tetoSalarialINSSTextBox.Valor = salario.ValorTetoSalario;
 				valorCotaFilhoINSSTextBox.Valor = salario.ValorPagamento;
 			}
@@ -306,11 +305,11 @@ namespace FPTabGov
 
 		private void salarioFamiliaINSSGrid_LoadCellStyle(object sender, LoadCellStyleEventArgs e)
 		{
-			_O.SalarioFamilia salarioFamilia = e.DataSource as _O.SalarioFamilia;
+			Objetos.SalarioFamilia salarioFamilia = e.DataSource as Objetos.SalarioFamilia;
 			if (salarioFamilia != null)
 			{
-				_O.INSS inss = Editor.Selecionados[0].Editado as _O.INSS;
-				_O.SalarioFamilia[] salarios = inss.GetSalariosFamilia();
+				Objetos.INSS inss = Editor.Selecionados[0].Editado as Objetos.INSS;
+				Objetos.SalarioFamilia[] salarios = inss.GetSalariosFamilia();
 				// The family-allowance grid uses the same 1-based row layout and open last band as
 				// the contribution-rate grid.
 				bool ultimo = salarioFamiliaINSSGrid.RowCount == e.RowIndex;
@@ -322,7 +321,7 @@ namespace FPTabGov
 					{
 						if (ultimo)
 						{
-							_O.SalarioFamilia anterior = salarios[e.RowIndex - 2];
+							Objetos.SalarioFamilia anterior = salarios[e.RowIndex - 2];
 							// The lower bound is the previous ceiling plus one cent, so adjacent
 							// bands never overlap on screen.
 							decimal de = anterior.ValorTetoSalario + 0.01m;
@@ -330,8 +329,8 @@ namespace FPTabGov
 						}
 						else
 						{
-							_O.SalarioFamilia Atual = salarios[e.RowIndex - 1];
-							_O.SalarioFamilia Anterior = salarios[e.RowIndex - 2];
+							Objetos.SalarioFamilia Atual = salarios[e.RowIndex - 1];
+							Objetos.SalarioFamilia Anterior = salarios[e.RowIndex - 2];
 							decimal ate = Atual.ValorTetoSalario;
 							decimal de = Anterior.ValorTetoSalario + 0.01m;
 							e.Style.Text = "De " + StringHelper.FormatDecimalToString(de) + " a " + StringHelper.FormatDecimalToString(ate);
@@ -428,9 +427,9 @@ namespace FPTabGov
 			e.ErrorMessage = mensagem;
 		}
 
-		private void AtualizaTree(_O.INSS[] inss)
+		private void AtualizaTree(Objetos.INSS[] inss)
 		{
-			Array.Sort(inss, new _O.Comparers.INSSCompetenciaComparer());
+			Array.Sort(inss, new Objetos.Comparers.INSSCompetenciaComparer());
 			TreeView treeView = competenciasINSSTreeView;
 			TreeNode selecionado = null;
 			treeView.BeginUpdate();
@@ -447,7 +446,7 @@ namespace FPTabGov
 			}
 			for (int i = 0; i < inss.Length; i++)
 			{
-				_O.INSS inssi = inss[i];
+				Objetos.INSS inssi = inss[i];
 				// The array is sorted by competence, so equal years sit next to each other and
 				// each year is processed only once.
 				if (i > 0 && inssi.Competencia.Ano == inss[i - 1].Competencia.Ano)
@@ -477,12 +476,12 @@ namespace FPTabGov
 			treeView.SelectedNode = selecionado;
 		}
 
-		private void AdicionaCompetencias(TreeNode parent, _O.INSS[] inss)
+		private void AdicionaCompetencias(TreeNode parent, Objetos.INSS[] inss)
 		{
 			ushort ano = Conversao.ParaUshort(parent.Text);
 			for (int i = 0; i < inss.Length; i++)
 			{
-				_O.INSS inssi = inss[i];
+				Objetos.INSS inssi = inss[i];
 				if (inssi.Competencia.Ano == ano)
 				{
 					if (i > 0)
@@ -525,13 +524,13 @@ namespace FPTabGov
 			}
 		}
 
-		private void AdicionaVigencias(TreeNode parent, _O.INSS[] inss)
+		private void AdicionaVigencias(TreeNode parent, Objetos.INSS[] inss)
 		{
 			MesAno competencia = Conversao.ParaMesAno(parent.Text);
 			ArrayList nos = new ArrayList();
 			for (int i = 0; i < inss.Length; i++)
 			{
-				_O.INSS inssi = inss[i];
+				Objetos.INSS inssi = inss[i];
 				if (inssi.Competencia == competencia)
 				{
 					TreeNode vigencia = null;
@@ -555,7 +554,7 @@ namespace FPTabGov
 				}
 			}
 
-			nos.Sort(new _O.Comparers.INSSCompetenciaComparer());
+			nos.Sort(new Objetos.Comparers.INSSCompetenciaComparer());
 			// The date children are replaced only when there are at least two effective dates; a
 			// single-date month keeps only its month node.
 			if (nos.Count > 1)
@@ -608,7 +607,7 @@ namespace FPTabGov
 
 		private void edicaoIntersticio_Acao(object sender, ItensEditorEventArgs e)
 		{
-			_O.INSS inss = Editor.Selecionados[0].Editado as _O.INSS;
+			Objetos.INSS inss = Editor.Selecionados[0].Editado as Objetos.INSS;
 			switch (e.Acao)
 			{
 				case TipoAcaoItensEditor.Inclui:
@@ -617,7 +616,7 @@ namespace FPTabGov
 					{
 						if (formValidatorRecolhimentos.IsValid)
 						{
-							inss.AdicionaIntersticio(e.ItemIndex, e.ObjetoEmEdicao as _O.Intersticio);
+							inss.AdicionaIntersticio(e.ItemIndex, e.ObjetoEmEdicao as Objetos.Intersticio);
 							contribIndGrid.DataSource = inss.GetIntersticios();
 							contribIndGrid.Reload();
 							edicaoIntersticio.OnInclusao();
@@ -635,7 +634,7 @@ namespace FPTabGov
 					edicaoIntersticio.OnInclusao();
 					break;
 				case TipoAcaoItensEditor.MostraEdicao:
-					_O.Intersticio intersticio = e.ObjetoEmEdicao as _O.Intersticio;
+					Objetos.Intersticio intersticio = e.ObjetoEmEdicao as Objetos.Intersticio;
 					formDataBinderIntersticio.Mostra(intersticio);
 					// A zero starting class means the interval is still blank, so focus goes to
 					// the class field for input.
@@ -645,7 +644,7 @@ namespace FPTabGov
 					}
 					break;
 				case TipoAcaoItensEditor.RecuperaEdicao:
-					intersticio = e.ObjetoEmEdicao as _O.Intersticio;
+					intersticio = e.ObjetoEmEdicao as Objetos.Intersticio;
 					formDataBinderIntersticio.Recupera(intersticio);
 					break;
 			}
@@ -653,7 +652,7 @@ namespace FPTabGov
 
 		private void contribIndGrid_LoadCellStyle(object sender, LoadCellStyleEventArgs e)
 		{
-			_O.Intersticio intersticio = e.DataSource as _O.Intersticio;
+			Objetos.Intersticio intersticio = e.DataSource as Objetos.Intersticio;
 			if (intersticio != null)
 			{
 				if (e.Column == salarioBaseGridColumn)
@@ -678,11 +677,11 @@ namespace FPTabGov
 				}
 				else if (e.Column == classeGridColumn)
 				{
-					_O.Intersticio intersticioAtual = null;
-					_O.Intersticio proximoIntersticio = null;
+					Objetos.Intersticio intersticioAtual = null;
+					Objetos.Intersticio proximoIntersticio = null;
 					string proximaClasse = "";
-					_O.INSS inss = Editor.Selecionados[0].Editado as _O.INSS;
-					_O.Intersticio[] intersticios = inss.GetIntersticios();
+					Objetos.INSS inss = Editor.Selecionados[0].Editado as Objetos.INSS;
+					Objetos.Intersticio[] intersticios = inss.GetIntersticios();
 					int index = e.RowIndex;
 					if (index > 0)
 					{
@@ -754,10 +753,10 @@ namespace FPTabGov
 		{
 			if (classeContribIndTextBox.TextLength > 0 && Conversao.ParaInt(classeContribIndTextBox.Text) > 0)
 			{
-				_O.INSS inss = Editor.Selecionados[0].Editado as _O.INSS;
+				Objetos.INSS inss = Editor.Selecionados[0].Editado as Objetos.INSS;
 				// Typing a starting class asks the business object for a suggested next interval,
 				// and shows it only when one is returned.
-				_O.Intersticio intersticio = inss.GeraProximoIntersticio(Conversao.ParaUshort(classeContribIndTextBox.Text));
+				Objetos.Intersticio intersticio = inss.GeraProximoIntersticio(Conversao.ParaUshort(classeContribIndTextBox.Text));
 				if (intersticio != null)
 				{
 					formDataBinderIntersticio.Mostra(intersticio);
