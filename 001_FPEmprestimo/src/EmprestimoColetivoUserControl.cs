@@ -250,9 +250,9 @@ namespace FPEmprestimo {
         private void AtualizaValorParcela() {
             EmprestimoColetivo registro = this.GetEmprestimoEditado();
 
-            // The first branch assigns the value to itself, so in installment mode nothing is
-            // recomputed. In value mode the installment count comes from the per-installment
-            // amount, and it stays at 0 while no amount is given.
+            // In installment mode the assignment stores the amount that the getter works out from
+            // the balance and the installment count. In value mode the installment count comes
+            // from the per-installment amount, and it stays at 0 while no amount is given.
             if ( registro.TipoDesconto == TipoValor.Quantidade )
                 registro.ValorDesconto = registro.ValorDesconto;
             else
