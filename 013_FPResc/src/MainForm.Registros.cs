@@ -681,8 +681,9 @@ namespace FPResc
 			{
 				// The severance rule is cached in verbaRescisoriaAtual and reloaded only when it
 				// is null or no dismissal date exists. OnMostraRegistros and a change of employee or
-				// reason clear it, so each record and reason fetches it again. Without a dismissal date the lookup uses the current
-				// date, and the result is dropped afterwards so a real date triggers a new lookup.
+				// reason clear it, so each record and reason fetches it again. Without a dismissal
+				// date the lookup uses the current date, and the result is dropped afterwards so a
+				// real date triggers a new lookup.
 				if (verbaRescisoriaAtual == null || dataDemissaoTextBox.Data == DateTime.MinValue)
 				{
 					VerbaRescisoriaFiltro filtro = new VerbaRescisoriaFiltro();
