@@ -11,11 +11,16 @@ namespace FPService.Servicos
     /// </summary>
     public class SmtpClientFactory
     {
+        static readonly object trava = new object();
+
         public static SmtpClient FromInformacaoContaEmail(InformacaoContaEMail informacaoContaEmail)
         {
             SmtpNetworkElement configuracaoSMTP = informacaoContaEmail.ConfiguracaoSMTP;
 
-            var smtpClient = new SmtpClient();
+            // A new client reads the mail settings, and under mono two first reads at once fail
+            // with "Item has already been added"; the processors send their notices in parallel.
+            SmtpClient smtpClient;
+            lock (trava) smtpClient = new SmtpClient();
             smtpClient.Host = configuracaoSMTP.Host;
             smtpClient.Port = configuracaoSMTP.Port;
             // The timeout is in milliseconds, so 500000 is about 8.3 minutes.
