@@ -78,13 +78,12 @@ namespace FPReaSal
             int i = 0;
 
             // The search treats the history as ordered by change date. Example: with dates Jan,
-            // Mar, Jun, an April raise gives i = 1. A raise after Jun gives i = 3, the length. One
-            // before Jan gives -1.
+            // Mar, Jun, an April raise gives i = 2. A raise after Jun gives i = 3, the length. One
+            // before Jan gives 0.
             for (; i < salarios.Length; i++)
             {
                 if (salarios[i].DataAlteracao > reajusteSalarialImportacao.DataAlteracao)
                 {
-                    i--;
                     break;
                 }
 
